@@ -1,0 +1,666 @@
+-- TortaVo database (SQLite). Run once by SqlHelper to create the database file.
+-- Times are TEXT yyyy-MM-dd HH:mm:ss (TBOrderList.StartTime/EndTime: HHmm);
+-- money and amounts NUMERIC; flags compared with "True"/"False" are BOOLEAN, stored 0/1.
+
+CREATE TABLE TBBookingList (
+  BookingID TEXT DEFAULT '',
+  Counts NUMERIC DEFAULT 0,
+  InDate TEXT DEFAULT '',
+  InUser TEXT DEFAULT '',
+  MenuID TEXT DEFAULT '',
+  Remark TEXT DEFAULT '');
+
+CREATE TABLE TBBookingMain (
+  Adds TEXT DEFAULT '',
+  BookingFlag INTEGER DEFAULT 0,
+  BookingID TEXT DEFAULT '',
+  CheckInFlag INTEGER DEFAULT 0,
+  Deposit NUMERIC DEFAULT 0,
+  EndTime TEXT DEFAULT '',
+  GuestCount INTEGER DEFAULT 0,
+  GuestName TEXT DEFAULT '',
+  InDate TEXT DEFAULT '',
+  InUser TEXT DEFAULT '',
+  OrderID TEXT DEFAULT '',
+  Remark TEXT DEFAULT '',
+  StrTime TEXT DEFAULT '',
+  Tables TEXT DEFAULT '',
+  Tel TEXT DEFAULT '');
+
+CREATE TABLE TBCardBusiness (
+  AmountBalance NUMERIC DEFAULT 0,
+  AmountConsum NUMERIC DEFAULT 0,
+  AmountInOut NUMERIC DEFAULT 0,
+  AmountMobile NUMERIC DEFAULT 0,
+  AmountMoney NUMERIC DEFAULT 0,
+  AmountPoint NUMERIC DEFAULT 0,
+  AmountService NUMERIC DEFAULT 0,
+  CardID TEXT DEFAULT '',
+  CardIDMobile TEXT DEFAULT '',
+  DownDate TEXT DEFAULT '',
+  Flag INTEGER DEFAULT 0,
+  GoodsID TEXT DEFAULT '',
+  GoodsNum NUMERIC DEFAULT 0,
+  InDate TEXT DEFAULT '',
+  InputID TEXT DEFAULT '',
+  InUser TEXT DEFAULT '',
+  MenberID TEXT DEFAULT '',
+  MenberIDMobile TEXT DEFAULT '',
+  MinusPoint NUMERIC DEFAULT 0,
+  NewCardID TEXT DEFAULT '',
+  OrderID TEXT DEFAULT '',
+  PointBalance NUMERIC DEFAULT 0,
+  ShopName TEXT DEFAULT '',
+  UserName0 TEXT DEFAULT '',
+  UserName1 TEXT DEFAULT '');
+
+CREATE TABLE TBCheckIn (
+  BaseConsume NUMERIC DEFAULT 0,
+  CardDisCount NUMERIC DEFAULT 0,
+  CardID TEXT DEFAULT '',
+  CheckInFlag INTEGER DEFAULT 0,
+  CompanyID TEXT DEFAULT '',
+  ConsumPrice NUMERIC DEFAULT 0,
+  DisCountCard NUMERIC DEFAULT 0,
+  DisCountType INTEGER DEFAULT 0,
+  DJDisCount NUMERIC DEFAULT 0,
+  EndCounterID TEXT DEFAULT '',
+  EndOrderID TEXT DEFAULT '',
+  EndPlaceID TEXT DEFAULT '',
+  EndTime TEXT DEFAULT '',
+  EndUserID TEXT DEFAULT '',
+  EndWorkTime TEXT DEFAULT '',
+  GroupID TEXT DEFAULT '',
+  GuestCount INTEGER DEFAULT 0,
+  GuestName TEXT DEFAULT '',
+  ICCardNO TEXT DEFAULT '',
+  InputID TEXT DEFAULT '',
+  Invoice NUMERIC DEFAULT 0,
+  IsSettle INTEGER DEFAULT 0,
+  Memos TEXT DEFAULT '',
+  MenberID TEXT DEFAULT '',
+  MPrice NUMERIC DEFAULT 0,
+  PointCard NUMERIC DEFAULT 0,
+  PointNum NUMERIC DEFAULT 0,
+  Rate NUMERIC DEFAULT 0,
+  ReceivedCard NUMERIC DEFAULT 0,
+  ReceivedCash NUMERIC DEFAULT 0,
+  ReceivedCredit NUMERIC DEFAULT 0,
+  ReceivedIC NUMERIC DEFAULT 0,
+  ReceivedTicket NUMERIC DEFAULT 0,
+  Service NUMERIC DEFAULT 0,
+  SettleType INTEGER DEFAULT 0,
+  StrCounterID TEXT DEFAULT '',
+  StrOrderID TEXT DEFAULT '',
+  StrPlaceID TEXT DEFAULT '',
+  StrTime TEXT DEFAULT '',
+  StrUserID TEXT DEFAULT '',
+  StrWorkTime TEXT DEFAULT '',
+  SuiyiDisCount NUMERIC DEFAULT 0,
+  SumCost NUMERIC DEFAULT 0,
+  SumShould NUMERIC DEFAULT 0,
+  TableID TEXT DEFAULT '');
+
+CREATE TABLE TBClientList (
+  IP TEXT DEFAULT '',
+  State INTEGER DEFAULT 0,
+  TableID TEXT DEFAULT '');
+
+CREATE TABLE TBComboList (
+  ItemSort INTEGER DEFAULT 0,
+  ItemText0 TEXT DEFAULT '',
+  ItemText1 TEXT DEFAULT '',
+  ItemValue TEXT DEFAULT '',
+  ListName TEXT DEFAULT '');
+
+CREATE TABLE TBConsumList (
+  BuyFlag INTEGER DEFAULT 0,
+  BuyTime TEXT DEFAULT '',
+  BuyType INTEGER DEFAULT 0,
+  ClassID INTEGER DEFAULT 0,
+  CountFlag INTEGER DEFAULT 0,
+  Counts NUMERIC DEFAULT 0,
+  CPrice NUMERIC DEFAULT 0,
+  InputID TEXT DEFAULT '',
+  InUser TEXT DEFAULT '',
+  Memos TEXT DEFAULT '',
+  MenuID TEXT DEFAULT '',
+  MenuType BOOLEAN DEFAULT 0,
+  MPrice NUMERIC DEFAULT 0,
+  OrderNo INTEGER DEFAULT 0,
+  PlaceID TEXT DEFAULT '',
+  Rate NUMERIC DEFAULT 0,
+  SPrice NUMERIC DEFAULT 0,
+  States INTEGER DEFAULT 0,
+  TargetID TEXT DEFAULT '',
+  TerminalID TEXT DEFAULT '',
+  UnitID TEXT DEFAULT '');
+
+CREATE TABLE TBCreditCompany (
+  CompanyID TEXT PRIMARY KEY,
+  Address TEXT DEFAULT '',
+  Amount NUMERIC DEFAULT 0,
+  CompanyName0 TEXT DEFAULT '',
+  CompanyName1 TEXT DEFAULT '',
+  Contact0 TEXT DEFAULT '',
+  Contact1 TEXT DEFAULT '',
+  CreditAmount NUMERIC DEFAULT 0,
+  HandPhone TEXT DEFAULT '',
+  MaxMoney NUMERIC DEFAULT 0,
+  QueryID TEXT DEFAULT '',
+  States TEXT DEFAULT '',
+  Tel TEXT DEFAULT '',
+  UseYn INTEGER DEFAULT 0);
+
+CREATE TABLE TBCreditList (
+  Amount NUMERIC DEFAULT 0,
+  BalanceAmount NUMERIC DEFAULT 0,
+  CompanyID TEXT DEFAULT '',
+  CreditAmount NUMERIC DEFAULT 0,
+  DownDate TEXT DEFAULT '',
+  InDate TEXT DEFAULT '',
+  InputID TEXT DEFAULT '',
+  InUser TEXT DEFAULT '',
+  OrderID TEXT DEFAULT '',
+  UserName0 TEXT DEFAULT '',
+  UserName1 TEXT DEFAULT '');
+
+CREATE TABLE TBDelivery (
+  DeliveryID TEXT PRIMARY KEY,
+  Name0 TEXT DEFAULT '',
+  Name1 TEXT DEFAULT '',
+  Prints TEXT DEFAULT '');
+
+CREATE TABLE TBDiscountRange (
+  ClassID INTEGER DEFAULT 0,
+  DiscountID INTEGER DEFAULT 0,
+  DiscountValue NUMERIC DEFAULT 0);
+
+CREATE TABLE TBDiscountType (
+  DiscountID INTEGER PRIMARY KEY,
+  DiscountFlag INTEGER DEFAULT 0,
+  DiscountName0 TEXT DEFAULT '',
+  DiscountName1 TEXT DEFAULT '',
+  DiscountValue NUMERIC DEFAULT 0,
+  EndDate TEXT DEFAULT '',
+  Friday BOOLEAN DEFAULT 0,
+  IsDefault BOOLEAN DEFAULT 0,
+  Monday BOOLEAN DEFAULT 0,
+  OrderID INTEGER DEFAULT 0,
+  Saturday BOOLEAN DEFAULT 0,
+  StrDate TEXT DEFAULT '',
+  Sunday BOOLEAN DEFAULT 0,
+  Thursday BOOLEAN DEFAULT 0,
+  Tuesday BOOLEAN DEFAULT 0,
+  UseYn INTEGER DEFAULT 0,
+  Wednesday BOOLEAN DEFAULT 0);
+
+CREATE TABLE TBEndConsumList (
+  BuyFlag INTEGER DEFAULT 0,
+  BuyTime TEXT DEFAULT '',
+  BuyType INTEGER DEFAULT 0,
+  ClassID INTEGER DEFAULT 0,
+  CountFlag INTEGER DEFAULT 0,
+  Counts NUMERIC DEFAULT 0,
+  CPrice NUMERIC DEFAULT 0,
+  InputID TEXT DEFAULT '',
+  InUser TEXT DEFAULT '',
+  Memos TEXT DEFAULT '',
+  MenuID TEXT DEFAULT '',
+  MenuType BOOLEAN DEFAULT 0,
+  MPrice NUMERIC DEFAULT 0,
+  OrderNo INTEGER DEFAULT 0,
+  PlaceID TEXT DEFAULT '',
+  Rate NUMERIC DEFAULT 0,
+  SettleType INTEGER DEFAULT 0,
+  SPrice NUMERIC DEFAULT 0,
+  TargetID TEXT DEFAULT '',
+  TerminalID TEXT DEFAULT '',
+  UnitID TEXT DEFAULT '',
+  ZPrice NUMERIC DEFAULT 0);
+
+CREATE TABLE TBEndWork (
+  BackMoney NUMERIC DEFAULT 0,
+  CardDisCount NUMERIC DEFAULT 0,
+  ConsumPrice NUMERIC DEFAULT 0,
+  CounterID TEXT DEFAULT '',
+  EndTime TEXT DEFAULT '',
+  FreeMoney NUMERIC DEFAULT 0,
+  InDate TEXT DEFAULT '',
+  Invoice NUMERIC DEFAULT 0,
+  MoneyB NUMERIC DEFAULT 0,
+  MoneyD NUMERIC DEFAULT 0,
+  MoneyU NUMERIC DEFAULT 0,
+  ReceivedCard NUMERIC DEFAULT 0,
+  ReceivedCash NUMERIC DEFAULT 0,
+  ReceivedCredit NUMERIC DEFAULT 0,
+  ReceivedIC NUMERIC DEFAULT 0,
+  ReceivedTicket NUMERIC DEFAULT 0,
+  StrTime TEXT DEFAULT '',
+  UserID TEXT DEFAULT '');
+
+CREATE TABLE TBGetPoint (
+  GoodsID INTEGER PRIMARY KEY,
+  GoodsName0 TEXT DEFAULT '',
+  GoodsName1 TEXT DEFAULT '',
+  MaxNum NUMERIC DEFAULT 0,
+  MinusPoint NUMERIC DEFAULT 0);
+
+CREATE TABLE TBLanguage (
+  ColName TEXT DEFAULT '',
+  ControlName TEXT DEFAULT '',
+  ControlText TEXT DEFAULT '',
+  ControlText1 TEXT DEFAULT '',
+  ControlType TEXT DEFAULT '',
+  FormID TEXT DEFAULT '',
+  Indexs INTEGER DEFAULT 0);
+
+CREATE TABLE TBManifest (
+  InDate TEXT DEFAULT '',
+  InDepot TEXT DEFAULT '',
+  InUser TEXT DEFAULT '',
+  ManifestID TEXT DEFAULT '',
+  OutDepot TEXT DEFAULT '',
+  Paid NUMERIC DEFAULT 0,
+  Payables NUMERIC DEFAULT 0,
+  Receivables NUMERIC DEFAULT 0,
+  Receiving NUMERIC DEFAULT 0,
+  Remark TEXT DEFAULT '',
+  SupplierID TEXT DEFAULT '');
+
+CREATE TABLE TBManifestList (
+  Amount NUMERIC DEFAULT 0,
+  InDate TEXT DEFAULT '',
+  InUser TEXT DEFAULT '',
+  ManifestID TEXT DEFAULT '',
+  MenuID TEXT DEFAULT '',
+  Price NUMERIC DEFAULT 0,
+  SPrice NUMERIC DEFAULT 0);
+
+CREATE TABLE TBMenberInfo (
+  Amount NUMERIC DEFAULT 0,
+  Birthday TEXT DEFAULT '',
+  CardID TEXT DEFAULT '',
+  EndDate TEXT DEFAULT '',
+  InDate TEXT DEFAULT '',
+  InUser TEXT DEFAULT '',
+  IsUse INTEGER DEFAULT 0,
+  MenberID TEXT DEFAULT '',
+  MenberName0 TEXT DEFAULT '',
+  MenberName1 TEXT DEFAULT '',
+  MenberTypeID INTEGER DEFAULT 0,
+  PassWord TEXT DEFAULT '',
+  phone TEXT DEFAULT '',
+  Point NUMERIC DEFAULT 0,
+  Sex TEXT DEFAULT '',
+  States TEXT DEFAULT '');
+
+CREATE TABLE TBMenberType (
+  MenberTypeID INTEGER PRIMARY KEY,
+  DefaultPoint NUMERIC DEFAULT 0,
+  IsDeposit INTEGER DEFAULT 0,
+  IsDiscount BOOLEAN DEFAULT 0,
+  IsPoint INTEGER DEFAULT 0,
+  MenberTypeName0 TEXT DEFAULT '',
+  MenberTypeName1 TEXT DEFAULT '');
+
+CREATE TABLE TBMenuClass (
+  ClassID INTEGER PRIMARY KEY,
+  ClassName0 TEXT DEFAULT '',
+  ClassName1 TEXT DEFAULT '',
+  Flag INTEGER DEFAULT 0,
+  OrderID INTEGER DEFAULT 0,
+  ParentID INTEGER DEFAULT 0,
+  UseYn INTEGER DEFAULT 0);
+
+CREATE TABLE TBMenuCompose (
+  MenuID TEXT DEFAULT '',
+  Nums NUMERIC DEFAULT 0,
+  SubMenuID TEXT DEFAULT '');
+
+CREATE TABLE TBMenuGoods (
+  GoodsID TEXT DEFAULT '',
+  MenuID TEXT DEFAULT '',
+  Nums NUMERIC DEFAULT 0);
+
+CREATE TABLE TBMenuList (
+  MenuID TEXT PRIMARY KEY,
+  AlarmStock NUMERIC DEFAULT 0,
+  ClassID INTEGER DEFAULT 0,
+  CPrice NUMERIC DEFAULT 0,
+  IsCompo BOOLEAN DEFAULT 0,
+  IsDiscount BOOLEAN DEFAULT 0,
+  IsHotMenu INTEGER DEFAULT 0,
+  IsMCount INTEGER DEFAULT 0,
+  IsSale BOOLEAN DEFAULT 0,
+  IsSeason INTEGER DEFAULT 0,
+  IsService BOOLEAN DEFAULT 0,
+  IsShowClient BOOLEAN DEFAULT 0,
+  IsStock BOOLEAN DEFAULT 0,
+  IsStop BOOLEAN DEFAULT 0,
+  MenuImage BLOB,
+  MenuName0 TEXT DEFAULT '',
+  MenuName1 TEXT DEFAULT '',
+  MPrice NUMERIC DEFAULT 0,
+  OrderID INTEGER DEFAULT 0,
+  PlaceID TEXT DEFAULT '',
+  QueryID TEXT DEFAULT '',
+  Rate NUMERIC DEFAULT 0,
+  RemarkName0 TEXT DEFAULT '',
+  RemarkName1 TEXT DEFAULT '',
+  SPrice NUMERIC DEFAULT 0,
+  Stock NUMERIC DEFAULT 0,
+  UnitID TEXT DEFAULT '',
+  UseYn INTEGER DEFAULT 0);
+
+CREATE TABLE TBMessageBox (
+  ID TEXT DEFAULT '',
+  Message TEXT DEFAULT '',
+  Message1 TEXT DEFAULT '');
+
+CREATE TABLE TBOrderList (
+  OrderID INTEGER PRIMARY KEY,
+  EndTime TEXT DEFAULT '',
+  OrderName0 TEXT DEFAULT '',
+  OrderName1 TEXT DEFAULT '',
+  StartTime TEXT DEFAULT '');
+
+CREATE TABLE TBPlace (
+  PlaceID TEXT PRIMARY KEY,
+  DeliveryID TEXT DEFAULT '',
+  IsConsume INTEGER DEFAULT 0,
+  IsFront INTEGER DEFAULT 0,
+  IsStock BOOLEAN DEFAULT 0,
+  OrderID INTEGER DEFAULT 0,
+  PlaceName0 TEXT DEFAULT '',
+  PlaceName1 TEXT DEFAULT '',
+  Print0 TEXT DEFAULT '');
+
+CREATE TABLE TBPlaceGoods (
+  AlarmStock NUMERIC DEFAULT 0,
+  IsSale BOOLEAN DEFAULT 0,
+  MenuID TEXT DEFAULT '',
+  OrderID INTEGER DEFAULT 0,
+  PlaceID TEXT DEFAULT '',
+  Stock NUMERIC DEFAULT 0);
+
+CREATE TABLE TBPrint (
+  PrintID INTEGER PRIMARY KEY,
+  PrintCount INTEGER DEFAULT 0,
+  PrintName TEXT DEFAULT '',
+  PrintWidth INTEGER DEFAULT 0);
+
+CREATE TABLE TBProgram (
+  MenuTire TEXT PRIMARY KEY,
+  Keys TEXT DEFAULT '',
+  MenuPath TEXT DEFAULT '',
+  MenuTitle0 TEXT DEFAULT '',
+  MenuTitle1 TEXT DEFAULT '',
+  SystemFlag INTEGER DEFAULT 0,
+  UseYn INTEGER DEFAULT 0);
+
+CREATE TABLE TBRemark (
+  RemarkID INTEGER PRIMARY KEY,
+  QueryID TEXT DEFAULT '',
+  RemarkName0 TEXT DEFAULT '',
+  RemarkName1 TEXT DEFAULT '',
+  RemarkType TEXT DEFAULT '');
+
+CREATE TABLE TBServiceRing (
+  RingID INTEGER PRIMARY KEY,
+  RingName0 TEXT DEFAULT '',
+  RingName1 TEXT DEFAULT '');
+
+CREATE TABLE TBSupplier (
+  SupplierID INTEGER PRIMARY KEY,
+  Address TEXT DEFAULT '',
+  Contact0 TEXT DEFAULT '',
+  Contact1 TEXT DEFAULT '',
+  Fax TEXT DEFAULT '',
+  HandPhone TEXT DEFAULT '',
+  OfficePhone TEXT DEFAULT '',
+  QueryID TEXT DEFAULT '',
+  SupplierName0 TEXT DEFAULT '',
+  SupplierName1 TEXT DEFAULT '');
+
+CREATE TABLE TBSystemConfig (
+  Address TEXT DEFAULT '',
+  CookPrintWidth INTEGER DEFAULT 0,
+  CounterPrintWidth INTEGER DEFAULT 0,
+  IsChain INTEGER DEFAULT 0,
+  IsCoupon INTEGER DEFAULT 0,
+  IsDirectly INTEGER DEFAULT 0,
+  IsPoint INTEGER DEFAULT 0,
+  IsPointSettle INTEGER DEFAULT 0,
+  IsPrintSend INTEGER DEFAULT 0,
+  IsRounding INTEGER DEFAULT 0,
+  IsUsePos INTEGER DEFAULT 0,
+  IsUseTouch INTEGER DEFAULT 0,
+  Phone TEXT DEFAULT '',
+  PrintBack INTEGER DEFAULT 0,
+  PrintCook INTEGER DEFAULT 0,
+  PrintNumType INTEGER DEFAULT 0,
+  PrintPage0 INTEGER DEFAULT 0,
+  PrintPage1 INTEGER DEFAULT 0,
+  PrintTag INTEGER DEFAULT 0,
+  PrintType1 INTEGER DEFAULT 0,
+  PrintType2 INTEGER DEFAULT 0,
+  ServerIP TEXT DEFAULT '',
+  ShopID TEXT DEFAULT '',
+  ShopName TEXT DEFAULT '',
+  StockSale INTEGER DEFAULT 0,
+  SysImage BLOB,
+  VpnID TEXT DEFAULT '',
+  VpnPW TEXT DEFAULT '',
+  WriteCardID INTEGER DEFAULT 0);
+
+CREATE TABLE TBTableArea (
+  AreaID INTEGER PRIMARY KEY,
+  AreaName0 TEXT DEFAULT '',
+  AreaName1 TEXT DEFAULT '',
+  OrderID INTEGER DEFAULT 0,
+  PlaceID TEXT DEFAULT '');
+
+CREATE TABLE TBTableChange (
+  FromTable TEXT DEFAULT '',
+  InDate TEXT DEFAULT '',
+  InputID TEXT DEFAULT '',
+  ToTable TEXT DEFAULT '',
+  UserID TEXT DEFAULT '');
+
+CREATE TABLE TBTableList (
+  TableID TEXT PRIMARY KEY,
+  Amount NUMERIC DEFAULT 0,
+  AreaID INTEGER DEFAULT 0,
+  BookingID TEXT DEFAULT '',
+  CheckInTime TEXT DEFAULT '',
+  Deposit NUMERIC DEFAULT 0,
+  InputID TEXT DEFAULT '',
+  OrderID INTEGER DEFAULT 0,
+  TableName0 TEXT DEFAULT '',
+  TableName1 TEXT DEFAULT '',
+  TableState INTEGER DEFAULT 0,
+  TableType INTEGER DEFAULT 0,
+  UserID TEXT DEFAULT '');
+
+CREATE TABLE TBTableType (
+  TypeID INTEGER PRIMARY KEY,
+  BaseConsume NUMERIC DEFAULT 0,
+  OpenType INTEGER DEFAULT 0,
+  Service NUMERIC DEFAULT 0,
+  TypeName0 TEXT DEFAULT '',
+  TypeName1 TEXT DEFAULT '');
+
+CREATE TABLE TBTakeAway (
+  Adds TEXT DEFAULT '',
+  Counts NUMERIC DEFAULT 0,
+  Price NUMERIC DEFAULT 0,
+  Tel TEXT DEFAULT '');
+
+CREATE TABLE TBTouch (
+  BuyType INTEGER DEFAULT 0,
+  Counts NUMERIC DEFAULT 0,
+  Flag INTEGER DEFAULT 0,
+  MainID TEXT DEFAULT '',
+  Message TEXT DEFAULT '',
+  TableID TEXT DEFAULT '',
+  TableIDOld TEXT DEFAULT '');
+
+CREATE TABLE TBTouchAddConsum (
+  Counts NUMERIC DEFAULT 0,
+  MainID TEXT DEFAULT '',
+  Memos TEXT DEFAULT '',
+  MenuID TEXT DEFAULT '');
+
+CREATE TABLE TBUnit (
+  UnitID TEXT PRIMARY KEY,
+  UnitName0 TEXT DEFAULT '',
+  UnitName1 TEXT DEFAULT '',
+  UseYn INTEGER DEFAULT 0);
+
+CREATE TABLE TBUserInfo (
+  UserID TEXT PRIMARY KEY,
+  Address TEXT DEFAULT '',
+  BirthDay TEXT DEFAULT '',
+  BusinessRange INTEGER DEFAULT 0,
+  IdentityCard TEXT DEFAULT '',
+  Indate TEXT DEFAULT '',
+  InUserID TEXT DEFAULT '',
+  PassWord TEXT DEFAULT '',
+  PlaceID TEXT DEFAULT '',
+  QueryID TEXT DEFAULT '',
+  Sex TEXT DEFAULT '',
+  Telephone TEXT DEFAULT '',
+  UserName0 TEXT DEFAULT '',
+  UserName1 TEXT DEFAULT '',
+  UseYN INTEGER DEFAULT 0,
+  Weges NUMERIC DEFAULT 0);
+
+CREATE TABLE TBUserPower (
+  MenuTire TEXT DEFAULT '',
+  UserID TEXT DEFAULT '');
+
+CREATE TABLE TBWaiterBonus (
+  InputID TEXT DEFAULT '',
+  Service NUMERIC DEFAULT 0,
+  UserID TEXT DEFAULT '');
+
+-- ---------------------------------------------------------------------------
+-- Rows the program needs to start (PlaceID 01, CounterID 01, user 0001 / 123)
+-- ---------------------------------------------------------------------------
+INSERT INTO TBSystemConfig (ShopID,ShopName,Phone,Address,IsChain,IsPoint,IsCoupon,IsPointSettle,WriteCardID,IsRounding,
+  CounterPrintWidth,CookPrintWidth,PrintPage0,PrintPage1,IsPrintSend,PrintBack,PrintType1,PrintType2,IsUsePos,IsUseTouch,
+  IsDirectly,PrintNumType,StockSale,PrintCook,PrintTag,ServerIP,VpnID,VpnPW)
+VALUES ('0001','示例餐厅','','',0,0,0,0,0,0, 0,0,0,0,0,0,0,0,0,0, 0,0,1,0,0,'','','');
+
+INSERT INTO TBPlace (PlaceID,PlaceName0,PlaceName1,IsFront,IsStock,IsConsume,Print0,DeliveryID,OrderID) VALUES
+('01','前台','Front desk',1,0,0,'不打印','',1),
+('02','厨房','Kitchen',0,1,1,'不打印','',2);
+
+INSERT INTO TBUserInfo (UserID,UserName0,UserName1,PassWord,Sex,PlaceID,BusinessRange,UseYN,Indate,InUserID) VALUES
+('0001','管理员','Admin','123','0','01',1,0,'2026-01-01 00:00:00','0001');
+
+INSERT INTO TBOrderList (OrderID,OrderName0,OrderName1,StartTime,EndTime) VALUES (1,'全天','All day','0000','0000');
+
+INSERT INTO TBTableType (TypeID,TypeName0,TypeName1,BaseConsume,Service,OpenType) VALUES
+(1,'大厅','Hall',0,0,0),
+(2,'快餐','Fast food',0,0,1);
+
+INSERT INTO TBTableArea (AreaID,AreaName0,AreaName1,OrderID,PlaceID) VALUES (1,'大厅','Hall',1,'01');
+
+INSERT INTO TBTableList (TableID,TableName0,TableName1,AreaID,TableType,TableState,Amount,OrderID) VALUES
+('101','101','101',1,1,1,0,1),
+('102','102','102',1,1,1,0,2),
+('103','103','103',1,1,1,0,3),
+('201','201','201',1,2,1,0,4);
+
+INSERT INTO TBUnit (UnitID,UnitName0,UnitName1,UseYn) VALUES ('01','份','Portion',0),('02','瓶','Bottle',0);
+
+-- Classes 1 (consumables) and 2 (set menus) are fixed by the code; a root class has ParentID=ClassID.
+INSERT INTO TBMenuClass (ClassID,ClassName0,ClassName1,ParentID,Flag,OrderID,UseYn) VALUES
+(1,'消耗品','Consumables',1,0,1,0),
+(2,'套餐','Set menus',2,0,2,0),
+(3,'热菜','Hot dishes',3,1,3,0),
+(4,'酒水','Drinks',4,1,4,0);
+
+INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,
+  IsSale,IsCompo,IsStock,IsDiscount,IsStop,IsService,IsShowClient,IsHotMenu,UseYn) VALUES
+('0001','宫保鸡丁','Kung pao chicken','GBJD',3,'01',28,12,25,1,1,'02',1,0,0,1,0,0,1,0,0),
+('0002','鱼香肉丝','Yuxiang pork','YXRS',3,'01',22,9,20,1,2,'02',1,0,0,1,0,0,1,0,0),
+('0003','啤酒','Beer','PJ',4,'02',8,3,8,1,3,'01',1,0,0,1,0,0,1,0,0);
+
+INSERT INTO TBPlaceGoods (PlaceID,MenuID,IsSale,Stock,AlarmStock,OrderID) VALUES
+('02','0001',0,0,0,1),('02','0002',0,0,0,2),('01','0003',0,100,10,3);
+
+INSERT INTO TBComboList (ListName,ItemValue,ItemText0,ItemText1,ItemSort) VALUES
+('TableState','1','空闲','Free',1),('TableState','2','使用','In use',2),('TableState','3','预订','Booked',3),('TableState','4','停用','Out of service',4),
+('OpenType','0','先吃后付','Eat first, pay after',1),('OpenType','1','先付后吃','Pay first',2),
+('BuyFlag','1','点菜','Ordered',1),('BuyFlag','2','退菜','Returned',2),('BuyFlag','3','赠送','Gift',3),('BuyFlag','4','转出','Moved out',4),('BuyFlag','5','转入','Moved in',5),
+('BuyType','0','即起','Serve now',1),('BuyType','1','叫起','Hold',2),
+('AddConSumCMenu','1','退菜','Return',1),('AddConSumCMenu','2','转台','Move to table',2),('AddConSumCMenu','3','赠送','Gift',3),('AddConSumCMenu','4','备注','Remark',4),('AddConSumCMenu','5','催菜','Rush',5),
+('UseYn','0','使用','In use',1),('UseYn','1','停用','Not in use',2),
+('ExitYn','0','在职','Employed',1),('ExitYn','1','离职','Left',2),
+('YesNo','1','是','Yes',1),('YesNo','0','否','No',2),
+('Sex','0','男','Male',1),('Sex','1','女','Female',2),
+('RemarkType','1','点单备注','Order remark',1),('RemarkType','2','退单备注','Return remark',2),
+('DiscountFlag','0','部分折扣','Partial discount',1),('DiscountFlag','1','全单折扣','Whole-bill discount',2),
+('InOutFlag','1','存款','Deposit',1),('InOutFlag','2','取款','Withdrawal',2),('InOutFlag','3','消费','Consumption',3),('InOutFlag','4','积分兑换','Point redemption',4),
+('ChangeMoney','6','转出','Transfer out',1),('ChangeMoney','7','转入','Transfer in',2),('ChangeMoney','8','换卡','Card replaced',3),
+('ALL','0','全部','All',1),
+('ZDSZJE','0','挂账金额超过最大金额时不能挂账','Credit cannot exceed the maximum amount',1),
+('MBPWCG','0','会员密码修改成功后请妥善保管','Keep the new member password safe',1),
+('JZFS','0','消费金额|现金|票券|银行卡|会员卡|挂账|折扣|免单|发票','Amount|Cash|Ticket|Bank card|Member card|Credit|Discount|Free|Invoice',1);
+
+-- Back-office menu: MenuTire xx0000 top, xxyy00 second level; MenuPath Folder.Class under TortaVo.IXVELIN.
+INSERT INTO TBProgram (MenuTire,MenuTitle0,MenuTitle1,MenuPath,Keys,SystemFlag,UseYn) VALUES
+('010000','基础资料','Basic data','','(&B)',0,0),
+('010100','商品信息','Dishes','BaseInfo.GoodsM','(&A)',0,0),
+('010200','套餐管理','Set menus','BaseInfo.SetMenuM','(&B)',0,0),
+('010300','消耗品管理','Consumables','BaseInfo.ConsumablesM','(&C)',0,0),
+('010400','计量单位','Units','BaseInfo.UnitM','(&D)',0,0),
+('010500','点/退单备注','Remarks','BaseInfo.MoreM','(&E)',0,0),
+('010600','打折方案','Discounts','BaseInfo.DiscountM','(-F)',0,0),
+('010700','房台类型','Table types','BaseInfo.TableTypeM','(&G)',0,0),
+('010800','房台区域','Areas','BaseInfo.AreaM','(&H)',0,0),
+('010900','餐台信息','Tables','BaseInfo.TableM','(&I)',0,0),
+('011000','终端信息','Terminals','BaseInfo.ClientM','(&J)',0,0),
+('011100','服务铃','Service bells','BaseInfo.RingM','(-K)',0,0),
+('011200','部门管理','Departments','BaseInfo.PlaceM','(&L)',0,0),
+('011300','传菜部','Runner points','BaseInfo.DeliveryM','(&M)',0,0),
+('011400','打印机管理','Printers','BaseInfo.PrintM','(&N)',0,0),
+('011500','市别','Meal periods','BaseInfo.OrderM','(-O)',0,0),
+('011600','用户信息','Users','BaseInfo.UserM','(&P)',0,0),
+('020000','会员管理','Members','','(&M)',0,0),
+('020100','会员类型','Member types','Menbers.MenberTypeM','(&A)',0,0),
+('020200','会员信息','Member cards','Menbers.MenberInfoM','(&B)',0,0),
+('020300','存取款','Deposit/withdraw','Menbers.CardMoneyM','(&C)',0,0),
+('020400','会员转账','Transfer','Menbers.ChangeMoneyM','(&D)',0,0),
+('020500','会员换卡','Replace card','Menbers.CardChangeM','(&E)',0,0),
+('020600','积分兑换','Redeem points','Menbers.GetPointM','(&F)',0,0),
+('020700','会员密码','Member password','Menbers.PassWordM','(&G)',0,0),
+('020800','会员消费查询','Member consumption','Menbers.MemberConsumM','(-H)',0,0),
+('020900','挂账单位','Credit companies','Menbers.CreditCompanyM','(&I)',0,0),
+('021000','挂账查询','Credit query','Menbers.QueryCreditListM','(&J)',0,0),
+('030000','库存管理','Stock','','(&S)',0,0),
+('030100','供货商信息','Suppliers','StockInfo.SupplierM','(-A)',0,0),
+('030200','进货管理','Purchases','StockInfo.PurchaseM','(&B)',0,0),
+('030300','退货管理','Returns','StockInfo.ReturnsM','(&C)',0,0),
+('030400','调拨管理','Transfers','StockInfo.AllocationM','(&D)',0,0),
+('030500','库存盘点','Stock-taking','StockInfo.InventoryM','(-E)',0,0),
+('030600','当前库存','Current stock','StockInfo.CurrentStockM','(&F)',0,0),
+('030700','库存报警','Low stock','StockInfo.AlarmStockM','(&G)',0,0),
+('040000','统计查询','Reports','','(&R)',0,0),
+('040100','结账单查询','Checkouts','TotalCount.QueryCheckOutM','(&A)',0,0),
+('040200','消费明细查询','Consumption','TotalCount.QueryConsumM','(&B)',0,0),
+('040300','收银明细查询','Cash register','TotalCount.QueryMoneyM','(&C)',0,0),
+('040400','服务员提成','Waiter bonus','TotalCount.QueryWaiterM','(&D)',0,0),
+('040500','菜品销售统计','Dish sales','TotalCount.CountConsumM','(&E)',0,0),
+('050000','系统设置','System','','(&Y)',0,0),
+('050100','系统参数','Settings','Systems.frmConfig','(&A)',0,0),
+('050200','系统语言设定','Languages','Systems.frmLanguage','(&B)',0,0),
+('060000','美食网','Online','','(&O)',0,0),
+('060100','同步菜单','Sync menu','Talretec.MenuInfoM','(&A)',0,0),
+('060200','会员同步','Sync members','Talretec.MemberM','(&B)',0,0),
+('060300','发布招聘','Post a job ad','Talretec.JopM','(&C)',0,0);
+
+INSERT INTO TBUserPower (UserID,MenuTire) SELECT '0001',MenuTire FROM TBProgram;
