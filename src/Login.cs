@@ -16,6 +16,8 @@ namespace TortaVo
     /// </summary>
     public partial class Login : TortaVo.Common.Controls.BaseForm
     {
+        private string STR_COM = "";
+        private GlovalFunction lang = new GlovalFunction();
 
         // ==========================================================================
         // 基本操作部分

@@ -5,8 +5,6 @@ using System.Drawing.Printing;
 using System.Data;
 using System.Windows.Forms;
 using TortaVo.Common.Function;
-using TortaVo.Common.CControl;
-using TortaVo.Common.Common;
 using TortaVo.Common.Controls;
 
 
@@ -14,6 +12,7 @@ namespace TortaVo.OBRILIO
 {
     public partial class AddConsumA : BaseForm
     {
+        private string sqlStr = "";
         private System.ComponentModel.IContainer components = null;
 
         int SHOW_FLAG = 0; //0：显示加菜页面；1：查看开单账目信息

@@ -9,6 +9,8 @@ namespace TortaVo.OBRILIO
 {
     public partial class AddConsumA : TortaVo.Common.Controls.BaseForm
     {
+        private string strSql = "";
+        private GlovalFunction helper = new GlovalFunction();
         //---------------------------------------------------------------
         // 根据鼠标选中的记录增加点菜信息或修改数量
 

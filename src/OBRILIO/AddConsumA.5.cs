@@ -5,17 +5,15 @@ using System.Data;
 using System.Data.SQLite;
 
 using TortaVo.Common.Function;
-using TortaVo.Common.ImmRevise;
 using TortaVo.Common.Controls;
 
-using TortaVo.OBRILIO.Props;
 
-using Microsoft.Reporting.WinForms.Internal.Soap.ReportingServices2005.Execution;
 
 namespace TortaVo.OBRILIO
 {
     public partial class AddConsumA : BaseForm
     {
+        private string SELECT_CAU = "";
         #region 结账按钮及相关函数
 
         private void btnAddConsum_Click(object sender, EventArgs e)

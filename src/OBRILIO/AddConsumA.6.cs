@@ -6,12 +6,12 @@ using System.Data.SQLite;
 using TortaVo.Common.Function;
 using Microsoft.Reporting.WinForms;
 using TortaVo.Common.Controls;
-using TortaVo.Common.Controls.AbstractParameter;
 
 namespace TortaVo.OBRILIO
 {
     public partial class AddConsumA : BaseForm
     {
+        private string sql = "";
         private void DeleteCheckInfo()
         {
             try

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SQLite;
 
-using TortaVo.Common.Data;
 using TortaVo.Common.Function;
 using TortaVo.Common.Controls;
 

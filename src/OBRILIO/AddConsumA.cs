@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Data;
 
-using TortaVo.Common.NetServer;
-using TortaVo.Common.GIO;
 using TortaVo.Common.Controls;
 
 namespace TortaVo.OBRILIO

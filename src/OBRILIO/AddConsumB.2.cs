@@ -10,6 +10,8 @@ namespace TortaVo.OBRILIO
 {
     public partial class AddConsumB : BaseForm
     {
+        private string sql = "";
+        private GlovalFunction ss = new GlovalFunction();
         #region 销售处理
         /// <summary>
         /// 增加销售菜品

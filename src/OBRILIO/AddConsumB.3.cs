@@ -14,6 +14,7 @@ namespace TortaVo.OBRILIO
 {
     public partial class AddConsumB : BaseForm
     {
+        private string sSql = "";
         private void cMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             if (gvConsum.SelectedRows.Count == 0)

@@ -10,30 +10,8 @@ namespace TortaVo.OBRILIO
 {
     public partial class AddConsumB : BaseForm
     {
-        private System.Data.DataTable dtConsum;
-        private TextBox txtID;
-        private DataGridView gvConsum;
-        private Label txtTable;
-        private DataGridViewTextBoxColumn MenuName;
-        private DataGridViewTextBoxColumn SPrice;
-        private DataGridViewTextBoxColumn Counts;
-        private DataGridViewTextBoxColumn Price;
-        private DataGridViewTextBoxColumn BuyFlag;
-        private DataGridViewTextBoxColumn InUser;
-        private DataGridViewTextBoxColumn ClassID;
-        private DataGridViewTextBoxColumn CPrice;
-        private DataGridViewTextBoxColumn MPrice;
-        private DataGridViewTextBoxColumn Rate;
-        private DataGridViewTextBoxColumn Memos;
-        private TortaVo.Common.Controls.NumTextBox txtMan;
-        private Label txtYajin;
-        private DataGridViewTextBoxColumn IsSettle;
-        private DataGridViewTextBoxColumn InputID;
-        private DataGridViewTextBoxColumn ConsumPrice;
-        private DataGridViewTextBoxColumn ReceivedCash;
-        private int SHOW_FLAG;
-        private string id_;
-
+        private string sql_ = "";
+        private GlovalFunction func_ = new GlovalFunction();
         /// <summary>
         /// 加菜
         /// </summary>

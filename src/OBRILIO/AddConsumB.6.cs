@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.SQLite;
 
 using TortaVo.Common.Function;
-using TortaVo.Common.Data.Entity;
 
 namespace TortaVo.OBRILIO
 {

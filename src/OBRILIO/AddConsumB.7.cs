@@ -9,6 +9,8 @@ namespace TortaVo.OBRILIO
 {
     public partial class AddConsumB : BaseForm
     {
+        private string strSql = "";
+        private GlovalFunction DBService = new GlovalFunction();
         private void btnCardAdd_Click(object sender, EventArgs e)
         {
             try

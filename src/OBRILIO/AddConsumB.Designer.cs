@@ -14,47 +14,6 @@ namespace TortaVo.OBRILIO
 {
     public partial class AddConsumB : TortaVo.Common.Controls.BaseForm
     {
-        private Label txtMenu;
-        private NumTextBox txtNum;
-        private TextBox txtID;
-        private TabControl tabMenu;
-        private DataGridView gvList;
-        private Label txtTable;
-        private TreeView tvClass;
-        private Panel pnlNum;
-        private NumTextBox txtNumP;
-        private Button btnAdd;
-        private Label lbNumP;
-        private DataGridViewTextBoxColumn MenuID0;
-        private DataGridViewTextBoxColumn MenuName0;
-        private DataGridViewTextBoxColumn UnitName0;
-        private DataGridViewTextBoxColumn SPrice0;
-        private DataGridViewTextBoxColumn Stock0;
-        private DataGridViewTextBoxColumn IsGuqing0;
-        private DataGridViewTextBoxColumn IsStock0;
-        private DataGridViewTextBoxColumn CPrice0;
-        private DataGridViewTextBoxColumn MPrice0;
-        private DataGridViewTextBoxColumn Rate0;
-        private DataGridViewTextBoxColumn PlaceID0;
-        private DataGridViewTextBoxColumn UnitID0;
-        private DataGridViewTextBoxColumn ClassID0;
-        private DataGridViewTextBoxColumn ClassName0;
-        private DataGridViewTextBoxColumn IsCompo0;
-        private DataGridViewTextBoxColumn MenuID;
-        private DataGridViewTextBoxColumn MenuName;
-        private DataGridViewTextBoxColumn SPrice;
-        private DataGridViewTextBoxColumn UnitName;
-        private DataGridViewTextBoxColumn ClassName;
-        private DataGridViewTextBoxColumn UnitID;
-        private DataGridViewTextBoxColumn ClassID;
-        private DataGridViewTextBoxColumn CPrice;
-        private DataGridViewTextBoxColumn MPrice;
-        private DataGridViewTextBoxColumn Rate;
-        private DataGridViewTextBoxColumn PlaceID;
-        private DataGridViewTextBoxColumn IsStock;
-        private DataGridView gvMain;
-        private Label txtYajin;
-        private int strFlag = 0;
         private void GetMenuList(string menuId)
         {
             try

@@ -14,6 +14,8 @@ namespace TortaVo.OBRILIO
 {
     public class AddConsumM : TortaVo.Common.Controls.BaseForm
     {
+        private string sqlStr = "";
+        private GlovalFunction dtu = new GlovalFunction();
         #region 窗体变量
 
         /// <summary>

@@ -13,6 +13,7 @@ namespace TortaVo.OBRILIO
 {
     using TortaVo.Common;
     using TortaVo.Common.Controls;
+    using Function = TortaVo.Common.Function;
     using System;
     using System.ComponentModel;
     using System.Data;

@@ -20,6 +20,7 @@ namespace TortaVo.OBRILIO
     /// </summary>
     public partial class Booking : BaseForm
     {
+        private string sql = "";
         public Booking()
         {
             InitializeComponent();

@@ -23,6 +23,8 @@ namespace TortaVo.OBRILIO
     /// </summary>
     public partial class BookingS : BaseForm
     {
+        private string s = "";
+        private GlovalFunction db = new GlovalFunction();
         #region TextBox数值设置
 
         /// <summary>

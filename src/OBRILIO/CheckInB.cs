@@ -10,6 +10,7 @@ namespace TortaVo.OBRILIO
 {
     public partial class CheckInB : BaseForm
     {
+        private string sqlText = "";
         private string id_ = "";
 
         private static string SqlText(string value)

@@ -14,6 +14,8 @@ namespace TortaVo.OBRILIO
     /// </summary>
     public partial class CheckInS : TortaVo.Common.Controls.BaseForm
     {
+        private string sqlQuery = "";
+        private GlovalFunction method_ = new GlovalFunction();
         #region Function
         //顾客开单；
         //功能描述：用于完成客人的开单程序；

@@ -10,13 +10,14 @@ using Microsoft.Reporting.WinForms;
 
 using TortaVo.Common.Controls;
 using TortaVo.Common.Function;
-using TortaVo.Common.Data;
 
 
 namespace TortaVo.OBRILIO
 {
     public partial class CheckOutA : BaseForm
     {
+        private string strSql = "";
+        private GlovalFunction dbHelper = new GlovalFunction();
         #region 结帐付款
         private void GetCheckOut(string type, decimal moneyDJ)
         {

@@ -2,13 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using TortaVo.Common.DAO;
 using TortaVo.Common.Function;
-using TortaVo.Common.Report;
 
 using Microsoft.Reporting.WinForms;
 
-using Constant;
 using System.Data.SQLite;
 
 namespace TortaVo.OBRILIO

@@ -17,6 +17,8 @@ namespace TortaVo.OBRILIO
 {
     public partial class CheckOutA : BaseForm
     {
+        private string strCommand = "";
+        private GlovalFunction gpshare = new GlovalFunction();
         /// <summary>
         /// Reads txtInputID, txtTable and the ParamInfo print settings. Any exception is rethrown
         /// to the caller, and tickets sent before the failure stay sent.

@@ -14,6 +14,7 @@ namespace TortaVo.OBRILIO
     /// </summary>
     public partial class CheckOutS : BaseForm
     {
+        private string strSql = "";
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>

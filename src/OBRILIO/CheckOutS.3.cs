@@ -14,6 +14,7 @@ namespace TortaVo.OBRILIO
     /// </summary>
     public partial class CheckOutS : BaseForm
     {
+        private string sql = "";
         /// <summary>
         /// 计算支付金额
         /// </summary>

@@ -8,8 +8,7 @@ namespace TortaVo.OBRILIO
 {
     public partial class CheckOutS : TortaVo.Common.Controls.BaseForm
     {
-        private TortaVo.Common.Controls.NumTextBox txtPriceF;
-
+        private string sq = "";
         private void txtCompanyGZ_TextChanged(object sender, EventArgs e)
         {
             try

@@ -6,9 +6,6 @@ using TortaVo.Common.Controls;
 using TortaVo.OBRILIO;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using TortaVo.Common.Logger;
-using TortaVo.Common.Extension;
-using TortaVo.OBRILIO.SQLSET;
 
 namespace TortaVo.OBRILIO {
     /// <summary>

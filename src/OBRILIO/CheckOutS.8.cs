@@ -11,6 +11,7 @@ namespace TortaVo.OBRILIO
 {
     public partial class CheckOutS : BaseForm
     {
+        private string strSQL = "";
         private void btnBack_Click(object sender, EventArgs e)
         {
             string InserBonus = "";

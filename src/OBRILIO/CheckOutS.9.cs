@@ -9,28 +9,8 @@ using TortaVo.Common.Function;
 
 namespace TortaVo.OBRILIO
 {
-    public class CheckOutS : BaseForm
+    public partial class CheckOutS : BaseForm
     {
-        private Label txtInputID;
-        private Label txtPrice;
-        private Label txtTable;
-        private Label txtPriceY;
-        private Label txtSale;
-        private Label txtService;
-        private Label txtMin;
-        private DataGridView gvConsum;
-        private Label txtDeposit;
-        private DataGridViewTextBoxColumn TableID;
-        private DataGridViewTextBoxColumn MenuName;
-        private DataGridViewTextBoxColumn SPrice;
-        private DataGridViewTextBoxColumn Counts;
-        private DataGridViewTextBoxColumn InUser;
-        private DataGridViewTextBoxColumn InTime;
-        private DataGridViewTextBoxColumn MenuID;
-        private DataGridViewTextBoxColumn BuyFlag;
-        private DataGridViewTextBoxColumn InputID;
-        private Label txtGuestCount;
-
         private void SetStockInfo(string menuID, decimal count, int flag, int isStock, string placeId)
         {
             try

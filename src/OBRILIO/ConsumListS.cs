@@ -1120,7 +1120,7 @@ namespace TortaVo.OBRILIO
                     reportParam[5] = new ReportParameter("InTime", "收银时间：" + checkTable.Rows[0]["EndTime"].ToString().Trim());
                     // The footer is built from ParamInfo.SHOP_NM and ParamInfo.PHONE.
                     reportParam[6] = new ReportParameter("Msg", "欢迎光临" + ParamInfo.SHOP_NM + "(Tel:" + ParamInfo.PHONE + ")");
-                    tbData = new TortaVo.OBRILIO.DsReport.CheckOutDataTable();
+                    tbData = new TortaVo.DsReport.CheckOutDataTable();
 
                     // Only the flag, the localized name, the unit price and the quantity are
                     // needed for the printed lines.
@@ -1346,7 +1346,7 @@ namespace TortaVo.OBRILIO
                     reportParam[4] = new ReportParameter("InUser", "收银员：" + checkTable.Rows[0]["EndUserID"].ToString().Trim());
                     reportParam[5] = new ReportParameter("InTime", "收银时间：" + checkTable.Rows[0]["EndTime"].ToString().Trim());
                     reportParam[6] = new ReportParameter("Msg", "欢迎光临" + ParamInfo.SHOP_NM + "(Tel:" + ParamInfo.PHONE + ")");
-                    tbData = new TortaVo.OBRILIO.DsReport.CheckOutDataTable();
+                    tbData = new TortaVo.DsReport.CheckOutDataTable();
 
                     // The dish lines come from all bills in the group and follow the same BuyFlag
                     // rules as the single-bill receipt.

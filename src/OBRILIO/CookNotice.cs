@@ -19,6 +19,7 @@ namespace TortaVo.OBRILIO
 {
     public class CookNotice : BaseForm
     {
+        private string mSql = "";
         /// <summary>
         /// Table ID passed in by the caller; every load query and each slip title uses it.
         /// </summary>

@@ -19,6 +19,7 @@ namespace TortaVo.OBRILIO
 {
     public partial class EndWork : BaseForm
     {
+        private string sSql = "";
         /// <summary>
         /// Only builds the controls; all figures are filled in by EndWork_Load when the form opens.
         /// </summary>

@@ -22,7 +22,6 @@ using System.Reflection;
 using System.Diagnostics;
 
 using Chart_Library.Protocol;
-using TortaVo.Common.Files;
 
 using TortaVo.Common.Function;
 

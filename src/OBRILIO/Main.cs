@@ -17,7 +17,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using TortaVo.Common.Function;
-using TortaVo.Common.Files;
 using System.Runtime.InteropServices;
 using Microsoft.Reporting.WinForms;
 using Chart_Library.Net;

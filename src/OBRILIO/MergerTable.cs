@@ -10,6 +10,7 @@ namespace TortaVo.OBRILIO
 {
     public partial class MergerTable : TortaVo.Common.Controls.BaseForm
     {
+        private string sqlText = "";
         #region 窗体变量
         private string id_ = "";
         /// <summary>

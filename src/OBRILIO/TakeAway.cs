@@ -21,6 +21,8 @@ namespace TortaVo.OBRILIO
 {
     public partial class TakeAway : Common.Controls.BaseForm
     {
+        private string strValue = "";
+        private GlovalFunction cSocket = new GlovalFunction();
         /// <summary>
         /// The caller's number is only stored here. GetAddConsumType reads tel_ during Load to fill
         /// txtTel and look up the saved address, so the lookup runs once the controls and discount

@@ -7,8 +7,6 @@ using System.Resources;
 using TortaVo.Common.Controls;
 using TortaVo.Common.Function;
 using Microsoft.Reporting.WinForms;
-using TortaVo.Common.BusinessRules;
-using TortaVo.Common.Commands;
 
 namespace TortaVo.OBRILIO
 {

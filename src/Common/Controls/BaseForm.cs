@@ -20,7 +20,16 @@ namespace TortaVo.Common.Controls
         private System.ComponentModel.IContainer components = null;
         #region "变量定义"
         protected GlovalFunction d = new GlovalFunction();
+        protected string SQL = "";
+        protected string SQLText = "";
         #endregion
+        /// <summary>
+        /// 提示信息编号 (TBMessageBox.ID)
+        /// </summary>
+        public class MsgState
+        {
+            public const int Alert = 2;
+        }
         public BaseForm()
         {
             InitializeComponent();

@@ -15,6 +15,8 @@ namespace TortaVo.Common.Function
 {
     public class TouchInfo : BaseForm
     {
+        private string sql = "";
+        private GlovalFunction m_comREG = new GlovalFunction();
         public DataTable tbUser = new DataTable();
 
 

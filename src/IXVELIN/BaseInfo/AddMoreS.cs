@@ -7,6 +7,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public partial class AddMoreS : TortaVo.Common.Controls.BaseForm
     {
+        private string SourceStr = "";
 
         public AddMoreS()
         {

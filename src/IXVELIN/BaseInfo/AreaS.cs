@@ -10,6 +10,8 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public class AreaS : TortaVo.Common.Controls.BaseForm
     {
+        private string strSql = "";
+        private GlovalFunction func = new GlovalFunction();
         private System.Windows.Forms.Label lbOrder;
         private System.Windows.Forms.TextBox txtName1;
         private System.Windows.Forms.TextBox txtName0;

@@ -9,6 +9,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public partial class ClassM : TortaVo.Common.Controls.BaseForm
     {
+        private string sql_ = "";
         // 父级分类ID
         private string id0_ = "";
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using TortaVo.Common.Function;
-using TortaVo.IXVELIN.Common;
 using TortaVo.Common.Controls;
 using System.Data.SQLite;
 
@@ -11,6 +10,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public partial class ClassS : TortaVo.Common.Controls.BaseForm
     {
+        private string sql_ = "";
         // 父分类ID
         private string id0_ = "";
         // 分类ID

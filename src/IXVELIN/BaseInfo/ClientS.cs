@@ -8,6 +8,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public class ClientS : TortaVo.Common.Controls.BaseForm
     {
+        private string strSql = "";
         private TortaVo.Common.Controls.ImageButton btnSave;
         private System.Windows.Forms.ComboBox cmbTable;
         private System.Windows.Forms.TextBox txtIp;

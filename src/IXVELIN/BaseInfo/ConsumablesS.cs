@@ -10,6 +10,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public class ConsumablesS : BaseForm
     {
+        private string sql = "";
         #region Windows Form Designer generated code///
 
         private NumTextBox txtID;

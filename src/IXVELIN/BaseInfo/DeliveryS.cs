@@ -9,6 +9,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public partial class DeliveryS : TortaVo.Common.Controls.BaseForm
     {
+        private string SourceStr = "";
 
         private string id_ = "";
 

@@ -12,6 +12,7 @@ namespace TortaVo.IXVELIN.BaseInfo
     /// </summary>
     public partial class DiscountS : TortaVo.Common.Controls.BaseForm
     {
+        private string sqlStr = "";
         #region 字段
         //页面信息
         private string id_ = "";

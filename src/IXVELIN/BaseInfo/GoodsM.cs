@@ -11,6 +11,7 @@ namespace TortaVo.IXVELIN.BaseInfo {
     /// 商品信息管理类
     /// </summary>
     public class GoodsM : BaseForm {
+        private string SqlStr = "";
         #region 申明部分
 
         private GroupBox gbType;

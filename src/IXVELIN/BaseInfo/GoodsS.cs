@@ -13,6 +13,7 @@ namespace TortaVo.IXVELIN.BaseInfo
     /// </summary>
     public partial class GoodsS : TortaVo.Common.Controls.BaseForm
     {
+        private string sql = "";
         //商品编号
         string id_ = "";
         //判定是否是程序的初始化

@@ -7,6 +7,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public partial class MoreM : Common.Controls.BaseForm
     {
+        private string sqlstr = "";
         public MoreM()
         {
             InitializeComponent();

@@ -6,6 +6,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public partial class MoreS : Common.Controls.BaseForm
     {
+        private string sqlstr = "";
         private Int32 remarkID_ = 0;
         public MoreS(Int32 remarkID)
         {

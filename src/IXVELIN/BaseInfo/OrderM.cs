@@ -12,6 +12,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public class OrderM : BaseForm
     {
+        private string Sql = "";
         public OrderM()
         {
             InitializeComponent();

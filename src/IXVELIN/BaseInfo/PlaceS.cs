@@ -10,6 +10,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public partial class PlaceS : TortaVo.Common.Controls.BaseForm
     {
+        private string sqltext = "";
         /// <summary>
         /// 是否加载界面参数，用于绑定事件前过滤
         /// </summary>

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using TortaVo.Common.Function;
-using TortaVo.IXVELIN.Function;
 using TortaVo.Common.Controls;
 
 namespace TortaVo.IXVELIN.BaseInfo
@@ -15,6 +14,7 @@ namespace TortaVo.IXVELIN.BaseInfo
     /// </summary>
     public class RingS : BaseForm
     {
+        private string Sqlstr = "";
         private TextBox txtName1;
         private Label lbName1;
         private TextBox txtName0;

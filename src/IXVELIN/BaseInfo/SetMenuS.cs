@@ -17,6 +17,7 @@ namespace TortaVo.IXVELIN.BaseInfo
     /// </summary>
     public class SetMenuS : BaseForm
     {
+        private string strSql = "";
         #region 控件
 
         private System.Windows.Forms.DataGridView gvSubMenu;

@@ -9,6 +9,8 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public class TableS : BaseForm
     {
+        private string sql = "";
+        private GlovalFunction fc = new GlovalFunction();
         #region ---- designer created code ----
 
         private System.Windows.Forms.Button btnArea;

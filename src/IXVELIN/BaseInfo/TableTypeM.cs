@@ -9,6 +9,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public partial class TableTypeM : TortaVo.Common.Controls.BaseForm
     {
+        private string sql = "";
         /// <summary>
         /// 构造函数
         /// </summary>

@@ -8,6 +8,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public partial class TableTypeS : TortaVo.Common.Controls.BaseForm
     {
+        private string sql = "";
         /// <summary>
         /// 房台类型ID
         /// </summary>

@@ -14,6 +14,7 @@ namespace TortaVo.IXVELIN.BaseInfo
     /// </summary>
     public partial class UnitM : BaseForm
     {
+        private string sqlCmd = "";
         public UnitM()
         {
             InitializeComponent();

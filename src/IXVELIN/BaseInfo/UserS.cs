@@ -14,6 +14,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public class UserS :BaseForm 
     {
+        private string sql = "";
 
         #region ---界面声明
         private System.ComponentModel.IContainer components = null;

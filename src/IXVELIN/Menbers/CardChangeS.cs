@@ -10,6 +10,7 @@ namespace TortaVo.IXVELIN.Menbers
     // 会员换卡管理
     public class CardChangeS : TortaVo.Common.Controls.BaseForm
     {
+        private string sqlstring = "";
         private Label lbCardID1;
         private Label txtCardID0;
         private Label txtName;

@@ -11,6 +11,7 @@ namespace TortaVo.IXVELIN.Menbers
 {
     public class CardMoneyM :BaseForm
     {
+        private string strSql = "";
         private ToolStrip tsBtn0;
         private ToolStripButton btnAdd;
         private DataGridView gvChange;

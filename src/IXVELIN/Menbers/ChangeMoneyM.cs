@@ -18,6 +18,7 @@ namespace TortaVo.IXVELIN.Menbers
 {
     public class ChangeMoneyM : BaseForm
     {
+        private string sql = "";
         private System.ComponentModel.IContainer components = null;
 
         private System.Windows.Forms.GroupBox gbMenber;

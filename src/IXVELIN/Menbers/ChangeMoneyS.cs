@@ -14,6 +14,7 @@ namespace TortaVo.IXVELIN.Menbers
     /// </summary>
     public partial class ChangeMoneyS : BaseForm
     {
+        private string sql = "";
         private string menberID_ = "";
 
         public ChangeMoneyS(string menberID)

@@ -8,6 +8,7 @@ using System.Data.SQLite;
 
 namespace TortaVo.IXVELIN.Menbers {
     public partial class CreditCompanyS : TortaVo.Common.Controls.BaseForm {
+        private string sql = "";
         private string id_ = "";
 
         #region 构造函数

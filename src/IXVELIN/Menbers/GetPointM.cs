@@ -21,6 +21,7 @@ namespace TortaVo.IXVELIN.Menbers
     /// </summary>
     public partial class GetPointM : Common.Controls.BaseForm
     {
+        private string sql = "";
         #region 构造方法
         public GetPointM()
         {

@@ -1,3 +1,5 @@
+using TortaVo.Common.Controls;
+
 namespace TortaVo.IXVELIN.Menbers
 {
     partial class GetPointS

@@ -11,6 +11,7 @@ namespace TortaVo.IXVELIN.Menbers
 {
     public partial class GetPointS : BaseForm
     {
+        private string sql = "";
         public GetPointS()
         {
             InitializeComponent();

@@ -9,6 +9,7 @@ namespace TortaVo.IXVELIN.Menbers
 {
     public partial class MemberConsumM : TortaVo.Common.Controls.BaseForm
     {
+        private string sql = "";
         public MemberConsumM()
         {
             InitializeComponent();

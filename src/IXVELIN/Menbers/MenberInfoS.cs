@@ -10,6 +10,8 @@ namespace TortaVo.IXVELIN.Menbers
 {
     public partial class MenberInfoS : BaseForm
     {
+        private string sql_ = "";
+        private GlovalFunction SysDateTime = new GlovalFunction();
         private string menberID_ = "";
 
         public MenberInfoS(string menberID)

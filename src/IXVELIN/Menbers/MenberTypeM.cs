@@ -12,6 +12,7 @@ namespace TortaVo.IXVELIN.Menbers
 {
     public class MenberTypeM : BaseForm
     {
+        private string sqlText = "";
         #region 声明组件
         private ToolStrip tsBtn0;
         private ToolStripButton btnAdd;

@@ -23,6 +23,7 @@ namespace TortaVo.IXVELIN.Menbers
 {
     public class MenberTypeS : TortaVo.Common.Controls.BaseForm
     {
+        private string sql = "";
         /// <summary>
         /// Set to 1 only while MenberTypeS_Load fills the controls. The CheckedChanged handlers
         /// return at once while it is 1, so setting the checkboxes from code keeps the loaded ratio

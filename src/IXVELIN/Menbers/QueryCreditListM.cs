@@ -17,6 +17,7 @@ namespace TortaVo.IXVELIN.Menbers
 {
     public class QueryCreditListM : TortaVo.Common.Controls.BaseForm
     {
+        private string SqlStr = "";
         /// <summary>
         /// Preset-range popup holding the seven range labels; it starts hidden and is shown by
         /// btnDate_Click.

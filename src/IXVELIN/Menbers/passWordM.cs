@@ -13,6 +13,7 @@ namespace TortaVo.IXVELIN.Menbers
     /// </summary>
     public class PassWordM : BaseForm
     {
+        private string sql = "";
         private Label lbMessage;
         private ImageButton btnSave2;
         private ImageButton btnSave1;

@@ -2,12 +2,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using TortaVo.Common.Function;
-using TortaVo.Common.Utilitys;
 
 namespace TortaVo.IXVELIN.StockInfo
 {
     public partial class AlarmStockM : TortaVo.Common.Controls.BaseForm
     {
+        private string sqlstr = "";
         public AlarmStockM()
         {
             InitializeComponent();

@@ -19,6 +19,7 @@ namespace TortaVo.IXVELIN.StockInfo
 {
     public partial class AllocationM : BaseForm
     {
+        private string sqlText = "";
         int showGrid = 0;
 
         public AllocationM()

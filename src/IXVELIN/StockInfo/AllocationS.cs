@@ -8,6 +8,7 @@ namespace TortaVo.IXVELIN.StockInfo
 {
     public partial class AllocationS : BaseForm
     {
+        private string sql = "";
         String id_ = "";
         int flag = 0;
 

@@ -13,6 +13,7 @@ namespace TortaVo.IXVELIN.StockInfo
     /// </summary>
     public partial class CurrentStockM : BaseForm
     {
+        private string sqlCmd = "";
         public CurrentStockM()
         {
             InitializeComponent();

@@ -18,6 +18,7 @@ namespace TortaVo.IXVELIN.StockInfo
 {
     public partial class InventoryM : BaseForm
     {
+        private string sql = "";
         public InventoryM()
         {
             // Builds both grids, the date pickers and the quick-range panel, and attaches every

@@ -16,6 +16,7 @@ namespace TortaVo.IXVELIN.StockInfo
     /// 盘点管理
     public class InventoryS : BaseForm
     {
+        private string sql_ = "";
         #region 变量定义
         private string id_ = "";
         private int flag = 0;

@@ -21,6 +21,7 @@ namespace TortaVo.IXVELIN.StockInfo
     /// </summary>
     public partial class PurchaseM : TortaVo.Common.Controls.BaseForm
     {
+        private string sql = "";
         #region Windows 窗体设计器生成的代码
         /// <summary>
         /// The handlers change this state as follows. Typing or clicking in the supplier box moves

@@ -12,6 +12,7 @@ namespace TortaVo.IXVELIN.StockInfo
 {
     public class PurchaseS : BaseForm
     {
+        private string strSql = "";
         private string id_ = "";
         private int flag = 0;
 

@@ -24,6 +24,7 @@ namespace TortaVo.IXVELIN.StockInfo
     /// </summary>
     public class ReturnsM : BaseForm
     {
+        private string strSql = "";
         /// <summary>
         /// 主要按钮条
         /// </summary>

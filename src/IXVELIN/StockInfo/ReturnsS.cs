@@ -14,6 +14,7 @@ namespace TortaVo.IXVELIN.StockInfo
     /// </summary>
     public partial class ReturnsS : BaseForm
     {
+        private string sql = "";
         private IContainer components = null;
         //定义一个需要传入的货单编号参数,为空则在该窗体下 初始化新的货单编号
         private string id_ = "";

@@ -10,6 +10,7 @@ namespace TortaVo.IXVELIN.StockInfo
     /// </summary>
     public partial class SupplierS : TortaVo.Common.Controls.BaseForm
     {
+        private string SCmd = "";
         string id_ = "";
         /// <summary>
         ///  供货商信息管理

@@ -12,6 +12,7 @@ namespace TortaVo.IXVELIN.Systems
     /// </summary>
     public class frmConfig : TortaVo.Common.Controls.BaseForm
     {
+        private string strSql = "";
         private System.Windows.Forms.TextBox txtShopID;
         private System.Windows.Forms.Label lbShopID;
         private System.Windows.Forms.TextBox txtPhone;

@@ -19,6 +19,7 @@ namespace TortaVo.IXVELIN.Systems
 {
     public partial class frmLanguage : BaseForm
     {
+        private string strSql = "";
         /// <summary>
         /// Set to 1 only while the load handler builds the tree, so that AfterSelect events raised
         /// during loading skip reloading the grid.

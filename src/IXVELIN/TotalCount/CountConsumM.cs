@@ -21,6 +21,7 @@ namespace TortaVo.IXVELIN.TotalCount
     /// </summary>
     public class CountConsumM : TortaVo.Common.Controls.BaseForm
     {
+        private string sqlText = "";
         /// <summary>
         /// Pop-up list of seven preset labels. It stays hidden until btnDate is clicked and is
         /// hidden again after any preset is chosen.

@@ -8,6 +8,7 @@ namespace TortaVo.IXVELIN.TotalCount
 {
     public partial class QueryConsumM : Common.Controls.BaseForm
     {
+        private string strSql = "";
         public QueryConsumM()
         {
             InitializeComponent();

@@ -10,6 +10,7 @@ namespace TortaVo.IXVELIN.TotalCount
 {
     public partial class QueryMoneyM : TortaVo.Common.Controls.BaseForm
     {
+        private string strSql = "";
         public QueryMoneyM()
         {
             InitializeComponent();

@@ -10,6 +10,7 @@ namespace TortaVo.IXVELIN.TotalCount
 {
     public partial class QueryWaiterM : BaseForm
     {
+        private string sqlStr = "";
         public QueryWaiterM()
         {
             InitializeComponent();

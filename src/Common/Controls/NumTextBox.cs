@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+
+namespace TortaVo.Common.Controls
+{
+    /// <summary>
+    /// 只能输入数字的文本框
+    /// </summary>
+    public class NumTextBox : TextBox
+    {
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && !(e.KeyChar == '.' && !this.Text.Contains(".")))
+            {
+                e.Handled = true;
+            }
+            base.OnKeyPress(e);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace TortaVo.IXVELIN.BaseInfo
+{
+    /// <summary>
+    /// 提示信息编号 (TBMessageBox.ID)
+    /// </summary>
+    public enum EnumTips
+    {
+        Warning = 2,
+        Completed = 5
+    }
+}

@@ -1,0 +1,13 @@
+namespace TortaVo.IXVELIN.StockInfo
+{
+    /// <summary>
+    /// 提示信息编号 (TBMessageBox.ID)
+    /// </summary>
+    public class MessageType
+    {
+        public const int Information = 3;
+        public const int Question = 4;
+        public const int Error = 6;
+        public const int Stop = 7;
+    }
+}
