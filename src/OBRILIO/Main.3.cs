@@ -96,7 +96,7 @@ namespace TortaVo.OBRILIO
 					HotKey.UnregisterHotKey(this.Handle, 500);
 					HotKey.UnregisterHotKey(this.Handle, 600);
 					
-					SetState f = new SetState(tableID);
+					ChangeStateS f = new ChangeStateS(tableID);
 					if (f.ShowDialog() != DialogResult.No)
 						GetTableInfo();
 					
@@ -721,7 +721,7 @@ namespace TortaVo.OBRILIO
 					if (lvTable.SelectedItems.Count == 0)
 						return;
 
-					if (new SetState(lvTable.SelectedItems[0].Name).ShowDialog().ToString() != "ABC")
+					if (new ChangeStateS(lvTable.SelectedItems[0].Name).ShowDialog().ToString() != "ABC")
 						GetTableInfo();
 					
 					return;
@@ -730,7 +730,7 @@ namespace TortaVo.OBRILIO
 				if (lpTable.Controls.Count == 0)
 					return;
 
-				if (new SetState(selectButton.Name).ShowDialog().ToString() != "ABC")
+				if (new ChangeStateS(selectButton.Name).ShowDialog().ToString() != "ABC")
 					GetTableInfo();
 			}
 			catch (Exception ex)
