@@ -1,0 +1,124 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using TortaVo.IXVELIN.BaseInfo;
+using Xunit;
+
+namespace DRAMEVAN.Tests
+{
+    public class BackOfficeBaseInfoTests
+    {
+        [Fact]
+        public void UnitS_CreatesAndEditsAUnit()
+        {
+            string name = UniqueName("斤");
+            using (DialogCloser closer = new DialogCloser())
+            {
+                using (UnitS f = new UnitS(0))
+                {
+                    FormDriver.Show(f);
+                    FormDriver.Field<TextBox>(f, "txtName0").Text = name;
+                    FormDriver.Click(f, "btnSave_Click");      // "新建成功" message, answered by the closer
+                }
+                string id = FormDriver.Scalar("SELECT UnitID FROM TBUnit WHERE UnitName0=@p0", name);
+                Assert.NotEqual("", id);
+                Assert.Equal(name, FormDriver.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));
+
+                using (UnitS f = new UnitS(Convert.ToInt32(id)))
+                {
+                    FormDriver.Show(f);
+                    Assert.Equal(name, FormDriver.Field<TextBox>(f, "txtName0").Text);
+                    FormDriver.Field<TextBox>(f, "txtName1").Text = "jin" + id;
+                    FormDriver.Click(f, "btnSave_Click");
+                }
+                Assert.Equal("jin" + id, FormDriver.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));
+                Assert.DoesNotContain(closer.Seen, s => s.Contains("系统错误"));
+            }
+        }
+
+        [Fact]
+        public void AreaM_ListsAreasAndOpensAreaSForTheSelectedOne()
+        {
+            string name = UniqueName("大厅");
+            FormDriver.Exec("INSERT INTO TBTableArea (AreaName0,AreaName1,OrderID,PlaceID) VALUES (@p0,@p0,1,'01')", name);
+            string id = FormDriver.Scalar("SELECT AreaID FROM TBTableArea WHERE AreaName0=@p0", name);
+
+            using (DialogCloser closer = new DialogCloser())
+            using (AreaM f = new AreaM())
+            {
+                FormDriver.Show(f);
+                Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvArea"), "AreaID", id));
+                closer.Answer = DialogResult.No;
+                FormDriver.Click(f, "btnEdit_Click");
+                Assert.Contains("AreaS:房台区域管理", closer.Seen);
+                Assert.DoesNotContain(closer.Seen, s => s.Contains("系统错误"));
+            }
+        }
+
+        [Fact]
+        public void DeliveryM_DeletesTheSelectedDeliveryPoint()
+        {
+            string id = FormDriver.Id("D");
+            FormDriver.Exec("INSERT INTO TBDelivery (DeliveryID,Name0,Name1,Prints) VALUES (@p0,@p0,@p0,'')", id);
+
+            using (DialogCloser closer = new DialogCloser())
+            using (DeliveryM f = new DeliveryM())
+            {
+                FormDriver.Show(f);
+                Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvDelivery"), "DeliveryID", id));
+                closer.Answer = DialogResult.Yes;          // "您确定要删除…" then "删除成功"
+                FormDriver.Click(f, "btnDel_Click");
+                Assert.DoesNotContain(closer.Seen, s => s.Contains("系统错误"));
+            }
+            Assert.Equal("0", FormDriver.Scalar("SELECT COUNT(*) FROM TBDelivery WHERE DeliveryID=@p0", id));
+        }
+
+        [Fact]
+        public void DiscountM_ListsDiscountSchemes()
+        {
+            string name = UniqueName("九折");
+            FormDriver.Exec("INSERT INTO TBDiscountType (DiscountName0,DiscountName1,DiscountValue,DiscountFlag,OrderID,IsDefault,UseYn) VALUES (@p0,@p0,90,0,1,0,0)", name);
+            string id = FormDriver.Scalar("SELECT DiscountID FROM TBDiscountType WHERE DiscountName0=@p0", name);
+
+            using (DialogCloser closer = new DialogCloser())
+            using (DiscountM f = new DiscountM())
+            {
+                FormDriver.Show(f);
+                DataGridView grid = FormDriver.Field<DataGridView>(f, "gvDiscount");
+                Assert.True(FormDriver.SelectRow(grid, "DiscountID", id));
+                Assert.Equal(name, Convert.ToString(grid.CurrentRow.Cells["DiscountName0"].Value));
+                Assert.Empty(closer.Seen);
+            }
+        }
+
+        [Fact]
+        public void SubGoodsS_SavesADishsIngredients()
+        {
+            string dish = FormDriver.Id("M");
+            string goods = FormDriver.Id("C");
+            FormDriver.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,PlaceID,IsSale,IsStop,UseYn,IsCompo,IsStock,Stock,OrderID) VALUES (@p0,@p0,@p0,@p0,4,1,'01',1,0,0,0,0,0,1)", dish);
+            // Ingredients are consumables (消耗品, ClassID 1, as ConsumablesS saves them).
+            FormDriver.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,PlaceID,IsSale,IsStop,UseYn,IsCompo,IsStock,Stock,OrderID) VALUES (@p0,@p0,@p0,@p0,1,1,'01',0,0,0,0,1,0,1)", goods);
+
+            using (DialogCloser closer = new DialogCloser())
+            using (SubGoodsS f = new SubGoodsS(dish))
+            {
+                FormDriver.Show(f);
+                Assert.Equal(dish, FormDriver.Field<TextBox>(f, "txtMenu").Text);
+                FormDriver.Field<TextBox>(f, "txtSubID").Text = goods;   // filters the consumables
+                Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvShow"), "MenuID0", goods));
+                FormDriver.Field<TextBox>(f, "txtNum").Text = "0.5";
+                FormDriver.Click(f, "btnAdd_Click");
+                FormDriver.Click(f, "btnAdd_Click");
+                FormDriver.Click(f, "btnSave_Click");
+                Assert.DoesNotContain(closer.Seen, s => s.Contains("系统错误"));
+            }
+            Assert.Equal(1.0, Convert.ToDouble(FormDriver.Scalar("SELECT Nums FROM TBMenuGoods WHERE MenuID=@p0 AND GoodsID=@p1", dish, goods)));
+        }
+
+        private static string UniqueName(string stem)
+        {
+            return stem + Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+    }
+}
