@@ -1,0 +1,22 @@
+// Stand-in for Microsoft.Reporting.WinForms.ReportViewer (Microsoft ReportViewer), which can't be had here.
+// It shows no page: RefreshReport only renders the LocalReport to standard output (see LocalReport.Render).
+using System.Windows.Forms;
+
+namespace Microsoft.Reporting.WinForms
+{
+    public class ReportViewer : UserControl
+    {
+        private readonly LocalReport localReport = new LocalReport();
+
+        public LocalReport LocalReport
+        {
+            get { return localReport; }
+        }
+
+        public void RefreshReport()
+        {
+            Warning[] warnings;
+            localReport.Render("Image", null, null, out warnings);
+        }
+    }
+}
