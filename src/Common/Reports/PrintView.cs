@@ -7,7 +7,7 @@ namespace TortaVo.Common.Reports
 {
     /// <summary>
     /// 打印预览：显示报表 TortaVo.Common.Reports.{reportName}.rdlc，数据源为 ds 中同名的表
-    /// (名为 DataSetName_reportName)，参数取 parameters 每行的 [名称, 值]。
+    /// (名为 dsReport_reportName)，参数取 parameters 每行的 [名称, 值]。
     /// </summary>
     public partial class PrintView : Form
     {
@@ -27,7 +27,7 @@ namespace TortaVo.Common.Reports
         {
             LocalReport lr = this.reportViewer1.LocalReport;
             lr.ReportEmbeddedResource = "TortaVo.Common.Reports." + reportName + ".rdlc";
-            lr.DataSources.Add(new ReportDataSource(ds.DataSetName + "_" + reportName, ds.Tables[reportName]));
+            lr.DataSources.Add(new ReportDataSource("dsReport_" + reportName, ds.Tables[reportName]));
             ReportParameter[] rp = new ReportParameter[parameters.GetLength(0)];
             for (int i = 0; i < rp.Length; i++)
             {
