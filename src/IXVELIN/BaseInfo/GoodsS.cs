@@ -463,7 +463,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                             sql = "SELECT * FROM TBRemark WHERE ";
                             for (int i = 0; i < remark.Length; i++)
                             {
-                                sql += " RemarkName" + ParamInfo.LANGUAGE_FLAG + "=N'" + remark[i].ToString().Replace("'", "''") + "' OR ";
+                                sql += " RemarkName" + ParamInfo.LANGUAGE_FLAG + "='" + remark[i].ToString().Replace("'", "''") + "' OR ";
                             }
 
                             sql = sql.Substring(0, sql.Length - 3);
@@ -572,7 +572,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                             sql = "SELECT * FROM TBRemark WHERE ";
                             for (int i = 0; i < remark.Length; i++)
                             {
-                                sql += " RemarkName" + ParamInfo.LANGUAGE_FLAG + "=N'" + remark[i].ToString().Replace("'", "''") + "' OR ";
+                                sql += " RemarkName" + ParamInfo.LANGUAGE_FLAG + "='" + remark[i].ToString().Replace("'", "''") + "' OR ";
                             }
 
                             sql = sql.Substring(0, sql.Length - 3);

@@ -167,7 +167,7 @@ namespace TortaVo.IXVELIN.Systems
                 {
                     // Every branch aliases its columns to id, MsgC and MsgW so that the same grid
                     // columns bind whatever table is loaded.
-                    strSql = "SELECT ListName+'_'+ItemValue id,ItemText0 MsgC,ItemText1 MsgW FROM TBComboList";
+                    strSql = "SELECT ListName||'_'||ItemValue id,ItemText0 MsgC,ItemText1 MsgW FROM TBComboList";
                     gvMenu.DataSource = SqlHelper.ExecuteTables(CommandType.Text, strSql);
                 }
                 else if (tvClass.SelectedNode.Tag.ToString() == "3")
@@ -182,7 +182,7 @@ namespace TortaVo.IXVELIN.Systems
                     // Any other Tag is a form leaf. Dropping the last character on both sides
                     // means that Tag "frmUser" ("frmUse" after trimming) matches FormIDs such as
                     // "frmUse1" or "frmUsex". ToolStripButton rows are left out of the grid.
-                    strSql = "SELECT FormID+'_'+ControlType+'_'+ControlName+'_'+ColName id,ControlText1 MsgC,ControlText MsgW FROM TBLanguage WHERE SUBSTRING(FormID,1,LEN(FormID)-1)='"+tvClass.SelectedNode.Tag.ToString().Substring(0,tvClass.SelectedNode.Tag.ToString().Length-1).Replace("'", "''")+"' AND ControlType<>'ToolStripButton'";
+                    strSql = "SELECT FormID||'_'||ControlType||'_'||ControlName||'_'||ColName id,ControlText1 MsgC,ControlText MsgW FROM TBLanguage WHERE SUBSTRING(FormID,1,LEN(FormID)-1)='"+tvClass.SelectedNode.Tag.ToString().Substring(0,tvClass.SelectedNode.Tag.ToString().Length-1).Replace("'", "''")+"' AND ControlType<>'ToolStripButton'";
                     gvMenu.DataSource = SqlHelper.ExecuteTables(CommandType.Text, strSql);
                 }
             }

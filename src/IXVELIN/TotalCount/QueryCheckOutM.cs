@@ -21,7 +21,7 @@ namespace TortaVo.IXVELIN.TotalCount
                 dtDate1.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd 00:00:00"));
                 dtDate2.Value = DateTime.Now;
 
-                base.SQLText = "SELECT '吧台'+EndCounterID CounterName,EndCounterID FROM TBCheckIn WHERE EndCounterID<>0 GROUP BY EndCounterID";
+                base.SQLText = "SELECT '吧台'||EndCounterID CounterName,EndCounterID FROM TBCheckIn WHERE EndCounterID<>0 GROUP BY EndCounterID";
 
                 DataTable CountDT = SqlHelper.ExecuteTables(CommandType.Text, SQLText);
                 if (CountDT.Rows.Count == 0)

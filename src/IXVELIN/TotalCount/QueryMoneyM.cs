@@ -23,7 +23,7 @@ namespace TortaVo.IXVELIN.TotalCount
                 dtDate1.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd 00:00:00"));
                 dtDate2.Value = DateTime.Now;
 
-                strSql = "SELECT '吧台'+EndCounterID CounterName,EndCounterID FROM TBCheckIn WHERE EndCounterID<>0 GROUP BY EndCounterID";
+                strSql = "SELECT '吧台'||EndCounterID CounterName,EndCounterID FROM TBCheckIn WHERE EndCounterID<>0 GROUP BY EndCounterID";
                 DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, strSql);
                 if (dt.Rows.Count == 0)
                 {
