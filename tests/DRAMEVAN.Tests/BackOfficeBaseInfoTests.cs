@@ -1,5 +1,5 @@
 using System;
-using System.Data;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using TortaVo.IXVELIN.BaseInfo;
 using Xunit;
@@ -8,19 +8,27 @@ namespace DRAMEVAN.Tests
 {
     public class BackOfficeBaseInfoTests
     {
+        /// <summary>Texts of the error boxes ("系统错误") among the dialogs seen.</summary>
+        private static IEnumerable<string> Errors(List<string> seen)
+        {
+            return seen.FindAll(s => s.StartsWith("系统错误"));
+        }
+
         [Fact]
         public void UnitS_CreatesAndEditsAUnit()
         {
             string name = UniqueName("斤");
-            using (DialogCloser closer = new DialogCloser())
+            string id = "";
+            // Each save ends with a "…成功！" message box, which Dialogs answers.
+            List<string> seen = Dialogs.Run(() =>
             {
                 using (UnitS f = new UnitS(0))
                 {
                     FormDriver.Show(f);
                     FormDriver.Field<TextBox>(f, "txtName0").Text = name;
-                    FormDriver.Click(f, "btnSave_Click");      // "新建成功" message, answered by the closer
+                    FormDriver.Click(f, "btnSave_Click");
                 }
-                string id = FormDriver.Scalar("SELECT UnitID FROM TBUnit WHERE UnitName0=@p0", name);
+                id = FormDriver.Scalar("SELECT UnitID FROM TBUnit WHERE UnitName0=@p0", name);
                 Assert.NotEqual("", id);
                 Assert.Equal(name, FormDriver.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));
 
@@ -31,9 +39,9 @@ namespace DRAMEVAN.Tests
                     FormDriver.Field<TextBox>(f, "txtName1").Text = "jin" + id;
                     FormDriver.Click(f, "btnSave_Click");
                 }
-                Assert.Equal("jin" + id, FormDriver.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));
-                Assert.DoesNotContain(closer.Seen, s => s.Contains("系统错误"));
-            }
+            });
+            Assert.Empty(Errors(seen));
+            Assert.Equal("jin" + id, FormDriver.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));
         }
 
         [Fact]
@@ -43,16 +51,18 @@ namespace DRAMEVAN.Tests
             FormDriver.Exec("INSERT INTO TBTableArea (AreaName0,AreaName1,OrderID,PlaceID) VALUES (@p0,@p0,1,'01')", name);
             string id = FormDriver.Scalar("SELECT AreaID FROM TBTableArea WHERE AreaName0=@p0", name);
 
-            using (DialogCloser closer = new DialogCloser())
-            using (AreaM f = new AreaM())
+            List<string> seen = Dialogs.Run(() =>
             {
-                FormDriver.Show(f);
-                Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvArea"), "AreaID", id));
-                closer.Answer = DialogResult.No;
-                FormDriver.Click(f, "btnEdit_Click");
-                Assert.Contains("AreaS:房台区域管理", closer.Seen);
-                Assert.DoesNotContain(closer.Seen, s => s.Contains("系统错误"));
-            }
+                using (AreaM f = new AreaM())
+                {
+                    FormDriver.Show(f);
+                    Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvArea"), "AreaID", id));
+                    FormDriver.Click(f, "btnEdit_Click");
+                }
+            }, f => f.Name == "AreaS" ? DialogResult.No : DialogResult.OK);
+            Assert.Empty(Errors(seen));
+            // AreaS opened on the selected area shows its name.
+            Assert.Contains(seen, s => s.StartsWith("房台区域管理") && s.Contains(name));
         }
 
         [Fact]
@@ -61,15 +71,17 @@ namespace DRAMEVAN.Tests
             string id = FormDriver.Id("D");
             FormDriver.Exec("INSERT INTO TBDelivery (DeliveryID,Name0,Name1,Prints) VALUES (@p0,@p0,@p0,'')", id);
 
-            using (DialogCloser closer = new DialogCloser())
-            using (DeliveryM f = new DeliveryM())
+            // "您确定要删除…" is answered Yes, then "删除成功".
+            List<string> seen = Dialogs.Run(() =>
             {
-                FormDriver.Show(f);
-                Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvDelivery"), "DeliveryID", id));
-                closer.Answer = DialogResult.Yes;          // "您确定要删除…" then "删除成功"
-                FormDriver.Click(f, "btnDel_Click");
-                Assert.DoesNotContain(closer.Seen, s => s.Contains("系统错误"));
-            }
+                using (DeliveryM f = new DeliveryM())
+                {
+                    FormDriver.Show(f);
+                    Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvDelivery"), "DeliveryID", id));
+                    FormDriver.Click(f, "btnDel_Click");
+                }
+            }, f => DialogResult.Yes);
+            Assert.Empty(Errors(seen));
             Assert.Equal("0", FormDriver.Scalar("SELECT COUNT(*) FROM TBDelivery WHERE DeliveryID=@p0", id));
         }
 
@@ -80,15 +92,17 @@ namespace DRAMEVAN.Tests
             FormDriver.Exec("INSERT INTO TBDiscountType (DiscountName0,DiscountName1,DiscountValue,DiscountFlag,OrderID,IsDefault,UseYn) VALUES (@p0,@p0,90,0,1,0,0)", name);
             string id = FormDriver.Scalar("SELECT DiscountID FROM TBDiscountType WHERE DiscountName0=@p0", name);
 
-            using (DialogCloser closer = new DialogCloser())
-            using (DiscountM f = new DiscountM())
+            List<string> seen = Dialogs.Run(() =>
             {
-                FormDriver.Show(f);
-                DataGridView grid = FormDriver.Field<DataGridView>(f, "gvDiscount");
-                Assert.True(FormDriver.SelectRow(grid, "DiscountID", id));
-                Assert.Equal(name, Convert.ToString(grid.CurrentRow.Cells["DiscountName0"].Value));
-                Assert.Empty(closer.Seen);
-            }
+                using (DiscountM f = new DiscountM())
+                {
+                    FormDriver.Show(f);
+                    DataGridView grid = FormDriver.Field<DataGridView>(f, "gvDiscount");
+                    Assert.True(FormDriver.SelectRow(grid, "DiscountID", id));
+                    Assert.Equal(name, Convert.ToString(grid.CurrentRow.Cells["DiscountName0"].Value));
+                }
+            });
+            Assert.Empty(seen);
         }
 
         [Fact]
@@ -100,19 +114,22 @@ namespace DRAMEVAN.Tests
             // Ingredients are consumables (消耗品, ClassID 1, as ConsumablesS saves them).
             FormDriver.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,PlaceID,IsSale,IsStop,UseYn,IsCompo,IsStock,Stock,OrderID) VALUES (@p0,@p0,@p0,@p0,1,1,'01',0,0,0,0,1,0,1)", goods);
 
-            using (DialogCloser closer = new DialogCloser())
-            using (SubGoodsS f = new SubGoodsS(dish))
+            // The save ends with a "设定成功" message box.
+            List<string> seen = Dialogs.Run(() =>
             {
-                FormDriver.Show(f);
-                Assert.Equal(dish, FormDriver.Field<TextBox>(f, "txtMenu").Text);
-                FormDriver.Field<TextBox>(f, "txtSubID").Text = goods;   // filters the consumables
-                Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvShow"), "MenuID0", goods));
-                FormDriver.Field<TextBox>(f, "txtNum").Text = "0.5";
-                FormDriver.Click(f, "btnAdd_Click");
-                FormDriver.Click(f, "btnAdd_Click");
-                FormDriver.Click(f, "btnSave_Click");
-                Assert.DoesNotContain(closer.Seen, s => s.Contains("系统错误"));
-            }
+                using (SubGoodsS f = new SubGoodsS(dish))
+                {
+                    FormDriver.Show(f);
+                    Assert.Equal(dish, FormDriver.Field<TextBox>(f, "txtMenu").Text);
+                    FormDriver.Field<TextBox>(f, "txtSubID").Text = goods;   // filters the consumables
+                    Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvShow"), "MenuID0", goods));
+                    FormDriver.Field<TextBox>(f, "txtNum").Text = "0.5";
+                    FormDriver.Click(f, "btnAdd_Click");
+                    FormDriver.Click(f, "btnAdd_Click");
+                    FormDriver.Click(f, "btnSave_Click");
+                }
+            });
+            Assert.Empty(Errors(seen));
             Assert.Equal(1.0, Convert.ToDouble(FormDriver.Scalar("SELECT Nums FROM TBMenuGoods WHERE MenuID=@p0 AND GoodsID=@p1", dish, goods)));
         }
 

@@ -9,6 +9,10 @@ using TortaVo.Common.Function;
 using TortaVo.OBRILIO;
 using Xunit;
 
+// xunit.runner.json (no parallel runs) is not copied to the output folder, so test classes ran at once on two
+// threads and WinForms under Mono crashed; this says the same in code.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DRAMEVAN.Tests
 {
     /// <summary>
@@ -75,39 +79,6 @@ namespace DRAMEVAN.Tests
         }
     }
 
-    /// <summary>
-    /// While alive, answers every modal dialog that opens (message boxes, *S dialogs) with <see cref="Answer"/>
-    /// and records its type and caption, so a modal dialog can't block the test.
-    /// </summary>
-    internal sealed class DialogCloser : IDisposable
-    {
-        private readonly Timer timer = new Timer();
-        public DialogResult Answer = DialogResult.OK;
-        public readonly List<string> Seen = new List<string>();
-
-        public DialogCloser()
-        {
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.Modal && f.Visible)
-                    {
-                        Seen.Add(f.GetType().Name + ":" + f.Text);
-                        f.DialogResult = Answer;
-                    }
-                }
-            };
-            timer.Start();
-        }
-
-        public void Dispose()
-        {
-            timer.Dispose();
-        }
-    }
-
     public class FrontDialogTests
     {
         [Fact]
@@ -116,19 +87,22 @@ namespace DRAMEVAN.Tests
             string id = FormDriver.Id("T");
             FormDriver.Exec("INSERT INTO TBTableList (TableID,TableName0,TableName1,TableState,TableType,AreaID,Amount,OrderID) VALUES (@p0,@p1,@p1,1,1,1,0,1)", id, "测试台" + id);
 
-            using (DialogCloser closer = new DialogCloser())
-            using (ChangeStateS f = new ChangeStateS(id))
+            List<string> seen = Dialogs.Run(() =>
             {
-                FormDriver.Show(f);
-                Assert.Equal("测试台" + id, FormDriver.Field<TextBox>(f, "txtTable").Text);
-                ComboBox cmbState = FormDriver.Field<ComboBox>(f, "cmbState");
-                Assert.Equal("1", Convert.ToString(cmbState.SelectedValue));
+                using (ChangeStateS f = new ChangeStateS(id))
+                {
+                    FormDriver.Show(f);
+                    Assert.Equal("测试台" + id, FormDriver.Field<TextBox>(f, "txtTable").Text);
+                    ComboBox cmbState = FormDriver.Field<ComboBox>(f, "cmbState");
+                    Assert.Equal("1", Convert.ToString(cmbState.SelectedValue));
 
-                cmbState.SelectedValue = "4";
-                FormDriver.Click(f, "btnSave_Click");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-                Assert.Empty(closer.Seen);
-            }
+                    cmbState.SelectedValue = "4";
+                    FormDriver.Click(f, "btnSave_Click");
+                    // Main reloads its tables unless the dialog returns No.
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                }
+            });
+            Assert.Empty(seen);
             Assert.Equal("4", FormDriver.Scalar("SELECT TableState FROM TBTableList WHERE TableID=@p0", id));
         }
 
@@ -137,31 +111,32 @@ namespace DRAMEVAN.Tests
         {
             ParamInfo.PLACE_ID = "01";
             string menuId = FormDriver.Id("G");
-            // A dish sold at two places: the ordering forms read IsGuqing from TBPlaceGoods at ParamInfo.PLACE_ID.
+            // A dish sold at two places: for it the ordering forms read IsGuqing from TBPlaceGoods.IsSale at ParamInfo.PLACE_ID.
             FormDriver.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,PlaceID,IsSale,IsStop,UseYn,IsCompo,IsStock,Stock,OrderID) " +
                             "VALUES (@p0,@p0,@p0,@p0,4,1,10,'01,02',1,0,0,0,0,0,1)", menuId);
             FormDriver.Exec("INSERT INTO TBPlaceGoods (PlaceID,MenuID,IsSale,Stock,AlarmStock,OrderID) VALUES ('01',@p0,0,0,0,1)", menuId);
             FormDriver.Exec("INSERT INTO TBPlaceGoods (PlaceID,MenuID,IsSale,Stock,AlarmStock,OrderID) VALUES ('02',@p0,0,0,0,1)", menuId);
-            // The IsGuqing column as AddConsumM/TakeAway select it.
-            string isGuqing = "SELECT CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) " +
-                              "ELSE (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=" + ParamInfo.PLACE_ID + " AND MenuID=TBMenuList.MenuID) END IsGuqing FROM TBMenuList WHERE MenuID=@p0";
+            string isSale = "SELECT CAST(IsSale AS INTEGER) FROM TBPlaceGoods WHERE PlaceID=@p1 AND MenuID=@p0";
 
-            using (DialogCloser closer = new DialogCloser())
-            using (Guqing f = new Guqing())
+            List<string> seen = Dialogs.Run(() =>
             {
-                FormDriver.Show(f);
-                DataGridView gvMenu = FormDriver.Field<DataGridView>(f, "gvMenu");
+                using (Guqing f = new Guqing())
+                {
+                    FormDriver.Show(f);
+                    DataGridView gvMenu = FormDriver.Field<DataGridView>(f, "gvMenu");
 
-                Assert.True(FormDriver.SelectRow(gvMenu, "MenuID", menuId));
-                FormDriver.Click(f, "btnGuqing_Click");
-                Assert.Equal("1", FormDriver.Scalar(isGuqing, menuId));
-                Assert.Equal("0", FormDriver.Scalar("SELECT CAST(IsSale AS INTEGER) FROM TBPlaceGoods WHERE PlaceID='02' AND MenuID=@p0", menuId));
+                    Assert.True(FormDriver.SelectRow(gvMenu, "MenuID", menuId));
+                    FormDriver.Click(f, "btnGuqing_Click");
+                    Assert.Equal("1", FormDriver.Scalar(isSale, menuId, "01"));
+                    Assert.Equal("0", FormDriver.Scalar(isSale, menuId, "02"));
+                    Assert.True(FormDriver.SelectRow(gvMenu, "MenuID", menuId));
+                    Assert.Equal("√", Convert.ToString(gvMenu.CurrentRow.Cells["IsGuqing"].Value));
 
-                Assert.True(FormDriver.SelectRow(gvMenu, "MenuID", menuId));
-                FormDriver.Click(f, "btnCancel_Click");
-                Assert.Equal("0", FormDriver.Scalar(isGuqing, menuId));
-                Assert.Empty(closer.Seen);
-            }
+                    FormDriver.Click(f, "btnCancel_Click");
+                    Assert.Equal("0", FormDriver.Scalar(isSale, menuId, "01"));
+                }
+            });
+            Assert.Empty(seen);
         }
     }
 }
