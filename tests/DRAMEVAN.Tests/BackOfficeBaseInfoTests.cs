@@ -24,40 +24,43 @@ namespace DRAMEVAN.Tests
             {
                 using (UnitS f = new UnitS(0))
                 {
-                    FormDriver.Show(f);
-                    FormDriver.Field<TextBox>(f, "txtName0").Text = name;
-                    FormDriver.Click(f, "btnSave_Click");
+                    f.Show();
+                    Ui.Pump();
+                    Ui.Get<TextBox>(f, "txtName0").Text = name;
+                    Ui.Click(f, "btnSave_Click");
                 }
-                id = FormDriver.Scalar("SELECT UnitID FROM TBUnit WHERE UnitName0=@p0", name);
+                id = Data.Scalar("SELECT UnitID FROM TBUnit WHERE UnitName0=@p0", name);
                 Assert.NotEqual("", id);
-                Assert.Equal(name, FormDriver.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));
+                Assert.Equal(name, Data.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));
 
                 using (UnitS f = new UnitS(Convert.ToInt32(id)))
                 {
-                    FormDriver.Show(f);
-                    Assert.Equal(name, FormDriver.Field<TextBox>(f, "txtName0").Text);
-                    FormDriver.Field<TextBox>(f, "txtName1").Text = "jin" + id;
-                    FormDriver.Click(f, "btnSave_Click");
+                    f.Show();
+                    Ui.Pump();
+                    Assert.Equal(name, Ui.Get<TextBox>(f, "txtName0").Text);
+                    Ui.Get<TextBox>(f, "txtName1").Text = "jin" + id;
+                    Ui.Click(f, "btnSave_Click");
                 }
             });
             Assert.Empty(Errors(seen));
-            Assert.Equal("jin" + id, FormDriver.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));
+            Assert.Equal("jin" + id, Data.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));
         }
 
         [Fact]
         public void AreaM_ListsAreasAndOpensAreaSForTheSelectedOne()
         {
             string name = UniqueName("大厅");
-            FormDriver.Exec("INSERT INTO TBTableArea (AreaName0,AreaName1,OrderID,PlaceID) VALUES (@p0,@p0,1,'01')", name);
-            string id = FormDriver.Scalar("SELECT AreaID FROM TBTableArea WHERE AreaName0=@p0", name);
+            Data.Exec("INSERT INTO TBTableArea (AreaName0,AreaName1,OrderID,PlaceID) VALUES (@p0,@p0,1,'01')", name);
+            string id = Data.Scalar("SELECT AreaID FROM TBTableArea WHERE AreaName0=@p0", name);
 
             List<string> seen = Dialogs.Run(() =>
             {
                 using (AreaM f = new AreaM())
                 {
-                    FormDriver.Show(f);
-                    Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvArea"), "AreaID", id));
-                    FormDriver.Click(f, "btnEdit_Click");
+                    f.Show();
+                    Ui.Pump();
+                    Assert.True(Data.SelectRow(Ui.Get<DataGridView>(f, "gvArea"), "AreaID", id));
+                    Ui.Click(f, "btnEdit_Click");
                 }
             }, f => f.Name == "AreaS" ? DialogResult.No : DialogResult.OK);
             Assert.Empty(Errors(seen));
@@ -68,37 +71,39 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void DeliveryM_DeletesTheSelectedDeliveryPoint()
         {
-            string id = FormDriver.Id("D");
-            FormDriver.Exec("INSERT INTO TBDelivery (DeliveryID,Name0,Name1,Prints) VALUES (@p0,@p0,@p0,'')", id);
+            string id = Data.Id("D");
+            Data.Exec("INSERT INTO TBDelivery (DeliveryID,Name0,Name1,Prints) VALUES (@p0,@p0,@p0,'')", id);
 
             // "您确定要删除…" is answered Yes, then "删除成功".
             List<string> seen = Dialogs.Run(() =>
             {
                 using (DeliveryM f = new DeliveryM())
                 {
-                    FormDriver.Show(f);
-                    Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvDelivery"), "DeliveryID", id));
-                    FormDriver.Click(f, "btnDel_Click");
+                    f.Show();
+                    Ui.Pump();
+                    Assert.True(Data.SelectRow(Ui.Get<DataGridView>(f, "gvDelivery"), "DeliveryID", id));
+                    Ui.Click(f, "btnDel_Click");
                 }
             }, f => DialogResult.Yes);
             Assert.Empty(Errors(seen));
-            Assert.Equal("0", FormDriver.Scalar("SELECT COUNT(*) FROM TBDelivery WHERE DeliveryID=@p0", id));
+            Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBDelivery WHERE DeliveryID=@p0", id));
         }
 
         [Fact]
         public void DiscountM_ListsDiscountSchemes()
         {
             string name = UniqueName("九折");
-            FormDriver.Exec("INSERT INTO TBDiscountType (DiscountName0,DiscountName1,DiscountValue,DiscountFlag,OrderID,IsDefault,UseYn) VALUES (@p0,@p0,90,0,1,0,0)", name);
-            string id = FormDriver.Scalar("SELECT DiscountID FROM TBDiscountType WHERE DiscountName0=@p0", name);
+            Data.Exec("INSERT INTO TBDiscountType (DiscountName0,DiscountName1,DiscountValue,DiscountFlag,OrderID,IsDefault,UseYn) VALUES (@p0,@p0,90,0,1,0,0)", name);
+            string id = Data.Scalar("SELECT DiscountID FROM TBDiscountType WHERE DiscountName0=@p0", name);
 
             List<string> seen = Dialogs.Run(() =>
             {
                 using (DiscountM f = new DiscountM())
                 {
-                    FormDriver.Show(f);
-                    DataGridView grid = FormDriver.Field<DataGridView>(f, "gvDiscount");
-                    Assert.True(FormDriver.SelectRow(grid, "DiscountID", id));
+                    f.Show();
+                    Ui.Pump();
+                    DataGridView grid = Ui.Get<DataGridView>(f, "gvDiscount");
+                    Assert.True(Data.SelectRow(grid, "DiscountID", id));
                     Assert.Equal(name, Convert.ToString(grid.CurrentRow.Cells["DiscountName0"].Value));
                 }
             });
@@ -108,29 +113,30 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void SubGoodsS_SavesADishsIngredients()
         {
-            string dish = FormDriver.Id("M");
-            string goods = FormDriver.Id("C");
-            FormDriver.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,PlaceID,IsSale,IsStop,UseYn,IsCompo,IsStock,Stock,OrderID) VALUES (@p0,@p0,@p0,@p0,4,1,'01',1,0,0,0,0,0,1)", dish);
+            string dish = Data.Id("M");
+            string goods = Data.Id("C");
+            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,PlaceID,IsSale,IsStop,UseYn,IsCompo,IsStock,Stock,OrderID) VALUES (@p0,@p0,@p0,@p0,4,1,'01',1,0,0,0,0,0,1)", dish);
             // Ingredients are consumables (消耗品, ClassID 1, as ConsumablesS saves them).
-            FormDriver.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,PlaceID,IsSale,IsStop,UseYn,IsCompo,IsStock,Stock,OrderID) VALUES (@p0,@p0,@p0,@p0,1,1,'01',0,0,0,0,1,0,1)", goods);
+            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,PlaceID,IsSale,IsStop,UseYn,IsCompo,IsStock,Stock,OrderID) VALUES (@p0,@p0,@p0,@p0,1,1,'01',0,0,0,0,1,0,1)", goods);
 
             // The save ends with a "设定成功" message box.
             List<string> seen = Dialogs.Run(() =>
             {
                 using (SubGoodsS f = new SubGoodsS(dish))
                 {
-                    FormDriver.Show(f);
-                    Assert.Equal(dish, FormDriver.Field<TextBox>(f, "txtMenu").Text);
-                    FormDriver.Field<TextBox>(f, "txtSubID").Text = goods;   // filters the consumables
-                    Assert.True(FormDriver.SelectRow(FormDriver.Field<DataGridView>(f, "gvShow"), "MenuID0", goods));
-                    FormDriver.Field<TextBox>(f, "txtNum").Text = "0.5";
-                    FormDriver.Click(f, "btnAdd_Click");
-                    FormDriver.Click(f, "btnAdd_Click");
-                    FormDriver.Click(f, "btnSave_Click");
+                    f.Show();
+                    Ui.Pump();
+                    Assert.Equal(dish, Ui.Get<TextBox>(f, "txtMenu").Text);
+                    Ui.Get<TextBox>(f, "txtSubID").Text = goods;   // filters the consumables
+                    Assert.True(Data.SelectRow(Ui.Get<DataGridView>(f, "gvShow"), "MenuID0", goods));
+                    Ui.Get<TextBox>(f, "txtNum").Text = "0.5";
+                    Ui.Click(f, "btnAdd_Click");
+                    Ui.Click(f, "btnAdd_Click");
+                    Ui.Click(f, "btnSave_Click");
                 }
             });
             Assert.Empty(Errors(seen));
-            Assert.Equal(1.0, Convert.ToDouble(FormDriver.Scalar("SELECT Nums FROM TBMenuGoods WHERE MenuID=@p0 AND GoodsID=@p1", dish, goods)));
+            Assert.Equal(1.0, Convert.ToDouble(Data.Scalar("SELECT Nums FROM TBMenuGoods WHERE MenuID=@p0 AND GoodsID=@p1", dish, goods)));
         }
 
         private static string UniqueName(string stem)
