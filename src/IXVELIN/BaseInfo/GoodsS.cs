@@ -13,6 +13,7 @@ namespace TortaVo.IXVELIN.BaseInfo
     /// </summary>
     public partial class GoodsS : TortaVo.Common.Controls.BaseForm
     {
+        private string sql = "";
         //商品编号
         string id_ = "";
         //判定是否是程序的初始化
@@ -462,7 +463,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                             sql = "SELECT * FROM TBRemark WHERE ";
                             for (int i = 0; i < remark.Length; i++)
                             {
-                                sql += " RemarkName" + ParamInfo.LANGUAGE_FLAG + "=N'" + remark[i].ToString().Replace("'", "''") + "' OR ";
+                                sql += " RemarkName" + ParamInfo.LANGUAGE_FLAG + "='" + remark[i].ToString().Replace("'", "''") + "' OR ";
                             }
 
                             sql = sql.Substring(0, sql.Length - 3);
@@ -571,7 +572,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                             sql = "SELECT * FROM TBRemark WHERE ";
                             for (int i = 0; i < remark.Length; i++)
                             {
-                                sql += " RemarkName" + ParamInfo.LANGUAGE_FLAG + "=N'" + remark[i].ToString().Replace("'", "''") + "' OR ";
+                                sql += " RemarkName" + ParamInfo.LANGUAGE_FLAG + "='" + remark[i].ToString().Replace("'", "''") + "' OR ";
                             }
 
                             sql = sql.Substring(0, sql.Length - 3);
