@@ -491,7 +491,7 @@ namespace TortaVo.OBRILIO
             this.txtTable.AutoSize = true;
             this.txtTable.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtTable.ForeColor = System.Drawing.Color.Red;
-            this.txtTable.Location = new System.Drawing.Point(490, 11);
+            this.txtTable.Location = new System.Drawing.Point(494, 11);
             this.txtTable.Name = "txtTable";
             this.txtTable.Size = new System.Drawing.Size(14, 16);
             this.txtTable.TabIndex = 11;
@@ -534,7 +534,7 @@ namespace TortaVo.OBRILIO
             this.txtYajin.AutoSize = true;
             this.txtYajin.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtYajin.ForeColor = System.Drawing.Color.Red;
-            this.txtYajin.Location = new System.Drawing.Point(785, 11);
+            this.txtYajin.Location = new System.Drawing.Point(789, 11);
             this.txtYajin.Name = "txtYajin";
             this.txtYajin.Size = new System.Drawing.Size(30, 16);
             this.txtYajin.TabIndex = 15;

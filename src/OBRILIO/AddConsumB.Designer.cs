@@ -496,7 +496,7 @@ namespace TortaVo.OBRILIO
             this.txtTable.AutoSize = true;
             this.txtTable.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtTable.ForeColor = System.Drawing.Color.Red;
-            this.txtTable.Location = new System.Drawing.Point(490, 11);
+            this.txtTable.Location = new System.Drawing.Point(494, 11);
             this.txtTable.Name = "txtTable";
             this.txtTable.Size = new System.Drawing.Size(14, 16);
             this.txtTable.TabIndex = 11;
@@ -539,7 +539,7 @@ namespace TortaVo.OBRILIO
             this.txtYajin.AutoSize = true;
             this.txtYajin.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtYajin.ForeColor = System.Drawing.Color.Red;
-            this.txtYajin.Location = new System.Drawing.Point(785, 11);
+            this.txtYajin.Location = new System.Drawing.Point(789, 11);
             this.txtYajin.Name = "txtYajin";
             this.txtYajin.Size = new System.Drawing.Size(30, 16);
             this.txtYajin.TabIndex = 15;
@@ -1013,7 +1013,7 @@ namespace TortaVo.OBRILIO
             this.txtPrice.AutoSize = true;
             this.txtPrice.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtPrice.ForeColor = System.Drawing.Color.Red;
-            this.txtPrice.Location = new System.Drawing.Point(490, 517);
+            this.txtPrice.Location = new System.Drawing.Point(494, 517);
             this.txtPrice.Name = "txtPrice";
             this.txtPrice.Size = new System.Drawing.Size(30, 16);
             this.txtPrice.TabIndex = 24;
@@ -1037,7 +1037,7 @@ namespace TortaVo.OBRILIO
             this.txtPriceY.AutoSize = true;
             this.txtPriceY.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtPriceY.ForeColor = System.Drawing.Color.Red;
-            this.txtPriceY.Location = new System.Drawing.Point(700, 517);
+            this.txtPriceY.Location = new System.Drawing.Point(704, 517);
             this.txtPriceY.Name = "txtPriceY";
             this.txtPriceY.Size = new System.Drawing.Size(30, 16);
             this.txtPriceY.TabIndex = 26;
