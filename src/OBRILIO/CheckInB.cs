@@ -428,7 +428,7 @@ namespace TortaVo.OBRILIO
                         sqlParams[1] = new SQLiteParameter("@EndTime", dtNow.ToString("yyyy-MM-dd HH:mm:ss"));
                         sqlParams[2] = new SQLiteParameter("@BookingFlag", "2");
 
-                        sqlText = " UPDATE TBBookingMain SET EndTime=@EndTime,BookingFlag=@BookingFlag WHERE BookingID=@bookingID";
+                        sqlText = " UPDATE TBBookingMain SET EndTime=@EndTime,BookingFlag=@BookingFlag WHERE BookingID=@BookingID";
                         SqlHelper.ExecuteNonQuery(CommandType.Text, sqlText, sqlParams);
 
                         sqlParams = new SQLiteParameter[8];

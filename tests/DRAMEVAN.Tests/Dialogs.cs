@@ -12,12 +12,6 @@ namespace DRAMEVAN.Tests
     public static class Dialogs
     {
         /// <summary>
-        /// Dialogs whose answer is running: a dialog the answer opens (a nested modal loop) lets the
-        /// timers tick again, and those ticks must not answer or close the dialog being driven.
-        /// </summary>
-        private static readonly HashSet<Form> answering = new HashSet<Form>();
-
-        /// <summary>
         /// Runs action; each dialog that opens is handed to answer (or closed with its default) and its text recorded.
         /// </summary>
         public static List<string> Run(Action action, Func<Form, DialogResult> answer = null)
@@ -29,22 +23,14 @@ namespace DRAMEVAN.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (before.Contains(f) || answering.Contains(f) || !f.Visible || !f.Modal)
+                    if (before.Contains(f) || !f.Visible || !f.Modal)
                     {
                         continue;
                     }
                     seen.Add(TextOf(f));
-                    answering.Add(f);
-                    try
-                    {
-                        DialogResult result = answer != null ? answer(f) : DialogResult.Cancel;
-                        f.DialogResult = result == DialogResult.None ? DialogResult.Cancel : result;
-                        f.Close();
-                    }
-                    finally
-                    {
-                        answering.Remove(f);
-                    }
+                    DialogResult result = answer != null ? answer(f) : DialogResult.Cancel;
+                    f.DialogResult = result == DialogResult.None ? DialogResult.Cancel : result;
+                    f.Close();
                 }
             };
             timer.Start();

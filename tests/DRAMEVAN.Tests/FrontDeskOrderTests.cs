@@ -48,10 +48,13 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>Clicks the table's button on the screen, as the user selects a table.</summary>
-        private static void Pick(Main main, string id)
+        private static Control Pick(Main main, string id)
         {
             Control button = Ui.Get<FlowLayoutPanel>(main, "lpTable").Controls.Find(id, true)[0];
+            // A click within 500 ms of the last one (or of the screen's start) is a double click.
+            Ui.Set(main, "btnClick", DateTime.MinValue);
             Ui.Call(main, "btn1_Click", button, EventArgs.Empty);
+            return button;
         }
 
         private static string Row(string sql, params object[] values)
@@ -82,10 +85,26 @@ namespace DRAMEVAN.Tests
             return f.GetType().Name.Contains("MessageBox") ? DialogResult.Yes : DialogResult.Cancel;
         }
 
+        /// <summary>
+        /// Clicks a handler of a dialog being answered; message boxes it opens are answered by a timer of
+        /// their own (the answering timer does not tick again while its answer runs). Returns their texts.
+        /// </summary>
+        private static List<string> Click(Form f, string handler)
+        {
+            return Dialogs.Run(() => Ui.Click(f, handler), Other);
+        }
+
         private static DialogResult CheckIn(Form f, string guests)
         {
             Ui.Get<TextBox>(f, "txtMan").Text = guests;
-            Ui.Click(f, "btnOK_Click");
+            Click(f, "btnOK_Click");
+            return f.DialogResult;
+        }
+
+        /// <summary>Saves the lines added, returned, gifted or remarked in AddConsumS (确认落单).</summary>
+        private static DialogResult Save(Form f)
+        {
+            Click(f, "btnAddConsum_Click");
             return f.DialogResult;
         }
 
@@ -94,7 +113,7 @@ namespace DRAMEVAN.Tests
         {
             Ui.Get<TextBox>(f, "txtID").Text = menuID;
             Ui.Get<TextBox>(f, "txtNum").Text = counts;
-            Ui.Click(f, "btnOK_Click");
+            Click(f, "btnOK_Click");
         }
 
         /// <summary>Selects a line in AddConsumS and clicks the context-menu item with that tag (1 return, 3 gift, 4 remark).</summary>
@@ -116,14 +135,50 @@ namespace DRAMEVAN.Tests
             {
                 Ui.Get<NumericUpDown>(f, "upBack").Value = back;
             }
-            Ui.Click(f, "btnMemo_Click");
+            Click(f, "btnMemo_Click");
             return f.DialogResult;
+        }
+
+        /// <summary>Types a table number in the pnlTable pop-up and presses Enter.</summary>
+        private static void Enter(Main main, string id)
+        {
+            TextBox txtTable = Ui.Get<TextBox>(main, "txtTable");
+            txtTable.Text = id;
+            Ui.Call(main, "txtTable_KeyPress", txtTable, new KeyPressEventArgs('\r'));
+        }
+
+        /// <summary>Sends WM_HOTKEY with the id Main registered (200 F2 ... 600 F9) to Main.WndProc.</summary>
+        private static void HotKey(Main main, int id)
+        {
+            Ui.Call(main, "WndProc", Message.Create(main.Handle, 0x0312, (IntPtr)id, IntPtr.Zero));
+        }
+
+        /// <summary>Sets a kitchen printer for the dishes' place and one copy per slip while action runs.</summary>
+        private static string KitchenPrinted(Action action)
+        {
+            string pages = ParamInfo.PRINTPAGE1;
+            Data.Exec("UPDATE TBPlace SET Print0='本地打印' WHERE PlaceID='02'");
+            ParamInfo.PRINTPAGE1 = "1";
+            try
+            {
+                return Printed(action);
+            }
+            finally
+            {
+                ParamInfo.PRINTPAGE1 = pages;
+                Data.Exec("UPDATE TBPlace SET Print0='不打印' WHERE PlaceID='02'");
+            }
+        }
+
+        private static string Lines(string input)
+        {
+            return Row("SELECT group_concat(OrderNo||':'||MenuID||':'||BuyFlag||':'||Counts||':'||CountFlag||':'||Memos,'|') FROM (SELECT * FROM TBConsumList WHERE InputID=@p0 ORDER BY OrderNo)", input);
         }
 
         private static DialogResult Pay(Form f)
         {
-            Ui.Get<TextBox>(f, "txtPriceF").Text = Ui.Get<TextBox>(f, "txtPriceY").Text;
-            Ui.Click(f, "btnOK_Click");
+            Ui.Get<TextBox>(f, "txtPriceF").Text = Ui.Get<Label>(f, "txtPriceY").Text;
+            Click(f, "btnOK_Click");
             return f.DialogResult;
         }
 
@@ -143,6 +198,338 @@ namespace DRAMEVAN.Tests
                 string input = Row("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", id);
                 Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), input);
                 Assert.Equal("3", Row("SELECT GuestCount FROM TBCheckIn WHERE InputID=@p0 AND TableID=@p1 AND IsSettle=0 AND CheckInFlag=0", input, id));
+            }
+            finally
+            {
+                Drop();
+            }
+        }
+
+        [Fact]
+        public void DoubleClick_BookedTable_CheckInB_OpensItWithTheBookedDishes_AndPrintsThem()
+        {
+            string id = NewTable(3);
+            string booking = Data.Id("B");
+            Data.Exec("UPDATE TBTableList SET BookingID=@p0 WHERE TableID=@p1", booking, id);
+            Data.Exec("INSERT INTO TBBookingMain (BookingID,GuestName,Tel,GuestCount,Deposit,BookingFlag,StrTime,Tables) VALUES (@p0,'王先生','13800000000',4,50,1,@p1,@p2)", booking, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), id);
+            // The booked dish has a numeric code as the back office makes them (GoodsS reads codes with
+            // Convert.ToInt64, CheckInB looks dishes up by MenuID=<number>): the shipped '0001'..'0003' are not found so.
+            string dish = new Random().Next(100000, 999999).ToString();
+            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,IsSale,IsCompo,IsStock,IsDiscount,IsStop,UseYn) " +
+                "VALUES (@p0,@p1,@p1,'',3,'01',30,10,28,1,99,'02',1,0,0,1,0,0)", dish, "订菜" + dish);
+            Data.Exec("INSERT INTO TBBookingList (BookingID,MenuID,Counts,Remark) VALUES (@p0,@p1,2,'')", booking, dish);
+            try
+            {
+                string slip;
+                List<string> messages = null;
+                using (Main main = TableScreen.Open())
+                {
+                    // Two clicks on the table's button within 500 ms open it (SelectTable: state 3 → CheckInB).
+                    slip = KitchenPrinted(() => Dialogs.Run(() => Ui.Call(main, "btn1_Click", Pick(main, id), EventArgs.Empty), f =>
+                    {
+                        if (!(f is CheckInB))
+                        {
+                            return Other(f);
+                        }
+                        messages = Click(f, "btnOK_Click");
+                        return f.DialogResult;
+                    }));
+                }
+                Assert.True(messages.Count == 0, string.Join("/", messages));
+                string input = Row("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2 AND BookingID=''", id);
+                Assert.Equal("1:4:50", Row("SELECT CheckInFlag||':'||GuestCount||':'||(SELECT Deposit FROM TBTableList WHERE TableID=@p1) FROM TBCheckIn WHERE InputID=@p0 AND TableID=@p1", input, id));
+                Assert.Equal("1:" + dish + ":1:2:1:", Lines(input));
+                Assert.Equal("2", Row("SELECT BookingFlag FROM TBBookingMain WHERE BookingID=@p0", booking));
+                Assert.Contains("T1=点菜单 (" + id + ",)", slip);
+                Assert.Contains("T2=[预订餐台起菜]", slip);
+                Assert.Contains("DsReport_AddConsum: 订菜" + dish + "\t2/份\t", slip);
+            }
+            finally
+            {
+                Data.Exec("DELETE FROM TBMenuList WHERE MenuID=@p0", dish);
+                Drop();
+            }
+        }
+
+        [Fact]
+        public void Toolbar_AddDishes_AddConsumS_SavesOrderedGiftAndRemarkLines_AndPrintsTheKitchenSlip()
+        {
+            string id = NewTable(1);
+            string input = OpenBill(id, "0003", 8, 1);
+            string remark = Data.Id("少辣");
+            Data.Exec("INSERT INTO TBRemark (RemarkName0,RemarkName1,RemarkType) VALUES (@p0,@p0,'0')", remark);
+            try
+            {
+                string slip;
+                using (Main main = TableScreen.Open())
+                {
+                    Pick(main, id);
+                    slip = KitchenPrinted(() => Dialogs.Run(() => Ui.Click(main, "btnAdd_Click"), f =>
+                    {
+                        if (!(f is AddConsumS))
+                        {
+                            return Other(f);
+                        }
+                        // Row 0 is the stored beer; the two new lines follow.
+                        AddDish(f, "0001", "2");
+                        AddDish(f, "0002", "1");
+                        LineMenu(f, 1, "4", m => m is AddMemoS ? Memo(m, remark, 0) : Other(m));
+                        LineMenu(f, 2, "3", Other);
+                        return Save(f);
+                    }));
+                }
+                Assert.Equal("1:0003:1:1:1:|2:0001:1:2:1:" + remark + "|3:0002:3:1:0:", Lines(input));
+                Assert.Equal("64", Row("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
+                Assert.Contains("T1=点菜单 (" + id + ")", slip);
+                Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t2/份\t" + remark, slip);
+                Assert.Contains("DsReport_AddConsum: 鱼香肉丝<赠送>\t1/份\t", slip);
+            }
+            finally
+            {
+                Drop();
+            }
+        }
+
+        [Fact]
+        public void Toolbar_ReturnDish_AddConsumS_FlagsTheLineAndWritesTheReturnAndTheRest()
+        {
+            string id = NewTable(1);
+            string input = OpenBill(id, "0001", 28, 3);
+            string reason = Data.Id("上错");
+            Data.Exec("INSERT INTO TBRemark (RemarkName0,RemarkName1,RemarkType) VALUES (@p0,@p0,'1')", reason);
+            try
+            {
+                using (Main main = TableScreen.Open())
+                {
+                    Pick(main, id);
+                    Dialogs.Run(() => Ui.Click(main, "btnAdd_Click"), f =>
+                    {
+                        if (!(f is AddConsumS))
+                        {
+                            return Other(f);
+                        }
+                        // Return one of the three stored portions with a reason.
+                        LineMenu(f, 0, "1", m => m is AddMemoS ? Memo(m, reason, 1) : Other(m));
+                        return Save(f);
+                    });
+                }
+                Assert.Equal("1:0001:12:3:1:|2:0001:2:3:-1:" + reason + "|3:0001:1:2:1:" + reason, Lines(input));
+                Assert.Equal("56", Row("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
+            }
+            finally
+            {
+                Drop();
+            }
+        }
+
+        [Fact]
+        public void Toolbar_CheckOut_CheckOutS_SettlesTheBillFreesTheTable_AndPrintsTheBill()
+        {
+            string id = NewTable(1);
+            string input = OpenBill(id, "0001", 28, 2);
+            try
+            {
+                string slip;
+                using (Main main = TableScreen.Open())
+                {
+                    Pick(main, id);
+                    string pages = ParamInfo.PRINTPAGE0;
+                    ParamInfo.PRINTPAGE0 = "1";
+                    try
+                    {
+                        slip = Printed(() => Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f => f is CheckOutS ? Pay(f) : Other(f)));
+                    }
+                    finally
+                    {
+                        ParamInfo.PRINTPAGE0 = pages;
+                    }
+                }
+                Assert.Equal("1::0", Row("SELECT TableState||':'||InputID||':'||Amount FROM TBTableList WHERE TableID=@p0", id));
+                Assert.Equal("1", Row("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
+                Assert.Equal("", Lines(input));
+                Assert.Contains("InputID=账单号：" + input, slip);
+                Assert.Contains("PriceA=消费 总 额：56.0", slip);
+                Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", slip);
+            }
+            finally
+            {
+                Drop();
+            }
+        }
+
+        [Fact]
+        public void Toolbar_ChangeTable_MovesTheBillToTheFreeTable()
+        {
+            string from = NewTable(1);
+            string to = NewTable(1);
+            string input = OpenBill(from, "0001", 28, 1);
+            try
+            {
+                using (Main main = TableScreen.Open())
+                {
+                    List<string> seen = Dialogs.Run(() => Ui.Click(main, "btnTable_Click"), f =>
+                    {
+                        if (!(f is ChangeTable))
+                        {
+                            return Other(f);
+                        }
+                        Ui.Get<TextBox>(f, "txtTable1").Text = from;
+                        Ui.Get<TextBox>(f, "txtTable2").Text = to;
+                        Assert.Contains(Click(f, "btnOK_Click"), s => s.Contains("餐台更换成功！"));
+                        return f.DialogResult;
+                    });
+                }
+                Assert.Equal("1:", Row("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", from));
+                Assert.Equal("2:" + input, Row("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", to));
+                Assert.Equal(to, Row("SELECT TableID FROM TBCheckIn WHERE InputID=@p0", input));
+                Assert.Equal("1", Row("SELECT COUNT(*) FROM TBTableChange WHERE FromTable=@p0 AND ToTable=@p1 AND InputID=@p2", from, to, input));
+            }
+            finally
+            {
+                Drop();
+            }
+        }
+
+        [Fact]
+        public void Toolbar_MergeBills_MergerTable_GroupsBothBillsUnderTheFirst()
+        {
+            string a = NewTable(1);
+            string b = NewTable(1);
+            string inputA = OpenBill(a, "0001", 28, 1);
+            string inputB = OpenBill(b, "0002", 22, 1);
+            try
+            {
+                using (Main main = TableScreen.Open())
+                {
+                    Dialogs.Run(() => Ui.Click(main, "btnSum_Click"), f =>
+                    {
+                        if (!(f is MergerTable))
+                        {
+                            return Other(f);
+                        }
+                        TreeView tv = Ui.Get<TreeView>(f, "tvTable1");
+                        foreach (string id in new[] { a, b })
+                        {
+                            tv.SelectedNode = tv.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == id);
+                            Ui.Click(f, "btnTable1_Click");
+                        }
+                        Assert.Contains(Click(f, "btnOK_Click"), s => s.Contains("餐台合并成功！"));
+                        return f.DialogResult;
+                    });
+                }
+                string group = Row("SELECT GroupID FROM TBCheckIn WHERE InputID=@p0", inputA);
+                Assert.Contains(group, new[] { inputA, inputB });
+                Assert.Equal(group, Row("SELECT GroupID FROM TBCheckIn WHERE InputID=@p0", inputB));
+            }
+            finally
+            {
+                Drop();
+            }
+        }
+
+        [Fact]
+        public void PopUp_TableNumberAndEnter_OpensAddsToAndChecksOutTheTable()
+        {
+            string id = NewTable(1);
+            try
+            {
+                using (Main main = TableScreen.Open())
+                {
+                    // List view with nothing selected: the toolbar buttons show the pop-up instead.
+                    Ui.Get<ComboBox>(main, "cmbType1").SelectedIndex = 2;
+                    Ui.Pump();
+                    Panel pnlTable = Ui.Get<Panel>(main, "pnlTable");
+                    TextBox txtTable = Ui.Get<TextBox>(main, "txtTable");
+
+                    Ui.Click(main, "btnCheckIn_Click");
+                    Assert.True(pnlTable.Visible);
+                    Assert.Equal("1", txtTable.Tag);
+                    Dialogs.Run(() => Enter(main, id), f => f is CheckInS ? CheckIn(f, "2") : Other(f));
+                    Assert.False(pnlTable.Visible);
+                    string input = Row("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", id);
+
+                    Ui.Click(main, "btnAdd_Click");
+                    Assert.Equal("2", txtTable.Tag);
+                    Dialogs.Run(() => Enter(main, id), f =>
+                    {
+                        if (!(f is AddConsumS))
+                        {
+                            return Other(f);
+                        }
+                        AddDish(f, "0001", "1");
+                        return Save(f);
+                    });
+                    Assert.Equal("1:0001:1:1:1:", Lines(input));
+
+                    Ui.Click(main, "btnCheckOut_Click");
+                    Assert.Equal("3", txtTable.Tag);
+                    Dialogs.Run(() => Enter(main, id), f => f is CheckOutS ? Pay(f) : Other(f));
+                    Assert.Equal("1:", Row("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", id));
+                    Assert.Equal("1", Row("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
+                }
+            }
+            finally
+            {
+                Drop();
+            }
+        }
+
+        [Fact]
+        public void HotKeys_F2F5F8_OpenAddToAndCheckOutTheTable_EscHidesThePopUp_F9FocusesTheSearchBox()
+        {
+            string id = NewTable(1);
+            try
+            {
+                using (Main main = TableScreen.Open())
+                {
+                    Pick(main, id);
+                    // F2 (200): open, then the dishes dialog the chain opens next adds one dish.
+                    Dialogs.Run(() => HotKey(main, 200), f =>
+                    {
+                        if (f is CheckInS)
+                        {
+                            return CheckIn(f, "2");
+                        }
+                        if (!(f is AddConsumS))
+                        {
+                            return Other(f);
+                        }
+                        AddDish(f, "0002", "1");
+                        return Save(f);
+                    });
+                    string input = Row("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", id);
+                    Assert.Equal("1:0002:1:1:1:", Lines(input));
+
+                    // F5 (300): add dishes.
+                    Dialogs.Run(() => HotKey(main, 300), f =>
+                    {
+                        if (!(f is AddConsumS))
+                        {
+                            return Other(f);
+                        }
+                        AddDish(f, "0001", "1");
+                        return Save(f);
+                    });
+                    Assert.Equal("1:0002:1:1:1:|2:0001:1:1:1:", Lines(input));
+
+                    // F8 (400): check out.
+                    Dialogs.Run(() => HotKey(main, 400), f => f is CheckOutS ? Pay(f) : Other(f));
+                    Assert.Equal("1:", Row("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", id));
+                    Assert.Equal("1:50", Row("SELECT IsSettle||':'||ConsumPrice FROM TBCheckIn WHERE InputID=@p0", input));
+
+                    // Esc (500) hides the table-number pop-up; F9 (600) puts the cursor in the search box.
+                    Panel pnlTable = Ui.Get<Panel>(main, "pnlTable");
+                    pnlTable.Visible = true;
+                    HotKey(main, 500);
+                    Assert.False(pnlTable.Visible);
+                    HotKey(main, 600);
+                    Control active = main;
+                    while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
+                    {
+                        active = ((ContainerControl)active).ActiveControl;
+                    }
+                    Assert.Same(Ui.Get<TextBox>(main, "txtKey1"), active);
+                }
             }
             finally
             {
