@@ -536,5 +536,54 @@ namespace DRAMEVAN.Tests
                 Drop();
             }
         }
+
+        [Fact]
+        public void ContextMenu_MergeBills_ThenCheckOut_SettlesBothBillsAndFreesBothTables()
+        {
+            string a = NewTable(1);
+            string b = NewTable(1);
+            string inputA = OpenBill(a, "0001", 28, 1);
+            string inputB = OpenBill(b, "0002", 22, 1);
+            try
+            {
+                using (Main main = TableScreen.Open())
+                {
+                    // 合并账单 on table A: A is already on the merged side.
+                    Pick(main, a);
+                    Dialogs.Run(() => Ui.Click(main, "合并账单ToolStripMenuItem_Click"), f =>
+                    {
+                        if (!(f is MergerTable))
+                        {
+                            return Other(f);
+                        }
+                        TreeView tv = Ui.Get<TreeView>(f, "tvTable1");
+                        tv.SelectedNode = tv.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == b);
+                        Click(f, "btnTable1_Click");
+                        Click(f, "btnOK_Click");
+                        return f.DialogResult;
+                    });
+                    Assert.Equal(Row("SELECT GroupID FROM TBCheckIn WHERE InputID=@p0", inputA), Row("SELECT GroupID FROM TBCheckIn WHERE InputID=@p0", inputB));
+
+                    Pick(main, a);
+                    string total = null;
+                    Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f =>
+                    {
+                        if (!(f is CheckOutS))
+                        {
+                            return Other(f);
+                        }
+                        total = Ui.Get<Label>(f, "txtPrice").Text;
+                        return Pay(f);
+                    });
+                    Assert.Equal("50.0", total);
+                }
+                Assert.Equal("1:|1:", Row("SELECT group_concat(TableState||':'||InputID,'|') FROM TBTableList WHERE TableID IN (@p0,@p1)", a, b));
+                Assert.Equal("1|1", Row("SELECT group_concat(IsSettle,'|') FROM TBCheckIn WHERE InputID IN (@p0,@p1)", inputA, inputB));
+            }
+            finally
+            {
+                Drop();
+            }
+        }
     }
 }
