@@ -84,7 +84,24 @@ namespace DRAMEVAN.Tests
 
         static List<string> Column(DataGridView grid, string column)
         {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+            DataGridViewColumn c = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(k => k.DataPropertyName == column) ?? grid.Columns[column];
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[c.Index].Value)).ToList();
+        }
+
+        static decimal Sum(DataGridView grid, string column)
+        {
+            return Column(grid, column).Sum(v => v == "" ? 0m : Convert.ToDecimal(v));
+        }
+
+        /// <summary>
+        /// Makes the row whose column shows value the grid's current (and selected) row, as a click on it does.
+        /// </summary>
+        static void Pick(DataGridView grid, string column, string value)
+        {
+            int i = Column(grid, column).IndexOf(value);
+            Assert.True(i >= 0, value + " not in " + grid.Name);
+            grid.CurrentCell = grid.Rows[i].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            grid.Rows[i].Selected = true;
         }
 
         static void Text(Form form, string name, string value)
@@ -138,6 +155,317 @@ namespace DRAMEVAN.Tests
             NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBMenberInfo WHERE CardID='C9101'"));
             Assert.Equal(0, Grid(m, "gvMenberInfo").Rows.Count);
+            m.Close();
+        }
+
+        static decimal Amount(string menberID, string column = "Amount")
+        {
+            return Convert.ToDecimal(Scalar("SELECT " + column + " FROM TBMenberInfo WHERE MenberID=@p0", menberID));
+        }
+
+        /// <summary>
+        /// Deposits and refunds: a deposit adds amount and bonus to the card, a refund with the card password takes the amount off; both are logged and listed.
+        /// </summary>
+        [Fact]
+        public void CardMoney_DepositAndRefund()
+        {
+            AddMenberType(92, "T92", 1, 0, 0);
+            AddMenber("M92001", "C92001", 92, 100, 0, "123456");
+            Form m = Open("Menbers.CardMoneyM");
+            Text(m, "txtQueryID", "C92001");
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "C92001" }, Column(Grid(m, "gvMenberInfo"), "CardID"));
+            List<string> seen = Click(m, "btnNew_Click", s =>
+            {
+                Ui.Get<ComboBox>(s, "ddlFlag").SelectedValue = "1";
+                Text(s, "txtAmount", "50");
+                Text(s, "txtService", "10");
+                Ui.Click(s, "btnSave_Click");
+            });
+            NoError(seen);
+            Assert.Contains(seen, t => t.Contains("存取款业务操作成功"));
+            Assert.Equal(160m, Amount("M92001"));
+            seen = Click(m, "btnNew_Click", s =>
+            {
+                Ui.Get<ComboBox>(s, "ddlFlag").SelectedValue = "2";
+                Text(s, "txtAmount", "30");
+                Text(s, "txtPassWord", "123456");
+                Ui.Click(s, "btnSave_Click");
+            });
+            NoError(seen);
+            Assert.Equal(130m, Amount("M92001"));
+            Assert.Equal(130m, Convert.ToDecimal(Scalar("SELECT AmountBalance FROM TBCardBusiness WHERE MenberID='M92001' AND Flag=2")));
+            Assert.Equal(80m, Sum(Grid(m, "gvChange"), "AmountInOut"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// A refund is refused with a wrong password, above the balance, or for a zero amount; the balance stays and nothing is logged.
+        /// </summary>
+        [Fact]
+        public void CardMoney_RefundRefusals()
+        {
+            AddMenberType(92, "T92", 1, 0, 0);
+            AddMenber("M92002", "C92002", 92, 20, 0, "123456");
+            Form m = Open("Menbers.CardMoneyM");
+            Text(m, "txtQueryID", "C92002");
+            NoError(Click(m, "btnFind_Click"));
+            string[] said = { "会员卡密码不正确", "因取款金额大于会员卡余额", "存取款金额不能小于零" };
+            string[][] tries = { new[] { "10", "999999" }, new[] { "30", "123456" }, new[] { "0", "123456" } };
+            for (int i = 0; i < tries.Length; i++)
+            {
+                List<string> seen = Click(m, "btnNew_Click", s =>
+                {
+                    Ui.Get<ComboBox>(s, "ddlFlag").SelectedValue = "2";
+                    Text(s, "txtAmount", tries[i][0]);
+                    Text(s, "txtPassWord", tries[i][1]);
+                    Ui.Click(s, "btnSave_Click");
+                });
+                NoError(seen);
+                Assert.Contains(seen, t => t.Contains(said[i]));
+            }
+            Assert.Equal(20m, Amount("M92002"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBCardBusiness WHERE MenberID='M92002'"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Transfers: after the password check the amount moves from one stored-value card to another, both sides are logged (6 out, 7 in) and the list shows the transfer.
+        /// </summary>
+        [Fact]
+        public void ChangeMoney_Transfer()
+        {
+            AddMenberType(93, "T93", 1, 0, 0);
+            AddMenber("M93001", "C93001", 93, 100, 0, "111111");
+            AddMenber("M93002", "C93002", 93, 5, 0);
+            Form m = Open("Menbers.ChangeMoneyM");
+            Text(m, "txtQueryID", "C93001");
+            NoError(Click(m, "btnFind_Click"));
+            List<string> seen = Click(m, "btnNew_Click", s =>
+            {
+                Text(s, "txtPassWord", "111111");
+                Ui.Click(s, "btnPassWord_Click");
+                Text(s, "txtInCardID", "C93002");
+                Text(s, "txtInAmount", "40");
+                Ui.Click(s, "btnSave_Click");
+            });
+            NoError(seen);
+            Assert.Contains(seen, t => t.Contains("会员卡金额转帐成功"));
+            Assert.Equal(60m, Amount("M93001"));
+            Assert.Equal(45m, Amount("M93002"));
+            Assert.Equal("C93001", Scalar("SELECT CardIDMobile FROM TBCardBusiness WHERE MenberID='M93002' AND Flag=7"));
+            Assert.Equal(new[] { "C93002" }, Column(Grid(m, "gvChange"), "CardIDMobile"));
+            Assert.Equal(40m, Sum(Grid(m, "gvChange"), "AmountMobile"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// A transfer to the same card, to a card that holds no money, or above the balance is refused and moves nothing.
+        /// </summary>
+        [Fact]
+        public void ChangeMoney_Refusals()
+        {
+            AddMenberType(93, "T93", 1, 0, 0);
+            AddMenberType(94, "T94", 0, 1, 0);
+            AddMenber("M93003", "C93003", 93, 10, 0, "111111");
+            AddMenber("M93004", "C93004", 94, 0, 0);
+            AddMenber("M93005", "C93005", 93, 0, 0);
+            Form m = Open("Menbers.ChangeMoneyM");
+            Text(m, "txtQueryID", "C93003");
+            NoError(Click(m, "btnFind_Click"));
+            string[][] tries = { new[] { "C93003", "5", "同一个会员卡不能进行转帐" }, new[] { "C93004", "5", "只有存储卡才能进行转账" }, new[] { "C93005", "50", "转入金额不能大于转出会员卡余额" } };
+            foreach (string[] t in tries)
+            {
+                List<string> seen = Click(m, "btnNew_Click", s =>
+                {
+                    Text(s, "txtPassWord", "111111");
+                    Ui.Click(s, "btnPassWord_Click");
+                    Text(s, "txtInCardID", t[0]);
+                    Text(s, "txtInAmount", t[1]);
+                    Ui.Click(s, "btnSave_Click");
+                });
+                NoError(seen);
+                Assert.Contains(seen, x => x.Contains(t[2]));
+            }
+            Assert.Equal(10m, Amount("M93003"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBCardBusiness WHERE MenberID IN ('M93003','M93004','M93005')"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Card changes: the member gets the new card number, the change is logged (flag 8) and listed; a number already in use is refused.
+        /// </summary>
+        [Fact]
+        public void CardChange_NewCard()
+        {
+            AddMenberType(91, "T91", 1, 1, 0);
+            AddMenber("M94001", "C94001", 91, 0, 0);
+            AddMenber("M94002", "C94002", 91, 0, 0);
+            Exec("DELETE FROM TBMenberInfo WHERE CardID='C94009'");
+            Form m = Open("Menbers.CardChangeM");
+            Text(m, "txtQueryID", "C94001");
+            NoError(Click(m, "btnFind_Click"));
+            List<string> seen = Click(m, "btnNew_Click", s =>
+            {
+                Text(s, "txtCardID1", "C94002");
+                Ui.Click(s, "btnSave_Click");
+            });
+            Assert.Contains(seen, t => t.Contains("系统中已经存在当前的会员卡号"));
+            seen = Click(m, "btnNew_Click", s =>
+            {
+                Text(s, "txtCardID1", "C94009");
+                Ui.Click(s, "btnSave_Click");
+            });
+            NoError(seen);
+            Assert.Contains(seen, t => t.Contains("会员换卡成功"));
+            Assert.Equal("C94009", Scalar("SELECT CardID FROM TBMenberInfo WHERE MenberID='M94001'"));
+            Assert.Equal("C94001", Scalar("SELECT CardID FROM TBCardBusiness WHERE MenberID='M94001' AND Flag=8 AND NewCardID='C94009'"));
+            Assert.Equal(new[] { "C94009" }, Column(Grid(m, "gvChange"), "CardID1"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Points and gifts: a gift set up in GetPointS is listed on the gift screen; a point member takes it up to its most allowed number and the points are taken off and logged (flag 4).
+        /// </summary>
+        [Fact]
+        public void GetPoint_GiftForPoints()
+        {
+            Exec("DELETE FROM TBGetPoint WHERE GoodsName0='Gift95'");
+            AddMenberType(95, "T95", 0, 1, 0);
+            AddMenber("M95001", "C95001", 95, 0, 100);
+            Form m = Open("Menbers.GetPointM");
+            NoError(Click(m, "btnNewPoint_Click", s =>
+            {
+                Text(s, "txtName0", "Gift95");
+                Text(s, "txtPoint", "30");
+                Text(s, "txtNum", "2");
+                Ui.Click(s, "btnNew_Click");
+            }));
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM TBGetPoint WHERE GoodsName0='Gift95' AND MinusPoint=30 AND MaxNum=2"));
+            m.Close();
+            m = Open("Menbers.GetPointM");
+            Text(m, "txtID", "C95001");
+            Text(m, "txtPW", "000000");
+            NoError(Click(m, "btnFind_Click"));
+            Pick(Grid(m, "gvPointGoods"), "GoodsName", "Gift95");
+            NoError(Click(m, "btnAdd_Click"));
+            NoError(Click(m, "btnAdd_Click"));
+            Assert.Contains(Click(m, "btnAdd_Click"), t => t.Contains("赠送物品数量不能大于最大赠送数量"));
+            List<string> seen = Click(m, "btnSave_Click");
+            NoError(seen);
+            Assert.Contains(seen, t => t.Contains("兑分物品赠送成功"));
+            Assert.Equal(40m, Amount("M95001", "Point"));
+            Assert.Equal(60m, Convert.ToDecimal(Scalar("SELECT MinusPoint FROM TBCardBusiness WHERE MenberID='M95001' AND Flag=4 AND GoodsNum=2")));
+            Assert.Equal(new[] { "Gift95" }, Column(Grid(m, "gvPoint2"), "GoodsName2"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Gifts are refused to a member whose type earns no points, and to a member with too few points (nothing is taken off).
+        /// </summary>
+        [Fact]
+        public void GetPoint_Refusals()
+        {
+            Exec("DELETE FROM TBGetPoint WHERE GoodsID=9501");
+            Exec("INSERT INTO TBGetPoint (GoodsID,GoodsName0,GoodsName1,MinusPoint,MaxNum) VALUES (9501,'Gift9501','Gift9501',30,5)");
+            AddMenberType(92, "T92", 1, 0, 0);
+            AddMenberType(95, "T95", 0, 1, 0);
+            AddMenber("M95002", "C95002", 92, 0, 100);
+            AddMenber("M95003", "C95003", 95, 0, 20);
+            Form m = Open("Menbers.GetPointM");
+            Text(m, "txtID", "C95002");
+            Text(m, "txtPW", "000000");
+            Assert.Contains(Click(m, "btnFind_Click"), t => t.Contains("不是积分卡会员"));
+            Text(m, "txtID", "C95003");
+            NoError(Click(m, "btnFind_Click"));
+            Pick(Grid(m, "gvPointGoods"), "GoodsName", "Gift9501");
+            NoError(Click(m, "btnAdd_Click"));
+            Assert.Contains(Click(m, "btnSave_Click"), t => t.Contains("积分不够"));
+            Assert.Equal(20m, Amount("M95003", "Point"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBCardBusiness WHERE MenberID='M95003'"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Member passwords: a change needs the old password and two equal new ones; a reset puts back 000000.
+        /// </summary>
+        [Fact]
+        public void PassWord_ChangeAndReset()
+        {
+            AddMenberType(91, "T91", 1, 1, 0);
+            AddMenber("M96001", "C96001", 91, 0, 0);
+            Form m = Open("Menbers.PassWordM");
+            Text(m, "txtQueryID", "C96001");
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal("M96001", Ui.Get<Control>(m, "txtMenberID1").Text);
+            Text(m, "txtOldPW", "111111");
+            Text(m, "txtNewPW", "246810");
+            Text(m, "txtNewPW1", "246810");
+            Assert.Contains(Click(m, "btnSave1_Click"), t => t.Contains("会员原密码不正确"));
+            Text(m, "txtOldPW", "000000");
+            Text(m, "txtNewPW1", "246811");
+            Assert.Contains(Click(m, "btnSave1_Click"), t => t.Contains("会员新密码和确认密码不一致"));
+            Assert.Equal("000000", Scalar("SELECT PassWord FROM TBMenberInfo WHERE MenberID='M96001'"));
+            Text(m, "txtNewPW1", "246810");
+            NoError(Click(m, "btnSave1_Click"));
+            Assert.Equal("246810", Scalar("SELECT PassWord FROM TBMenberInfo WHERE MenberID='M96001'"));
+            NoError(Click(m, "btnSave2_Click", null, DialogResult.Yes));
+            Assert.Equal("000000", Scalar("SELECT PassWord FROM TBMenberInfo WHERE MenberID='M96001'"));
+            m.Close();
+        }
+
+        static string Now(int addHours = 0)
+        {
+            return DateTime.Now.AddHours(addHours).ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        /// <summary>
+        /// A settled bill of two dish lines (InputID) with the given total per line.
+        /// </summary>
+        static void AddEndConsum(string inputID, string menuID, decimal price, decimal counts, int countFlag = 1, string buyTime = null)
+        {
+            Exec("INSERT INTO TBEndConsumList (InputID,OrderNo,MenuID,SPrice,ZPrice,Counts,CountFlag,BuyFlag,BuyTime,InUser,UnitID,ClassID,PlaceID) VALUES (@p0,(SELECT IFNULL(MAX(OrderNo),0)+1 FROM TBEndConsumList WHERE InputID=@p0),@p1,@p2,@p2,@p3,@p4,1,@p5,'0001','',0,'01')", inputID, menuID, price, counts, countFlag, buyTime ?? Now());
+        }
+
+        /// <summary>
+        /// Member consumption query: the card's paid bills of the chosen hours are listed, and the selected bill's dishes with their totals.
+        /// </summary>
+        [Fact]
+        public void MemberConsum_ListsCardBills()
+        {
+            Exec("DELETE FROM TBCardBusiness WHERE CardID='C97001'");
+            Exec("DELETE FROM TBEndConsumList WHERE InputID IN ('I97001','I97002')");
+            Exec("INSERT INTO TBCardBusiness (MenberID,CardID,OrderID,ShopName,Flag,InputID,AmountConsum,AmountMoney,InDate) VALUES ('M97001','C97001','O1','Shop',3,'I97001',120,100,@p0)", Now());
+            Exec("INSERT INTO TBCardBusiness (MenberID,CardID,OrderID,ShopName,Flag,InputID,AmountConsum,AmountMoney,InDate) VALUES ('M97001','C97001','O2','Shop',3,'I97002',80,80,@p0)", Now(-72));
+            AddEndConsum("I97001", "97001", 20, 3);
+            AddEndConsum("I97001", "97002", 60, 1);
+            Form m = Open("Menbers.MemberConsumM");
+            Text(m, "txtID", "C97001");
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "I97001" }, Column(Grid(m, "gvMain"), "InputID"));
+            Assert.Equal(120m, Sum(Grid(m, "gvMain"), "AmountConsum"));
+            Assert.Equal(120m, Sum(Grid(m, "gvConsum"), "Price"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Credit query: the bills put on a credit company's account in the chosen hours are listed with their amounts, and the selected bill's dishes.
+        /// </summary>
+        [Fact]
+        public void QueryCreditList_ListsCompanyBills()
+        {
+            Exec("DELETE FROM TBCreditCompany WHERE CompanyID=98");
+            Exec("DELETE FROM TBCreditList WHERE CompanyID=98");
+            Exec("DELETE FROM TBEndConsumList WHERE InputID='I98001'");
+            Exec("INSERT INTO TBCreditCompany (CompanyID,CompanyName0,CompanyName1,QueryID) VALUES (98,'Co98','Co98','Q98')");
+            Exec("INSERT INTO TBCreditList (CompanyID,OrderID,InputID,Amount,CreditAmount,BalanceAmount,InDate) VALUES (98,'1','I98001',200,150,150,@p0)", Now());
+            AddEndConsum("I98001", "98001", 50, 4);
+            Form m = Open("Menbers.QueryCreditListM");
+            Text(m, "txtID", "Q98");
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "Co98" }, Column(Grid(m, "gvMain"), "CompanyID"));
+            Assert.Equal(150m, Sum(Grid(m, "gvMain"), "CreditAmount"));
+            Assert.Equal(200m, Sum(Grid(m, "gvConsum"), "Price"));
             m.Close();
         }
     }
