@@ -468,5 +468,157 @@ namespace DRAMEVAN.Tests
             Assert.Equal(200m, Sum(Grid(m, "gvConsum"), "Price"));
             m.Close();
         }
+
+        // ---------------------------------------------------------------- StockInfo
+
+        static void AddSupplier(string id, string name)
+        {
+            Exec("DELETE FROM TBSupplier WHERE SupplierID=@p0", id);
+            Exec("INSERT INTO TBSupplier (SupplierID,SupplierName0,SupplierName1,QueryID) VALUES (@p0,@p1,@p1,@p0)", id, name);
+        }
+
+        /// <summary>
+        /// A stock-kept dish (IsStock) with its stock in the main store; isSale means its stock is counted.
+        /// </summary>
+        static void AddGoods(string menuID, decimal stock, decimal cprice, bool isSale = true, decimal alarm = 0)
+        {
+            Exec("DELETE FROM TBMenuList WHERE MenuID=@p0", menuID);
+            Exec("DELETE FROM TBPlaceGoods WHERE MenuID=@p0", menuID);
+            Exec("DELETE FROM TBManifestList WHERE MenuID=@p0", menuID);
+            Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,CPrice,SPrice,Stock,AlarmStock,IsStock,IsSale,PlaceID,ClassID,UnitID,UseYn,IsStop) VALUES (@p0,'G'||@p0,'G'||@p0,'Q'||@p0,@p1,@p1,@p2,@p4,1,@p3,'',0,'',0,0)", menuID, cprice, stock, isSale, alarm);
+        }
+
+        static decimal Stock(string menuID)
+        {
+            return Convert.ToDecimal(Scalar("SELECT Stock FROM TBMenuList WHERE MenuID=@p0", menuID));
+        }
+
+        /// <summary>
+        /// Runs a print handler and returns what the report stand-in wrote.
+        /// </summary>
+        static string Printed(Form form, string handler)
+        {
+            System.IO.TextWriter old = Console.Out;
+            System.IO.StringWriter w = new System.IO.StringWriter();
+            Console.SetOut(w);
+            try
+            {
+                NoError(Click(form, handler));
+            }
+            finally
+            {
+                Console.SetOut(old);
+            }
+            return w.ToString();
+        }
+
+        /// <summary>
+        /// Fills a purchase or return slip: supplier, then each goods line picked by its query code with amount and unit price.
+        /// </summary>
+        static void FillSlip(Form s, string supplier, params string[] lines)
+        {
+            Ui.Get<ComboBox>(s, "cmbSupplier").SelectedValue = supplier;
+            for (int i = 0; i < lines.Length; i += 3)
+            {
+                Text(s, "txtQueryID", "Q" + lines[i]);
+                Ui.Call(s, "GetGoodsInfo");
+                Pick(Grid(s, "gvGoods0"), "MenuID", lines[i]);
+                Text(s, "txtAmount", lines[i + 1]);
+                Text(s, "txtSPrice", lines[i + 2]);
+                Ui.Click(s, "btnAdd_Click");
+            }
+            Ui.Click(s, "btnSave_Click");
+        }
+
+        /// <summary>
+        /// Purchases: a receipt into the main store adds to the stock of counted goods only, is listed with its lines, prints through the report viewer, and deleting it takes the stock back.
+        /// </summary>
+        [Fact]
+        public void Purchase_ReceivePrintDelete()
+        {
+            AddSupplier("S99", "Sup99");
+            AddGoods("99001", 10, 5);
+            AddGoods("99002", 0, 2, false);
+            Exec("DELETE FROM TBManifest WHERE SupplierID='S99'");
+            Form m = Open("StockInfo.PurchaseM");
+            List<string> seen = Click(m, "btnAdd_Click", s => FillSlip(s, "S99", "99001", "4", "6", "99002", "3", "2"));
+            NoError(seen);
+            Assert.Contains(seen, t => t.Contains("采购进货信息保存成功"));
+            Assert.Equal(14m, Stock("99001"));
+            Assert.Equal(0m, Stock("99002"));
+            string id = Scalar("SELECT ManifestID FROM TBManifest WHERE SupplierID='S99'").ToString();
+            Assert.StartsWith("JH" + DateTime.Now.ToString("yyyyMMdd"), id);
+            Assert.Equal(30m, Convert.ToDecimal(Scalar("SELECT SUM(Price) FROM TBManifestList WHERE ManifestID=@p0", id)));
+            Text(m, "txtSupplier", "Sup99");
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { id }, Column(Grid(m, "gvManifest"), "ManifestID"));
+            Assert.Equal(30m, Sum(Grid(m, "gvList"), "Price"));
+            string printed = Printed(m, "btnPrint_Click");
+            Assert.Contains("report", printed);
+            Assert.Contains("Purchase", printed);
+            Assert.Contains(id, printed);
+            Assert.Contains("99001", printed);
+            NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
+            Assert.Equal(10m, Stock("99001"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifestList WHERE ManifestID=@p0", id));
+            Assert.Equal(0, Grid(m, "gvManifest").Rows.Count);
+            m.Close();
+        }
+
+        /// <summary>
+        /// A purchase line needs an amount and a price; a receipt needs lines.
+        /// </summary>
+        [Fact]
+        public void Purchase_Refusals()
+        {
+            AddSupplier("S99", "Sup99");
+            AddGoods("99003", 10, 5);
+            Exec("DELETE FROM TBManifest WHERE SupplierID='S99'");
+            Form m = Open("StockInfo.PurchaseM");
+            List<string> seen = Click(m, "btnAdd_Click", s =>
+            {
+                FillSlip(s, "S99", "99003", "0", "6");
+                FillSlip(s, "S99", "99003", "2", "0");
+            });
+            Assert.Contains(seen, t => t.Contains("请正确输入入库数量"));
+            Assert.Contains(seen, t => t.Contains("请输入入库商品单价"));
+            Assert.Contains(seen, t => t.Contains("请设定要进行入库的商品信息"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE SupplierID='S99'"));
+            Assert.Equal(10m, Stock("99003"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Returns: a return from the main store takes the amount off the stock, is listed and printed, and deleting it puts the stock back; more than the stock is refused.
+        /// </summary>
+        [Fact]
+        public void Returns_ReturnPrintDelete()
+        {
+            AddSupplier("S98", "Sup98");
+            AddGoods("98001", 10, 5);
+            Exec("DELETE FROM TBManifest WHERE SupplierID='S98'");
+            Form m = Open("StockInfo.ReturnsM");
+            List<string> seen = Click(m, "btnAdd_Click", s => FillSlip(s, "S98", "98001", "11", "5"));
+            Assert.Contains(seen, t => t.Contains("退货数量不能大于现库存数量"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE SupplierID='S98'"));
+            seen = Click(m, "btnAdd_Click", s => FillSlip(s, "S98", "98001", "3", "5"));
+            NoError(seen);
+            Assert.Contains(seen, t => t.Contains("采购退货信息保存成功"));
+            Assert.Equal(7m, Stock("98001"));
+            string id = Scalar("SELECT ManifestID FROM TBManifest WHERE SupplierID='S98'").ToString();
+            Assert.StartsWith("TH" + DateTime.Now.ToString("yyyyMMdd"), id);
+            Text(m, "txtSupplier", "Sup98");
+            NoError(Click(m, "btnQuery_Click"));
+            Assert.Equal(new[] { id }, Column(Grid(m, "gvManifest"), "ManifestID"));
+            Assert.Equal(15m, Sum(Grid(m, "gvList"), "Price"));
+            string printed = Printed(m, "btnPrint_Click");
+            Assert.Contains("Returns", printed);
+            Assert.Contains(id, printed);
+            Assert.Contains("98001", printed);
+            NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
+            Assert.Equal(10m, Stock("98001"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE ManifestID=@p0", id));
+            m.Close();
+        }
     }
 }
