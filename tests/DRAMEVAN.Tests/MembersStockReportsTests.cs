@@ -513,21 +513,50 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>
-        /// Fills a purchase or return slip: supplier, then each goods line picked by its query code with amount and unit price.
+        /// Fills a purchase or return slip: supplier, then each goods line picked by its query code with amount and unit price, then saves.
         /// </summary>
         static void FillSlip(Form s, string supplier, params string[] lines)
         {
             Ui.Get<ComboBox>(s, "cmbSupplier").SelectedValue = supplier;
             for (int i = 0; i < lines.Length; i += 3)
             {
-                Text(s, "txtQueryID", "Q" + lines[i]);
-                Ui.Call(s, "GetGoodsInfo");
-                Pick(Grid(s, "gvGoods0"), "MenuID", lines[i]);
-                Text(s, "txtAmount", lines[i + 1]);
+                AddLine(s, lines[i], lines[i + 1]);
                 Text(s, "txtSPrice", lines[i + 2]);
                 Ui.Click(s, "btnAdd_Click");
             }
             Ui.Click(s, "btnSave_Click");
+        }
+
+        /// <summary>
+        /// Finds a goods by its query code in a slip's goods list, picks it and types the amount (the caller clicks Add).
+        /// </summary>
+        static void AddLine(Form s, string menuID, string amount)
+        {
+            Text(s, "txtQueryID", "Q" + menuID);
+            Ui.Call(s, "GetGoodsInfo");
+            Pick(Grid(s, "gvGoods0"), "MenuID", menuID);
+            Text(s, "txtAmount", amount);
+        }
+
+        static void AddStore(string placeID, string menuID, decimal stock, decimal alarm = 0)
+        {
+            Exec("DELETE FROM TBPlace WHERE PlaceID=@p0", placeID);
+            Exec("INSERT INTO TBPlace (PlaceID,PlaceName0,PlaceName1,IsStock,IsFront,IsConsume) VALUES (@p0,'Store'||@p0,'Store'||@p0,1,0,0)", placeID);
+            Exec("INSERT INTO TBPlaceGoods (MenuID,PlaceID,Stock,AlarmStock,IsSale) VALUES (@p0,@p1,@p2,@p3,1)", menuID, placeID, stock, alarm);
+        }
+
+        static decimal StoreStock(string placeID, string menuID)
+        {
+            return Convert.ToDecimal(Scalar("SELECT Stock FROM TBPlaceGoods WHERE MenuID=@p0 AND PlaceID=@p1", menuID, placeID));
+        }
+
+        /// <summary>
+        /// Shows the slip in the list screen as its current row with its lines, as a click on it does.
+        /// </summary>
+        static void PickSlip(Form m, string id)
+        {
+            Pick(Grid(m, "gvManifest"), "ManifestID", id);
+            Ui.Call(m, "GetManifestList");
         }
 
         /// <summary>
@@ -618,6 +647,126 @@ namespace DRAMEVAN.Tests
             NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
             Assert.Equal(10m, Stock("98001"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE ManifestID=@p0", id));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Transfers: goods move from the main store to a store (main stock down, store stock up), the slip is listed, and deleting it moves them back; the same store on both sides and more than the stock are refused.
+        /// </summary>
+        [Fact]
+        public void Allocation_MoveAndDelete()
+        {
+            AddGoods("96001", 10, 5);
+            AddStore("P9", "96001", 1);
+            Form m = Open("StockInfo.AllocationM");
+            List<string> seen = Click(m, "btnNew_Click", s =>
+            {
+                Ui.Get<ComboBox>(s, "cmbInDepot").SelectedValue = "P9";
+                AddLine(s, "96001", "11");
+                Ui.Click(s, "btnAdd_Click");
+                AddLine(s, "96001", "4");
+                Ui.Click(s, "btnAdd_Click");
+                Ui.Get<ComboBox>(s, "cmbInDepot").SelectedValue = "00";
+                Ui.Click(s, "btnSave_Click");
+                Ui.Get<ComboBox>(s, "cmbInDepot").SelectedValue = "P9";
+                AddLine(s, "96001", "4");
+                Ui.Click(s, "btnAdd_Click");
+                Ui.Click(s, "btnSave_Click");
+            });
+            NoError(seen);
+            Assert.Contains(seen, t => t.Contains("调拨数量不能大于现库存数量"));
+            Assert.Contains(seen, t => t.Contains("调出仓库和调入仓库不能为同一个仓库"));
+            Assert.Contains(seen, t => t.Contains("商品调拨信息保存成功"));
+            Assert.Equal(6m, Stock("96001"));
+            Assert.Equal(5m, StoreStock("P9", "96001"));
+            string id = Scalar("SELECT ManifestID FROM TBManifestList WHERE MenuID='96001'").ToString();
+            Assert.StartsWith("DB", id);
+            NoError(Click(m, "btnQuery_Click"));
+            PickSlip(m, id);
+            Assert.Equal(new[] { "4" }, Column(Grid(m, "gvList"), "Amount").Select(a => Convert.ToDecimal(a).ToString("0")));
+            NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
+            Assert.Equal(10m, Stock("96001"));
+            Assert.Equal(1m, StoreStock("P9", "96001"));
+            Assert.DoesNotContain(id, Column(Grid(m, "gvManifest"), "ManifestID"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Stock-taking: the counted difference (here a loss of 2) is added to the store's stock, the slip is listed, and deleting it takes the difference back.
+        /// </summary>
+        [Fact]
+        public void Inventory_CountAndDelete()
+        {
+            AddGoods("96101", 10, 5);
+            Exec("UPDATE TBMenuList SET PlaceID='01' WHERE MenuID='96101'");
+            Form m = Open("StockInfo.InventoryM");
+            List<string> seen = Click(m, "btnNew_Click", s =>
+            {
+                AddLine(s, "96101", "-2");
+                Ui.Click(s, "btnAdd_Click");
+                Ui.Click(s, "btnSave_Click");
+            });
+            NoError(seen);
+            Assert.Contains(seen, t => t.Contains("商品盘点信息保存成功"));
+            Assert.Equal(8m, Stock("96101"));
+            string id = Scalar("SELECT ManifestID FROM TBManifestList WHERE MenuID='96101'").ToString();
+            Assert.StartsWith("PD", id);
+            NoError(Click(m, "btnQuery_Click"));
+            PickSlip(m, id);
+            Assert.Equal(-2m, Sum(Grid(m, "gvList"), "Amount"));
+            NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
+            Assert.Equal(10m, Stock("96101"));
+            m.Close();
+        }
+
+        static void AddClass(int id, string name)
+        {
+            Exec("DELETE FROM TBMenuClass WHERE ClassID=@p0", id);
+            Exec("INSERT INTO TBMenuClass (ClassID,ClassName0,ClassName1,UseYn) VALUES (@p0,@p1,@p1,0)", id, name);
+        }
+
+        /// <summary>
+        /// Current stock: the stock of the chosen class is shown for the main store and for a store.
+        /// </summary>
+        [Fact]
+        public void CurrentStock_ByStoreAndClass()
+        {
+            AddClass(96, "Cls96");
+            AddGoods("96201", 10, 5);
+            AddGoods("96202", 20, 5);
+            Exec("UPDATE TBMenuList SET ClassID=96 WHERE MenuID IN ('96201','96202')");
+            AddStore("P8", "96201", 7);
+            Form m = Open("StockInfo.CurrentStockM");
+            Ui.Get<ComboBox>(m, "cmbType").SelectedValue = 96L;
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "96201", "96202" }, Column(Grid(m, "gvGoods"), "MenuID").OrderBy(x => x));
+            Assert.Equal(30m, Sum(Grid(m, "gvGoods"), "Stock"));
+            Ui.Get<ComboBox>(m, "cmbPlace").SelectedValue = "P8";
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "96201" }, Column(Grid(m, "gvGoods"), "MenuID"));
+            Assert.Equal(7m, Sum(Grid(m, "gvGoods"), "Stock"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Low-stock alarm: only goods at or under their alarm level (and with one set) are shown, in the main store and in a store.
+        /// </summary>
+        [Fact]
+        public void AlarmStock_OnlyLowGoods()
+        {
+            AddClass(97, "Cls97");
+            AddGoods("97201", 3, 5, true, 5);
+            AddGoods("97202", 20, 5, true, 5);
+            AddGoods("97203", 0, 5, true, 0);
+            Exec("UPDATE TBMenuList SET ClassID=97 WHERE MenuID IN ('97201','97202','97203')");
+            AddStore("P7", "97202", 2, 4);
+            Form m = Open("StockInfo.AlarmStockM");
+            Ui.Get<ComboBox>(m, "cmbType").SelectedValue = 97L;
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "97201" }, Column(Grid(m, "gvGoods"), "MenuID"));
+            Ui.Get<ComboBox>(m, "cmbPlace").SelectedValue = "P7";
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "97202" }, Column(Grid(m, "gvGoods"), "MenuID"));
             m.Close();
         }
     }
