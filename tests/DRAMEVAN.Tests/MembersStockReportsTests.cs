@@ -84,7 +84,7 @@ namespace DRAMEVAN.Tests
 
         static List<string> Column(DataGridView grid, string column)
         {
-            DataGridViewColumn c = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(k => k.DataPropertyName == column) ?? grid.Columns[column];
+            DataGridViewColumn c = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(k => string.Equals(k.DataPropertyName, column, StringComparison.OrdinalIgnoreCase)) ?? grid.Columns[column];
             return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[c.Index].Value)).ToList();
         }
 
@@ -102,6 +102,17 @@ namespace DRAMEVAN.Tests
             Assert.True(i >= 0, value + " not in " + grid.Name);
             grid.CurrentCell = grid.Rows[i].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             grid.Rows[i].Selected = true;
+        }
+
+        /// <summary>
+        /// Chooses the item of a bound combo box whose value reads as value (the value's type follows the column's declared type).
+        /// </summary>
+        static void Choose(Form form, string name, string value)
+        {
+            ComboBox c = Ui.Get<ComboBox>(form, name);
+            int i = c.Items.Cast<object>().Select(o => Convert.ToString(((DataRowView)o)[c.ValueMember])).ToList().IndexOf(value);
+            Assert.True(i >= 0, value + " not in " + name);
+            c.SelectedIndex = i;
         }
 
         static void Text(Form form, string name, string value)
@@ -137,7 +148,7 @@ namespace DRAMEVAN.Tests
             {
                 Text(s, "txtName0", "Tester");
                 Text(s, "txtCardID", "C9101");
-                Ui.Get<ComboBox>(s, "cmbMenberType").SelectedValue = 91L;
+                Choose(s, "cmbMenberType", "91");
                 Ui.Click(s, "btnSave_Click");
             });
             NoError(seen);
@@ -177,7 +188,7 @@ namespace DRAMEVAN.Tests
             Assert.Equal(new[] { "C92001" }, Column(Grid(m, "gvMenberInfo"), "CardID"));
             List<string> seen = Click(m, "btnNew_Click", s =>
             {
-                Ui.Get<ComboBox>(s, "ddlFlag").SelectedValue = "1";
+                Choose(s, "ddlFlag", "1");
                 Text(s, "txtAmount", "50");
                 Text(s, "txtService", "10");
                 Ui.Click(s, "btnSave_Click");
@@ -187,7 +198,7 @@ namespace DRAMEVAN.Tests
             Assert.Equal(160m, Amount("M92001"));
             seen = Click(m, "btnNew_Click", s =>
             {
-                Ui.Get<ComboBox>(s, "ddlFlag").SelectedValue = "2";
+                Choose(s, "ddlFlag", "2");
                 Text(s, "txtAmount", "30");
                 Text(s, "txtPassWord", "123456");
                 Ui.Click(s, "btnSave_Click");
@@ -216,7 +227,7 @@ namespace DRAMEVAN.Tests
             {
                 List<string> seen = Click(m, "btnNew_Click", s =>
                 {
-                    Ui.Get<ComboBox>(s, "ddlFlag").SelectedValue = "2";
+                    Choose(s, "ddlFlag", "2");
                     Text(s, "txtAmount", tries[i][0]);
                     Text(s, "txtPassWord", tries[i][1]);
                     Ui.Click(s, "btnSave_Click");
@@ -517,7 +528,7 @@ namespace DRAMEVAN.Tests
         /// </summary>
         static void FillSlip(Form s, string supplier, params string[] lines)
         {
-            Ui.Get<ComboBox>(s, "cmbSupplier").SelectedValue = supplier;
+            Choose(s, "cmbSupplier", supplier);
             for (int i = 0; i < lines.Length; i += 3)
             {
                 AddLine(s, lines[i], lines[i + 1]);
@@ -661,14 +672,14 @@ namespace DRAMEVAN.Tests
             Form m = Open("StockInfo.AllocationM");
             List<string> seen = Click(m, "btnNew_Click", s =>
             {
-                Ui.Get<ComboBox>(s, "cmbInDepot").SelectedValue = "P9";
+                Choose(s, "cmbInDepot", "P9");
                 AddLine(s, "96001", "11");
                 Ui.Click(s, "btnAdd_Click");
                 AddLine(s, "96001", "4");
                 Ui.Click(s, "btnAdd_Click");
-                Ui.Get<ComboBox>(s, "cmbInDepot").SelectedValue = "00";
+                Choose(s, "cmbInDepot", "00");
                 Ui.Click(s, "btnSave_Click");
-                Ui.Get<ComboBox>(s, "cmbInDepot").SelectedValue = "P9";
+                Choose(s, "cmbInDepot", "P9");
                 AddLine(s, "96001", "4");
                 Ui.Click(s, "btnAdd_Click");
                 Ui.Click(s, "btnSave_Click");
@@ -737,11 +748,11 @@ namespace DRAMEVAN.Tests
             Exec("UPDATE TBMenuList SET ClassID=96 WHERE MenuID IN ('96201','96202')");
             AddStore("P8", "96201", 7);
             Form m = Open("StockInfo.CurrentStockM");
-            Ui.Get<ComboBox>(m, "cmbType").SelectedValue = 96L;
+            Choose(m, "cmbType", "96");
             NoError(Click(m, "btnFind_Click"));
             Assert.Equal(new[] { "96201", "96202" }, Column(Grid(m, "gvGoods"), "MenuID").OrderBy(x => x));
             Assert.Equal(30m, Sum(Grid(m, "gvGoods"), "Stock"));
-            Ui.Get<ComboBox>(m, "cmbPlace").SelectedValue = "P8";
+            Choose(m, "cmbPlace", "P8");
             NoError(Click(m, "btnFind_Click"));
             Assert.Equal(new[] { "96201" }, Column(Grid(m, "gvGoods"), "MenuID"));
             Assert.Equal(7m, Sum(Grid(m, "gvGoods"), "Stock"));
@@ -761,12 +772,165 @@ namespace DRAMEVAN.Tests
             Exec("UPDATE TBMenuList SET ClassID=97 WHERE MenuID IN ('97201','97202','97203')");
             AddStore("P7", "97202", 2, 4);
             Form m = Open("StockInfo.AlarmStockM");
-            Ui.Get<ComboBox>(m, "cmbType").SelectedValue = 97L;
+            Choose(m, "cmbType", "97");
             NoError(Click(m, "btnFind_Click"));
             Assert.Equal(new[] { "97201" }, Column(Grid(m, "gvGoods"), "MenuID"));
-            Ui.Get<ComboBox>(m, "cmbPlace").SelectedValue = "P7";
+            Choose(m, "cmbPlace", "P7");
             NoError(Click(m, "btnFind_Click"));
             Assert.Equal(new[] { "97202" }, Column(Grid(m, "gvGoods"), "MenuID"));
+            m.Close();
+        }
+
+        // ---------------------------------------------------------------- TotalCount
+
+        /// <summary>
+        /// A settled bill at a counter: total, cash and card paid, settle type (0 normal, 2 free), optional group of tables.
+        /// </summary>
+        static void AddBill(string inputID, string table, string time, int counter, decimal total, decimal cash, decimal card, int settleType = 0, string group = "")
+        {
+            Exec("DELETE FROM TBCheckIn WHERE InputID=@p0", inputID);
+            Exec("DELETE FROM TBEndConsumList WHERE InputID=@p0", inputID);
+            Exec("INSERT INTO TBCheckIn (InputID,TableID,StrTime,EndTime,ConsumPrice,SumShould,ReceivedCash,ReceivedCard,ReceivedTicket,ReceivedIC,ReceivedCredit,CardDisCount,SuiyiDisCount,DJDisCount,SettleType,Invoice,Memos,GroupID,IsSettle,EndCounterID) VALUES (@p0,@p1,@p2,@p2,@p4,@p4,@p5,@p6,0,0,0,0,0,0,@p7,0,'',@p8,1,@p3)", inputID, table, time, counter, total, cash, card, settleType, group);
+        }
+
+        static void Hours(Form m, string day)
+        {
+            Ui.Get<DateTimePicker>(m, "dtDate1").Value = Convert.ToDateTime(day + " 00:00:00");
+            Ui.Get<DateTimePicker>(m, "dtDate2").Value = Convert.ToDateTime(day + " 23:00:00");
+        }
+
+        /// <summary>
+        /// Checkout query: the counter's settled bills of the chosen hours are listed, the selected bill's dishes shown; for a bill of a table group the dishes of all its tables.
+        /// </summary>
+        [Fact]
+        public void QueryCheckOut_CounterBills()
+        {
+            AddBill("I99101", "T991", "2001-03-01 10:00:00", 91, 150, 150, 0);
+            AddBill("I99102", "T992", "2001-03-01 11:00:00", 91, 60, 60, 0, 0, "G991");
+            AddBill("I99103", "T993", "2001-03-01 11:00:00", 92, 40, 40, 0, 0, "G991");
+            AddBill("I99104", "T994", "2001-03-02 11:00:00", 91, 10, 10, 0);
+            AddEndConsum("I99101", "99101", 50, 3, 1, "2001-03-01 10:00:00");
+            AddEndConsum("I99102", "99102", 60, 1, 1, "2001-03-01 11:00:00");
+            AddEndConsum("I99103", "99103", 20, 2, 1, "2001-03-01 11:00:00");
+            Form m = Open("TotalCount.QueryCheckOutM");
+            Choose(m, "cmbCount", "91");
+            Hours(m, "2001-03-01");
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "I99101", "I99102" }, Column(Grid(m, "gvManifest"), "InputID").OrderBy(x => x));
+            Assert.Equal(210m, Sum(Grid(m, "gvManifest"), "ConsumPrice"));
+            Pick(Grid(m, "gvManifest"), "InputID", "I99101");
+            Ui.Call(m, "GetConsumList");
+            Assert.Equal(150m, Sum(Grid(m, "gvConsum"), "Price"));
+            Pick(Grid(m, "gvManifest"), "InputID", "I99102");
+            Ui.Call(m, "GetConsumList");
+            Assert.Equal(new[] { "T992", "T993" }, Column(Grid(m, "gvConsum"), "TableID1").OrderBy(x => x));
+            Assert.Equal(100m, Sum(Grid(m, "gvConsum"), "Price"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Cash detail: the counter's bills are listed with what was paid how, and the line under the grid totals them; the money of a free bill counts as free, not as cash.
+        /// </summary>
+        [Fact]
+        public void QueryMoney_CounterTotals()
+        {
+            AddBill("I99201", "T991", "2001-03-02 10:00:00", 93, 150, 100, 50);
+            AddBill("I99202", "T992", "2001-03-02 12:00:00", 93, 80, 80, 0, 2);
+            Form m = Open("TotalCount.QueryMoneyM");
+            Choose(m, "cmbCount", "93");
+            Hours(m, "2001-03-02");
+            NoError(Click(m, "btnFind_Click"));
+            DataGridView g = Grid(m, "gvManifest");
+            Assert.Equal(new[] { "I99201", "I99202" }, Column(g, "InputID").OrderBy(x => x));
+            Assert.Equal(100m, Sum(g, "ReceivedCash"));
+            Assert.Equal(80m, Sum(g, "FreeMoney"));
+            string[] names = Scalar("SELECT ItemText0 FROM TBComboList WHERE ListName='JZFS'").ToString().Split('|');
+            string msg = Ui.Get<Label>(m, "lbMsg").Text;
+            Assert.Contains(names[0] + "：230.0", msg);
+            Assert.Contains(names[1] + "：100.0", msg);
+            Assert.Contains(names[3] + "：50.0", msg);
+            Assert.Contains(names[7] + "：80.0", msg);
+            m.Close();
+        }
+
+        /// <summary>
+        /// Consumption detail: the dishes sold in the chosen hours, a subtotal after each dish and a total at the end; the gift choice shows gifts only.
+        /// </summary>
+        [Fact]
+        public void QueryConsum_SubtotalsAndTotal()
+        {
+            AddGoods("99301", 0, 1);
+            AddGoods("99302", 0, 1);
+            Exec("DELETE FROM TBEndConsumList WHERE InputID IN ('I99301','I99302')");
+            AddEndConsum("I99301", "99301", 10, 2, 1, "2001-03-03 10:00:00");
+            AddEndConsum("I99302", "99301", 10, 1, 1, "2001-03-03 11:00:00");
+            AddEndConsum("I99302", "99302", 5, 4, 1, "2001-03-03 11:00:00");
+            Exec("UPDATE TBEndConsumList SET BuyFlag=3 WHERE InputID='I99302' AND MenuID='99302'");
+            Form m = Open("TotalCount.QueryConsumM");
+            Hours(m, "2001-03-03");
+            NoError(Click(m, "btnFind_Click"));
+            DataGridView g = Grid(m, "gvList");
+            Assert.Equal(new[] { "G99301", "G99301", "小计：", "G99302", "小计：", "合计：" }, Column(g, "GoodsName"));
+            Assert.Equal(new[] { "30", "20", "50" }, Enumerable.Range(0, g.Rows.Count).Where(i => Column(g, "GoodsName")[i].EndsWith("：")).Select(i => Convert.ToDecimal(Column(g, "Amount")[i]).ToString("0")).ToArray());
+            Assert.Equal(7m, Convert.ToDecimal(Column(g, "Counts").Last()));
+            Ui.Get<ComboBox>(m, "cmbType").SelectedIndex = 2;
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "G99302", "小计：", "合计：" }, Column(Grid(m, "gvList"), "GoodsName"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Waiter bonus: the bonuses of the bills sold in the chosen hours, a subtotal per waiter and a total; choosing a waiter shows only theirs.
+        /// </summary>
+        [Fact]
+        public void QueryWaiter_BonusPerWaiter()
+        {
+            Exec("DELETE FROM TBUserInfo WHERE UserID IN ('0991','0992')");
+            Exec("INSERT INTO TBUserInfo (UserID,UserName0,UserName1,PassWord,PlaceID,UseYN,BusinessRange) VALUES ('0991','W1','W1','',  '01',0,0),('0992','W2','W2','','01',0,0)");
+            Exec("DELETE FROM TBWaiterBonus WHERE InputID IN ('I99401','I99402')");
+            Exec("DELETE FROM TBEndConsumList WHERE InputID IN ('I99401','I99402')");
+            AddEndConsum("I99401", "99401", 10, 1, 1, "2001-03-04 10:00:00");
+            AddEndConsum("I99402", "99401", 10, 1, 1, "2001-03-04 12:00:00");
+            Exec("INSERT INTO TBWaiterBonus (UserID,InputID,Service) VALUES ('0991','I99401',5),('0991','I99402',3),('0992','I99402',4)");
+            Form m = Open("TotalCount.QueryWaiterM");
+            Hours(m, "2001-03-04");
+            NoError(Click(m, "btnFind_Click"));
+            DataGridView g = Grid(m, "gvList");
+            Assert.Equal(new[] { "W1", "W1", "小计：", "W2", "小计：", "合计：" }, Column(g, "WaiterName"));
+            Assert.Equal(new[] { "5", "3", "8", "4", "4", "12" }, Column(g, "Service").Select(v => Convert.ToDecimal(v).ToString("0")).ToArray());
+            Choose(m, "cmbType", "0992");
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "W2", "小计：", "合计：" }, Column(Grid(m, "gvList"), "WaiterName"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Dish sales: per class and dish the amount sold in the chosen hours, a subtotal per class and a total; the class and settle-type choices narrow it.
+        /// </summary>
+        [Fact]
+        public void CountConsum_SalesPerClass()
+        {
+            AddClass(98, "Cls98");
+            AddClass(99, "Cls99");
+            Exec("UPDATE TBMenuClass SET Flag=1 WHERE ClassID IN (98,99)");
+            Exec("DELETE FROM TBEndConsumList WHERE InputID IN ('I99501','I99502')");
+            AddEndConsum("I99501", "99501", 10, 2, 1, "2001-03-05 10:00:00");
+            AddEndConsum("I99501", "99502", 4, 5, 1, "2001-03-05 10:00:00");
+            AddEndConsum("I99502", "99501", 10, 1, 1, "2001-03-05 12:00:00");
+            Exec("UPDATE TBEndConsumList SET ClassID=98, SettleType=0 WHERE InputID IN ('I99501','I99502') AND MenuID='99501'");
+            Exec("UPDATE TBEndConsumList SET ClassID=99, SettleType=0 WHERE MenuID='99502' AND InputID='I99501'");
+            Exec("UPDATE TBEndConsumList SET SettleType=2 WHERE InputID='I99502'");
+            Form m = Open("TotalCount.CountConsumM");
+            Hours(m, "2001-03-05");
+            NoError(Click(m, "btnFind_Click"));
+            DataGridView g = Grid(m, "gvList");
+            Assert.Equal(new[] { "Cls98", "小计：", "Cls99", "小计：", "合计：" }, Column(g, "ClassName"));
+            Assert.Equal(new[] { "3", "3", "5", "5", "8" }, Column(g, "Nums").Select(v => Convert.ToDecimal(v).ToString("0")).ToArray());
+            Assert.Equal(50m, Convert.ToDecimal(Column(g, "Amount").Last()));
+            Choose(m, "cmbClass", "98");
+            Ui.Get<ComboBox>(m, "cmbType").SelectedIndex = 2;
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "1", "1", "1" }, Column(Grid(m, "gvList"), "Nums").Select(v => Convert.ToDecimal(v).ToString("0")).ToArray());
             m.Close();
         }
     }
