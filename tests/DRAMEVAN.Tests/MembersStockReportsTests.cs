@@ -169,6 +169,45 @@ namespace DRAMEVAN.Tests
             m.Close();
         }
 
+        /// <summary>
+        /// Editing a member changes its name and type (not its card) and marks it updated; in a chain shop a delete only marks the member deleted, and it drops out of the list.
+        /// </summary>
+        [Fact]
+        public void MenberInfo_EditAndChainDelete()
+        {
+            AddMenberType(91, "T91", 1, 1, 0);
+            AddMenberType(92, "T92", 1, 0, 0);
+            AddMenber("M91002", "C91002", 91, 0, 0);
+            Form m = Open("Menbers.MenberInfoM");
+            Text(m, "txtID", "C91002");
+            NoError(Click(m, "btnFind_Click"));
+            NoError(Click(m, "btnEdit_Click", s =>
+            {
+                Text(s, "txtName0", "Renamed");
+                Choose(s, "cmbMenberType", "92");
+                Ui.Click(s, "btnSave_Click");
+            }));
+            DataRow row = SqlHelper.ExecuteTables(CommandType.Text, "SELECT * FROM TBMenberInfo WHERE MenberID='M91002'").Rows[0];
+            Assert.Equal("Renamed", row["MenberName0"].ToString());
+            Assert.Equal("92", row["MenberTypeID"].ToString());
+            Assert.Equal("C91002", row["CardID"].ToString());
+            Assert.Equal("U", row["States"].ToString());
+            Assert.Equal(new[] { "Renamed" }, Column(Grid(m, "gvMenberInfo"), "MenberName0"));
+            object chain = Scalar("SELECT IsChain FROM TBSystemConfig");
+            Exec("UPDATE TBSystemConfig SET IsChain='1'");
+            try
+            {
+                NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
+            }
+            finally
+            {
+                Exec("UPDATE TBSystemConfig SET IsChain=@p0", chain);
+            }
+            Assert.Equal("D", Scalar("SELECT States FROM TBMenberInfo WHERE MenberID='M91002'"));
+            Assert.Equal(0, Grid(m, "gvMenberInfo").Rows.Count);
+            m.Close();
+        }
+
         static decimal Amount(string menberID, string column = "Amount")
         {
             return Convert.ToDecimal(Scalar("SELECT " + column + " FROM TBMenberInfo WHERE MenberID=@p0", menberID));
@@ -625,6 +664,41 @@ namespace DRAMEVAN.Tests
             Assert.Contains(seen, t => t.Contains("请设定要进行入库的商品信息"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE SupplierID='S99'"));
             Assert.Equal(10m, Stock("99003"));
+            m.Close();
+        }
+
+        /// <summary>
+        /// Editing a purchase: a changed amount moves the stock by the difference, a removed line takes its amount back out.
+        /// </summary>
+        [Fact]
+        public void Purchase_EditMovesStockByDifference()
+        {
+            AddSupplier("S97", "Sup97");
+            AddGoods("99011", 10, 5);
+            AddGoods("99012", 10, 5);
+            Exec("DELETE FROM TBManifest WHERE SupplierID='S97'");
+            Form m = Open("StockInfo.PurchaseM");
+            NoError(Click(m, "btnAdd_Click", s => FillSlip(s, "S97", "99011", "4", "6", "99012", "2", "3")));
+            Assert.Equal(14m, Stock("99011"));
+            Assert.Equal(12m, Stock("99012"));
+            string id = Scalar("SELECT ManifestID FROM TBManifest WHERE SupplierID='S97'").ToString();
+            Text(m, "txtSupplier", "Sup97");
+            NoError(Click(m, "btnFind_Click"));
+            PickSlip(m, id);
+            List<string> seen = Click(m, "btnEdit_Click", s =>
+            {
+                DataGridView lines = Grid(s, "gvGoods1");
+                lines.Rows[Column(lines, "GoodsID").IndexOf("99011")].Cells["Amount"].Value = "6";
+                Pick(lines, "GoodsID", "99012");
+                Ui.Click(s, "btnDel_Click");
+                Ui.Click(s, "btnSave_Click");
+            });
+            NoError(seen);
+            Assert.Equal(16m, Stock("99011"));
+            Assert.Equal(10m, Stock("99012"));
+            DataTable list = SqlHelper.ExecuteTables(CommandType.Text, "SELECT MenuID,Amount,Price FROM TBManifestList WHERE ManifestID='" + id + "'");
+            Assert.Equal(1, list.Rows.Count);
+            Assert.Equal(36m, Convert.ToDecimal(list.Rows[0]["Price"]));
             m.Close();
         }
 
