@@ -12,13 +12,41 @@ namespace DRAMEVAN.Tests
     /// <summary>
     /// Back office (issue 8): the Menbers, StockInfo and TotalCount forms opened as the menu opens them and driven through their handlers on the shipped database.
     /// </summary>
-    public class MembersStockReportsTests
+    public class MembersStockReportsTests : IDisposable
     {
         public MembersStockReportsTests()
         {
             ParamInfo.LANGUAGE_FLAG = "0";
             ParamInfo.USER_ID = "0001";
             ParamInfo.PLACE_ID = "01";
+        }
+
+        /// <summary>
+        /// Removes the rows the tests added (their ids start with 9 or with a letter and 9), so other tests see the shipped data.
+        /// </summary>
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => (f.GetType().Namespace ?? "").StartsWith("TortaVo.IXVELIN")).ToList())
+            {
+                f.Dispose();
+            }
+            Exec(@"DELETE FROM TBCardBusiness WHERE MenberID LIKE 'M9%';
+                DELETE FROM TBMenberInfo WHERE MenberID LIKE 'M9%' OR CardID LIKE 'C9%';
+                DELETE FROM TBMenberType WHERE MenberTypeID BETWEEN 91 AND 99;
+                DELETE FROM TBGetPoint WHERE GoodsName0 LIKE 'Gift9%';
+                DELETE FROM TBManifest WHERE SupplierID LIKE 'S9%' OR ManifestID IN (SELECT ManifestID FROM TBManifestList WHERE MenuID LIKE '9%');
+                DELETE FROM TBManifestList WHERE MenuID LIKE '9%';
+                DELETE FROM TBSupplier WHERE SupplierID LIKE 'S9%';
+                DELETE FROM TBMenuList WHERE MenuID LIKE '9%';
+                DELETE FROM TBPlaceGoods WHERE MenuID LIKE '9%';
+                DELETE FROM TBPlace WHERE PlaceID IN ('P6','P7','P8','P9');
+                DELETE FROM TBMenuClass WHERE ClassID BETWEEN 96 AND 99;
+                DELETE FROM TBEndConsumList WHERE InputID LIKE 'I9%';
+                DELETE FROM TBCheckIn WHERE InputID LIKE 'I9%';
+                DELETE FROM TBCreditList WHERE CompanyID=98;
+                DELETE FROM TBCreditCompany WHERE CompanyID=98;
+                DELETE FROM TBWaiterBonus WHERE InputID LIKE 'I9%';
+                DELETE FROM TBUserInfo WHERE UserID IN ('0991','0992')");
         }
 
         static int Exec(string sql, params object[] values)
@@ -163,6 +191,7 @@ namespace DRAMEVAN.Tests
             Text(m, "txtID", "C9101");
             NoError(Click(m, "btnFind_Click"));
             Assert.Equal(new[] { "Tester" }, Column(Grid(m, "gvMenberInfo"), "MenberName0"));
+            Assert.Equal(new[] { "未设期限" }, Column(Grid(m, "gvMenberInfo"), "EndDate"));
             NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBMenberInfo WHERE CardID='C9101'"));
             Assert.Equal(0, Grid(m, "gvMenberInfo").Rows.Count);
@@ -245,6 +274,8 @@ namespace DRAMEVAN.Tests
             NoError(seen);
             Assert.Equal(130m, Amount("M92001"));
             Assert.Equal(130m, Convert.ToDecimal(Scalar("SELECT AmountBalance FROM TBCardBusiness WHERE MenberID='M92001' AND Flag=2")));
+            string shop = Scalar("SELECT ShopID FROM TBSystemConfig").ToString() + DateTime.Now.ToString("yyyyMM");
+            Assert.Equal(new[] { shop + "0001", shop + "0002" }, SqlHelper.ExecuteTables(CommandType.Text, "SELECT OrderID FROM TBCardBusiness WHERE MenberID='M92001' ORDER BY Flag").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal(80m, Sum(Grid(m, "gvChange"), "AmountInOut"));
             m.Close();
         }
@@ -411,7 +442,7 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>
-        /// Gifts are refused to a member whose type earns no points, and to a member with too few points (nothing is taken off).
+        /// Gifts are refused to a member whose type earns no points, to a disabled member, and to a member with too few points (nothing is taken off).
         /// </summary>
         [Fact]
         public void GetPoint_Refusals()
@@ -426,7 +457,10 @@ namespace DRAMEVAN.Tests
             Text(m, "txtID", "C95002");
             Text(m, "txtPW", "000000");
             Assert.Contains(Click(m, "btnFind_Click"), t => t.Contains("不是积分卡会员"));
+            Exec("UPDATE TBMenberInfo SET IsUse=1 WHERE MenberID='M95003'");
             Text(m, "txtID", "C95003");
+            Assert.Contains(Click(m, "btnFind_Click"), t => t.Contains("因当前会员状态为停用"));
+            Exec("UPDATE TBMenberInfo SET IsUse=0 WHERE MenberID='M95003'");
             NoError(Click(m, "btnFind_Click"));
             Pick(Grid(m, "gvPointGoods"), "GoodsName", "Gift9501");
             NoError(Click(m, "btnAdd_Click"));
@@ -699,6 +733,27 @@ namespace DRAMEVAN.Tests
             DataTable list = SqlHelper.ExecuteTables(CommandType.Text, "SELECT MenuID,Amount,Price FROM TBManifestList WHERE ManifestID='" + id + "'");
             Assert.Equal(1, list.Rows.Count);
             Assert.Equal(36m, Convert.ToDecimal(list.Rows[0]["Price"]));
+            m.Close();
+        }
+
+        /// <summary>
+        /// A purchase into a store adds to that store's stock, not to the main store's.
+        /// </summary>
+        [Fact]
+        public void Purchase_IntoStore()
+        {
+            AddSupplier("S96", "Sup96");
+            AddGoods("99021", 10, 5);
+            AddStore("P6", "99021", 1);
+            Form m = Open("StockInfo.PurchaseM");
+            NoError(Click(m, "btnAdd_Click", s =>
+            {
+                Choose(s, "cmbInDepot", "P6");
+                FillSlip(s, "S96", "99021", "4", "6");
+            }));
+            Assert.Equal(5m, StoreStock("P6", "99021"));
+            Assert.Equal(10m, Stock("99021"));
+            Assert.Equal("P6", Scalar("SELECT InDepot FROM TBManifest WHERE SupplierID='S96' ORDER BY ManifestID DESC"));
             m.Close();
         }
 
