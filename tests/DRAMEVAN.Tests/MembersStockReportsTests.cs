@@ -32,7 +32,8 @@ namespace DRAMEVAN.Tests
             }
             Exec(@"DELETE FROM TBCardBusiness WHERE MenberID LIKE 'M9%';
                 DELETE FROM TBMenberInfo WHERE MenberID LIKE 'M9%' OR CardID LIKE 'C9%';
-                DELETE FROM TBMenberType WHERE MenberTypeID BETWEEN 91 AND 99;
+                DELETE FROM TBMenberType WHERE MenberTypeID BETWEEN 91 AND 99 OR MenberTypeName0 LIKE 'T9X%';
+                DELETE FROM TBDiscountType WHERE DiscountID=99;
                 DELETE FROM TBGetPoint WHERE GoodsName0 LIKE 'Gift9%';
                 DELETE FROM TBManifest WHERE SupplierID LIKE 'S9%' OR ManifestID IN (SELECT ManifestID FROM TBManifestList WHERE MenuID LIKE '9%');
                 DELETE FROM TBManifestList WHERE MenuID LIKE '9%';
@@ -234,6 +235,61 @@ namespace DRAMEVAN.Tests
             }
             Assert.Equal("D", Scalar("SELECT States FROM TBMenberInfo WHERE MenberID='M91002'"));
             Assert.Equal(0, Grid(m, "gvMenberInfo").Rows.Count);
+            m.Close();
+        }
+
+        /// <summary>
+        /// Member types: a new type with points, discount and stored value is saved as set (the discount scheme list is reached through DiscountM) and listed with its discount's name; editing a type without points keeps it without; a type with none of the three, or points at rate 0, is refused.
+        /// </summary>
+        [Fact]
+        public void MenberType_AddEditRefuse()
+        {
+            Exec("DELETE FROM TBMenberType WHERE MenberTypeName0 LIKE 'T9X%'");
+            Exec("DELETE FROM TBDiscountType WHERE DiscountID=99");
+            Exec("INSERT INTO TBDiscountType (DiscountID,DiscountName0,DiscountName1,DiscountFlag,UseYn) VALUES (99,'Disc99','Disc99',0,0)");
+            Form m = Open("Menbers.MenberTypeM");
+            List<string> seen = Click(m, "btnAdd_Click", s =>
+            {
+                Text(s, "txtName0", "T9X1");
+                Ui.Click(s, "btnSave_Click");
+                Ui.Get<CheckBox>(s, "chkIsPoint").Checked = true;
+                Ui.Click(s, "btnSave_Click");
+                Text(s, "txtIsPoint", "0.5");
+                Text(s, "txtDefaultPoint", "20");
+                Ui.Get<CheckBox>(s, "chkIsDiscount").Checked = true;
+                Ui.Click(s, "btnIsDiscount_Click");
+                Choose(s, "cmbIsDiscount", "99");
+                Ui.Get<ComboBox>(s, "cmbIsDeposit").SelectedIndex = 0;
+                Ui.Click(s, "btnSave_Click");
+            });
+            NoError(seen);
+            Assert.Contains(seen, t => t.Contains("必须至少要选择一项"));
+            Assert.Contains(seen, t => t.Contains("请输入现金兑积分比例"));
+            DataRow row = SqlHelper.ExecuteTables(CommandType.Text, "SELECT * FROM TBMenberType WHERE MenberTypeName0='T9X1'").Rows[0];
+            Assert.Equal(0.5m, Convert.ToDecimal(row["IsPoint"]));
+            Assert.Equal(20m, Convert.ToDecimal(row["DefaultPoint"]));
+            Assert.Equal("99", row["IsDiscount"].ToString());
+            Assert.Equal("1", row["IsDeposit"].ToString());
+            DataGridView g = Grid(m, "gvType");
+            Assert.Equal("Disc99", Column(g, "IsDiscount")[Column(g, "MenberTypeName0").IndexOf("T9X1")]);
+
+            NoError(Click(m, "btnAdd_Click", s =>
+            {
+                Text(s, "txtName0", "T9X2");
+                Ui.Get<ComboBox>(s, "cmbIsDeposit").SelectedIndex = 0;
+                Ui.Click(s, "btnSave_Click");
+            }));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT IsPoint FROM TBMenberType WHERE MenberTypeName0='T9X2'")));
+            Pick(Grid(m, "gvType"), "MenberTypeName0", "T9X2");
+            seen = Click(m, "btnEdit_Click", s =>
+            {
+                Text(s, "txtName0", "T9X3");
+                Ui.Click(s, "btnSave_Click");
+            });
+            NoError(seen);
+            Assert.Contains(seen, t => t.Contains("会员类型信息保存成功"));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT IsPoint FROM TBMenberType WHERE MenberTypeName0='T9X3'")));
+            Assert.Contains("不是记分卡", Column(Grid(m, "gvType"), "IsPoint"));
             m.Close();
         }
 

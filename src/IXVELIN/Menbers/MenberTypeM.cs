@@ -273,7 +273,7 @@ namespace TortaVo.IXVELIN.Menbers
         {
             try
             {
-                sqlText = @"SELECT MenberTypeID,MenberTypeName0,MenberTypeName1,CASE IsPoint WHEN '0.00' THEN '不是记分卡' ELSE IsPoint END IsPoint,DefaultPoint,CASE IsDiscount WHEN 0 THEN '不是打折卡' ELSE (SELECT DiscountName" + ParamInfo.LANGUAGE_FLAG + @" FROM TBDiscountType WHERE DiscountID=IsDiscount) END IsDiscount,IsDeposit FROM TBMenberType";
+                sqlText = @"SELECT MenberTypeID,MenberTypeName0,MenberTypeName1,CASE IsPoint WHEN '0.00' THEN '不是记分卡' ELSE IsPoint||'' END IsPoint,DefaultPoint,CASE IsDiscount WHEN 0 THEN '不是打折卡' ELSE (SELECT DiscountName" + ParamInfo.LANGUAGE_FLAG + @" FROM TBDiscountType WHERE DiscountID=IsDiscount) END IsDiscount,IsDeposit FROM TBMenberType";
                 DataTable dtType = SqlHelper.ExecuteTables(CommandType.Text, sqlText);
 
                 gvType.DataSource = dtType;

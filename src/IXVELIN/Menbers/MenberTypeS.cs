@@ -85,7 +85,7 @@ namespace TortaVo.IXVELIN.Menbers
                 {
                     txtName0.Text = "";
                     txtName1.Text = "";
-                    txtIsPoint.Text = "1";
+                    txtIsPoint.Text = "0";
                     txtIsPoint.Enabled = false;
                     txtDefaultPoint.Text = "1";
                     txtDefaultPoint.Enabled = false;
@@ -108,11 +108,11 @@ namespace TortaVo.IXVELIN.Menbers
                         txtName0.Text = dtResult.Rows[0]["MenberTypeName0"].ToString();
                         txtName1.Text = dtResult.Rows[0]["MenberTypeName1"].ToString();
 
-                        // IsPoint is compared as text. A stored ratio that renders as "0.00" means
+                        // A stored ratio of 0 means
                         // the type earns no points, so the ratio and starting points are locked.
                         // Any other value, for example "0.50", is shown with both fields editable
                         // and the box checked.
-                        if (dtResult.Rows[0]["IsPoint"].ToString() == "0.00")
+                        if (Convert.ToDecimal(dtResult.Rows[0]["IsPoint"]) == 0)
                         {
                             txtIsPoint.Text = "0";
                             txtIsPoint.Enabled = false;
@@ -322,9 +322,9 @@ namespace TortaVo.IXVELIN.Menbers
 
                 if (chkIsPoint.Checked)
                 {
-                    // With points on, an empty or "0" ratio stops the save. With points off, the
+                    // With points on, a 0 ratio stops the save. With points off, the
                     // ratio field's current text is still saved as IsPoint.
-                    if (txtIsPoint.Text.Trim() == "" || txtIsPoint.Text.Trim() == "0")
+                    if (txtIsPoint.Value == 0)
                     {
                         ShowMessge(49, "请输入现金兑积分比例（0.9=每消费一元积0.9分）！");
                         txtIsPoint.Focus();
