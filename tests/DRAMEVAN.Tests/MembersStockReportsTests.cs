@@ -299,7 +299,7 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>
-        /// Deposits and refunds: a deposit adds amount and bonus to the card, a refund with the card password takes the amount off; both are logged and listed.
+        /// Deposits and refunds: a deposit adds amount and bonus (money, so it may have cents) to the card, a refund with the card password takes the amount off; both are logged and listed.
         /// </summary>
         [Fact]
         public void CardMoney_DepositAndRefund()
@@ -314,12 +314,12 @@ namespace DRAMEVAN.Tests
             {
                 Choose(s, "ddlFlag", "1");
                 Text(s, "txtAmount", "50");
-                Text(s, "txtService", "10");
+                Text(s, "txtService", "2.5");
                 Ui.Click(s, "btnSave_Click");
             });
             NoError(seen);
             Assert.Contains(seen, t => t.Contains("存取款业务操作成功"));
-            Assert.Equal(160m, Amount("M92001"));
+            Assert.Equal(152.5m, Amount("M92001"));
             seen = Click(m, "btnNew_Click", s =>
             {
                 Choose(s, "ddlFlag", "2");
@@ -328,8 +328,8 @@ namespace DRAMEVAN.Tests
                 Ui.Click(s, "btnSave_Click");
             });
             NoError(seen);
-            Assert.Equal(130m, Amount("M92001"));
-            Assert.Equal(130m, Convert.ToDecimal(Scalar("SELECT AmountBalance FROM TBCardBusiness WHERE MenberID='M92001' AND Flag=2")));
+            Assert.Equal(122.5m, Amount("M92001"));
+            Assert.Equal(122.5m, Convert.ToDecimal(Scalar("SELECT AmountBalance FROM TBCardBusiness WHERE MenberID='M92001' AND Flag=2")));
             string shop = Scalar("SELECT ShopID FROM TBSystemConfig").ToString() + DateTime.Now.ToString("yyyyMM");
             Assert.Equal(new[] { shop + "0001", shop + "0002" }, SqlHelper.ExecuteTables(CommandType.Text, "SELECT OrderID FROM TBCardBusiness WHERE MenberID='M92001' ORDER BY Flag").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal(80m, Sum(Grid(m, "gvChange"), "AmountInOut"));

@@ -312,7 +312,7 @@ namespace TortaVo.IXVELIN.Menbers
                         {
                             this.txtService.Text = "0";
                         }
-                        if (Convert.ToInt32(this.txtService.Text) < 0)
+                        if (Convert.ToDecimal(this.txtService.Text) < 0)
                         {
                             ShowMessge(0x20, "赠送金额不能小于零！");
                             this.txtAmount.Focus();
