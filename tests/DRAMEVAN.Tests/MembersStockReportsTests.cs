@@ -367,7 +367,7 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>
-        /// Transfers: after the password check the amount moves from one stored-value card to another, both sides are logged (6 out, 7 in) and the list shows the transfer.
+        /// Transfers: after the password check the amount moves from one stored-value card to another, both sides are logged (6 out, 7 in) and the list shows the transfer with the other card and its member's name.
         /// </summary>
         [Fact]
         public void ChangeMoney_Transfer()
@@ -392,6 +392,7 @@ namespace DRAMEVAN.Tests
             Assert.Equal(45m, Amount("M93002"));
             Assert.Equal("C93001", Scalar("SELECT CardIDMobile FROM TBCardBusiness WHERE MenberID='M93002' AND Flag=7"));
             Assert.Equal(new[] { "C93002" }, Column(Grid(m, "gvChange"), "CardIDMobile"));
+            Assert.Equal(new[] { "M93002" }, Column(Grid(m, "gvChange"), "MenberIDMobile"));
             Assert.Equal(40m, Sum(Grid(m, "gvChange"), "AmountMobile"));
             m.Close();
         }

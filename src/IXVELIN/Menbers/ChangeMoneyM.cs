@@ -471,7 +471,7 @@ namespace TortaVo.IXVELIN.Menbers
                 // code. Only Flag 6 and 7 rows are selected below.
                 sql = "SELECT (SELECT ItemText" + ParamInfo.LANGUAGE_FLAG + " FROM TBComboList"
                    + " WHERE ListName='ChangeMoney' AND ItemValue=TBCardBusiness.Flag) Flag,";
-                sql += "(SELECT MenberName" + ParamInfo.LANGUAGE_FLAG + " MenberIDMobile FROM TBMenberInfo WHERE MenberID=TBCardBusiness.MenberID) MenberIDMobile,";
+                sql += "(SELECT MenberName" + ParamInfo.LANGUAGE_FLAG + " MenberIDMobile FROM TBMenberInfo WHERE MenberID=TBCardBusiness.MenberIDMobile) MenberIDMobile,";
                 // In SQLite, ORDER BY InDate resolves to this ten-character alias, so records sort
                 // by that prefix only.
                 sql +=   "CardIDMobile,AmountMobile,SUBSTR(InDate,1,10) AS InDate,UserName" + ParamInfo.LANGUAGE_FLAG
