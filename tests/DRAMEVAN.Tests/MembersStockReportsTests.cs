@@ -22,7 +22,7 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>
-        /// Removes the rows the tests added (their ids start with 9 or with a letter and 9), so other tests see the shipped data.
+        /// Removes the rows the tests added (their ids start with 9 or with a letter and 9; goods ids are 96000-99999), so other tests see the shipped data.
         /// </summary>
         public void Dispose()
         {
@@ -35,11 +35,11 @@ namespace DRAMEVAN.Tests
                 DELETE FROM TBMenberType WHERE MenberTypeID BETWEEN 91 AND 99 OR MenberTypeName0 LIKE 'T9X%';
                 DELETE FROM TBDiscountType WHERE DiscountID=99;
                 DELETE FROM TBGetPoint WHERE GoodsName0 LIKE 'Gift9%';
-                DELETE FROM TBManifest WHERE SupplierID LIKE 'S9%' OR ManifestID IN (SELECT ManifestID FROM TBManifestList WHERE MenuID LIKE '9%');
-                DELETE FROM TBManifestList WHERE MenuID LIKE '9%';
+                DELETE FROM TBManifest WHERE SupplierID LIKE 'S9%' OR ManifestID IN (SELECT ManifestID FROM TBManifestList WHERE LENGTH(MenuID)=5 AND MenuID BETWEEN '96000' AND '99999');
+                DELETE FROM TBManifestList WHERE LENGTH(MenuID)=5 AND MenuID BETWEEN '96000' AND '99999';
                 DELETE FROM TBSupplier WHERE SupplierID LIKE 'S9%';
-                DELETE FROM TBMenuList WHERE MenuID LIKE '9%';
-                DELETE FROM TBPlaceGoods WHERE MenuID LIKE '9%';
+                DELETE FROM TBMenuList WHERE LENGTH(MenuID)=5 AND MenuID BETWEEN '96000' AND '99999';
+                DELETE FROM TBPlaceGoods WHERE LENGTH(MenuID)=5 AND MenuID BETWEEN '96000' AND '99999';
                 DELETE FROM TBPlace WHERE PlaceID IN ('P6','P7','P8','P9');
                 DELETE FROM TBMenuClass WHERE ClassID BETWEEN 96 AND 99;
                 DELETE FROM TBEndConsumList WHERE InputID LIKE 'I9%';
@@ -83,7 +83,7 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>
-        /// Clicks a handler of the form; a dialog of type T it opens is handed to drive (the boxes drive opens are answered with OK), then closed with OK.
+        /// Clicks a handler of the form; a program dialog it opens is handed to drive (the boxes opened meanwhile are answered with box), then closed with OK.
         /// Returns the texts of all boxes and dialogs seen.
         /// </summary>
         static List<string> Click(Form form, string handler, Action<Form> drive = null, DialogResult box = DialogResult.OK)
