@@ -499,6 +499,36 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>
+        /// Gift set-up: a gift just added is the one selected, so an edit changes it (not another gift) and a delete removes it.
+        /// </summary>
+        [Fact]
+        public void GetPointS_EditAndDeleteTheNewGift()
+        {
+            Exec("DELETE FROM TBGetPoint WHERE GoodsName0 LIKE 'Gift9%'");
+            Exec("INSERT INTO TBGetPoint (GoodsName0,GoodsName1,MinusPoint,MaxNum) VALUES ('Gift9601','Gift9601',30,5)");
+            Form m = Open("Menbers.GetPointM");
+            decimal[] points = null;
+            List<string> seen = Click(m, "btnNewPoint_Click", s =>
+            {
+                Text(s, "txtName0", "Gift9602");
+                Text(s, "txtPoint", "10");
+                Text(s, "txtNum", "1");
+                Ui.Click(s, "btnNew_Click");
+                Text(s, "txtPoint", "15");
+                Ui.Click(s, "btnEdit_Click");
+                points = SqlHelper.ExecuteTables(CommandType.Text, "SELECT MinusPoint FROM TBGetPoint WHERE GoodsName0 LIKE 'Gift96%' ORDER BY GoodsName0").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])).ToArray();
+                Pick(Grid(s, "gvPoint"), "GoodsName0", "Gift9602");
+                Ui.Call(s, "gvPoint_CellMouseClick", s, null);
+                Ui.Click(s, "btnDel_Click");
+            }, DialogResult.Yes);
+            NoError(seen);
+            Assert.Equal(new[] { 30m, 15m }, points);
+            Assert.Contains(seen, t => t.Contains("兑分物品信息删除成功"));
+            Assert.Equal(new[] { "Gift9601" }, SqlHelper.ExecuteTables(CommandType.Text, "SELECT GoodsName0 FROM TBGetPoint WHERE GoodsName0 LIKE 'Gift9%'").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            m.Close();
+        }
+
+        /// <summary>
         /// Gifts are refused to a member whose type earns no points, to a disabled member, and to a member with too few points (nothing is taken off).
         /// </summary>
         [Fact]
