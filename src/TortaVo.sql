@@ -266,7 +266,7 @@ CREATE TABLE TBManifest (
   Receivables NUMERIC DEFAULT 0,
   Receiving NUMERIC DEFAULT 0,
   Remark TEXT DEFAULT '',
-  SupplierID TEXT DEFAULT '');
+  SupplierID INTEGER DEFAULT 0);
 
 CREATE TABLE TBManifestList (
   Amount NUMERIC DEFAULT 0,
@@ -299,8 +299,8 @@ CREATE TABLE TBMenberType (
   MenberTypeID INTEGER PRIMARY KEY,
   DefaultPoint NUMERIC DEFAULT 0,
   IsDeposit INTEGER DEFAULT 0,
-  IsDiscount BOOLEAN DEFAULT 0,
-  IsPoint INTEGER DEFAULT 0,
+  IsDiscount INTEGER DEFAULT 0,
+  IsPoint NUMERIC DEFAULT 0,
   MenberTypeName0 TEXT DEFAULT '',
   MenberTypeName1 TEXT DEFAULT '');
 
@@ -551,7 +551,7 @@ CREATE TABLE TBWaiterBonus (
 INSERT INTO TBSystemConfig (ShopID,ShopName,Phone,Address,IsChain,IsPoint,IsCoupon,IsPointSettle,WriteCardID,IsRounding,
   CounterPrintWidth,CookPrintWidth,PrintPage0,PrintPage1,IsPrintSend,PrintBack,PrintType1,PrintType2,IsUsePos,IsUseTouch,
   IsDirectly,PrintNumType,StockSale,PrintCook,PrintTag,ServerIP,VpnID,VpnPW)
-VALUES ('0001','示例餐厅','','',0,0,0,0,0,0, 0,0,0,0,0,0,0,0,0,0, 0,0,1,0,0,'','','');
+VALUES ('001','示例餐厅','','',0,0,0,0,0,0, 0,0,0,0,0,0,0,0,0,0, 0,0,1,0,0,'','','');
 
 INSERT INTO TBPlace (PlaceID,PlaceName0,PlaceName1,IsFront,IsStock,IsConsume,Print0,DeliveryID,OrderID) VALUES
 ('01','前台','Front desk',1,0,0,'不打印','',1),

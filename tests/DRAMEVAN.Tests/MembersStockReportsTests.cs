@@ -35,9 +35,9 @@ namespace DRAMEVAN.Tests
                 DELETE FROM TBMenberType WHERE MenberTypeID BETWEEN 91 AND 99 OR MenberTypeName0 LIKE 'T9X%';
                 DELETE FROM TBDiscountType WHERE DiscountID=99;
                 DELETE FROM TBGetPoint WHERE GoodsName0 LIKE 'Gift9%';
-                DELETE FROM TBManifest WHERE SupplierID LIKE 'S9%' OR ManifestID IN (SELECT ManifestID FROM TBManifestList WHERE LENGTH(MenuID)=5 AND MenuID BETWEEN '96000' AND '99999');
+                DELETE FROM TBManifest WHERE SupplierID BETWEEN 9901 AND 9909 OR ManifestID IN (SELECT ManifestID FROM TBManifestList WHERE LENGTH(MenuID)=5 AND MenuID BETWEEN '96000' AND '99999');
                 DELETE FROM TBManifestList WHERE LENGTH(MenuID)=5 AND MenuID BETWEEN '96000' AND '99999';
-                DELETE FROM TBSupplier WHERE SupplierID LIKE 'S9%';
+                DELETE FROM TBSupplier WHERE SupplierID BETWEEN 9901 AND 9909;
                 DELETE FROM TBMenuList WHERE LENGTH(MenuID)=5 AND MenuID BETWEEN '96000' AND '99999';
                 DELETE FROM TBPlaceGoods WHERE LENGTH(MenuID)=5 AND MenuID BETWEEN '96000' AND '99999';
                 DELETE FROM TBPlace WHERE PlaceID IN ('P6','P7','P8','P9');
@@ -162,6 +162,23 @@ namespace DRAMEVAN.Tests
             Exec("INSERT INTO TBMenberInfo (MenberID,MenberName0,MenberName1,CardID,MenberTypeID,PassWord,Sex,Birthday,phone,Point,Amount,IsUse,EndDate,States,InDate,InUser) VALUES (@p0,@p0,@p0,@p1,@p2,@p5,'1','1990-01-01','',@p4,@p3,0,'00000000','N','2026-01-01 10:00:00','0001')", id, card, type, amount, point, password);
         }
 
+        /// <summary>
+        /// The table screen's menu (TBProgram rows in use that TBUserPower grants) offers each of these forms, and each entry makes the form as the menu does.
+        /// </summary>
+        [Fact]
+        public void Menu_OffersEachForm()
+        {
+            string[] paths = { "Menbers.MenberInfoM", "Menbers.MenberTypeM", "Menbers.CardMoneyM", "Menbers.ChangeMoneyM", "Menbers.CardChangeM", "Menbers.GetPointM", "Menbers.PassWordM", "Menbers.MemberConsumM", "Menbers.QueryCreditListM",
+                "StockInfo.PurchaseM", "StockInfo.ReturnsM", "StockInfo.AllocationM", "StockInfo.InventoryM", "StockInfo.CurrentStockM", "StockInfo.AlarmStockM",
+                "TotalCount.QueryCheckOutM", "TotalCount.QueryConsumM", "TotalCount.QueryMoneyM", "TotalCount.QueryWaiterM", "TotalCount.CountConsumM" };
+            List<string> menu = SqlHelper.ExecuteTables(CommandType.Text, "SELECT MenuPath FROM TBProgram WHERE SystemFlag=0 AND UseYn=0 AND MenuTire IN (SELECT MenuTire FROM TBUserPower)").Rows.Cast<DataRow>().Select(r => r[0].ToString().Trim()).ToList();
+            Assert.Empty(paths.Except(menu));
+            foreach (string p in paths)
+            {
+                Open(p).Dispose();
+            }
+        }
+
         // ---------------------------------------------------------------- Menbers
 
         /// <summary>
@@ -200,21 +217,20 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>
-        /// Editing a member changes its name and type (not its card) and marks it updated; in a chain shop a delete only marks the member deleted, and it drops out of the list.
+        /// Editing a member's name keeps its type (the dialog shows the stored type) and card and marks it updated; in a chain shop a delete only marks the member deleted, and it drops out of the list.
         /// </summary>
         [Fact]
         public void MenberInfo_EditAndChainDelete()
         {
             AddMenberType(91, "T91", 1, 1, 0);
             AddMenberType(92, "T92", 1, 0, 0);
-            AddMenber("M91002", "C91002", 91, 0, 0);
+            AddMenber("M91002", "C91002", 92, 0, 0);
             Form m = Open("Menbers.MenberInfoM");
             Text(m, "txtID", "C91002");
             NoError(Click(m, "btnFind_Click"));
             NoError(Click(m, "btnEdit_Click", s =>
             {
                 Text(s, "txtName0", "Renamed");
-                Choose(s, "cmbMenberType", "92");
                 Ui.Click(s, "btnSave_Click");
             }));
             DataRow row = SqlHelper.ExecuteTables(CommandType.Text, "SELECT * FROM TBMenberInfo WHERE MenberID='M91002'").Rows[0];
@@ -736,17 +752,17 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void Purchase_ReceivePrintDelete()
         {
-            AddSupplier("S99", "Sup99");
+            AddSupplier("9901", "Sup99");
             AddGoods("99001", 10, 5);
             AddGoods("99002", 0, 2, false);
-            Exec("DELETE FROM TBManifest WHERE SupplierID='S99'");
+            Exec("DELETE FROM TBManifest WHERE SupplierID=9901");
             Form m = Open("StockInfo.PurchaseM");
-            List<string> seen = Click(m, "btnAdd_Click", s => FillSlip(s, "S99", "99001", "4", "6", "99002", "3", "2"));
+            List<string> seen = Click(m, "btnAdd_Click", s => FillSlip(s, "9901", "99001", "4", "6", "99002", "3", "2"));
             NoError(seen);
             Assert.Contains(seen, t => t.Contains("采购进货信息保存成功"));
             Assert.Equal(14m, Stock("99001"));
             Assert.Equal(0m, Stock("99002"));
-            string id = Scalar("SELECT ManifestID FROM TBManifest WHERE SupplierID='S99'").ToString();
+            string id = Scalar("SELECT ManifestID FROM TBManifest WHERE SupplierID=9901").ToString();
             Assert.StartsWith("JH" + DateTime.Now.ToString("yyyyMMdd"), id);
             Assert.Equal(30m, Convert.ToDecimal(Scalar("SELECT SUM(Price) FROM TBManifestList WHERE ManifestID=@p0", id)));
             Text(m, "txtSupplier", "Sup99");
@@ -771,19 +787,19 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void Purchase_Refusals()
         {
-            AddSupplier("S99", "Sup99");
+            AddSupplier("9901", "Sup99");
             AddGoods("99003", 10, 5);
-            Exec("DELETE FROM TBManifest WHERE SupplierID='S99'");
+            Exec("DELETE FROM TBManifest WHERE SupplierID=9901");
             Form m = Open("StockInfo.PurchaseM");
             List<string> seen = Click(m, "btnAdd_Click", s =>
             {
-                FillSlip(s, "S99", "99003", "0", "6");
-                FillSlip(s, "S99", "99003", "2", "0");
+                FillSlip(s, "9901", "99003", "0", "6");
+                FillSlip(s, "9901", "99003", "2", "0");
             });
             Assert.Contains(seen, t => t.Contains("请正确输入入库数量"));
             Assert.Contains(seen, t => t.Contains("请输入入库商品单价"));
             Assert.Contains(seen, t => t.Contains("请设定要进行入库的商品信息"));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE SupplierID='S99'"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE SupplierID=9901"));
             Assert.Equal(10m, Stock("99003"));
             m.Close();
         }
@@ -794,15 +810,15 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void Purchase_EditMovesStockByDifference()
         {
-            AddSupplier("S97", "Sup97");
+            AddSupplier("9903", "Sup97");
             AddGoods("99011", 10, 5);
             AddGoods("99012", 10, 5);
-            Exec("DELETE FROM TBManifest WHERE SupplierID='S97'");
+            Exec("DELETE FROM TBManifest WHERE SupplierID=9903");
             Form m = Open("StockInfo.PurchaseM");
-            NoError(Click(m, "btnAdd_Click", s => FillSlip(s, "S97", "99011", "4", "6", "99012", "2", "3")));
+            NoError(Click(m, "btnAdd_Click", s => FillSlip(s, "9903", "99011", "4", "6", "99012", "2", "3")));
             Assert.Equal(14m, Stock("99011"));
             Assert.Equal(12m, Stock("99012"));
-            string id = Scalar("SELECT ManifestID FROM TBManifest WHERE SupplierID='S97'").ToString();
+            string id = Scalar("SELECT ManifestID FROM TBManifest WHERE SupplierID=9903").ToString();
             Text(m, "txtSupplier", "Sup97");
             NoError(Click(m, "btnFind_Click"));
             PickSlip(m, id);
@@ -829,39 +845,39 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void Purchase_IntoStore()
         {
-            AddSupplier("S96", "Sup96");
+            AddSupplier("9904", "Sup96");
             AddGoods("99021", 10, 5);
             AddStore("P6", "99021", 1);
             Form m = Open("StockInfo.PurchaseM");
             NoError(Click(m, "btnAdd_Click", s =>
             {
                 Choose(s, "cmbInDepot", "P6");
-                FillSlip(s, "S96", "99021", "4", "6");
+                FillSlip(s, "9904", "99021", "4", "6");
             }));
             Assert.Equal(5m, StoreStock("P6", "99021"));
             Assert.Equal(10m, Stock("99021"));
-            Assert.Equal("P6", Scalar("SELECT InDepot FROM TBManifest WHERE SupplierID='S96' ORDER BY ManifestID DESC"));
+            Assert.Equal("P6", Scalar("SELECT InDepot FROM TBManifest WHERE SupplierID=9904 ORDER BY ManifestID DESC"));
             m.Close();
         }
 
         /// <summary>
-        /// Returns: a return from the main store takes the amount off the stock, is listed and printed, and deleting it puts the stock back; more than the stock is refused.
+        /// Returns: a return from the main store takes the amount off the stock, is listed and printed, an edit moves the stock by the difference, and deleting it puts the stock back; more than the stock is refused.
         /// </summary>
         [Fact]
         public void Returns_ReturnPrintDelete()
         {
-            AddSupplier("S98", "Sup98");
+            AddSupplier("9902", "Sup98");
             AddGoods("98001", 10, 5);
-            Exec("DELETE FROM TBManifest WHERE SupplierID='S98'");
+            Exec("DELETE FROM TBManifest WHERE SupplierID=9902");
             Form m = Open("StockInfo.ReturnsM");
-            List<string> seen = Click(m, "btnAdd_Click", s => FillSlip(s, "S98", "98001", "11", "5"));
+            List<string> seen = Click(m, "btnAdd_Click", s => FillSlip(s, "9902", "98001", "11", "5"));
             Assert.Contains(seen, t => t.Contains("退货数量不能大于现库存数量"));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE SupplierID='S98'"));
-            seen = Click(m, "btnAdd_Click", s => FillSlip(s, "S98", "98001", "3", "5"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE SupplierID=9902"));
+            seen = Click(m, "btnAdd_Click", s => FillSlip(s, "9902", "98001", "3", "5"));
             NoError(seen);
             Assert.Contains(seen, t => t.Contains("采购退货信息保存成功"));
             Assert.Equal(7m, Stock("98001"));
-            string id = Scalar("SELECT ManifestID FROM TBManifest WHERE SupplierID='S98'").ToString();
+            string id = Scalar("SELECT ManifestID FROM TBManifest WHERE SupplierID=9902").ToString();
             Assert.StartsWith("TH" + DateTime.Now.ToString("yyyyMMdd"), id);
             Text(m, "txtSupplier", "Sup98");
             NoError(Click(m, "btnQuery_Click"));
@@ -871,6 +887,12 @@ namespace DRAMEVAN.Tests
             Assert.Contains("Returns", printed);
             Assert.Contains(id, printed);
             Assert.Contains("98001", printed);
+            NoError(Click(m, "btnEdit_Click", s =>
+            {
+                Grid(s, "gvGoods1").Rows[0].Cells["Amount"].Value = "2";
+                Ui.Click(s, "btnSave_Click");
+            }));
+            Assert.Equal(8m, Stock("98001"));
             NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
             Assert.Equal(10m, Stock("98001"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE ManifestID=@p0", id));

@@ -138,7 +138,7 @@ namespace TortaVo.IXVELIN.Menbers
                             txtName1.Text = dt.Rows[0]["MenberName1"].ToString();
                             txtCardID.Text = dt.Rows[0]["CardID"].ToString();
                             txtCardID.Enabled = false;
-                            cmbMenberType.SelectedValue = dt.Rows[0]["MenberTypeID"].ToString();
+                            cmbMenberType.SelectedValue = dt.Rows[0]["MenberTypeID"];
                             cmbSex.SelectedValue = dt.Rows[0]["Sex"].ToString();
                             dtpBirthday.Value = Convert.ToDateTime(dt.Rows[0]["Birthday"].ToString());
                             txtphone.Text = dt.Rows[0]["phone"].ToString();

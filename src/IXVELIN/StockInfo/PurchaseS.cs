@@ -86,7 +86,7 @@ namespace TortaVo.IXVELIN.StockInfo
                     dtTemp = SqlHelper.ExecuteTables(CommandType.Text, strSql);
                     if (dtTemp.Rows.Count > 0)
                     {
-                        this.cmbSupplier.SelectedValue = dtTemp.Rows[0]["SupplierID"].ToString();
+                        this.cmbSupplier.SelectedValue = dtTemp.Rows[0]["SupplierID"];
                         this.txtPayables.Text = dtTemp.Rows[0]["Payables"].ToString();
                         this.txtPaid.Text = dtTemp.Rows[0]["Paid"].ToString();
                         this.cmbInDepot.SelectedValue = dtTemp.Rows[0]["InDepot"].ToString();

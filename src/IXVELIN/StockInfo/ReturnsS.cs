@@ -95,7 +95,7 @@ namespace TortaVo.IXVELIN.StockInfo
                     DataTable Tbl = SqlHelper.ExecuteTables(CommandType.Text, sql);
                     if (Tbl.Rows.Count > 0)
                     {
-                        this.cmbSupplier.SelectedValue = Tbl.Rows[0]["SupplierID"].ToString();
+                        this.cmbSupplier.SelectedValue = Tbl.Rows[0]["SupplierID"];
                         this.txtReceivables.Text = Tbl.Rows[0]["Receivables"].ToString();
                         this.txtReceiving.Text = Tbl.Rows[0]["Receiving"].ToString();
                         this.cmbOutDepot.SelectedValue = Tbl.Rows[0]["OutDepot"].ToString();
