@@ -664,3 +664,11 @@ INSERT INTO TBProgram (MenuTire,MenuTitle0,MenuTitle1,MenuPath,Keys,SystemFlag,U
 ('060300','发布招聘','Post a job ad','Talretec.JopM','(&C)',0,0);
 
 INSERT INTO TBUserPower (UserID,MenuTire) SELECT '0001',MenuTire FROM TBProgram;
+
+INSERT INTO TBMessageBox (ID,Message,Message1) VALUES
+('1','Please select or enter the information first.','请选择或输入信息！'),
+('2','Are you sure?','您确实要执行此操作吗？'),
+('3','Done.','操作成功！'),
+('4','Please select the record first.','请选择要操作的信息！'),
+('5','Please enter the name.','请输入名称！'),
+('6','Saved.','信息保存成功！');

@@ -5,6 +5,6 @@ namespace TortaVo.OBRILIO
     /// </summary>
     public class InfoFlag
     {
-        public const int WARNING = 2;
+        public const int WARNING = 4;
     }
 }

@@ -28,7 +28,7 @@ namespace TortaVo.Common.Controls
         /// </summary>
         public class MsgState
         {
-            public const int Alert = 2;
+            public const int Alert = 1;
         }
         public BaseForm()
         {

@@ -5,7 +5,7 @@ namespace TortaVo.IXVELIN.BaseInfo
     /// </summary>
     public enum EnumTips
     {
-        Warning = 2,
-        Completed = 5
+        Warning = 5,
+        Completed = 6
     }
 }

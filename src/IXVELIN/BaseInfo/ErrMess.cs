@@ -5,11 +5,11 @@ namespace TortaVo.IXVELIN.BaseInfo
     /// </summary>
     public class ErrMess
     {
-        public const int Msg_Error1 = 11;
-        public const int Msg_Error4 = 14;
-        public const int Msg_Error5 = 15;
-        public const int Msg_Hit6 = 26;
-        public const int Msg_Integrated2 = 32;
-        public const int Msg_Integrated3 = 33;
+        public const int Msg_Error1 = 1;
+        public const int Msg_Integrated2 = 2;
+        public const int Msg_Integrated3 = 3;
+        public const int Msg_Error4 = 4;
+        public const int Msg_Error5 = 5;
+        public const int Msg_Hit6 = 6;
     }
 }

@@ -5,9 +5,9 @@ namespace TortaVo.IXVELIN.BaseInfo
     /// </summary>
     public class MsgType
     {
-        public const int Warning = 2;
-        public const int Msg = 3;
-        public const int Question = 4;
-        public const int Success = 5;
+        public const int Msg = 1;
+        public const int Question = 2;
+        public const int Success = 3;
+        public const int Warning = 4;
     }
 }

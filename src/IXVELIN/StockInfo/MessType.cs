@@ -5,8 +5,8 @@ namespace TortaVo.IXVELIN.StockInfo
     /// </summary>
     public class MessType
     {
-        public const int Warning = 2;
+        public const int Warning = 1;
+        public const int Ask = 2;
         public const int Info = 3;
-        public const int Ask = 4;
     }
 }

@@ -5,9 +5,9 @@ namespace TortaVo.IXVELIN.StockInfo
     /// </summary>
     public class MessageType
     {
+        public const int Error = 1;
+        public const int Question = 2;
         public const int Information = 3;
-        public const int Question = 4;
-        public const int Error = 6;
-        public const int Stop = 7;
+        public const int Stop = 4;
     }
 }
