@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TortaVo.Common.Function;
+using Xunit;
+
+//xunit.runner.json is not copied to the test output, so test classes would run at once on two threads, which Mono's WinForms doesn't survive
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DRAMEVAN.Tests
+{
+    /// <summary>
+    /// The back office's plain list screens (issue 8): each opens from its menu path, lists the rows of its table,
+    /// and a record added, edited and deleted through it (its edit dialog driven by reflection) shows in the table and the list.
+    /// </summary>
+    public class BackOfficeListTests
+    {
+        static readonly Assembly Program = typeof(SqlHelper).Assembly;
+
+        /// <summary>
+        /// One list screen and what its table looks like.
+        /// </summary>
+        class Screen
+        {
+            public string MenuPath;
+            public string Table;
+            public string Where = "1=1";      //the rows the list shows
+            public string Key;
+            public string Name;               //a column both in the table and the list, set by the dialog
+            public Action<Form, string> New;  //fills a new record's dialog with this name
+            public Action<Form, string> Edit; //fills an edit dialog with this name
+        }
+
+        static void Set(Form f, string control, object value)
+        {
+            Control c = Ui.Get<Control>(f, control);
+            if (c is ComboBox)
+            {
+                ((ComboBox)c).SelectedValue = value;
+            }
+            else
+            {
+                c.Text = (string)value;
+            }
+        }
+
+        static object Scalar(string sql, params object[] values)
+        {
+            SQLiteParameter[] p = values.Select((v, i) => new SQLiteParameter("@p" + i, v)).ToArray();
+            object o = SqlHelper.ExecuteScalar(CommandType.Text, sql, p);
+            return o is DBNull ? null : o;
+        }
+
+        static void Sql(string sql, params object[] values)
+        {
+            SqlHelper.ExecuteNonQuery(CommandType.Text, sql, values.Select((v, i) => new SQLiteParameter("@p" + i, v)).ToArray());
+        }
+
+        static DataGridViewRow Row(DataGridView g, string column, string value)
+        {
+            return g.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[column].Value) == value);
+        }
+
+        static void Select(DataGridView g, string column, string value)
+        {
+            DataGridViewRow row = Row(g, column, value);
+            Assert.True(row != null, value + " is not in the list");
+            g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        /// <summary>
+        /// Clicks a toolbar button of the list; the edit dialog it opens is filled and saved, message boxes are answered Yes.
+        /// </summary>
+        static void Click(Form list, string handler, Action<Form> fill, List<string> boxes)
+        {
+            HashSet<Form> done = new HashSet<Form>();
+            boxes.AddRange(Dialogs.Run(() => Ui.Click(list, handler), f =>
+            {
+                if (f.GetType().Assembly != Program)
+                {
+                    return DialogResult.Yes;
+                }
+                if (done.Add(f))
+                {
+                    fill(f);
+                    boxes.AddRange(Dialogs.Run(() => Ui.Click(f, "btnSave_Click"), b => DialogResult.Yes));
+                }
+                return DialogResult.OK;
+            }));
+        }
+
+        static void Exercise(Screen s, string tag)
+        {
+            List<string> boxes = new List<string>();
+            string name0 = "BO " + tag + " 1", name1 = "BO " + tag + " 2";
+            string count = "SELECT COUNT(*) FROM " + s.Table + " WHERE (" + s.Where + ")";
+            //rows a run before this one may have left
+            Sql("DELETE FROM " + s.Table + " WHERE " + s.Name + " IN (@p0,@p1)", name0, name1);
+
+            //the menu makes the form from its MenuPath
+            Form list = (Form)Activator.CreateInstance(Program.GetType("TortaVo.IXVELIN." + s.MenuPath, true));
+            try
+            {
+                boxes.AddRange(Dialogs.Run(() => { list.Show(); Ui.Pump(); }));
+                DataGridView grid = list.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(Convert.ToInt32(Scalar(count)), grid.Rows.Count);
+
+                //new
+                Click(list, "btnAdd_Click", f => s.New(f, name0), boxes);
+                string id = Convert.ToString(Scalar("SELECT " + s.Key + " FROM " + s.Table + " WHERE " + s.Name + "=@p0", name0));
+                Assert.True(id != "", name0 + " was not saved: " + string.Join(" / ", boxes));
+                Assert.NotNull(Row(grid, s.Key, id));
+                Assert.Equal(Convert.ToInt32(Scalar(count)), grid.Rows.Count);
+
+                //edit
+                Select(grid, s.Key, id);
+                Click(list, "btnEdit_Click", f => s.Edit(f, name1), boxes);
+                Assert.Equal(name1, Convert.ToString(Scalar("SELECT " + s.Name + " FROM " + s.Table + " WHERE " + s.Key + "=@p0", id)));
+                Assert.Equal(name1, Convert.ToString(Row(grid, s.Key, id).Cells[s.Name].Value));
+
+                //delete
+                Select(grid, s.Key, id);
+                Click(list, "btnDel_Click", null, boxes);
+                Assert.Equal(0, Convert.ToInt32(Scalar(count + " AND " + s.Key + "=@p0", id)));
+                Assert.Null(Row(grid, s.Key, id));
+
+                Assert.True(!boxes.Any(b => b.StartsWith("系统错误")), string.Join(" / ", boxes));
+            }
+            finally
+            {
+                list.Close();
+                list.Dispose();
+            }
+        }
+
+        static void Name0(Form f, string name)
+        {
+            Set(f, "txtName0", name);
+        }
+
+        [Fact(Skip = "TableM is out of the build with TableS until AreaM lands")]
+        public void TableM()
+        {
+            Sql("DELETE FROM TBTableList WHERE TableID='T9101'");
+            Exercise(new Screen
+            {
+                MenuPath = "BaseInfo.TableM", Table = "TBTableList", Key = "TableID", Name = "TableName0",
+                New = (f, n) => { Set(f, "txtID", "T9101"); Name0(f, n); }, Edit = Name0
+            }, "table");
+        }
+
+        [Fact]
+        public void UserM()
+        {
+            Sql("DELETE FROM TBUserInfo WHERE UserID='9102'");
+            Exercise(new Screen
+            {
+                MenuPath = "BaseInfo.UserM", Table = "TBUserInfo", Key = "UserID", Name = "UserName0",
+                New = (f, n) => { Set(f, "txtUserID", "9102"); Name0(f, n); }, Edit = Name0
+            }, "user");
+        }
+
+        [Fact]
+        public void ClientM()
+        {
+            Sql("DELETE FROM TBTableList WHERE TableID='T9103'");
+            Sql("DELETE FROM TBClientList WHERE TableID='T9103'");
+            Sql("INSERT INTO TBTableList (TableID,TableName0,TableName1,AreaID,TableType,TableState,OrderID,Amount,Deposit,InputID,BookingID,UserID,CheckInTime) "
+                + "VALUES ('T9103','BO client','BO client',1,1,1,99,0,0,'','','0','1900-01-01 00:00:00')");
+            Exercise(new Screen
+            {
+                MenuPath = "BaseInfo.ClientM", Table = "TBClientList", Key = "TableID", Name = "IP",
+                New = (f, n) => { Set(f, "cmbTable", "T9103"); Set(f, "txtIp", n); }, Edit = (f, n) => Set(f, "txtIp", n)
+            }, "client");
+        }
+
+        [Fact]
+        public void ConsumablesM()
+        {
+            Sql("DELETE FROM TBMenuList WHERE MenuID='99104'");
+            Exercise(new Screen
+            {
+                MenuPath = "BaseInfo.ConsumablesM", Table = "TBMenuList", Where = "ClassID=1", Key = "MenuID", Name = "MenuName0",
+                New = (f, n) => { Set(f, "txtID", "99104"); Name0(f, n); Set(f, "txtCPrice", "1.5"); }, Edit = Name0
+            }, "consumable");
+        }
+
+        [Fact]
+        public void SetMenuM()
+        {
+            //a dish of this test's own to put in the set
+            Sql("DELETE FROM TBMenuList WHERE MenuID='99105'");
+            Sql("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,IsSale,IsCompo,IsStock,AlarmStock,IsDiscount,IsStop,IsSeason,IsService,IsMCount,IsShowClient,useYn,Stock) "
+                + "VALUES ('99105','BO dish','BO dish','BODISH',3,'01',8,4,4,0,1,1,0,0,0,0,0,0,0,0,1,0,0)");
+            Exercise(new Screen
+            {
+                MenuPath = "BaseInfo.SetMenuM", Table = "TBMenuList", Where = "ClassID=2", Key = "MenuID", Name = "MenuName0",
+                New = (f, n) =>
+                {
+                    Name0(f, n);
+                    Set(f, "txtSubID", "99105");
+                    Select(Ui.Get<DataGridView>(f, "gvShow"), "MenuID0", "99105");
+                    Set(f, "txtNum", "2");
+                    Ui.Click(f, "btnAdd_Click");
+                },
+                Edit = Name0
+            }, "set");
+        }
+
+        [Fact]
+        public void RingM()
+        {
+            Exercise(new Screen { MenuPath = "BaseInfo.RingM", Table = "TBServiceRing", Key = "RingID", Name = "RingName0", New = Name0, Edit = Name0 }, "ring");
+        }
+
+        [Fact]
+        public void CreditCompanyM()
+        {
+            Exercise(new Screen
+            {
+                MenuPath = "Menbers.CreditCompanyM", Table = "TBCreditCompany", Where = "States<>'D'", Key = "CompanyID", Name = "CompanyName0",
+                New = Name0, Edit = Name0
+            }, "company");
+        }
+
+        [Fact]
+        public void SupplierM()
+        {
+            Exercise(new Screen { MenuPath = "StockInfo.SupplierM", Table = "TBSupplier", Key = "SupplierID", Name = "SupplierName0", New = Name0, Edit = Name0 }, "supplier");
+        }
+    }
+}
