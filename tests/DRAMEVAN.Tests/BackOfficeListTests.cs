@@ -8,9 +8,6 @@ using System.Windows.Forms;
 using TortaVo.Common.Function;
 using Xunit;
 
-//xunit.runner.json is not copied to the test output, so test classes would run at once on two threads, which Mono's WinForms doesn't survive
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace DRAMEVAN.Tests
 {
     /// <summary>
