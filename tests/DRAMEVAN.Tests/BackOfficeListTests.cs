@@ -139,7 +139,7 @@ namespace DRAMEVAN.Tests
             Set(f, "txtName0", name);
         }
 
-        [Fact(Skip = "TableM is out of the build with TableS until AreaM lands")]
+        [Fact]
         public void TableM()
         {
             Sql("DELETE FROM TBTableList WHERE TableID='T9101'");
