@@ -96,8 +96,8 @@ namespace TortaVo.IXVELIN.BaseInfo
                     DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, sql);
                     if (dt.Rows.Count > 0)
                     {
-                        cmbArea.SelectedValue = dt.Rows[0]["AreaID"].ToString();
-                        cmbType.SelectedValue = dt.Rows[0]["TableType"].ToString();
+                        cmbArea.SelectedValue = dt.Rows[0]["AreaID"];
+                        cmbType.SelectedValue = dt.Rows[0]["TableType"];
                         txtID.Text = dt.Rows[0]["TableID"].ToString();
                         txtName0.Text = dt.Rows[0]["TableName0"].ToString();
                         txtName1.Text = dt.Rows[0]["TableName1"].ToString();
