@@ -40,15 +40,23 @@ namespace DRAMEVAN.Tests
         {
             Auth auth = SignIn();
             Main main = new Main();
-            // Main_Load shows the sign-in dialog and waits for the platform server; a test starts behind it.
-            FieldInfo key = typeof(Form).GetField("LoadEvent", BindingFlags.NonPublic | BindingFlags.Static)
-                ?? typeof(Form).GetField("EVENT_LOAD", BindingFlags.NonPublic | BindingFlags.Static);
-            EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main, null);
-            events.RemoveHandler(key.GetValue(null), events[key.GetValue(null)]);
+            DetachLoad(main);
             Ui.Set(main, "auth", auth);
             Dialogs.Run(() => main.succeedLogin());
             Ui.Pump();
             return main;
+        }
+
+        /// <summary>
+        /// Main_Load shows the sign-in dialog and waits for the platform server (whose Cancel ends the
+        /// process); a test starts behind it.
+        /// </summary>
+        public static void DetachLoad(Form main)
+        {
+            FieldInfo key = typeof(Form).GetField("LoadEvent", BindingFlags.NonPublic | BindingFlags.Static)
+                ?? typeof(Form).GetField("EVENT_LOAD", BindingFlags.NonPublic | BindingFlags.Static);
+            EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main, null);
+            events.RemoveHandler(key.GetValue(null), events[key.GetValue(null)]);
         }
     }
 }
