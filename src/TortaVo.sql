@@ -554,8 +554,8 @@ INSERT INTO TBSystemConfig (ShopID,ShopName,Phone,Address,IsChain,IsPoint,IsCoup
 VALUES ('0001','示例餐厅','','',0,0,0,0,0,0, 0,0,0,0,0,0,0,0,0,0, 0,0,1,0,0,'','','');
 
 INSERT INTO TBPlace (PlaceID,PlaceName0,PlaceName1,IsFront,IsStock,IsConsume,Print0,DeliveryID,OrderID) VALUES
-('01','前台','Front desk',1,0,0,'不打印','',1),
-('02','厨房','Kitchen',0,1,1,'不打印','',2);
+('01','前台','Front desk',1,0,0,'不打印','0',1),
+('02','厨房','Kitchen',0,1,1,'不打印','0',2);
 
 INSERT INTO TBUserInfo (UserID,UserName0,UserName1,PassWord,Sex,PlaceID,BusinessRange,UseYN,Indate,InUserID) VALUES
 ('0001','管理员','Admin','123','0','01',1,0,'2026-01-01 00:00:00','0001');
