@@ -381,7 +381,8 @@ CREATE TABLE TBPlaceGoods (
   IsSale BOOLEAN DEFAULT 0,
   MenuID TEXT DEFAULT '',
   OrderID INTEGER DEFAULT 0,
-  PlaceID TEXT DEFAULT '',
+  -- INTEGER: the ordering forms compare it with the bare PLACE_ID (PlaceID=01); '01' is stored as 1
+  PlaceID INTEGER,
   Stock NUMERIC DEFAULT 0);
 
 CREATE TABLE TBPrint (
