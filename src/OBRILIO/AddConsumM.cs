@@ -111,8 +111,8 @@ namespace TortaVo.OBRILIO
                 sqlStr = "SELECT MenuID,MenuName" + ParamInfo.LANGUAGE_FLAG + " MenuName," +
                         "(SELECT UnitName" + ParamInfo.LANGUAGE_FLAG + " FROM TBUnit WHERE UnitID=TBMenuList.UnitID) UnitName," +
                         "SPrice ," +
-                        "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=" + ParamInfo.PLACE_ID + " AND MenuID=TBMenuList.MenuID) END Stock," +
-                        "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=" + ParamInfo.PLACE_ID + " AND MenuID=TBMenuList.MenuID) END IsGuqing,IsStock," +
+                        "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT Stock FROM TBPlaceGoods WHERE PlaceID='" + ParamInfo.PLACE_ID + "' AND MenuID=TBMenuList.MenuID) END Stock," +
+                        "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID='" + ParamInfo.PLACE_ID + "' AND MenuID=TBMenuList.MenuID) END IsGuqing,IsStock," +
                         "CPrice,MPrice,Rate,PlaceID,UnitID,ClassID,(SELECT ClassName" + ParamInfo.LANGUAGE_FLAG + " FROM TBMenuClass WHERE ClassID=TBMenuList.ClassID) ClassName,IsCompo,IsDiscount " +
                         "FROM TBMenuList WHERE IsSale=1 AND IsStop=0 AND UseYn=0 AND (" + menuIdStr + ") ORDER BY OrderID";
 
@@ -369,8 +369,8 @@ namespace TortaVo.OBRILIO
                     sqlStr = "SELECT MenuID MenuID0,MenuName" + ParamInfo.LANGUAGE_FLAG + " MenuName0," +
                             "(SELECT UnitName" + ParamInfo.LANGUAGE_FLAG + " FROM TBUnit WHERE UnitID=TBMenuList.UnitID) UnitName0," +
                             "SPrice SPrice0," +
-                             "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=" + ParamInfo.PLACE_ID + " AND MenuID=TBMenuList.MenuID) END Stock0," +
-                            "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=" + ParamInfo.PLACE_ID + " AND MenuID=TBMenuList.MenuID) END IsGuqing0,IsStock IsStock0," +
+                             "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT Stock FROM TBPlaceGoods WHERE PlaceID='" + ParamInfo.PLACE_ID + "' AND MenuID=TBMenuList.MenuID) END Stock0," +
+                            "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID='" + ParamInfo.PLACE_ID + "' AND MenuID=TBMenuList.MenuID) END IsGuqing0,IsStock IsStock0," +
                             "CPrice CPrice0,MPrice MPrice0,Rate Rate0,PlaceID PlaceID0,UnitID UnitID0,ClassID ClassID0,(SELECT ClassName" + ParamInfo.LANGUAGE_FLAG + " FROM TBMenuClass WHERE ClassID=TBMenuList.ClassID) ClassName0,IsCompo IsCompo0,IsDiscount IsDiscount0 " +
                             "FROM TBMenuList WHERE IsSale=1 AND IsStop=0 AND UseYn=0 AND (MenuID LIKE '%" + menuId.Replace("'", "''") + "%' OR QueryID  LIKE '%" + menuId.Replace("'", "''") + "%') ORDER BY OrderID";
                     gvList.DataSource = SqlHelper.ExecuteTables(CommandType.Text, sqlStr);
@@ -398,8 +398,8 @@ namespace TortaVo.OBRILIO
                     sqlStr = "SELECT MenuID ,QueryID,MenuName" + ParamInfo.LANGUAGE_FLAG + " MenuName," +
                         "(SELECT UnitName" + ParamInfo.LANGUAGE_FLAG + " FROM TBUnit WHERE UnitID=TBMenuList.UnitID) UnitName," +
                         "SPrice ," +
-                        "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=" + ParamInfo.PLACE_ID + " AND MenuID=TBMenuList.MenuID) END Stock," +
-                        "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=" + ParamInfo.PLACE_ID + " AND MenuID=TBMenuList.MenuID) END IsGuqing,IsStock," +
+                        "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT Stock FROM TBPlaceGoods WHERE PlaceID='" + ParamInfo.PLACE_ID + "' AND MenuID=TBMenuList.MenuID) END Stock," +
+                        "CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID='" + ParamInfo.PLACE_ID + "' AND MenuID=TBMenuList.MenuID) END IsGuqing,IsStock," +
                         "CPrice,MPrice,Rate,PlaceID,UnitID,ClassID,(SELECT ClassName" + ParamInfo.LANGUAGE_FLAG + " FROM TBMenuClass WHERE ClassID=TBMenuList.ClassID) ClassName,IsCompo,IsHotMenu,IsDiscount " +
                         "FROM TBMenuList WHERE IsSale=1 AND IsStop=0 AND UseYn=0  ORDER BY OrderID";
                     DataTable dT = SqlHelper.ExecuteTables(CommandType.Text, sqlStr);
