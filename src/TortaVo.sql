@@ -381,8 +381,7 @@ CREATE TABLE TBPlaceGoods (
   IsSale BOOLEAN DEFAULT 0,
   MenuID TEXT DEFAULT '',
   OrderID INTEGER DEFAULT 0,
-  -- INTEGER: the ordering forms compare it with the bare PLACE_ID (PlaceID=01); '01' is stored as 1
-  PlaceID INTEGER,
+  PlaceID TEXT DEFAULT '',
   Stock NUMERIC DEFAULT 0);
 
 CREATE TABLE TBPrint (

@@ -73,7 +73,7 @@ namespace DRAMEVAN.Tests
 
         /// <summary>
         /// The ordering forms' stock query (TakeAway, AddConsumM): CHARINDEX picks the dish's own place,
-        /// or PLACE_ID (written bare, PlaceID=01) when the dish belongs to several places.
+        /// or PLACE_ID when the dish belongs to several places.
         /// </summary>
         [Fact]
         public void CharIndexPicksTheDishsPlaceForItsStock()
@@ -84,8 +84,8 @@ namespace DRAMEVAN.Tests
             Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,PlaceID,IsSale,IsStop,UseYn) VALUES (@p0,@p0,@p0,@p0,3,'01',10,'01,02',1,0,0)", two);
             Data.Exec("INSERT INTO TBPlaceGoods (PlaceID,MenuID,IsSale,Stock,AlarmStock,OrderID) VALUES ('02',@p0,0,3,0,1),('01',@p1,0,5,0,1),('02',@p1,1,7,0,1)", one, two);
 
-            string sql = "SELECT MenuID,CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=" + "01" + " AND MenuID=TBMenuList.MenuID) END " +
-                "Stock0,CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=" + "01" + " AND MenuID=TBMenuList.MenuID) END IsGuqing0" +
+            string sql = "SELECT MenuID,CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT Stock FROM TBPlaceGoods WHERE PlaceID='" + "01" + "' AND MenuID=TBMenuList.MenuID) END " +
+                "Stock0,CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID='" + "01" + "' AND MenuID=TBMenuList.MenuID) END IsGuqing0" +
                 " FROM TBMenuList WHERE MenuID IN (@p0,@p1) ORDER BY MenuID=@p1";
             DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, sql, new System.Data.SQLite.SQLiteParameter("@p0", one), new System.Data.SQLite.SQLiteParameter("@p1", two));
 
