@@ -136,7 +136,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     DataTable dtTemp = SqlHelper.ExecuteTables(System.Data.CommandType.Text, sql);
                     if (dtTemp.Rows.Count > 0)
                     {
-                        cmbClass1.SelectedValue = dtTemp.Rows[0]["ClassID"].ToString();
+                        cmbClass1.SelectedValue = dtTemp.Rows[0]["ClassID"];
                     }
                     else
                     {
@@ -160,7 +160,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 
                     btnClass2.Enabled = true;
                     cmbClass2.Enabled = true;
-                    cmbClass2.SelectedValue = dt.Rows[0]["ClassID"].ToString();
+                    cmbClass2.SelectedValue = dt.Rows[0]["ClassID"];
                     txtSPrice.Text = dt.Rows[0]["SPrice"].ToString();
                     txtSPrice.Enabled = Convert.ToBoolean(dt.Rows[0]["IsSale"].ToString());
                     chkIsSale.Checked = Convert.ToBoolean(dt.Rows[0]["IsSale"].ToString());
