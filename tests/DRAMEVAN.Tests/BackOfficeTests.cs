@@ -24,9 +24,9 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>Runs a dialog's handler; its message boxes are answered Yes and their texts added to seen.</summary>
-        private static void Press(Form f, string handler, List<string> seen)
+        private static void Press(Form f, string handler, List<string> seen, Func<Form, DialogResult> answer = null)
         {
-            seen.AddRange(Dialogs.Run(() => Ui.Click(f, handler), m => DialogResult.Yes));
+            seen.AddRange(Dialogs.Run(() => Ui.Click(f, handler), answer ?? (m => DialogResult.Yes)));
         }
 
         /// <summary>Dialogs.Run adding the texts to seen; a failure inside tells the dialogs seen so far.</summary>
@@ -84,6 +84,7 @@ namespace DRAMEVAN.Tests
         {
             string id = NewMenuId();
             string name = Data.Id("菜");
+            string shown = "";
             List<string> seen = new List<string>();
             Run(seen, () =>
             {
@@ -120,7 +121,7 @@ namespace DRAMEVAN.Tests
                     }
                     else
                     {
-                        Assert.Equal(name, Ui.Get<TextBox>(f, "txtName0").Text);
+                        shown = Ui.Get<TextBox>(f, "txtName0").Text;
                         Ui.Get<TextBox>(f, "txtName0").Text = name + "改";
                     }
                     Press(f, "btnSave_Click", seen);
@@ -129,10 +130,441 @@ namespace DRAMEVAN.Tests
                 return DialogResult.Yes;
             });
             NoErrors(seen);
+            Assert.Equal(name, shown);
             Assert.Contains(seen, s => s.Contains("商品信息新建成功"));
             Assert.Contains(seen, s => s.Contains("商品信息删除成功"));
             Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBMenuList WHERE MenuID=@p0", id));
             Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBPlaceGoods WHERE MenuID=@p0", id));
+        }
+    
+        [Fact]
+        public void ClassM_AddsEditsAndDeletesADishClass()
+        {
+            // GoodsS opens ClassM("") for the main classes (btnClass1) and ClassM(main class) for its subclasses.
+            string name = Data.Id("类");
+            string id = "";
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (ClassM cm = new ClassM(""))
+                {
+                    cm.Show();
+                    Ui.Pump();
+                    DataGridView gvClass = Ui.Get<DataGridView>(cm, "gvClass");
+                    Ui.Click(cm, "btnAdd_Click");
+                    id = Data.Scalar("SELECT ClassID FROM TBMenuClass WHERE ClassName0=@p0", name);
+                    // A main class is its own parent.
+                    Assert.Equal(id, Data.Scalar("SELECT ParentID FROM TBMenuClass WHERE ClassID=@p0", id));
+                    Assert.Contains(id, Column(gvClass, "ClassID"));
+
+                    Assert.True(Data.SelectRow(gvClass, "ClassID", id));
+                    Ui.Click(cm, "btnEdit_Click");
+                    Assert.Equal(name + "外", Data.Scalar("SELECT ClassName1 FROM TBMenuClass WHERE ClassID=@p0", id));
+                    Assert.True(Data.SelectRow(gvClass, "ClassID", id));
+                    Assert.Equal(name + "外", Convert.ToString(gvClass.CurrentRow.Cells["ClassName1"].Value));
+
+                    Ui.Click(cm, "btnDel_Click");
+                    Assert.DoesNotContain(id, Column(gvClass, "ClassID"));
+                }
+            }, f =>
+            {
+                if (f is ClassS)
+                {
+                    TextBox name0 = Ui.Get<TextBox>(f, "txtClassName0");
+                    if (name0.Text == "")
+                    {
+                        name0.Text = name;
+                    }
+                    else
+                    {
+                        Ui.Get<TextBox>(f, "txtClassName1").Text = name + "外";
+                    }
+                    Press(f, "btnSave_Click", seen);
+                    return DialogResult.OK;
+                }
+                return DialogResult.Yes;
+            });
+            NoErrors(seen);
+            Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBMenuClass WHERE ClassID=@p0", id));
+        }
+
+        [Fact]
+        public void TableTypeM_AddsEditsAndDeletesATableType()
+        {
+            string name = Data.Id("包间");
+            string id = "";
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (Form tm = Open("BaseInfo.TableTypeM"))
+                {
+                    DataGridView gvType = Ui.Get<DataGridView>(tm, "gvType");
+                    Ui.Click(tm, "btnAdd_Click");
+                    id = Data.Scalar("SELECT TypeID FROM TBTableType WHERE TypeName0=@p0", name);
+                    Assert.Equal("50", Data.Scalar("SELECT BaseConsume FROM TBTableType WHERE TypeID=@p0", id));
+                    Assert.Contains(id, Column(gvType, "TypeID"));
+
+                    Assert.True(Data.SelectRow(gvType, "TypeID", id));
+                    Ui.Click(tm, "btnEdit_Click");
+                    Assert.Equal("80", Data.Scalar("SELECT BaseConsume FROM TBTableType WHERE TypeID=@p0", id));
+                    Assert.True(Data.SelectRow(gvType, "TypeID", id));
+                    Assert.Equal("80", Convert.ToString(gvType.CurrentRow.Cells["BaseConsume"].Value));
+
+                    Ui.Click(tm, "btnDel_Click");
+                    Assert.DoesNotContain(id, Column(gvType, "TypeID"));
+                }
+            }, f =>
+            {
+                if (f is TableTypeS)
+                {
+                    TextBox name0 = Ui.Get<TextBox>(f, "txtName0");
+                    if (name0.Text == "")
+                    {
+                        name0.Text = name;
+                        Ui.Get<TextBox>(f, "txtBaseConsume").Text = "50";
+                    }
+                    else
+                    {
+                        Ui.Get<TextBox>(f, "txtBaseConsume").Text = "80";
+                    }
+                    Press(f, "btnSave_Click", seen);
+                    return DialogResult.OK;
+                }
+                return DialogResult.Yes;
+            });
+            NoErrors(seen);
+            Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTableType WHERE TypeID=@p0", id));
+        }
+
+        /// <summary>A start time (HHmm) no meal period uses yet.</summary>
+        private static DateTime FreeStartTime()
+        {
+            Random r = new Random(Guid.NewGuid().GetHashCode());
+            DateTime t;
+            do
+            {
+                t = DateTime.Today.AddMinutes(r.Next(0, 24 * 60));
+            }
+            while (Data.Scalar("SELECT COUNT(*) FROM TBOrderList WHERE StartTime=@p0", t.ToString("HHmm")) != "0");
+            return t;
+        }
+
+        [Fact]
+        public void OrderM_AddsEditsAndDeletesAMealPeriod()
+        {
+            string name = Data.Id("夜宵");
+            DateTime start = FreeStartTime();
+            string id = "";
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (Form om = Open("BaseInfo.OrderM"))
+                {
+                    DataGridView gvOrder = Ui.Get<DataGridView>(om, "gvOrder");
+                    Ui.Click(om, "btnAdd_Click");
+                    id = Data.Scalar("SELECT OrderID FROM TBOrderList WHERE OrderName0=@p0", name);
+                    Assert.Equal(start.ToString("HHmm"), Data.Scalar("SELECT StartTime FROM TBOrderList WHERE OrderID=@p0", id));
+                    Assert.Contains(id, Column(gvOrder, "OrderID"));
+
+                    Assert.True(Data.SelectRow(gvOrder, "OrderID", id));
+                    Ui.Click(om, "btnEdit_Click");
+                    Assert.True(Data.SelectRow(gvOrder, "OrderID", id));
+                    Assert.Equal("Night", Convert.ToString(gvOrder.CurrentRow.Cells["OrderName1"].Value));
+
+                    Ui.Click(om, "btnDel_Click");
+                    Assert.DoesNotContain(id, Column(gvOrder, "OrderID"));
+                }
+            }, f =>
+            {
+                if (f is OrderS)
+                {
+                    TextBox name0 = Ui.Get<TextBox>(f, "txtName0");
+                    if (name0.Text == "")
+                    {
+                        name0.Text = name;
+                        Ui.Get<DateTimePicker>(f, "dtpStrTime").Value = start;
+                    }
+                    else
+                    {
+                        Ui.Get<TextBox>(f, "txtName1").Text = "Night";
+                    }
+                    Press(f, "btnSave_Click", seen);
+                    return DialogResult.OK;
+                }
+                return DialogResult.Yes;
+            });
+            NoErrors(seen);
+            Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBOrderList WHERE OrderID=@p0", id));
+        }
+
+        [Fact]
+        public void MoreM_AddsEditsAndDeletesARemark()
+        {
+            string name = Data.Id("少盐");
+            string id = "";
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (Form mm = Open("BaseInfo.MoreM"))
+                {
+                    DataGridView gvMore = Ui.Get<DataGridView>(mm, "gvMore");
+                    Ui.Click(mm, "btnAdd_Click");
+                    id = Data.Scalar("SELECT RemarkID FROM TBRemark WHERE RemarkName0=@p0", name);
+                    Assert.Equal("1", Data.Scalar("SELECT RemarkType FROM TBRemark WHERE RemarkID=@p0", id));
+                    Assert.Contains(id, Column(gvMore, "RemarkID"));
+
+                    Assert.True(Data.SelectRow(gvMore, "RemarkID", id));
+                    Ui.Click(mm, "btnEdit_Click");
+                    Assert.True(Data.SelectRow(gvMore, "RemarkID", id));
+                    Assert.Equal("less salt", Convert.ToString(gvMore.CurrentRow.Cells["RemarkName1"].Value));
+
+                    Ui.Click(mm, "btnDel_Click");
+                    Assert.DoesNotContain(id, Column(gvMore, "RemarkID"));
+                }
+            }, f =>
+            {
+                if (f is MoreS)
+                {
+                    TextBox name0 = Ui.Get<TextBox>(f, "txtName0");
+                    if (name0.Text == "")
+                    {
+                        name0.Text = name;
+                        Ui.Get<ComboBox>(f, "cmbRemarkType").SelectedValue = "1";
+                    }
+                    else
+                    {
+                        Ui.Get<TextBox>(f, "txtName1").Text = "less salt";
+                    }
+                    Press(f, "btnSave_Click", seen);
+                    return DialogResult.OK;
+                }
+                return DialogResult.Yes;
+            });
+            NoErrors(seen);
+            Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBRemark WHERE RemarkID=@p0", id));
+        }
+
+        [Fact]
+        public void AddMoreS_GivesADishTheRemarksTickedInIt()
+        {
+            string classId = Data.Scalar("SELECT MIN(ClassID) FROM TBMenuClass WHERE ClassID>3");
+            string id = NewDish(classId, Data.Id("面"));
+            string remark = Data.Id("加辣");
+            Data.Exec("INSERT INTO TBRemark (RemarkType,RemarkName0,RemarkName1,QueryID) VALUES ('0',@p0,@p1,'JL')", remark, remark + "en");
+            string label = "";
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (Form gm = Open("BaseInfo.GoodsM"))
+                {
+                    Assert.True(Data.SelectRow(Ui.Get<DataGridView>(gm, "gvMenu"), "MenuID", id));
+                    Ui.Click(gm, "btnEdit_Click");
+                }
+            }, f =>
+            {
+                if (f is GoodsS)
+                {
+                    Press(f, "btnRemark_Click", seen, m =>
+                    {
+                        if (m is AddMoreS)
+                        {
+                            CheckedListBox chkMore = Ui.Get<CheckedListBox>(m, "chkMore");
+                            for (int i = 0; i < chkMore.Items.Count; i++)
+                            {
+                                chkMore.SetItemChecked(i, chkMore.GetItemText(chkMore.Items[i]) == remark);
+                            }
+                            Press(m, "btnSave_Click", seen);
+                        }
+                        return DialogResult.OK;
+                    });
+                    label = Ui.Get<Label>(f, "txtRemark").Text;
+                    Press(f, "btnSave_Click", seen);
+                    return DialogResult.OK;
+                }
+                return DialogResult.Yes;
+            });
+            NoErrors(seen);
+            Assert.Equal(remark, label);
+            Assert.Equal(remark, Data.Scalar("SELECT RemarkName0 FROM TBMenuList WHERE MenuID=@p0", id));
+            Assert.Equal(remark + "en", Data.Scalar("SELECT RemarkName1 FROM TBMenuList WHERE MenuID=@p0", id));
+        }
+
+        [Fact]
+        public void PrintM_AddsRenamesAndDeletesAPrinter()
+        {
+            string name = Data.Id("厨房打印机");
+            string id = "";
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (Form pm = Open("BaseInfo.PrintM"))
+                {
+                    DataGridView gvPrint = Ui.Get<DataGridView>(pm, "gvPrint");
+                    TextBox txtPrintName = Ui.Get<TextBox>(pm, "txtPrintName");
+                    txtPrintName.Text = name;
+                    Ui.Click(pm, "btnNew_Click");
+                    id = Data.Scalar("SELECT PrintID FROM TBPrint WHERE PrintName=@p0", name);
+                    Assert.Equal(id, Convert.ToString(txtPrintName.Tag));
+                    Assert.Contains(name, Column(gvPrint, "PrintName"));
+
+                    txtPrintName.Text = name + "2";
+                    Ui.Click(pm, "btnEdit_Click");
+                    Assert.Equal(name + "2", Data.Scalar("SELECT PrintName FROM TBPrint WHERE PrintID=@p0", id));
+                    Assert.Contains(name + "2", Column(gvPrint, "PrintName"));
+
+                    Ui.Click(pm, "btnDel_Click");
+                    Assert.DoesNotContain(id, Column(gvPrint, "PrintID"));
+                }
+            }, f => DialogResult.Yes);
+            NoErrors(seen);
+            Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBPrint WHERE PrintID=@p0", id));
+        }
+
+        [Fact]
+        public void PlaceM_AddsEditsAndDeletesADepartmentWithItsPrinter()
+        {
+            string printer = Data.Id("P");
+            Data.Exec("INSERT INTO TBPrint (PrintName,PrintWidth,PrintCount) VALUES (@p0,0,0)", printer);
+            string id = Enumerable.Range(10, 90).Select(i => i.ToString()).First(i => Data.Scalar("SELECT COUNT(*) FROM TBPlace WHERE PlaceID=@p0", i) == "0");
+            string name = Data.Id("厨房");
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (Form pm = Open("BaseInfo.PlaceM"))
+                {
+                    DataGridView gvPlace = Ui.Get<DataGridView>(pm, "gvPlace");
+                    Ui.Click(pm, "btnAdd_Click");
+                    Assert.Equal(name + "|" + printer + "|1", Data.Scalar("SELECT PlaceName0||'|'||Print0||'|'||IsConsume FROM TBPlace WHERE PlaceID=@p0", id));
+                    Assert.Contains(id, Column(gvPlace, "PlaceID"));
+
+                    Assert.True(Data.SelectRow(gvPlace, "PlaceID", id));
+                    Ui.Click(pm, "btnEdit_Click");
+                    Assert.True(Data.SelectRow(gvPlace, "PlaceID", id));
+                    Assert.Equal("Kitchen", Convert.ToString(gvPlace.CurrentRow.Cells["PlaceName1"].Value));
+                    Assert.Equal(printer, Convert.ToString(gvPlace.CurrentRow.Cells["Print0"].Value));
+
+                    Ui.Click(pm, "btnDel_Click");
+                    Assert.DoesNotContain(id, Column(gvPlace, "PlaceID"));
+                }
+            }, f =>
+            {
+                if (f is PlaceS)
+                {
+                    TextBox txtID = Ui.Get<TextBox>(f, "txtID");
+                    if (txtID.Enabled)
+                    {
+                        txtID.Text = id;
+                        Ui.Get<TextBox>(f, "txtName0").Text = name;
+                        // Consumption point, not the front desk: every printer is offered.
+                        Ui.Get<ComboBox>(f, "cmbConsume").SelectedValue = "1";
+                        Ui.Get<ComboBox>(f, "cmbFront").SelectedValue = "0";
+                        Ui.Get<ComboBox>(f, "cmbPrint0").Text = printer;
+                    }
+                    else
+                    {
+                        Ui.Get<TextBox>(f, "txtName1").Text = "Kitchen";
+                    }
+                    Press(f, "btnSave_Click", seen);
+                    return DialogResult.OK;
+                }
+                return DialogResult.Yes;
+            });
+            NoErrors(seen);
+            Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBPlace WHERE PlaceID=@p0", id));
+        }
+
+        [Fact]
+        public void FrmConfig_SavesTheSystemSettings()
+        {
+            string before = Data.Scalar("SELECT ShopName||'|'||IsPoint FROM TBSystemConfig");
+            string name = Data.Id("店");
+            List<string> seen = new List<string>();
+            try
+            {
+                Run(seen, () =>
+                {
+                    using (Form cf = Open("Systems.frmConfig"))
+                    {
+                        Ui.Get<TextBox>(cf, "txtShopName").Text = name;
+                        Ui.Get<ComboBox>(cf, "cmbIsPoint").SelectedIndex = 1;
+                        Ui.Click(cf, "btnSave1_Click");
+                    }
+                    Assert.Equal(name + "|1", Data.Scalar("SELECT ShopName||'|'||IsPoint FROM TBSystemConfig"));
+                    using (Form cf = Open("Systems.frmConfig"))
+                    {
+                        Assert.Equal(name, Ui.Get<TextBox>(cf, "txtShopName").Text);
+                        Assert.Equal(1, Ui.Get<ComboBox>(cf, "cmbIsPoint").SelectedIndex);
+                    }
+                }, f => DialogResult.OK);
+            }
+            finally
+            {
+                Data.Exec("UPDATE TBSystemConfig SET ShopName=@p0,IsPoint=@p1", before.Split('|')[0], before.Split('|')[1]);
+            }
+            NoErrors(seen);
+            Assert.Contains(seen, s => s.Contains("系统选项信息设定成功"));
+        }
+
+        [Fact]
+        public void FrmLanguage_SavesTheForeignTextOfAMessage()
+        {
+            string msgId = Data.Scalar("SELECT MIN(ID) FROM TBMessageBox");
+            string before = Data.Scalar("SELECT Message FROM TBMessageBox WHERE ID=@p0", msgId);
+            string text = Data.Id("Saved ");
+            List<string> seen = new List<string>();
+            try
+            {
+                Run(seen, () =>
+                {
+                    using (Form lf = Open("Systems.frmLanguage"))
+                    {
+                        TreeView tvClass = Ui.Get<TreeView>(lf, "tvClass");
+                        tvClass.SelectedNode = tvClass.Nodes.Cast<TreeNode>().First(n => Convert.ToString(n.Tag) == "3");
+                        Ui.Pump();
+                        DataGridView gvMenu = Ui.Get<DataGridView>(lf, "gvMenu");
+                        Assert.True(Data.SelectRow(gvMenu, "id", msgId));
+                        gvMenu.CurrentRow.Cells["MsgW"].Value = text;
+                        Ui.Click(lf, "btnSave_Click");
+                    }
+                }, f => DialogResult.OK);
+                Assert.Equal(text, Data.Scalar("SELECT Message FROM TBMessageBox WHERE ID=@p0", msgId));
+            }
+            finally
+            {
+                Data.Exec("UPDATE TBMessageBox SET Message=@p1 WHERE ID=@p0", msgId, before);
+            }
+            NoErrors(seen);
+            Assert.Contains(seen, s => s.Contains("对话框信息修改成功"));
+        }
+
+        [Fact]
+        public void MenuInfoM_HandsOnTheMenuBuiltFromTheDishes()
+        {
+            TortaVo.Common.Function.ParamInfo.SHOP_ID = "001";
+            string classId = Data.Scalar("SELECT MIN(ClassID) FROM TBMenuClass WHERE ClassID>3");
+            string name = Data.Id("鱼");
+            string id = NewDish(classId, name);
+            Chart_Library.Protocol.Message sent = null;
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (TortaVo.IXVELIN.Talretec.MenuInfoM mf = (TortaVo.IXVELIN.Talretec.MenuInfoM)Open("Talretec.MenuInfoM"))
+                {
+                    // Main hands each Element on to SendMessageToServer.
+                    mf.SendMenuInfo += e => sent = (Chart_Library.Protocol.Message)e;
+                    Ui.Click(mf, "btnOK_Click");
+                }
+            }, f => DialogResult.OK);
+            NoErrors(seen);
+            Assert.Contains(seen, s => s.Contains("美食网发布菜谱信息成功"));
+            Assert.NotNull(sent);
+            Assert.Equal(Chart_Library.Enmu.MessageType.MenuInfosSYN, sent.MessageType);
+            Assert.Equal("001|001|001|1", sent.from + "|" + sent.to + "|" + sent.room + "|" + sent.roomID);
+            // Classes, then "≌", then the dishes: id≡name≡class≡price≡set meal≡order≡, each ended by "⊥" but the last.
+            string[] parts = sent.Content.Split('≌');
+            Assert.Equal(2, parts.Length);
+            Assert.Contains(classId + "≡" + Data.Scalar("SELECT ClassName0 FROM TBMenuClass WHERE ClassID=@p0", classId) + "≡", parts[0]);
+            Assert.Contains(id + "≡" + name + "≡" + classId + "≡12.5≡False≡1≡", parts[1].Split('⊥'));
         }
     }
 }

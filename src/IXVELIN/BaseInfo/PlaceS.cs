@@ -86,6 +86,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                         {
                             cmbConsume.SelectedIndex = 1;
                         }
+                        GetPrintInfo();
                         cmbPrint0.Text = dt.Rows[0]["Print0"].ToString();
                         cmbPrint1.SelectedValue = dt.Rows[0]["DeliveryID"].ToString();
                         txtOrder.Text = dt.Rows[0]["OrderID"].ToString();
