@@ -48,6 +48,17 @@ namespace DRAMEVAN.Tests
             seen.AddRange(outer);
         }
 
+        /// <summary>Shows a dialog as its list screen does (boxes of its Load go to seen).</summary>
+        private static T Shown<T>(T f, List<string> seen) where T : Form
+        {
+            seen.AddRange(Dialogs.Run(() =>
+            {
+                f.Show();
+                Ui.Pump();
+            }));
+            return f;
+        }
+
         private static List<string> Column(DataGridView grid, string column)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
@@ -565,6 +576,350 @@ namespace DRAMEVAN.Tests
             Assert.Equal(2, parts.Length);
             Assert.Contains(classId + "≡" + Data.Scalar("SELECT ClassName0 FROM TBMenuClass WHERE ClassID=@p0", classId) + "≡", parts[0]);
             Assert.Contains(id + "≡" + name + "≡" + classId + "≡12.5≡False≡1≡", parts[1].Split('⊥'));
+        }
+    
+        [Fact]
+        public void GoodsS_RefusesADishWithoutIdNameDepartmentOrWithATakenId()
+        {
+            string taken = NewDish(Data.Scalar("SELECT MIN(ClassID) FROM TBMenuClass WHERE ClassID>3"), Data.Id("汤"));
+            string free = NewMenuId();
+            string count = Data.Scalar("SELECT COUNT(*) FROM TBMenuList");
+            List<string> seen = new List<string>();
+            List<string> said = new List<string>();
+            using (GoodsS f = Shown(new GoodsS(""), seen))
+            {
+                TextBox txtID = Ui.Get<TextBox>(f, "txtID");
+                Action save = () =>
+                {
+                    List<string> boxes = new List<string>();
+                    Press(f, "btnSave_Click", boxes);
+                    said.Add(string.Join(" ", boxes));
+                };
+                save();
+                txtID.Text = free;
+                save();
+                Ui.Get<TextBox>(f, "txtName0").Text = Data.Id("菜");
+                save();
+                Ui.Get<ListBox>(f, "lbPlace0").SelectedIndex = 0;
+                Press(f, "btnPlaceAdd_Click", seen);
+                txtID.Text = "99";
+                save();
+                txtID.Text = taken;
+                save();
+            }
+            NoErrors(seen);
+            Assert.Equal(5, said.Count);
+            Assert.Contains("请输入商品编号", said[0]);
+            Assert.Contains("请输入商品中文名称", said[1]);
+            Assert.Contains("请选择商品所属的部门信息", said[2]);
+            // Ids under 100 are kept for the program's own dishes.
+            Assert.Contains("当前商品代码已经使用", said[3]);
+            Assert.Contains("当前商品代码已经使用", said[4]);
+            Assert.Equal(count, Data.Scalar("SELECT COUNT(*) FROM TBMenuList"));
+        }
+
+        [Fact]
+        public void GoodsM_ListsTheDishesOfTheChosenClassAndFindsThemById()
+        {
+            string main = Data.Scalar("SELECT MIN(ClassID) FROM TBMenuClass WHERE ClassID=ParentID AND ClassID>3");
+            Data.Exec("INSERT INTO TBMenuClass (ClassName0,ClassName1,ParentID,Flag,OrderID,UseYn) VALUES (@p0,@p0,@p1,1,1,0)", Data.Id("小类"), main);
+            string sub = Data.Scalar("SELECT MAX(ClassID) FROM TBMenuClass");
+            string inMain = NewDish(main, Data.Id("甲"));
+            string inSub = NewDish(sub, Data.Id("乙"));
+            Data.Exec("INSERT INTO TBMenuGoods (MenuID,GoodsID,Nums) VALUES (@p0,@p1,2)", inSub, inMain);
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (Form gm = Open("BaseInfo.GoodsM"))
+                {
+                    TreeView tvClass = Ui.Get<TreeView>(gm, "tvClass");
+                    DataGridView gvMenu = Ui.Get<DataGridView>(gm, "gvMenu");
+                    TreeNode mainNode = tvClass.Nodes[0].Nodes.Cast<TreeNode>().First(n => Convert.ToString(n.Tag) == main);
+                    TreeNode subNode = mainNode.Nodes.Cast<TreeNode>().First(n => Convert.ToString(n.Tag) == sub);
+
+                    // A subclass lists its own dishes only.
+                    tvClass.SelectedNode = subNode;
+                    Ui.Pump();
+                    Assert.Equal(new[] { inSub }, Column(gvMenu, "MenuID"));
+                    // Its ingredients are listed with their names.
+                    Assert.True(Data.SelectRow(gvMenu, "MenuID", inSub));
+                    Ui.Call(gm, "gvMenu_CellMouseClick", gm, null);
+                    DataGridView gvSubMenu = Ui.Get<DataGridView>(gm, "gvSubMenu");
+                    Assert.Equal(inMain, Convert.ToString(gvSubMenu.Rows[0].Cells["GoodsID"].Value));
+                    Assert.Equal(Data.Scalar("SELECT MenuName0 FROM TBMenuList WHERE MenuID=@p0", inMain), Convert.ToString(gvSubMenu.Rows[0].Cells["GoodsName"].Value));
+
+                    // A main class lists the dishes of its subclasses too; the id box narrows the list.
+                    tvClass.SelectedNode = mainNode;
+                    Ui.Pump();
+                    Assert.Contains(inMain, Column(gvMenu, "MenuID"));
+                    Assert.Contains(inSub, Column(gvMenu, "MenuID"));
+                    Ui.Get<TextBox>(gm, "txtID").Text = inSub;
+                    Ui.Click(gm, "btnFind_Click");
+                    Assert.Equal(new[] { inSub }, Column(gvMenu, "MenuID"));
+                }
+            }, f => DialogResult.OK);
+            NoErrors(seen);
+        }
+
+        [Fact]
+        public void ClassM_KeepsTheBaseClassesAndFilesSubclassesUnderTheirMainClass()
+        {
+            string main = Data.Scalar("SELECT MIN(ClassID) FROM TBMenuClass WHERE ClassID=ParentID AND ClassID>3");
+            string name = Data.Id("凉菜");
+            bool baseEditable = true;
+            bool baseNameEditable = true;
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (ClassM cm = new ClassM(""))
+                {
+                    cm.Show();
+                    Ui.Pump();
+                    // The program's own classes (Flag 0) can be neither edited nor deleted.
+                    DataGridView gvClass = Ui.Get<DataGridView>(cm, "gvClass");
+                    Assert.True(Data.SelectRow(gvClass, "ClassID", "1"));
+                    Ui.Call(cm, "gvClass_CellMouseClick", cm, null);
+                    baseEditable = Ui.Get<ToolStripButton>(cm, "btnEdit").Enabled || Ui.Get<ToolStripButton>(cm, "btnDel").Enabled;
+                }
+                using (ClassS cs = new ClassS("", "1"))
+                {
+                    cs.Show();
+                    Ui.Pump();
+                    baseNameEditable = Ui.Get<TextBox>(cs, "txtClassName0").Enabled;
+                }
+                using (ClassM cm = new ClassM(main))
+                {
+                    cm.Show();
+                    Ui.Pump();
+                    Ui.Click(cm, "btnAdd_Click");
+                    string id = Data.Scalar("SELECT ClassID FROM TBMenuClass WHERE ClassName0=@p0", name);
+                    Assert.Equal(main, Data.Scalar("SELECT ParentID FROM TBMenuClass WHERE ClassID=@p0", id));
+                    List<string> listed = Column(Ui.Get<DataGridView>(cm, "gvClass"), "ClassID");
+                    Assert.Contains(id, listed);
+                    Assert.DoesNotContain(main, listed);
+                }
+            }, f =>
+            {
+                if (f is ClassS)
+                {
+                    Ui.Get<TextBox>(f, "txtClassName0").Text = name;
+                    Press(f, "btnSave_Click", seen);
+                }
+                return DialogResult.OK;
+            });
+            NoErrors(seen);
+            Assert.False(baseEditable);
+            Assert.False(baseNameEditable);
+        }
+
+        [Fact]
+        public void OrderS_RefusesAStartTimeAnotherMealPeriodHas()
+        {
+            DateTime a = FreeStartTime();
+            Data.Exec("INSERT INTO TBOrderList (OrderName0,OrderName1,StartTime,EndTime) VALUES (@p0,@p0,@p1,'0000')", Data.Id("午市"), a.ToString("HHmm"));
+            DateTime b = FreeStartTime();
+            Data.Exec("INSERT INTO TBOrderList (OrderName0,OrderName1,StartTime,EndTime) VALUES (@p0,@p0,@p1,'0000')", Data.Id("晚市"), b.ToString("HHmm"));
+            string idB = Data.Scalar("SELECT OrderID FROM TBOrderList WHERE StartTime=@p0", b.ToString("HHmm"));
+            string count = Data.Scalar("SELECT COUNT(*) FROM TBOrderList");
+            List<string> said = new List<string>();
+            List<string> seen = new List<string>();
+            using (OrderS f = Shown(new OrderS(""), seen))
+            {
+                Ui.Get<TextBox>(f, "txtName0").Text = Data.Id("新");
+                Ui.Get<DateTimePicker>(f, "dtpStrTime").Value = a;
+                Press(f, "btnSave_Click", said);
+            }
+            using (OrderS f = Shown(new OrderS(idB), seen))
+            {
+                Ui.Get<DateTimePicker>(f, "dtpStrTime").Value = a;
+                Press(f, "btnSave_Click", said);
+                // Its own start time is no clash.
+                Ui.Get<DateTimePicker>(f, "dtpStrTime").Value = b;
+                Ui.Get<TextBox>(f, "txtName1").Text = "Dinner";
+                Press(f, "btnSave_Click", said);
+            }
+            NoErrors(seen.Concat(said).ToList());
+            Assert.Equal(2, said.Count(s => s.Contains("当前设定的开始时间已经使用")));
+            Assert.Equal(count, Data.Scalar("SELECT COUNT(*) FROM TBOrderList"));
+            Assert.Equal(b.ToString("HHmm") + "|Dinner", Data.Scalar("SELECT StartTime||'|'||OrderName1 FROM TBOrderList WHERE OrderID=@p0", idB));
+        }
+
+        [Fact]
+        public void EditDialogs_RefuseAnEmptyNameAndWriteNothing()
+        {
+            string[] tables = { "TBTableType", "TBRemark", "TBMenuClass", "TBOrderList", "TBPlace", "TBPrint" };
+            string[] before = tables.Select(t => Data.Scalar("SELECT COUNT(*) FROM " + t)).ToArray();
+            List<string> said = new List<string>();
+            List<string> seen = new List<string>();
+            foreach (Form f in new Form[] { new TableTypeS(""), new MoreS(0), new ClassS("", ""), new OrderS(""), new PlaceS("") })
+            {
+                using (Shown(f, seen))
+                {
+                    if (f is PlaceS)
+                    {
+                        Ui.Get<TextBox>(f, "txtID").Text = "99";
+                    }
+                    Press(f, "btnSave_Click", said);
+                }
+            }
+            using (Form pm = Shown(new PrintM(), seen))
+            {
+                Ui.Get<TextBox>(pm, "txtPrintName").Text = " ";
+                Press(pm, "btnNew_Click", said);
+            }
+            NoErrors(seen.Concat(said).ToList());
+            Assert.Equal(6, said.Count);
+            Assert.All(said, s => Assert.Matches("请输入.*名称", s));
+            Assert.Equal(before, tables.Select(t => Data.Scalar("SELECT COUNT(*) FROM " + t)).ToArray());
+        }
+
+        [Fact]
+        public void TableTypeS_StoresBlankAmountsAsZeroAndTheNameForBothLanguages()
+        {
+            string name = Data.Id("大厅台");
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (TableTypeS f = new TableTypeS(""))
+                {
+                    f.Show();
+                    Ui.Pump();
+                    Ui.Get<TextBox>(f, "txtName0").Text = name;
+                    Ui.Get<TextBox>(f, "txtName1").Text = "";
+                    Ui.Get<TextBox>(f, "txtBaseConsume").Text = "";
+                    Ui.Get<ComboBox>(f, "cmbOpenType").SelectedIndex = 1;
+                    Press(f, "btnSave_Click", seen);
+                }
+            }, f => DialogResult.OK);
+            NoErrors(seen);
+            Assert.Equal(name + "|" + Data.Scalar("SELECT ItemValue FROM TBComboList WHERE ListName='OpenType' ORDER BY ItemSort LIMIT 1 OFFSET 1"),
+                Data.Scalar("SELECT TypeName1||'|'||OpenType FROM TBTableType WHERE TypeName0=@p0 AND BaseConsume=0 AND Service=0", name));
+        }
+
+        [Fact]
+        public void PlaceS_KeepsADepartmentsSettingsOnEditAndStoresNoPrinterForOneThatTakesNoOrders()
+        {
+            string printer = Data.Id("P");
+            Data.Exec("INSERT INTO TBPrint (PrintName,PrintWidth,PrintCount) VALUES (@p0,0,0)", printer);
+            string id = Enumerable.Range(10, 90).Select(i => i.ToString()).First(i => Data.Scalar("SELECT COUNT(*) FROM TBPlace WHERE PlaceID=@p0", i) == "0");
+            Data.Exec("INSERT INTO TBPlace (PlaceID,PlaceName0,PlaceName1,IsFront,IsStock,IsConsume,Print0,DeliveryID,OrderID) VALUES (@p0,@p0,@p0,0,1,1,@p1,'0',3)", id, printer);
+            string row = "SELECT CAST(IsFront AS INTEGER)||'|'||CAST(IsStock AS INTEGER)||'|'||CAST(IsConsume AS INTEGER)||'|'||Print0||'|'||DeliveryID||'|'||OrderID FROM TBPlace WHERE PlaceID=@p0";
+            string kept = "";
+            string after = "";
+            List<string> seen = new List<string>();
+            try
+            {
+                Run(seen, () =>
+                {
+                    using (PlaceS f = new PlaceS(id))
+                    {
+                        f.Show();
+                        Ui.Pump();
+                        Press(f, "btnSave_Click", seen);
+                    }
+                    kept = Data.Scalar(row, id);
+                    using (PlaceS f = new PlaceS(id))
+                    {
+                        f.Show();
+                        Ui.Pump();
+                        Ui.Get<ComboBox>(f, "cmbConsume").SelectedValue = "0";
+                        Assert.False(Ui.Get<ComboBox>(f, "cmbPrint0").Visible);
+                        Press(f, "btnSave_Click", seen);
+                    }
+                    after = Data.Scalar(row, id);
+                }, f => DialogResult.OK);
+            }
+            finally
+            {
+                Data.Exec("DELETE FROM TBPlace WHERE PlaceID=@p0", id);
+            }
+            NoErrors(seen);
+            Assert.Equal("0|1|1|" + printer + "|0|3", kept);
+            Assert.Equal("0|1|0||0|3", after);
+        }
+
+        [Fact]
+        public void FrmConfig_RefusesAShopIdNotOfThreeCharacters()
+        {
+            string before = Data.Scalar("SELECT ShopID FROM TBSystemConfig");
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (Form cf = Open("Systems.frmConfig"))
+                {
+                    Ui.Get<TextBox>(cf, "txtShopID").Text = "0001";
+                    Ui.Click(cf, "btnSave1_Click");
+                }
+            }, f => DialogResult.OK);
+            Assert.Contains(seen, s => s.Contains("请输入长度为3位的营业点编号"));
+            Assert.Equal(before, Data.Scalar("SELECT ShopID FROM TBSystemConfig"));
+        }
+
+        [Fact]
+        public void FrmLanguage_ListsAndSavesTheTextsOfAFormChosenFromTheMenuTree()
+        {
+            // The leaf of a menu entry (Tag = last part of its MenuPath) lists the TBLanguage rows of that form.
+            string path = Data.Scalar("SELECT MenuPath FROM TBProgram WHERE SystemFlag=0 AND UseYn=0 AND SUBSTR(MenuTire,3,4)<>'0000' AND MenuPath LIKE '%.%' ORDER BY MenuTire LIMIT 1");
+            string form = path.Substring(path.LastIndexOf('.') + 1);
+            string control = "lbTest" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Data.Exec("INSERT INTO TBLanguage (FormID,ControlType,ControlName,ColName,ControlText,ControlText1,Indexs) VALUES (@p0,'Label',@p1,'','old','旧',0)", form, control);
+            string key = form + "_Label_" + control + "_";
+            List<string> seen = new List<string>();
+            try
+            {
+                Run(seen, () =>
+                {
+                    using (Form lf = Open("Systems.frmLanguage"))
+                    {
+                        TreeView tvClass = Ui.Get<TreeView>(lf, "tvClass");
+                        tvClass.SelectedNode = tvClass.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => Convert.ToString(n.Tag) == form);
+                        Ui.Pump();
+                        DataGridView gvMenu = Ui.Get<DataGridView>(lf, "gvMenu");
+                        Assert.True(Data.SelectRow(gvMenu, "id", key));
+                        Assert.Equal("旧", Convert.ToString(gvMenu.CurrentRow.Cells["msgC"].Value));
+                        gvMenu.CurrentRow.Cells["MsgW"].Value = "new";
+                        Ui.Click(lf, "btnSave_Click");
+                    }
+                }, f => DialogResult.OK);
+                Assert.Equal("new", Data.Scalar("SELECT ControlText FROM TBLanguage WHERE FormID=@p0 AND ControlName=@p1", form, control));
+            }
+            finally
+            {
+                Data.Exec("DELETE FROM TBLanguage WHERE FormID=@p0 AND ControlName=@p1", form, control);
+            }
+            NoErrors(seen);
+            Assert.Contains(seen, s => s.Contains("系统语言修改成功"));
+        }
+
+        [Fact]
+        public void MenuInfoM_SendsSetMealsWithTheirContentsAndLeavesOutDishesNotForTheClient()
+        {
+            string classId = Data.Scalar("SELECT MIN(ClassID) FROM TBMenuClass WHERE ClassID>3");
+            string part = NewDish(classId, Data.Id("饭"));
+            string hidden = NewDish(classId, Data.Id("藏"));
+            Data.Exec("UPDATE TBMenuList SET IsShowClient=0 WHERE MenuID=@p0", hidden);
+            string stopped = NewDish(classId, Data.Id("停"));
+            Data.Exec("UPDATE TBMenuList SET IsStop=1 WHERE MenuID=@p0", stopped);
+            string meal = NewDish("2", Data.Id("套"));
+            Data.Exec("INSERT INTO TBMenuCompose (MenuID,SubMenuID,Nums) VALUES (@p0,@p1,2)", meal, part);
+            Chart_Library.Protocol.Message sent = null;
+            List<string> seen = new List<string>();
+            Run(seen, () =>
+            {
+                using (TortaVo.IXVELIN.Talretec.MenuInfoM mf = (TortaVo.IXVELIN.Talretec.MenuInfoM)Open("Talretec.MenuInfoM"))
+                {
+                    mf.SendMenuInfo += e => sent = (Chart_Library.Protocol.Message)e;
+                    Ui.Click(mf, "btnOK_Click");
+                }
+            }, f => DialogResult.OK);
+            NoErrors(seen);
+            string[] parts = sent.Content.Split('≌');
+            // With a set meal on the menu its class 2 is sent as well.
+            Assert.Contains("2≡" + Data.Scalar("SELECT ClassName0 FROM TBMenuClass WHERE ClassID=2") + "≡", parts[0]);
+            List<string> dishes = parts[1].Split('⊥').ToList();
+            string partName = Data.Scalar("SELECT MenuName0 FROM TBMenuList WHERE MenuID=@p0", part);
+            Assert.Contains(dishes, d => d.StartsWith(meal + "≡") && d.EndsWith("≡True≡1≡" + partName + "=2, "));
+            Assert.DoesNotContain(dishes, d => d.StartsWith(hidden + "≡") || d.StartsWith(stopped + "≡"));
         }
     }
 }

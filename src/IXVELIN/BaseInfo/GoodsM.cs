@@ -116,11 +116,11 @@ namespace TortaVo.IXVELIN.BaseInfo {
                                       " FROM TBMenuClass WHERE ClassID=TBMenuList.ClassID) ClassName,(SELECT UnitName" +
                                       ParamInfo.LANGUAGE_FLAG +
                                       " FROM TBUnit WHERE UnitID=TBMenuList.UnitID) UnitName,SPrice,CPrice,MPrice,Rate,IsSale,IsCompo,IsStock,IsDiscount,IsStop,IsService,IsShowClient,RemarkName" +
-                                      ParamInfo.LANGUAGE_FLAG + " RemarkName FROM TBMenuList WHERE ";
+                                      ParamInfo.LANGUAGE_FLAG + " RemarkName FROM TBMenuList WHERE (";
                         for (i = 0; i < dtTemp.Rows.Count; i++) {
                             this.SqlStr = SqlStr + " ClassID=" + ToSqlString(dtTemp.Rows[i]["ClassID"].ToString()) + " OR ";
                         }
-                        this.SqlStr = this.SqlStr.Substring(0, this.SqlStr.Length - 3);
+                        this.SqlStr = this.SqlStr.Substring(0, this.SqlStr.Length - 3) + ")";
                         this.SqlStr = this.SqlStr + " AND (MenuID LIKE '%" + findID + "%' OR QueryID LIKE '%" + findID +
                                       "%') AND  ClassID<>1 AND  ClassID<>2 AND  ClassID<>3";
                     }
