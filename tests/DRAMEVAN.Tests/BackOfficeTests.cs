@@ -1,7 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using Chart_Library.Net.TCP;
 using TortaVo.IXVELIN.BaseInfo;
 using Xunit;
 
@@ -619,6 +625,28 @@ namespace DRAMEVAN.Tests
         }
 
         [Fact]
+        public void GoodsSAndMoreS_MakeThePinyinQueryCodeFromTheChineseName()
+        {
+            List<string> seen = new List<string>();
+            string code;
+            using (GoodsS f = Shown(new GoodsS(""), seen))
+            {
+                Ui.Get<TextBox>(f, "txtName0").Text = "宫保鸡丁";
+                code = Ui.Get<TextBox>(f, "txtQueryID").Text;
+            }
+            string name = "红烧" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (MoreS f = Shown(new MoreS(0), seen))
+            {
+                Ui.Get<TextBox>(f, "txtName0").Text = name;
+                Press(f, "btnSave_Click", seen);
+            }
+            NoErrors(seen);
+            Assert.Equal("GBJD", code);
+            // A remark keeps the first 4 letters.
+            Assert.Equal("HS" + name.Substring(2, 2).ToUpperInvariant(), Data.Scalar("SELECT UPPER(QueryID) FROM TBRemark WHERE RemarkName0=@p0", name));
+        }
+
+        [Fact]
         public void GoodsM_ListsTheDishesOfTheChosenClassAndFindsThemById()
         {
             string main = Data.Scalar("SELECT MIN(ClassID) FROM TBMenuClass WHERE ClassID=ParentID AND ClassID>3");
@@ -920,6 +948,57 @@ namespace DRAMEVAN.Tests
             string partName = Data.Scalar("SELECT MenuName0 FROM TBMenuList WHERE MenuID=@p0", part);
             Assert.Contains(dishes, d => d.StartsWith(meal + "≡") && d.EndsWith("≡True≡1≡" + partName + "=2, "));
             Assert.DoesNotContain(dishes, d => d.StartsWith(hidden + "≡") || d.StartsWith(stopped + "≡"));
+        }
+    
+        [Fact]
+        public void MenuInfoM_FromTheTableScreenMenuSendsTheMenuOverThePlatformConnection()
+        {
+            string classId = Data.Scalar("SELECT MIN(ClassID) FROM TBMenuClass WHERE ClassID>3");
+            string name = Data.Id("虾");
+            string id = NewDish(classId, name);
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            TCPClient link = new TCPClient();
+            TortaVo.OBRILIO.Main main = null;
+            try
+            {
+                main = TableScreen.Open();
+                // The platform connection is up: Main's client is connected (here to this test's server).
+                Task<TcpClient> accept = server.AcceptTcpClientAsync();
+                link.Connect("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
+                TcpClient peer = accept.Result;
+                peer.ReceiveTimeout = 5000;
+                Ui.Set(main, "tcpClient", link);
+
+                ToolStripMenuItem item = new ToolStripMenuItem("与美食网同步菜单(&M)") { Tag = "TortaVo.IXVELIN.Talretec.MenuInfoM" };
+                List<string> seen = new List<string>();
+                seen.AddRange(Dialogs.Run(() => Ui.Call(main, "ShowSubForm", item, EventArgs.Empty), f =>
+                {
+                    if (f is TortaVo.IXVELIN.Talretec.MenuInfoM)
+                    {
+                        Press(f, "btnOK_Click", seen);
+                    }
+                    return DialogResult.OK;
+                }));
+                NoErrors(seen);
+                Assert.Contains(seen, s => s.Contains("美食网发布菜谱信息成功"));
+
+                string xml = new BinaryReader(peer.GetStream(), Encoding.UTF8).ReadString();
+                Chart_Library.Protocol.Message sent = (Chart_Library.Protocol.Message)Chart_Library.Protocol.Factory.CreateInstanceObjects(xml).Single();
+                // Main stamps the sender with the signed-in user's id.
+                Assert.Equal(Ui.Get<Chart_Library.Protocol.Auth>(main, "MyAuth").UserID, sent.from);
+                Assert.Equal(Chart_Library.Enmu.MessageType.MenuInfosSYN, sent.MessageType);
+                Assert.Contains(id + "≡" + name + "≡" + classId + "≡", sent.Content);
+            }
+            finally
+            {
+                link.Dispose();
+                server.Stop();
+                if (main != null)
+                {
+                    Dialogs.Run(() => main.Dispose());
+                }
+            }
         }
     }
 }
