@@ -226,6 +226,8 @@ namespace DRAMEVAN.Tests
                     Assert.Equal("80", Data.Scalar("SELECT BaseConsume FROM TBTableType WHERE TypeID=@p0", id));
                     Assert.True(Data.SelectRow(gvType, "TypeID", id));
                     Assert.Equal("80", Convert.ToString(gvType.CurrentRow.Cells["BaseConsume"].Value));
+                    // The list names the way it is charged.
+                    Assert.Equal(Data.Scalar("SELECT ItemText0 FROM TBComboList WHERE ListName='OpenType' ORDER BY ItemSort LIMIT 1"), Convert.ToString(gvType.CurrentRow.Cells["OpenType"].Value));
 
                     Ui.Click(tm, "btnDel_Click");
                     Assert.DoesNotContain(id, Column(gvType, "TypeID"));
@@ -334,6 +336,7 @@ namespace DRAMEVAN.Tests
                     Ui.Click(mm, "btnEdit_Click");
                     Assert.True(Data.SelectRow(gvMore, "RemarkID", id));
                     Assert.Equal("less salt", Convert.ToString(gvMore.CurrentRow.Cells["RemarkName1"].Value));
+                    Assert.Equal(Data.Scalar("SELECT ItemText0 FROM TBComboList WHERE ListName='RemarkType' AND ItemValue='1'"), Convert.ToString(gvMore.CurrentRow.Cells["RemarkType"].Value));
 
                     Ui.Click(mm, "btnDel_Click");
                     Assert.DoesNotContain(id, Column(gvMore, "RemarkID"));
@@ -459,6 +462,7 @@ namespace DRAMEVAN.Tests
                     Assert.True(Data.SelectRow(gvPlace, "PlaceID", id));
                     Assert.Equal("Kitchen", Convert.ToString(gvPlace.CurrentRow.Cells["PlaceName1"].Value));
                     Assert.Equal(printer, Convert.ToString(gvPlace.CurrentRow.Cells["Print0"].Value));
+                    Assert.Equal("没有传菜部", Convert.ToString(gvPlace.CurrentRow.Cells["Print1"].Value));
 
                     Ui.Click(pm, "btnDel_Click");
                     Assert.DoesNotContain(id, Column(gvPlace, "PlaceID"));
