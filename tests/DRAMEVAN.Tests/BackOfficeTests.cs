@@ -529,8 +529,9 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void FrmLanguage_SavesTheForeignTextOfAMessage()
         {
-            string msgId = Data.Scalar("SELECT MIN(ID) FROM TBMessageBox");
-            string before = Data.Scalar("SELECT Message FROM TBMessageBox WHERE ID=@p0", msgId);
+            // The shipped TBMessageBox has no rows: the test brings its own.
+            string msgId = Data.Id("9");
+            Data.Exec("INSERT INTO TBMessageBox (ID,Message,Message1) VALUES (@p0,'Saved','保存成功')", msgId);
             string text = Data.Id("Saved ");
             List<string> seen = new List<string>();
             try
@@ -552,7 +553,7 @@ namespace DRAMEVAN.Tests
             }
             finally
             {
-                Data.Exec("UPDATE TBMessageBox SET Message=@p1 WHERE ID=@p0", msgId, before);
+                Data.Exec("DELETE FROM TBMessageBox WHERE ID=@p0", msgId);
             }
             NoErrors(seen);
             Assert.Contains(seen, s => s.Contains("对话框信息修改成功"));
