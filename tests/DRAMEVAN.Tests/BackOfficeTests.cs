@@ -567,7 +567,6 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void MenuInfoM_HandsOnTheMenuBuiltFromTheDishes()
         {
-            TortaVo.Common.Function.ParamInfo.SHOP_ID = "001";
             string classId = Data.Scalar("SELECT MIN(ClassID) FROM TBMenuClass WHERE ClassID>3");
             string name = Data.Id("鱼");
             string id = NewDish(classId, name);
@@ -586,7 +585,9 @@ namespace DRAMEVAN.Tests
             Assert.Contains(seen, s => s.Contains("美食网发布菜谱信息成功"));
             Assert.NotNull(sent);
             Assert.Equal(Chart_Library.Enmu.MessageType.MenuInfosSYN, sent.MessageType);
-            Assert.Equal("001|001|001|1", sent.from + "|" + sent.to + "|" + sent.room + "|" + sent.roomID);
+            // From, to and room are the shop (Main then stamps the sender with the signed-in user).
+            string shop = TortaVo.Common.Function.ParamInfo.SHOP_ID;
+            Assert.Equal(shop + "|" + shop + "|" + shop + "|1", sent.from + "|" + sent.to + "|" + sent.room + "|" + sent.roomID);
             // Classes, then "≌", then the dishes: id≡name≡class≡price≡set meal≡order≡, each ended by "⊥" but the last.
             string[] parts = sent.Content.Split('≌');
             Assert.Equal(2, parts.Length);
