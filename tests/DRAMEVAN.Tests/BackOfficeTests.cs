@@ -77,7 +77,8 @@ namespace DRAMEVAN.Tests
 
         private static void NoErrors(List<string> seen)
         {
-            Assert.True(!seen.Any(s => s.StartsWith("系统错误")), string.Join("\n", seen));
+            // Caught exceptions are shown captioned "系统错误" (Main.ShowSubForm: "ERROR").
+            Assert.True(!seen.Any(s => s.StartsWith("系统错误") || s.StartsWith("ERROR")), string.Join("\n", seen));
         }
 
         /// <summary>A numeric MenuID of 5 digits (GoodsS: at least 100, at most 5 characters) not yet used.</summary>
@@ -990,18 +991,28 @@ namespace DRAMEVAN.Tests
             Data.Exec("UPDATE TBMenuList SET IsShowClient=0 WHERE MenuID=@p0", hidden);
             string stopped = NewDish(classId, Data.Id("停"));
             Data.Exec("UPDATE TBMenuList SET IsStop=1 WHERE MenuID=@p0", stopped);
-            string meal = NewDish("2", Data.Id("套"));
+            // Set meals (class 2) have the ids 1 to 99 (SetMenuS).
+            string meal = Enumerable.Range(1, 98).Select(i => i.ToString()).First(i => Data.Scalar("SELECT COUNT(*) FROM TBMenuList WHERE MenuID=@p0", i) == "0");
+            Data.Exec("UPDATE TBMenuList SET MenuID=@p1 WHERE MenuID=@p0", NewDish("2", Data.Id("套")), meal);
             Data.Exec("INSERT INTO TBMenuCompose (MenuID,SubMenuID,Nums) VALUES (@p0,@p1,2)", meal, part);
             Chart_Library.Protocol.Message sent = null;
             List<string> seen = new List<string>();
-            Run(seen, () =>
+            try
             {
-                using (TortaVo.IXVELIN.Talretec.MenuInfoM mf = (TortaVo.IXVELIN.Talretec.MenuInfoM)Open("Talretec.MenuInfoM"))
+                Run(seen, () =>
                 {
-                    mf.SendMenuInfo += e => sent = (Chart_Library.Protocol.Message)e;
-                    Ui.Click(mf, "btnOK_Click");
-                }
-            }, f => DialogResult.OK);
+                    using (TortaVo.IXVELIN.Talretec.MenuInfoM mf = (TortaVo.IXVELIN.Talretec.MenuInfoM)Open("Talretec.MenuInfoM"))
+                    {
+                        mf.SendMenuInfo += e => sent = (Chart_Library.Protocol.Message)e;
+                        Ui.Click(mf, "btnOK_Click");
+                    }
+                }, f => DialogResult.OK);
+            }
+            finally
+            {
+                Data.Exec("DELETE FROM TBMenuList WHERE MenuID=@p0", meal);
+                Data.Exec("DELETE FROM TBMenuCompose WHERE MenuID=@p0", meal);
+            }
             NoErrors(seen);
             string[] parts = sent.Content.Split('≌');
             // With a set meal on the menu its class 2 is sent as well.
