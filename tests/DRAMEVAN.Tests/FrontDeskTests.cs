@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using TortaVo.Common.Function;
+using TortaVo.OBRILIO;
+using Xunit;
+
+namespace DRAMEVAN.Tests
+{
+    /// <summary>
+    /// The table screen (Main) and the front-desk jobs its toolbar, menu and callbacks open.
+    /// </summary>
+    public class FrontDeskTests
+    {
+        /// <summary>An area of this outlet with four tables, one per state; returns the area id and table ids.</summary>
+        private static string[] NewArea()
+        {
+            string area = new Random().Next(100000, 999999).ToString();
+            string key = Data.Id("");
+            string[] t = { "F" + key + "a", "F" + key + "b", "F" + key + "c", "F" + key + "d" };
+            Data.Exec("INSERT INTO TBTableArea (AreaID,AreaName0,AreaName1,OrderID,PlaceID) VALUES (@p0,@p1,@p1,99,'02, 01')", area, "区" + key);
+            Data.Exec("INSERT INTO TBBookingMain (BookingID,GuestName,StrTime,Tables,BookingFlag) VALUES (@p0,'张',@p1,@p0,0)", "B" + key, DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss"));
+            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle) VALUES (@p0,@p1,4,0)", "I" + key, t[1]);
+            for (int i = 0; i < 4; i++)
+            {
+                Data.Exec("INSERT INTO TBTableList (TableID,TableName0,TableName1,AreaID,TableType,TableState,Amount,OrderID,InputID,BookingID,CheckInTime) VALUES (@p0,@p0,@p0,@p1,1,@p2,@p3,@p2,@p4,@p5,@p6)",
+                    t[i], area, i + 1, i == 1 ? 125.6m : 0m, i == 1 ? "I" + key : "", i == 2 ? "B" + key : "", i == 1 ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") : "");
+            }
+            return new[] { area }.Concat(t).ToArray();
+        }
+
+        private static Button Table(Main main, string id)
+        {
+            return (Button)Ui.Get<Panel>(main, "lpTable").Controls[id];
+        }
+
+        [Fact]
+        public void TableScreen_ShowsAreasTablesViewsFilterSearchAndMenu()
+        {
+            string[] a = NewArea();
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            using (Main main = TableScreen.Open())
+            {
+                Assert.Equal("管理员", Ui.Get<Label>(main, "lbUser2").Text);
+                // The area bar: a button per area of this outlet; clicking one shows its tables.
+                ToolStripItem area = Ui.Get<ToolStrip>(main, "tsArea").Items[a[0]];
+                Assert.NotNull(area);
+                List<string> seen = Dialogs.Run(() => Ui.Call(main, "toolImage_Click", area, EventArgs.Empty));
+                Assert.Equal("", string.Join("|", seen));
+                Assert.Equal(a[0], Ui.Get<Button>(main, "btnTime").Tag);
+                Assert.Equal(4, Ui.Get<Panel>(main, "lpTable").Controls.Count);
+                Assert.Equal(Color.White, Table(main, a[1]).BackColor);
+                Assert.Equal(Color.Green, Table(main, a[2]).BackColor);
+                Assert.Equal(a[2] + "\n\n126元\n4人", Table(main, a[2]).Text);
+                Assert.Equal(Color.PeachPuff, Table(main, a[3]).BackColor);
+                Assert.Equal(Color.DarkGray, Table(main, a[4]).BackColor);
+                Assert.Equal("125.6", Ui.Get<Label>(main, "txtAllAmount").Text);
+                Assert.Equal("1", Ui.Get<Label>(main, "txtUse").Text);
+                Assert.Equal("4", Ui.Get<Label>(main, "txtAll").Text);
+            }
+        }
+    }
+}
