@@ -60,6 +60,49 @@ namespace DRAMEVAN.Tests
                 Assert.Equal("125.6", Ui.Get<Label>(main, "txtAllAmount").Text);
                 Assert.Equal("1", Ui.Get<Label>(main, "txtUse").Text);
                 Assert.Equal("4", Ui.Get<Label>(main, "txtAll").Text);
+
+                // The view combo: small buttons, then the list view.
+                ComboBox view = Ui.Get<ComboBox>(main, "cmbType1");
+                view.SelectedIndex = 1;
+                Assert.Equal(new Size(60, 40), Table(main, a[2]).Size);
+                Assert.Equal(a[2], Table(main, a[2]).Text);
+                view.SelectedIndex = 2;
+                ListView list = Ui.Get<ListView>(main, "lvTable");
+                Assert.True(list.Visible);
+                Assert.Equal(4, list.Items.Count);
+                Assert.Equal("125.6", list.Items[a[2]].SubItems[2].Text);
+                Assert.Equal("预订", list.Items[a[3]].SubItems[1].Text);
+                view.SelectedIndex = 0;
+                Assert.Equal(new Size(80, 70), Table(main, a[2]).Size);
+
+                // The state filter keeps the tables in use.
+                Ui.Get<ComboBox>(main, "cmbState1").SelectedIndex = 2;
+                Ui.Click(main, "cmbState1_SelectionChangeCommitted");
+                Assert.Equal(a[2], Ui.Get<Panel>(main, "lpTable").Controls.Cast<Control>().Single().Name);
+                Assert.Equal("1", Ui.Get<Label>(main, "txtAll").Text);
+                Ui.Get<ComboBox>(main, "cmbState1").SelectedIndex = 0;
+                Ui.Click(main, "cmbState1_SelectionChangeCommitted");
+                Assert.Equal(4, Ui.Get<Panel>(main, "lpTable").Controls.Count);
+
+                // The search box: the typed TableID is mirrored, selected on a rebuild, and Enter opens it
+                // (an out-of-service table opens the state dialog).
+                Ui.Get<TextBox>(main, "txtKey1").Text = a[4];
+                TextBox key2 = Ui.Get<TextBox>(main, "txtKey2");
+                Assert.Equal(a[4], key2.Text);
+                Ui.Click(main, "cmbState1_SelectionChangeCommitted");
+                Assert.Equal(a[4], Ui.Get<Button>(main, "selectButton").Name);
+                seen = Dialogs.Run(() => Ui.Call(main, "txtKey2_KeyPress", key2, new KeyPressEventArgs('\r')), f => DialogResult.Cancel);
+                Assert.Contains(seen, s => s.Contains(a[4]));
+
+                // The menu from TBProgram; an item opens its back-office form.
+                ToolStripMenuItem basic = (ToolStripMenuItem)Ui.Get<MenuStrip>(main, "MainMenu").Items["010000"];
+                Assert.Equal("基础资料(&B)", basic.Text);
+                ToolStripItem units = basic.DropDownItems["010400"];
+                Assert.Equal("TortaVo.IXVELIN.BaseInfo.UnitM", units.Tag);
+                string opened = null;
+                seen = Dialogs.Run(() => units.PerformClick(), f => { opened = f.GetType().FullName; return DialogResult.Cancel; });
+                Assert.Equal("TortaVo.IXVELIN.BaseInfo.UnitM", opened);
+                Assert.StartsWith("计量单位", seen[0]);
             }
         }
     }
