@@ -32,6 +32,29 @@ namespace DRAMEVAN.Tests
             return new[] { area }.Concat(t).ToArray();
         }
 
+        /// <summary>A free table of type 1 (pay after) in a new area of this outlet; its id is all digits.</summary>
+        private static string NewTable(int state = 1)
+        {
+            string area = new Random().Next(100000, 999999).ToString();
+            string id = "9" + new Random().Next(10000000, 99999999);
+            Data.Exec("INSERT INTO TBTableArea (AreaID,AreaName0,AreaName1,OrderID,PlaceID) VALUES (@p0,@p1,@p1,99,'01')", area, "区" + id);
+            Data.Exec("INSERT INTO TBTableList (TableID,TableName0,TableName1,AreaID,TableType,TableState,Amount,OrderID) VALUES (@p0,@p0,@p0,@p1,1,@p2,0,1)", id, area, state);
+            return id;
+        }
+
+        private static TreeNode Node(TreeNodeCollection nodes, Func<TreeNode, bool> match)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                TreeNode found = match(n) ? n : Node(n.Nodes, match);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
         private static Button Table(Main main, string id)
         {
             return (Button)Ui.Get<Panel>(main, "lpTable").Controls[id];
@@ -103,6 +126,52 @@ namespace DRAMEVAN.Tests
                 seen = Dialogs.Run(() => units.PerformClick(), f => { opened = f.GetType().FullName; return DialogResult.Cancel; });
                 Assert.Equal("TortaVo.IXVELIN.BaseInfo.UnitM", opened);
                 Assert.StartsWith("计量单位", seen[0]);
+            }
+        }
+    
+        [Fact]
+        public void Booking_NewBookingHoldsTheTableAndItsDishes()
+        {
+            string table = NewTable();
+            using (Main main = TableScreen.Open())
+            {
+                bool listed = false;
+                List<string> seen = new List<string>();
+                Func<Form, DialogResult> answer = null;
+                // A dialog opened from an answer is answered by a timer of its own (Mono fires no timer while its tick runs).
+                answer = f =>
+                {
+                    if (f is Booking)
+                    {
+                        seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnNew_Click"), answer));
+                        listed = Data.SelectRow(Ui.Get<DataGridView>(f, "gvManifest"), "Tables", table);
+                        return DialogResult.Cancel;
+                    }
+                    if (f is BookingS)
+                    {
+                        Ui.Get<TextBox>(f, "txtName").Text = "李先生";
+                        Ui.Get<TextBox>(f, "txtTel").Text = "13800000000";
+                        Ui.Get<TextBox>(f, "txtCounts").Text = "6";
+                        Ui.Get<DateTimePicker>(f, "dates").Value = DateTime.Today;
+                        Ui.Get<DateTimePicker>(f, "Times").Value = DateTime.Now.AddMinutes(30);
+                        TreeView tables = Ui.Get<TreeView>(f, "tvTable1");
+                        tables.SelectedNode = Node(tables.Nodes, n => n.Level == 1 && n.Text == table);
+                        Ui.Click(f, "btnTable1_Click");
+                        TreeView menu = Ui.Get<TreeView>(f, "tvMenu");
+                        menu.SelectedNode = Node(menu.Nodes, n => Convert.ToString(n.Tag).Contains("|0001|"));
+                        Ui.Click(f, "btnMenu1_Click");
+                        seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnOK_Click"), answer));
+                        return f.DialogResult;
+                    }
+                    return DialogResult.OK;
+                };
+                seen.AddRange(Dialogs.Run(() => Ui.Click(main, "btnBooking_Click"), answer));
+                Assert.Contains(seen, s => s.Contains("预订成功！"));
+                Assert.True(listed);
+                string booking = Data.Scalar("SELECT BookingID FROM TBBookingMain WHERE Tables=@p0 AND GuestName='李先生' AND BookingFlag=1 AND CheckInFlag=1", table);
+                Assert.NotEqual("", booking);
+                Assert.Equal("1", Data.Scalar("SELECT Counts FROM TBBookingList WHERE BookingID=@p0 AND MenuID='0001'", booking));
+                Assert.Equal("3|" + booking, Data.Scalar("SELECT TableState||'|'||BookingID FROM TBTableList WHERE TableID=@p0", table));
             }
         }
     }
