@@ -136,11 +136,11 @@ namespace TortaVo.OBRILIO
                 DataRow[] DefaultRow = dtDiscount.Select("IsDefault='True'");
                 if (DefaultRow.Length > 0)
                 {
-                    cmbDisCount.SelectedValue = DefaultRow[0]["DiscountID"].ToString();
+                    cmbDisCount.SelectedValue = DefaultRow[0]["DiscountID"];
                 }
                 else
                 {
-                    cmbDisCount.SelectedValue = "0";
+                    cmbDisCount.SelectedValue = drDiscount["DiscountID"];
                 }
                 txtTel.Text = tel_;
                 if (tel_.Trim() == "")

@@ -174,5 +174,37 @@ namespace DRAMEVAN.Tests
                 Assert.Equal("3|" + booking, Data.Scalar("SELECT TableState||'|'||BookingID FROM TBTableList WHERE TableID=@p0", table));
             }
         }
+    
+        [Fact]
+        public void TakeAway_CallerIdOpensTheOrderWithTheSavedAddressAndSettlesIt()
+        {
+            string tel = "139" + new Random().Next(10000000, 99999999);
+            Data.Exec("INSERT INTO TBTakeAway (Tel,Adds,Price,Counts) VALUES (@p0,'幸福路1号',30,1)", tel);
+            using (Main main = TableScreen.Open())
+            {
+                // The caller-ID box calls the delegate beginGetCID gave it.
+                Ui.Get<TortaVo.Common.Function.declareJD.funcTelReadNo>(main, "myTelReadNo")(tel, "", "1");
+                TakeAway f = Ui.Get<TakeAway>(main, "frmTakeAway");
+                Assert.True(f.Visible);
+                Assert.Equal(tel, Ui.Get<TextBox>(f, "txtTel").Text);
+                Assert.Equal("幸福路1号", Ui.Get<TextBox>(f, "txtAdd").Text);
+
+                List<string> seen = Dialogs.Run(() =>
+                {
+                    Ui.Get<TextBox>(f, "txtID").Text = "YXRS";
+                    Ui.Get<TextBox>(f, "txtNum").Text = "2";
+                    
+                    Ui.Click(f, "btnOK_Click");
+                    Ui.Get<TextBox>(f, "txtMemo").Text = tel;
+                    Ui.Click(f, "btnAddConsum_Click");
+                });
+                Assert.Equal("", string.Join("|", seen));
+                Assert.True(f.IsDisposed);
+                string input = Data.Scalar("SELECT InputID FROM TBCheckIn WHERE Memos=@p0 AND TableID='0000' AND CheckInFlag=2 AND IsSettle=1 AND ConsumPrice=44", tel);
+                Assert.NotEqual("", input);
+                Assert.Equal("0002|2", Data.Scalar("SELECT MenuID||'|'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
+                Assert.Equal("2|74", Data.Scalar("SELECT Counts||'|'||Price FROM TBTakeAway WHERE Tel=@p0", tel));
+            }
+        }
     }
 }

@@ -38,12 +38,6 @@ namespace DRAMEVAN.Tests
 
         public static Main Open()
         {
-            // xunit runs a shadow copy of DRAMEVAN.exe; Mono looks for the native stand-in beside it.
-            string lib = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Main).Assembly.Location), "libwinstub.so");
-            if (!System.IO.File.Exists(lib))
-            {
-                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwinstub.so"), lib);
-            }
             Auth auth = SignIn();
             Main main = new Main();
             DetachLoad(main);
