@@ -127,7 +127,7 @@ namespace TortaVo.OBRILIO
                 else if (rdoNotice5.Checked == true) { ss = "其它"; }
                 // Lists the kitchen stations: places that are not front-of-house and have
                 // IsConsume '1'. Print0 holds each station's printer setting.
-                mSql = "SELECT PlaceID,Print0 FROM TBPlace WHERE IsFront='False' AND IsConsume='1'";
+                mSql = "SELECT PlaceID,Print0 FROM TBPlace WHERE IsFront=0 AND IsConsume='1'";
                 DataTable dtPlaces;
                 dtPlaces = SqlHelper.ExecuteTables(CommandType.Text, mSql);
 

@@ -42,6 +42,43 @@ namespace DRAMEVAN.Tests
             return id;
         }
 
+        /// <summary>A table in use (pay after) with an open bill of one line (2 × dish 0001 made at <paramref name="place"/>); returns the table id.</summary>
+        private static string NewTableInUse(string place)
+        {
+            string id = NewTable(2);
+            Data.Exec("UPDATE TBTableList SET InputID=@p1,Amount=56,CheckInTime=@p2 WHERE TableID=@p0", id, "I" + id, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle) VALUES (@p0,@p1,2,0)", "I" + id, id);
+            Data.Exec("INSERT INTO TBConsumList (InputID,MenuID,Counts,SPrice,CountFlag,BuyFlag,UnitID,ClassID,PlaceID,InUser,BuyTime) VALUES (@p0,'0001',2,28,1,1,'01',3,@p1,'0001',@p2)", "I" + id, place, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            return id;
+        }
+
+        /// <summary>Shows the table's area and clicks its button, as the operator does.</summary>
+        private static void Select(Main main, string id)
+        {
+            ToolStripItem area = Ui.Get<ToolStrip>(main, "tsArea").Items[Data.Scalar("SELECT AreaID FROM TBTableList WHERE TableID=@p0", id)];
+            Ui.Call(main, "toolImage_Click", area, EventArgs.Empty);
+            // Not a double click.
+            Ui.Set(main, "btnClick", DateTime.MinValue);
+            Ui.Call(main, "btn1_Click", Table(main, id), EventArgs.Empty);
+        }
+
+        /// <summary>Runs action and returns what the report stand-in wrote (the slips printed).</summary>
+        private static string Printed(Action action)
+        {
+            TextWriter out0 = Console.Out;
+            StringWriter w = new StringWriter();
+            Console.SetOut(w);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(out0);
+            }
+            return w.ToString();
+        }
+
         private static TreeNode Node(TreeNodeCollection nodes, Func<TreeNode, bool> match)
         {
             foreach (TreeNode n in nodes)
@@ -204,6 +241,34 @@ namespace DRAMEVAN.Tests
                 Assert.NotEqual("", input);
                 Assert.Equal("0002|2", Data.Scalar("SELECT MenuID||'|'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Equal("2|74", Data.Scalar("SELECT Counts||'|'||Price FROM TBTakeAway WHERE Tel=@p0", tel));
+            }
+        }
+    
+        [Fact]
+        public void CookNotice_PrintsTheKitchenSlipForTheChosenDishes()
+        {
+            string place = "K" + new Random().Next(1000, 9999);
+            Data.Exec("INSERT INTO TBPlace (PlaceID,PlaceName0,PlaceName1,IsFront,IsStock,IsConsume,Print0,DeliveryID,OrderID) VALUES (@p0,'凉菜间','Cold',0,1,1,'本地打印','',9)", place);
+            string table = NewTableInUse(place);
+            using (Main main = TableScreen.Open())
+            {
+                Select(main, table);
+                List<string> seen = new List<string>();
+                string printed = Printed(() => seen = Dialogs.Run(() => Ui.Click(main, "btnCook_Click"), f =>
+                {
+                    Assert.Equal(table, Ui.Get<Label>(f, "txtTableID").Text);
+                    Ui.Get<RadioButton>(f, "rdbAll").Checked = true;
+                    Ui.Get<RadioButton>(f, "rdoNotice1").Checked = true;
+                    Ui.Get<TextBox>(f, "txtRemark").Text = "少辣";
+                    // Leaving the grid for the OK button ends the row edit the ticks were pushed into.
+                    f.BindingContext[Ui.Get<DataGridView>(f, "gvConsum").DataSource].EndCurrentEdit();
+                    seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnOK_Click")));
+                    return DialogResult.Cancel;
+                }).Concat(seen).ToList());
+                Assert.Contains(seen, s => s.Contains("厨房通知成功！"));
+                Assert.Contains("T1=厨房知会单 (" + table + ")", printed);
+                Assert.Contains("T2=[[加快]少辣]", printed);
+                Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t2/份\t", printed);
             }
         }
     }
