@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using TortaVo.Common.Function;
+using TortaVo.OBRILIO;
+using Xunit;
+
+namespace DRAMEVAN.Tests
+{
+    /// <summary>
+    /// The table screen (Main) and the front-desk jobs its toolbar, menu and callbacks open.
+    /// </summary>
+    public class FrontDeskTests
+    {
+        /// <summary>An area of this outlet with four tables, one per state; returns the area id and table ids.</summary>
+        private static string[] NewArea()
+        {
+            string area = new Random().Next(100000, 999999).ToString();
+            string key = Data.Id("");
+            string[] t = { "F" + key + "a", "F" + key + "b", "F" + key + "c", "F" + key + "d" };
+            Data.Exec("INSERT INTO TBTableArea (AreaID,AreaName0,AreaName1,OrderID,PlaceID) VALUES (@p0,@p1,@p1,99,'02, 01')", area, "区" + key);
+            Data.Exec("INSERT INTO TBBookingMain (BookingID,GuestName,StrTime,Tables,BookingFlag) VALUES (@p0,'张',@p1,@p0,0)", "B" + key, DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss"));
+            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle) VALUES (@p0,@p1,4,0)", "I" + key, t[1]);
+            for (int i = 0; i < 4; i++)
+            {
+                Data.Exec("INSERT INTO TBTableList (TableID,TableName0,TableName1,AreaID,TableType,TableState,Amount,OrderID,InputID,BookingID,CheckInTime) VALUES (@p0,@p0,@p0,@p1,1,@p2,@p3,@p2,@p4,@p5,@p6)",
+                    t[i], area, i + 1, i == 1 ? 125.6m : 0m, i == 1 ? "I" + key : "", i == 2 ? "B" + key : "", i == 1 ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") : "");
+            }
+            return new[] { area }.Concat(t).ToArray();
+        }
+
+        /// <summary>A free table of type 1 (pay after) in a new area of this outlet; its id is all digits.</summary>
+        private static string NewTable(int state = 1)
+        {
+            string area = new Random().Next(100000, 999999).ToString();
+            string id = "9" + new Random().Next(10000000, 99999999);
+            Data.Exec("INSERT INTO TBTableArea (AreaID,AreaName0,AreaName1,OrderID,PlaceID) VALUES (@p0,@p1,@p1,99,'01')", area, "区" + id);
+            Data.Exec("INSERT INTO TBTableList (TableID,TableName0,TableName1,AreaID,TableType,TableState,Amount,OrderID) VALUES (@p0,@p0,@p0,@p1,1,@p2,0,1)", id, area, state);
+            return id;
+        }
+
+        /// <summary>A table in use (pay after) with an open bill of one line (2 × dish 0001 made at <paramref name="place"/>); returns the table id.</summary>
+        private static string NewTableInUse(string place)
+        {
+            string id = NewTable(2);
+            Data.Exec("UPDATE TBTableList SET InputID=@p1,Amount=56,CheckInTime=@p2 WHERE TableID=@p0", id, "I" + id, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle) VALUES (@p0,@p1,2,0)", "I" + id, id);
+            Data.Exec("INSERT INTO TBConsumList (InputID,MenuID,Counts,SPrice,CountFlag,BuyFlag,UnitID,ClassID,PlaceID,InUser,BuyTime) VALUES (@p0,'0001',2,28,1,1,'01',3,@p1,'0001',@p2)", "I" + id, place, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            return id;
+        }
+
+        /// <summary>Shows the table's area and clicks its button, as the operator does.</summary>
+        private static void Select(Main main, string id)
+        {
+            ToolStripItem area = Ui.Get<ToolStrip>(main, "tsArea").Items[Data.Scalar("SELECT AreaID FROM TBTableList WHERE TableID=@p0", id)];
+            Ui.Call(main, "toolImage_Click", area, EventArgs.Empty);
+            // Not a double click.
+            Ui.Set(main, "btnClick", DateTime.MinValue);
+            Ui.Call(main, "btn1_Click", Table(main, id), EventArgs.Empty);
+        }
+
+        /// <summary>Runs action and returns what the report stand-in wrote (the slips printed).</summary>
+        private static string Printed(Action action)
+        {
+            TextWriter out0 = Console.Out;
+            StringWriter w = new StringWriter();
+            Console.SetOut(w);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(out0);
+            }
+            return w.ToString();
+        }
+
+        private static TreeNode Node(TreeNodeCollection nodes, Func<TreeNode, bool> match)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                TreeNode found = match(n) ? n : Node(n.Nodes, match);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        private static Button Table(Main main, string id)
+        {
+            return (Button)Ui.Get<Panel>(main, "lpTable").Controls[id];
+        }
+
+        [Fact]
+        public void TableScreen_ShowsAreasTablesViewsFilterSearchAndMenu()
+        {
+            string[] a = NewArea();
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            using (Main main = TableScreen.Open())
+            {
+                Assert.Equal("管理员", Ui.Get<Label>(main, "lbUser2").Text);
+                // The area bar: a button per area of this outlet; clicking one shows its tables.
+                ToolStripItem area = Ui.Get<ToolStrip>(main, "tsArea").Items[a[0]];
+                Assert.NotNull(area);
+                List<string> seen = Dialogs.Run(() => Ui.Call(main, "toolImage_Click", area, EventArgs.Empty));
+                Assert.Equal("", string.Join("|", seen));
+                Assert.Equal(a[0], Ui.Get<Button>(main, "btnTime").Tag);
+                Assert.Equal(4, Ui.Get<Panel>(main, "lpTable").Controls.Count);
+                Assert.Equal(Color.White, Table(main, a[1]).BackColor);
+                Assert.Equal(Color.Green, Table(main, a[2]).BackColor);
+                Assert.Equal(a[2] + "\n\n126元\n4人", Table(main, a[2]).Text);
+                Assert.Equal(Color.PeachPuff, Table(main, a[3]).BackColor);
+                Assert.Equal(Color.DarkGray, Table(main, a[4]).BackColor);
+                Assert.Equal("125.6", Ui.Get<Label>(main, "txtAllAmount").Text);
+                Assert.Equal("1", Ui.Get<Label>(main, "txtUse").Text);
+                Assert.Equal("4", Ui.Get<Label>(main, "txtAll").Text);
+
+                // The view combo: small buttons, then the list view.
+                ComboBox view = Ui.Get<ComboBox>(main, "cmbType1");
+                view.SelectedIndex = 1;
+                Assert.Equal(new Size(60, 40), Table(main, a[2]).Size);
+                Assert.Equal(a[2], Table(main, a[2]).Text);
+                view.SelectedIndex = 2;
+                ListView list = Ui.Get<ListView>(main, "lvTable");
+                Assert.True(list.Visible);
+                Assert.Equal(4, list.Items.Count);
+                Assert.Equal("125.6", list.Items[a[2]].SubItems[2].Text);
+                Assert.Equal("预订", list.Items[a[3]].SubItems[1].Text);
+                view.SelectedIndex = 0;
+                Assert.Equal(new Size(80, 70), Table(main, a[2]).Size);
+
+                // The state filter keeps the tables in use.
+                Ui.Get<ComboBox>(main, "cmbState1").SelectedIndex = 2;
+                Ui.Click(main, "cmbState1_SelectionChangeCommitted");
+                Assert.Equal(a[2], Ui.Get<Panel>(main, "lpTable").Controls.Cast<Control>().Single().Name);
+                Assert.Equal("1", Ui.Get<Label>(main, "txtAll").Text);
+                Ui.Get<ComboBox>(main, "cmbState1").SelectedIndex = 0;
+                Ui.Click(main, "cmbState1_SelectionChangeCommitted");
+                Assert.Equal(4, Ui.Get<Panel>(main, "lpTable").Controls.Count);
+
+                // The search box: the typed TableID is mirrored, selected on a rebuild, and Enter opens it
+                // (an out-of-service table opens the state dialog).
+                Ui.Get<TextBox>(main, "txtKey1").Text = a[4];
+                TextBox key2 = Ui.Get<TextBox>(main, "txtKey2");
+                Assert.Equal(a[4], key2.Text);
+                Ui.Click(main, "cmbState1_SelectionChangeCommitted");
+                Assert.Equal(a[4], Ui.Get<Button>(main, "selectButton").Name);
+                seen = Dialogs.Run(() => Ui.Call(main, "txtKey2_KeyPress", key2, new KeyPressEventArgs('\r')), f => DialogResult.Cancel);
+                Assert.Contains(seen, s => s.Contains(a[4]));
+
+                // The menu from TBProgram; an item opens its back-office form.
+                ToolStripMenuItem basic = (ToolStripMenuItem)Ui.Get<MenuStrip>(main, "MainMenu").Items["010000"];
+                Assert.Equal("基础资料(&B)", basic.Text);
+                ToolStripItem units = basic.DropDownItems["010400"];
+                Assert.Equal("TortaVo.IXVELIN.BaseInfo.UnitM", units.Tag);
+                string opened = null;
+                seen = Dialogs.Run(() => units.PerformClick(), f => { opened = f.GetType().FullName; return DialogResult.Cancel; });
+                Assert.Equal("TortaVo.IXVELIN.BaseInfo.UnitM", opened);
+                Assert.StartsWith("计量单位", seen[0]);
+            }
+        }
+    
+        [Fact]
+        public void Booking_NewBookingHoldsTheTableAndItsDishes()
+        {
+            string table = NewTable();
+            using (Main main = TableScreen.Open())
+            {
+                bool listed = false;
+                List<string> seen = new List<string>();
+                Func<Form, DialogResult> answer = null;
+                // A dialog opened from an answer is answered by a timer of its own (Mono fires no timer while its tick runs).
+                answer = f =>
+                {
+                    if (f is Booking)
+                    {
+                        seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnNew_Click"), answer));
+                        listed = Data.SelectRow(Ui.Get<DataGridView>(f, "gvManifest"), "Tables", table);
+                        return DialogResult.Cancel;
+                    }
+                    if (f is BookingS)
+                    {
+                        Ui.Get<TextBox>(f, "txtName").Text = "李先生";
+                        Ui.Get<TextBox>(f, "txtTel").Text = "13800000000";
+                        Ui.Get<TextBox>(f, "txtCounts").Text = "6";
+                        Ui.Get<DateTimePicker>(f, "dates").Value = DateTime.Today;
+                        Ui.Get<DateTimePicker>(f, "Times").Value = DateTime.Now.AddMinutes(30);
+                        TreeView tables = Ui.Get<TreeView>(f, "tvTable1");
+                        tables.SelectedNode = Node(tables.Nodes, n => n.Level == 1 && n.Text == table);
+                        Ui.Click(f, "btnTable1_Click");
+                        TreeView menu = Ui.Get<TreeView>(f, "tvMenu");
+                        menu.SelectedNode = Node(menu.Nodes, n => Convert.ToString(n.Tag).Contains("|0001|"));
+                        Ui.Click(f, "btnMenu1_Click");
+                        seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnOK_Click"), answer));
+                        return f.DialogResult;
+                    }
+                    return DialogResult.OK;
+                };
+                seen.AddRange(Dialogs.Run(() => Ui.Click(main, "btnBooking_Click"), answer));
+                Assert.Contains(seen, s => s.Contains("预订成功！"));
+                Assert.True(listed);
+                string booking = Data.Scalar("SELECT BookingID FROM TBBookingMain WHERE Tables=@p0 AND GuestName='李先生' AND BookingFlag=1 AND CheckInFlag=1", table);
+                Assert.NotEqual("", booking);
+                Assert.Equal("1", Data.Scalar("SELECT Counts FROM TBBookingList WHERE BookingID=@p0 AND MenuID='0001'", booking));
+                Assert.Equal("3|" + booking, Data.Scalar("SELECT TableState||'|'||BookingID FROM TBTableList WHERE TableID=@p0", table));
+            }
+        }
+    
+        [Fact]
+        public void TakeAway_CallerIdOpensTheOrderWithTheSavedAddressAndSettlesIt()
+        {
+            string tel = "139" + new Random().Next(10000000, 99999999);
+            Data.Exec("INSERT INTO TBTakeAway (Tel,Adds,Price,Counts) VALUES (@p0,'幸福路1号',30,1)", tel);
+            using (Main main = TableScreen.Open())
+            {
+                // The caller-ID box calls the delegate beginGetCID gave it.
+                Ui.Get<TortaVo.Common.Function.declareJD.funcTelReadNo>(main, "myTelReadNo")(tel, "", "1");
+                TakeAway f = Ui.Get<TakeAway>(main, "frmTakeAway");
+                Assert.True(f.Visible);
+                Assert.Equal(tel, Ui.Get<TextBox>(f, "txtTel").Text);
+                Assert.Equal("幸福路1号", Ui.Get<TextBox>(f, "txtAdd").Text);
+
+                List<string> seen = Dialogs.Run(() =>
+                {
+                    Ui.Get<TextBox>(f, "txtID").Text = "YXRS";
+                    Ui.Get<TextBox>(f, "txtNum").Text = "2";
+                    
+                    Ui.Click(f, "btnOK_Click");
+                    Ui.Get<TextBox>(f, "txtMemo").Text = tel;
+                    Ui.Click(f, "btnAddConsum_Click");
+                });
+                Assert.Equal("", string.Join("|", seen));
+                Assert.True(f.IsDisposed);
+                string input = Data.Scalar("SELECT InputID FROM TBCheckIn WHERE Memos=@p0 AND TableID='0000' AND CheckInFlag=2 AND IsSettle=1 AND ConsumPrice=44", tel);
+                Assert.NotEqual("", input);
+                Assert.Equal("0002|2", Data.Scalar("SELECT MenuID||'|'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
+                Assert.Equal("2|74", Data.Scalar("SELECT Counts||'|'||Price FROM TBTakeAway WHERE Tel=@p0", tel));
+            }
+        }
+    
+        [Fact]
+        public void CookNotice_PrintsTheKitchenSlipForTheChosenDishes()
+        {
+            string place = "K" + new Random().Next(1000, 9999);
+            Data.Exec("INSERT INTO TBPlace (PlaceID,PlaceName0,PlaceName1,IsFront,IsStock,IsConsume,Print0,DeliveryID,OrderID) VALUES (@p0,'凉菜间','Cold',0,1,1,'本地打印','',9)", place);
+            string table = NewTableInUse(place);
+            using (Main main = TableScreen.Open())
+            {
+                Select(main, table);
+                List<string> seen = new List<string>();
+                string printed = Printed(() => seen = Dialogs.Run(() => Ui.Click(main, "btnCook_Click"), f =>
+                {
+                    Assert.Equal(table, Ui.Get<Label>(f, "txtTableID").Text);
+                    Ui.Get<RadioButton>(f, "rdbAll").Checked = true;
+                    Ui.Get<RadioButton>(f, "rdoNotice1").Checked = true;
+                    Ui.Get<TextBox>(f, "txtRemark").Text = "少辣";
+                    // Leaving the grid for the OK button ends the row edit the ticks were pushed into.
+                    f.BindingContext[Ui.Get<DataGridView>(f, "gvConsum").DataSource].EndCurrentEdit();
+                    seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnOK_Click")));
+                    return DialogResult.Cancel;
+                }).Concat(seen).ToList());
+                Assert.Contains(seen, s => s.Contains("厨房通知成功！"));
+                Assert.Contains("T1=厨房知会单 (" + table + ")", printed);
+                Assert.Contains("T2=[[加快]少辣]", printed);
+                Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t2/份\t", printed);
+            }
+        }
+    }
+}
