@@ -266,7 +266,7 @@ CREATE TABLE TBManifest (
   Receivables NUMERIC DEFAULT 0,
   Receiving NUMERIC DEFAULT 0,
   Remark TEXT DEFAULT '',
-  SupplierID TEXT DEFAULT '');
+  SupplierID INTEGER DEFAULT 0);
 
 CREATE TABLE TBManifestList (
   Amount NUMERIC DEFAULT 0,
@@ -299,8 +299,8 @@ CREATE TABLE TBMenberType (
   MenberTypeID INTEGER PRIMARY KEY,
   DefaultPoint NUMERIC DEFAULT 0,
   IsDeposit INTEGER DEFAULT 0,
-  IsDiscount BOOLEAN DEFAULT 0,
-  IsPoint INTEGER DEFAULT 0,
+  IsDiscount INTEGER DEFAULT 0,
+  IsPoint NUMERIC DEFAULT 0,
   MenberTypeName0 TEXT DEFAULT '',
   MenberTypeName1 TEXT DEFAULT '');
 
@@ -551,11 +551,11 @@ CREATE TABLE TBWaiterBonus (
 INSERT INTO TBSystemConfig (ShopID,ShopName,Phone,Address,IsChain,IsPoint,IsCoupon,IsPointSettle,WriteCardID,IsRounding,
   CounterPrintWidth,CookPrintWidth,PrintPage0,PrintPage1,IsPrintSend,PrintBack,PrintType1,PrintType2,IsUsePos,IsUseTouch,
   IsDirectly,PrintNumType,StockSale,PrintCook,PrintTag,ServerIP,VpnID,VpnPW)
-VALUES ('0001','示例餐厅','','',0,0,0,0,0,0, 0,0,0,0,0,0,0,0,0,0, 0,0,1,0,0,'','','');
+VALUES ('001','示例餐厅','','',0,0,0,0,0,0, 0,0,0,0,0,0,0,0,0,0, 0,0,1,0,0,'','','');
 
 INSERT INTO TBPlace (PlaceID,PlaceName0,PlaceName1,IsFront,IsStock,IsConsume,Print0,DeliveryID,OrderID) VALUES
-('01','前台','Front desk',1,0,0,'不打印','',1),
-('02','厨房','Kitchen',0,1,1,'不打印','',2);
+('01','前台','Front desk',1,0,0,'不打印','0',1),
+('02','厨房','Kitchen',0,1,1,'不打印','0',2);
 
 INSERT INTO TBUserInfo (UserID,UserName0,UserName1,PassWord,Sex,PlaceID,BusinessRange,UseYN,Indate,InUserID) VALUES
 ('0001','管理员','Admin','123','0','01',1,0,'2026-01-01 00:00:00','0001');
@@ -664,3 +664,11 @@ INSERT INTO TBProgram (MenuTire,MenuTitle0,MenuTitle1,MenuPath,Keys,SystemFlag,U
 ('060300','发布招聘','Post a job ad','Talretec.JopM','(&C)',0,0);
 
 INSERT INTO TBUserPower (UserID,MenuTire) SELECT '0001',MenuTire FROM TBProgram;
+
+INSERT INTO TBMessageBox (ID,Message,Message1) VALUES
+('1','Please select or enter the information first.','请选择或输入信息！'),
+('2','Are you sure?','您确实要执行此操作吗？'),
+('3','Done.','操作成功！'),
+('4','Please select the record first.','请选择要操作的信息！'),
+('5','Please enter the name.','请输入名称！'),
+('6','Saved.','信息保存成功！');
