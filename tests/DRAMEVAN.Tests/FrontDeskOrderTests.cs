@@ -39,10 +39,15 @@ namespace DRAMEVAN.Tests
             return input;
         }
 
+        /// <summary>Removes the test's tables and the bills opened on them.</summary>
         private void Drop()
         {
             foreach (string id in tables)
             {
+                Data.Exec("DELETE FROM TBConsumList WHERE InputID IN (SELECT InputID FROM TBCheckIn WHERE TableID=@p0)", id);
+                Data.Exec("DELETE FROM TBEndConsumList WHERE InputID IN (SELECT InputID FROM TBCheckIn WHERE TableID=@p0)", id);
+                Data.Exec("DELETE FROM TBTableChange WHERE FromTable=@p0 OR ToTable=@p0", id);
+                Data.Exec("DELETE FROM TBCheckIn WHERE TableID=@p0", id);
                 Data.Exec("DELETE FROM TBTableList WHERE TableID=@p0", id);
             }
         }
@@ -212,8 +217,8 @@ namespace DRAMEVAN.Tests
             string booking = Data.Id("B");
             Data.Exec("UPDATE TBTableList SET BookingID=@p0 WHERE TableID=@p1", booking, id);
             Data.Exec("INSERT INTO TBBookingMain (BookingID,GuestName,Tel,GuestCount,Deposit,BookingFlag,StrTime,Tables) VALUES (@p0,'王先生','13800000000',4,50,1,@p1,@p2)", booking, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), id);
-            // The booked dish has a numeric code as the back office makes them (GoodsS reads codes with
-            // Convert.ToInt64, CheckInB looks dishes up by MenuID=<number>): the shipped '0001'..'0003' are not found so.
+            // A dish code as the back office reads them (GoodsS: Convert.ToInt64): CheckInB looks the booked
+            // dish up by MenuID=<number>, which misses the shipped codes '0001'..'0003' (TEXT with leading zeros).
             string dish = new Random().Next(100000, 999999).ToString();
             Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,IsSale,IsCompo,IsStock,IsDiscount,IsStop,UseYn) " +
                 "VALUES (@p0,@p1,@p1,'',3,'01',30,10,28,1,99,'02',1,0,0,1,0,0)", dish, "订菜" + dish);
@@ -347,6 +352,7 @@ namespace DRAMEVAN.Tests
                 Assert.Equal("1::0", Row("SELECT TableState||':'||InputID||':'||Amount FROM TBTableList WHERE TableID=@p0", id));
                 Assert.Equal("1", Row("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
                 Assert.Equal("", Lines(input));
+                Assert.Equal("0001:1:2", Row("SELECT MenuID||':'||BuyFlag||':'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Contains("InputID=账单号：" + input, slip);
                 Assert.Contains("PriceA=消费 总 额：56.0", slip);
                 Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", slip);
