@@ -246,11 +246,11 @@ namespace TortaVo.OBRILIO
                 DataRow[] rss = tblCombo.Select("IsDefault='True'");
                 if (rss.Length > 0)
                 {
-                    this.cmbDisCount.SelectedValue = rss[0]["DiscountID"].ToString();
+                    this.cmbDisCount.SelectedValue = rss[0]["DiscountID"];
                 }
                 else
                 {
-                    this.cmbDisCount.SelectedValue = "0";
+                    this.cmbDisCount.SelectedValue = dr["DiscountID"];
                 }
                 #endregion
 

@@ -180,6 +180,11 @@ namespace DRAMEVAN.Tests
             return Row("SELECT group_concat(OrderNo||':'||MenuID||':'||BuyFlag||':'||Counts||':'||CountFlag||':'||Memos,'|') FROM (SELECT * FROM TBConsumList WHERE InputID=@p0 ORDER BY OrderNo)", input);
         }
 
+        private static void Has(List<string> seen, string text)
+        {
+            Assert.True(seen.Any(s => s.Contains(text)), text + " not in: " + string.Join(" / ", seen));
+        }
+
         private static DialogResult Pay(Form f)
         {
             Ui.Get<TextBox>(f, "txtPriceF").Text = Ui.Get<Label>(f, "txtPriceY").Text;
@@ -355,6 +360,7 @@ namespace DRAMEVAN.Tests
                 Assert.Equal("0001:1:2", Row("SELECT MenuID||':'||BuyFlag||':'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Contains("InputID=账单号：" + input, slip);
                 Assert.Contains("PriceA=消费 总 额：56.0", slip);
+                Assert.Contains("实收 现 金：56.0", slip);
                 Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", slip);
             }
             finally
@@ -585,6 +591,70 @@ namespace DRAMEVAN.Tests
                 }
                 Assert.Equal("1:|1:", Row("SELECT group_concat(TableState||':'||InputID,'|') FROM TBTableList WHERE TableID IN (@p0,@p1)", a, b));
                 Assert.Equal("1|1", Row("SELECT group_concat(IsSettle,'|') FROM TBCheckIn WHERE InputID IN (@p0,@p1)", inputA, inputB));
+            }
+            finally
+            {
+                Drop();
+            }
+        }
+
+        [Fact]
+        public void Rules_ActionsOnATableInTheWrongState_AreRefusedAndChangeNothing()
+        {
+            string free = NewTable(1);
+            string used = NewTable(1);
+            string input = OpenBill(used, "0001", 28, 1);
+            string payFirst = NewTable(1);
+            Data.Exec("UPDATE TBTableList SET TableType=2 WHERE TableID=@p0", payFirst);
+            try
+            {
+                using (Main main = TableScreen.Open())
+                {
+                    Pick(main, used);
+                    Has(Dialogs.Run(() => Ui.Click(main, "btnCheckIn_Click"), Other), "只能对待用中的餐台进行开台！");
+                    Pick(main, free);
+                    Has(Dialogs.Run(() => Ui.Click(main, "btnAdd_Click"), Other), "只能对使用中的餐台进行增加消费！");
+                    Has(Dialogs.Run(() => HotKey(main, 400), Other), "只能对使用中的餐台进行顾客结账！");
+
+                    // Change table: the new table must be free and of the same pay type.
+                    foreach (string[] c in new[] { new[] { used, used, "新餐台状态必须为可用中！" }, new[] { used, payFirst, "付款方式不一致" }, new[] { free, used, "原餐台状态必须为使用中！" } })
+                    {
+                        List<string> messages = null;
+                        Dialogs.Run(() => Ui.Click(main, "btnTable_Click"), f =>
+                        {
+                            if (!(f is ChangeTable))
+                            {
+                                return Other(f);
+                            }
+                            Ui.Get<TextBox>(f, "txtTable1").Text = c[0];
+                            Ui.Get<TextBox>(f, "txtTable2").Text = c[1];
+                            messages = Click(f, "btnOK_Click");
+                            return DialogResult.Cancel;
+                        });
+                        Has(messages, c[2]);
+                    }
+
+                    // Checkout: paying less than the bill is refused and the dialog stays.
+                    Pick(main, used);
+                    List<string> refused = null;
+                    Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f =>
+                    {
+                        if (!(f is CheckOutS))
+                        {
+                            return Other(f);
+                        }
+                        Ui.Get<TextBox>(f, "txtPriceF").Text = "1";
+                        refused = Click(f, "btnOK_Click");
+                        return DialogResult.Cancel;
+                    });
+                    Has(refused, "付款金额不足，不能结帐！");
+                }
+                foreach (string[] t in new[] { new[] { free, "1:" }, new[] { used, "2:" + input }, new[] { payFirst, "1:" } })
+                {
+                    Assert.Equal(t[1], Row("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", t[0]));
+                }
+                Assert.Equal("0", Row("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
+                Assert.Equal("0", Row("SELECT COUNT(*) FROM TBTableChange WHERE InputID=@p0", input));
             }
             finally
             {
