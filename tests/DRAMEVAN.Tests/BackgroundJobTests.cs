@@ -60,13 +60,13 @@ namespace DRAMEVAN.Tests
             Table("C301", 1, 1);
             using (Main main = TableScreen.Open())
             {
-                Touch("TC301", 0, "C301", counts: 4);
+                Touch("9301", 0, "C301", counts: 4);
                 string slips = Tick(main);
                 Assert.DoesNotContain("发生错误", slips);
                 string input = Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID='C301' AND TableState=2");
                 Assert.NotEqual("", input);
                 Assert.Equal("4", Data.Scalar("SELECT GuestCount FROM TBCheckIn WHERE InputID=@p0 AND TableID='C301'", input));
-                Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTouch WHERE MainID='TC301'"));
+                Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTouch WHERE MainID='9301'"));
             }
         }
 
@@ -80,7 +80,7 @@ namespace DRAMEVAN.Tests
             Table("C303", 1, 1);
             using (Main main = TableScreen.Open())
             {
-                Touch("TC302", 1, "C303", tableOld: "C302");
+                Touch("9302", 1, "C303", tableOld: "C302");
                 string slips = Tick(main);
                 Assert.DoesNotContain("转台失败", slips);
                 Assert.Equal("C303", Data.Scalar("SELECT TableID FROM TBCheckIn WHERE InputID=@p0", input));
@@ -97,21 +97,22 @@ namespace DRAMEVAN.Tests
             Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,IsSettle) VALUES (@p0,'C304',0)", input);
             Table("C304", 1, 2, input);
             Dish("7304", "触屏菜", 15);
-            Data.Exec("DELETE FROM TBTouchAddConsum WHERE MainID='TC304'");
-            Data.Exec("INSERT INTO TBTouchAddConsum (MainID,MenuID,Counts,Memos) VALUES ('TC304','7304',2,'0')");
+            Data.Exec("DELETE FROM TBTouchAddConsum WHERE MainID='9304'");
+            Data.Exec("INSERT INTO TBTouchAddConsum (MainID,MenuID,Counts,Memos) VALUES ('9304','7304',2,'0')");
             string page = ParamInfo.PRINTPAGE1;
-            ParamInfo.PRINTPAGE1 = "1";
+            // The kitchen (place 02) prints its order slips on the local printer while the test runs.
+            Data.Exec("UPDATE TBPlace SET Print0='本地打印' WHERE PlaceID='02'");
             try
             {
                 using (Main main = TableScreen.Open())
                 {
                     ParamInfo.PRINTPAGE1 = "1";
-                    Touch("TC304", 2, "C304", counts: 2);
+                    Touch("9304", 2, "C304", counts: 2);
                     string slips = Tick(main);
                     Assert.DoesNotContain("失败", slips);
                     Assert.Equal("2", Data.Scalar("SELECT SUM(Counts) FROM TBConsumList WHERE InputID=@p0 AND MenuID='7304'", input));
                     Assert.Equal("30", Data.Scalar("SELECT CAST(Amount AS INTEGER) FROM TBTableList WHERE TableID='C304'"));
-                    Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTouchAddConsum WHERE MainID='TC304'"));
+                    Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTouchAddConsum WHERE MainID='9304'"));
                     // The kitchen's order slip lists the dish.
                     Assert.Contains("T1=点菜单 (C304)", slips);
                     Assert.Contains("DsReport_AddConsum: 触屏菜\t2/份", slips);
@@ -120,6 +121,7 @@ namespace DRAMEVAN.Tests
             finally
             {
                 ParamInfo.PRINTPAGE1 = page;
+                Data.Exec("UPDATE TBPlace SET Print0='不打印' WHERE PlaceID='02'");
             }
         }
 
@@ -131,11 +133,11 @@ namespace DRAMEVAN.Tests
             Data.Exec("INSERT INTO TBServiceRing (RingID,RingName0,RingName1) VALUES (305,'加水','Water')");
             using (Main main = TableScreen.Open())
             {
-                Touch("TC305", 3, "C305", message: "305");
+                Touch("9305", 3, "C305", message: "305");
                 string slips = Tick(main);
                 Assert.Contains("Titles=服务铃打印(C305)", slips);
                 Assert.Contains("Msg=内容：加水", slips);
-                Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTouch WHERE MainID='TC305'"));
+                Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTouch WHERE MainID='9305'"));
             }
         }
 
@@ -222,8 +224,9 @@ namespace DRAMEVAN.Tests
 
                     // DC: a header line, the table line (table, guests, remark at 19) and one line per dish
                     // (MenuID at 8, count at 14, remark at 19, 32 and buy type at 35).
-                    string dish = "01      07306 0002 0           00 0";
-                    reply = Handheld(main, "DC   007\r\nC306003            0           \r\n" + dish + "\r\n");
+                    string table = "C306" + "003" + new string(' ', 12) + "0".PadRight(12);
+                    string dish = "01".PadRight(8) + "07306" + " " + "0002" + " " + "0".PadRight(12) + " " + "00" + " " + "0";
+                    reply = Handheld(main, "DC   007\r\n" + table + "\r\n" + dish + "\r\n");
                     Assert.Equal("DC   007\r\n点菜成功！\r\n", reply);
                     Assert.Equal("2", Data.Scalar("SELECT SUM(Counts) FROM TBConsumList WHERE InputID=@p0 AND MenuID='7306'", input));
 

@@ -3503,7 +3503,7 @@ namespace TortaVo.Common.Function
 
 
                 sPath1 = sFileName + "菜品表.TXT";
-                strCom = "SELECT MenuID,ClassID,MenuName0,SPrice,(SELECT UnitName0 FROM TBUnit WHERE UnitID=TBMenuList.UnitID) UnitID,RemarkName0,QueryID FROM TBMenuList WHERE IsCompo='False' AND IsSale='1' AND IsHotMenu=0 AND UseYn=0 ORDER BY ClassID,OrderID";
+                strCom = "SELECT MenuID,ClassID,MenuName0,SPrice,(SELECT UnitName0 FROM TBUnit WHERE UnitID=TBMenuList.UnitID) UnitID,RemarkName0,QueryID FROM TBMenuList WHERE IsCompo=0 AND IsSale='1' AND IsHotMenu=0 AND UseYn=0 ORDER BY ClassID,OrderID";
                 DataTable tbTmp = SqlHelper.ExecuteTables(CommandType.Text, strCom);
                 strRead = "";
                 for (int i = 0; i < tbTmp.Rows.Count; i++)
