@@ -95,11 +95,11 @@ namespace TortaVo.OBRILIO
                 DataRow[] dra = DTD.Select("IsDefault='True'");
                 if (dra.Length > 0)
                 {
-                    cmbDisCount.SelectedValue = dra[0]["DiscountID"].ToString();
+                    cmbDisCount.SelectedValue = dra[0]["DiscountID"];
                 }
                 else
                 {
-                    cmbDisCount.SelectedValue = "0";
+                    cmbDisCount.SelectedValue = dr1["DiscountID"];
                 }
                 SQL = "SELECT Deposit FROM TBTableList WHERE TableID='" + txtTable.Text.Trim().Replace("'", "''") + "'";
                 DataTable DTT = SqlHelper.ExecuteTables(CommandType.Text, SQL);

@@ -165,11 +165,12 @@ namespace DRAMEVAN.Tests
             });
         }
 
-        /// <summary>Answers CheckOutA with the amount due paid in cash (its default), through its OK button.</summary>
+        /// <summary>Answers CheckOutA as a cashier would: the amount due paid in cash, then its OK button.</summary>
         private static DialogResult SettleCheckOutA(Form d)
         {
             if (d is CheckOutA)
             {
+                Ui.Get<Control>(d, "txtPriceF").Text = Ui.Get<Control>(d, "txtPriceY").Text;
                 Ui.Click(d, "btnOK_Click");
             }
             return d.DialogResult;
