@@ -180,6 +180,8 @@ namespace DRAMEVAN.Tests
         private static List<string> ClearTable(Main main, string table)
         {
             Button button = (Button)Ui.Get<Panel>(main, "lpTable").Controls.Find(table, true)[0];
+            // A click within 500 ms of the last one (btnClick starts at Main's creation) is a double click that opens the table.
+            Ui.Set(main, "btnClick", DateTime.MinValue);
             Ui.Call(main, "btn1_Click", button, EventArgs.Empty);
             return Dialogs.Run(() => Ui.Click(main, "toolStripMenuItem1_Click"));
         }
