@@ -12,8 +12,18 @@ namespace DRAMEVAN.Tests
     /// The jobs Main runs with no user action: timer1 hands the touch terminals' TBTouch rows to
     /// TouchInfo.CheckState, and WindowProc hands the handheld helper's TXT files to PosInfo.
     /// </summary>
-    public class BackgroundJobTests
+    public class BackgroundJobTests : IDisposable
     {
+        /// <summary>The helper's folder sits beside the running program (here the test host): remove what a test left there.</summary>
+        public void Dispose()
+        {
+            string dir = Path.Combine(Application.StartupPath, "TXT");
+            if (Directory.Exists(dir))
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
         /// <summary>A table of its own for a test (TableType 1 is pay-after, 2 pay-first), in area 1 of place 01.</summary>
         internal static void Table(string id, int type, int state, string inputID = "")
         {
@@ -244,6 +254,9 @@ namespace DRAMEVAN.Tests
         public void Pos_DataDownWritesTheDishList()
         {
             Dish("7307", "下载菜", 9);
+            // The handheld knows dishes by number (MenuID as 5 digits): dishes other tests made with
+            // lettered ids are set aside while the list is written.
+            Data.Exec("UPDATE TBMenuList SET UseYn=UseYn+10 WHERE MenuID GLOB '*[^0-9]*'");
             using (Main main = OpenPos())
             {
                 try
@@ -257,6 +270,7 @@ namespace DRAMEVAN.Tests
                 finally
                 {
                     ParamInfo.ISUSEPOS = "0";
+                    Data.Exec("UPDATE TBMenuList SET UseYn=UseYn-10 WHERE UseYn>=10");
                 }
             }
         }
