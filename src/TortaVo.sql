@@ -64,7 +64,7 @@ CREATE TABLE TBCheckIn (
   DisCountCard NUMERIC DEFAULT 0,
   DisCountType INTEGER DEFAULT 0,
   DJDisCount NUMERIC DEFAULT 0,
-  EndCounterID TEXT DEFAULT '',
+  EndCounterID TEXT DEFAULT '0',
   EndOrderID TEXT DEFAULT '',
   EndPlaceID TEXT DEFAULT '',
   EndTime TEXT DEFAULT '',
