@@ -40,6 +40,15 @@ namespace DRAMEVAN.Tests
                 id, name, price);
         }
 
+        /// <summary>
+        /// Dish codes are numbers (GoodsS takes MenuID as one; the handheld sends 5 digits, and Main's clear
+        /// action looks dishes up by number): dishes left by finished tests with lettered codes are removed.
+        /// </summary>
+        internal static void NumberedDishesOnly()
+        {
+            Data.Exec("DELETE FROM TBMenuList WHERE MenuID GLOB '*[^0-9]*'");
+        }
+
         /// <summary>Runs what timer1 does on its refresh tick, capturing the slips printed meanwhile.</summary>
         private static string Tick(Main main)
         {
@@ -185,7 +194,18 @@ namespace DRAMEVAN.Tests
             Data.Exec("UPDATE TBSystemConfig SET IsUsePos=1");
             try
             {
-                return TableScreen.Open();
+                // Main's constructor looks for the helper among all processes and reads each one's name;
+                // a process that ends meanwhile makes that throw (Mono), so a busy machine gets a few tries.
+                for (int i = 0; ; i++)
+                {
+                    try
+                    {
+                        return TableScreen.Open();
+                    }
+                    catch (InvalidOperationException) when (i < 4)
+                    {
+                    }
+                }
             }
             finally
             {
@@ -254,9 +274,7 @@ namespace DRAMEVAN.Tests
         public void Pos_DataDownWritesTheDishList()
         {
             Dish("7307", "下载菜", 9);
-            // The handheld knows dishes by number (MenuID as 5 digits): dishes other tests made with
-            // lettered ids are set aside while the list is written.
-            Data.Exec("UPDATE TBMenuList SET UseYn=UseYn+10 WHERE MenuID GLOB '*[^0-9]*'");
+            NumberedDishesOnly();
             using (Main main = OpenPos())
             {
                 try
@@ -270,7 +288,6 @@ namespace DRAMEVAN.Tests
                 finally
                 {
                     ParamInfo.ISUSEPOS = "0";
-                    Data.Exec("UPDATE TBMenuList SET UseYn=UseYn-10 WHERE UseYn>=10");
                 }
             }
         }

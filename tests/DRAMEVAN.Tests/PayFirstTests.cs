@@ -48,6 +48,7 @@ namespace DRAMEVAN.Tests
         {
             Data.Exec("DELETE FROM TBConsumList WHERE InputID IN (SELECT InputID FROM TBCheckIn WHERE TableID=@p0)", table);
             Data.Exec("DELETE FROM TBCheckIn WHERE TableID=@p0", table);
+            BackgroundJobTests.NumberedDishesOnly();
             BackgroundJobTests.Table(table, 2, 1);
             BackgroundJobTests.Dish(dish1, "先付菜" + dish1, 10);
             BackgroundJobTests.Dish(dish2, "先付菜" + dish2, 6);
