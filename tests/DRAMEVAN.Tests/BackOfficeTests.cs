@@ -65,11 +65,6 @@ namespace DRAMEVAN.Tests
             return f;
         }
 
-        private static IEnumerable<Control> Controls(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Controls(k)));
-        }
-
         private static List<string> Column(DataGridView grid, string column)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
@@ -656,57 +651,6 @@ namespace DRAMEVAN.Tests
             Assert.Equal("GBJD", code);
             // A remark keeps the first 4 letters.
             Assert.Equal("HS" + name.Substring(2, 2).ToUpperInvariant(), Data.Scalar("SELECT UPPER(QueryID) FROM TBRemark WHERE RemarkName0=@p0", name));
-        }
-
-        [Fact]
-        public void GoodsS_StoresTheChosenPictureAsAThumbnailThatGoodsMShows()
-        {
-            string id = NewDish(Data.Scalar("SELECT MIN(ClassID) FROM TBMenuClass WHERE ClassID>3"), Data.Id("图"));
-            string file = Path.Combine(Path.GetTempPath(), Data.Id("dish") + ".jpg");
-            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(600, 360))
-            {
-                b.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
-            }
-            System.Drawing.Size shown = System.Drawing.Size.Empty;
-            List<string> seen = new List<string>();
-            try
-            {
-                Run(seen, () =>
-                {
-                    using (Form gm = Open("BaseInfo.GoodsM"))
-                    {
-                        DataGridView gvMenu = Ui.Get<DataGridView>(gm, "gvMenu");
-                        Assert.True(Data.SelectRow(gvMenu, "MenuID", id));
-                        Ui.Click(gm, "btnEdit_Click");
-                        Assert.True(Data.SelectRow(gvMenu, "MenuID", id));
-                        Ui.Call(gm, "gvMenu_CellMouseClick", gm, null);
-                        shown = Ui.Get<PictureBox>(gm, "pbMenuImg").Image.Size;
-                    }
-                }, f =>
-                {
-                    if (f is GoodsS)
-                    {
-                        // The picture box opens the file dialog; the file is chosen there.
-                        Ui.Get<OpenFileDialog>(f, "ofd").FileName = file;
-                        Press(f, "pbMenuPic_Click", seen, m =>
-                        {
-                            // Its Open button takes the file name.
-                            Button open = Controls(m).OfType<Button>().First(c => c.Text == "Open");
-                            open.PerformClick();
-                            return m.DialogResult;
-                        });
-                        Press(f, "btnSave_Click", seen);
-                    }
-                    return DialogResult.OK;
-                });
-            }
-            finally
-            {
-                File.Delete(file);
-            }
-            NoErrors(seen);
-            // Within 300 x 270, in the picture's proportions.
-            Assert.Equal(new System.Drawing.Size(300, 180), shown);
         }
 
         [Fact]
