@@ -254,7 +254,7 @@ namespace TortaVo.IXVELIN.Menbers {
 
         public string GetPYChar(string c) {
             byte[] array = new byte[2];
-            array = System.Text.Encoding.Default.GetBytes(c);
+            array = System.Text.Encoding.GetEncoding(936).GetBytes(c);
             if (array.Length < 2) return "*";
             int i = array[0] * 256 + array[1];
             if (i == 58557) { return "H"; }

@@ -196,7 +196,7 @@ namespace TortaVo.IXVELIN.StockInfo
         {
 
             byte[] array = new byte[2];
-            array = System.Text.Encoding.Default.GetBytes(c);
+            array = System.Text.Encoding.GetEncoding(936).GetBytes(c);
             int i = array[0] * 256 + array[1];
             if (i == 58557) return "H";
             if (i == 63182) return "X";
