@@ -302,5 +302,82 @@ namespace DRAMEVAN.Tests
                 Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", printed);
             }
         }
+    
+        [Fact]
+        public void EndWork_HandsOverTheShiftPrintsItsSlipAndSignsInAgain()
+        {
+            int before = Convert.ToInt32(Data.Scalar("SELECT COUNT(*) FROM TBEndWork WHERE UserID='0001'"));
+            using (Main main = TableScreen.Open())
+            {
+                List<string> seen = new List<string>();
+                Func<Form, DialogResult> answer = null;
+                answer = f =>
+                {
+                    if (f is EndWork)
+                    {
+                        Ui.Get<TextBox>(f, "txtMoneyD").Text = "100";
+                        seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnOK_Click"), answer));
+                        return f.DialogResult;
+                    }
+                    if (f is TortaVo.Login)
+                    {
+                        // Any answer but OK ends the program (Application.Exit).
+                        Ui.Get<ComboBox>(f, "cmbLG").SelectedIndex = 0;
+                        Ui.Get<ComboBox>(f, "cmbName").SelectedValue = TableScreen.UserID;
+                        Ui.Get<TextBox>(f, "txtPW").Text = TableScreen.Password;
+                        seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnOK_Click"), answer));
+                        return DialogResult.OK;
+                    }
+                    // The hand-over question.
+                    return DialogResult.Yes;
+                };
+                string printed = Printed(() => seen.AddRange(Dialogs.Run(() => Ui.Click(main, "btnClass_Click"), answer)));
+                Assert.Contains(seen, s => s.Contains("您确定要进行交班吗？"));
+                Assert.Equal(before + 1, Convert.ToInt32(Data.Scalar("SELECT COUNT(*) FROM TBEndWork WHERE UserID='0001'")));
+                Assert.Equal("100", Data.Scalar("SELECT MoneyD FROM TBEndWork WHERE UserID='0001' ORDER BY rowid DESC LIMIT 1"));
+                Assert.Contains("report TortaVo.OBRILIO.EndWork58.rdlc", printed);
+                Assert.Contains("CounterID=吧台号：01", printed);
+                Assert.Equal("0001|管理员|0", ParamInfo.USER_ID + "|" + ParamInfo.USER_NAME + "|" + ParamInfo.LANGUAGE_FLAG);
+                Assert.True(main.Visible);
+            }
+        }
+
+        [Fact]
+        public void PassWord_ChangesTheOperatorsOwnPassword()
+        {
+            using (Main main = TableScreen.Open())
+            {
+                try
+                {
+                    List<string> seen = new List<string>();
+                    seen.AddRange(Dialogs.Run(() => Ui.Click(main, "btnPWChange_Click"), f =>
+                    {
+                        Ui.Get<TextBox>(f, "txtPW1").Text = "456";
+                        Ui.Get<TextBox>(f, "txtPW2").Text = "456";
+                        seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnOK_Click")));
+                        return DialogResult.OK;
+                    }));
+                    Assert.Contains(seen, s => s.Contains("密码修改成功！"));
+                    Assert.Equal("456", Data.Scalar("SELECT PassWord FROM TBUserInfo WHERE UserID='0001'"));
+                }
+                finally
+                {
+                    Data.Exec("UPDATE TBUserInfo SET PassWord=@p0 WHERE UserID='0001'", TableScreen.Password);
+                }
+            }
+        }
+
+        [Fact]
+        public void Exit_AnsweredNoKeepsTheTableScreen()
+        {
+            // Yes only lets the window close (and the program end); No is the branch tried here.
+            using (Main main = TableScreen.Open())
+            {
+                List<string> seen = Dialogs.Run(() => main.Close(), f => DialogResult.No);
+                Assert.Contains(seen, s => s.Contains("您确定要退出系统吗？"));
+                Assert.False(main.IsDisposed);
+                Assert.True(main.Visible);
+            }
+        }
     }
 }
