@@ -379,5 +379,24 @@ namespace DRAMEVAN.Tests
                 Assert.True(main.Visible);
             }
         }
+    
+        [Fact]
+        public void ServiceBell_AreaClickPrintsItsMessageSlip()
+        {
+            string table = NewTable();
+            int ring = new Random().Next(100000, 999999);
+            Data.Exec("INSERT INTO TBServiceRing (RingID,RingName0,RingName1) VALUES (@p0,'加水','Water')", ring);
+            using (Main main = TableScreen.Open())
+            {
+                // A guest rings from the table's terminal.
+                Data.Exec("INSERT INTO TBTouch (MainID,TableID,Flag,Message) VALUES (@p0,@p1,3,@p2)", "M" + table, table, ring.ToString());
+                // The touch terminals' requests are read when an area is chosen (and on the timer).
+                ToolStripItem area = Ui.Get<ToolStrip>(main, "tsArea").Items[Data.Scalar("SELECT AreaID FROM TBTableList WHERE TableID=@p0", table)];
+                string printed = Printed(() => Dialogs.Run(() => Ui.Call(main, "toolImage_Click", area, EventArgs.Empty)));
+                Assert.Contains("Titles=服务铃打印(" + table + ")", printed);
+                Assert.Contains("Msg=内容：加水", printed);
+                Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTouch WHERE MainID=@p0", "M" + table));
+            }
+        }
     }
 }
