@@ -272,33 +272,41 @@ namespace DRAMEVAN.Tests
             }
         }
     
-        [Fact(Skip = "Under Mono choosing a bill in gvManifest ends in a NullReferenceException in gvManifest_SelectionChanged (系统错误), so no lines show; not yet found")]
-        public void ConsumListS_ListsASettledBillAndReprintsIt()
+        [Fact]
+        public void ConsumListS_FindsASettledBillAndReprintsIt()
         {
             string input = Data.Id("S");
+            string table = NewTable();
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle,SettleType,CheckInFlag,ConsumPrice,SumShould,ReceivedCash,EndUserID,EndTime,GroupID) VALUES (@p0,'T'||@p0,3,1,0,0,56,56,60,'0001',@p1,'')", input, now);
+            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle,SettleType,CheckInFlag,ConsumPrice,SumShould,ReceivedCash,EndUserID,EndTime,GroupID) VALUES (@p0,@p2,3,1,0,0,56,56,60,'0001',@p1,'')", input, now, table);
             Data.Exec("INSERT INTO TBEndConsumList (InputID,MenuID,Counts,SPrice,ZPrice,CountFlag,BuyFlag,UnitID,ClassID,InUser,BuyTime) VALUES (@p0,'0001',2,28,28,1,1,'01',3,'0001',@p1)", input, now);
             using (Main main = TableScreen.Open())
             {
                 List<string> inner = new List<string>();
-                bool found = false;
-                string shown = null;
+                bool found = false, reopen = false;
+                string shown = null, total = null;
                 string printed = Printed(() => Dialogs.Run(() => Ui.Click(main, "btnQuery_Click"), f =>
                 {
-                    // Today's settled bills are listed; choosing one shows its lines.
-                    // (An assertion failing inside a dialog's answer would leave it open: results are checked after.)
+                    // The search box finds the bill; choosing it shows its lines. (An assertion failing inside
+                    // a dialog's answer would leave the dialog open: results are checked after.)
+                    Ui.Get<TextBox>(f, "txtInputID").Text = input;
+                    inner.AddRange(Dialogs.Run(() => Ui.Click(f, "btnFind_Click")));
+                    total = Ui.Get<Label>(f, "lbMsg").Text;
                     inner.AddRange(Dialogs.Run(() => found = Data.SelectRow(Ui.Get<DataGridView>(f, "gvManifest"), "InputID", input)));
+                    reopen = Ui.Get<ToolStripButton>(f, "btnback").Enabled;
                     DataGridView lines = Ui.Get<DataGridView>(f, "gvConsum");
-                    shown = lines.Rows.Count + "|" + (lines.Rows.Count > 0 ? lines.Rows[0].Cells["MenuName"].Value : "");
+                    shown = lines.Rows.Count + "|" + (lines.Rows.Count > 0 ? ((System.Data.DataTable)lines.DataSource).Rows[0]["MenuName"] : "");
                     inner.AddRange(Dialogs.Run(() => Ui.Click(f, "btnPrint_Click")));
                     return DialogResult.Cancel;
                 }));
                 Assert.Equal("", string.Join("|", inner));
                 Assert.True(found);
                 Assert.Equal("1|宫保鸡丁", shown);
+                Assert.StartsWith("消费总额：56.0  实收现金：60.0", total);
+                // A bill settled within five hours on a table now free may be reopened.
+                Assert.True(reopen);
                 Assert.Contains("InputID=账单号：" + input, printed);
-                Assert.Contains("TableID=餐台号：T" + input + "   [3位]", printed);
+                Assert.Contains("TableID=餐台号：" + table + "   [3位]", printed);
                 Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", printed);
             }
         }
