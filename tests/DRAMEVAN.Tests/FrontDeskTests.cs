@@ -271,5 +271,140 @@ namespace DRAMEVAN.Tests
                 Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t2/份\t", printed);
             }
         }
+    
+        [Fact]
+        public void ConsumListS_FindsASettledBillAndReprintsIt()
+        {
+            string input = Data.Id("S");
+            string table = NewTable();
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle,SettleType,CheckInFlag,ConsumPrice,SumShould,ReceivedCash,EndUserID,EndTime,GroupID) VALUES (@p0,@p2,3,1,0,0,56,56,60,'0001',@p1,'')", input, now, table);
+            Data.Exec("INSERT INTO TBEndConsumList (InputID,MenuID,Counts,SPrice,ZPrice,CountFlag,BuyFlag,UnitID,ClassID,InUser,BuyTime) VALUES (@p0,'0001',2,28,28,1,1,'01',3,'0001',@p1)", input, now);
+            using (Main main = TableScreen.Open())
+            {
+                List<string> inner = new List<string>();
+                bool found = false, reopen = false;
+                string shown = null, total = null;
+                string printed = Printed(() => Dialogs.Run(() => Ui.Click(main, "btnQuery_Click"), f =>
+                {
+                    // The search box finds the bill; choosing it shows its lines. (An assertion failing inside
+                    // a dialog's answer would leave the dialog open: results are checked after.)
+                    Ui.Get<TextBox>(f, "txtInputID").Text = input;
+                    inner.AddRange(Dialogs.Run(() => Ui.Click(f, "btnFind_Click")));
+                    total = Ui.Get<Label>(f, "lbMsg").Text;
+                    inner.AddRange(Dialogs.Run(() => found = Data.SelectRow(Ui.Get<DataGridView>(f, "gvManifest"), "InputID", input)));
+                    reopen = Ui.Get<ToolStripButton>(f, "btnback").Enabled;
+                    DataGridView lines = Ui.Get<DataGridView>(f, "gvConsum");
+                    shown = lines.Rows.Count + "|" + (lines.Rows.Count > 0 ? ((System.Data.DataTable)lines.DataSource).Rows[0]["MenuName"] : "");
+                    inner.AddRange(Dialogs.Run(() => Ui.Click(f, "btnPrint_Click")));
+                    return DialogResult.Cancel;
+                }));
+                Assert.Equal("", string.Join("|", inner));
+                Assert.True(found);
+                Assert.Equal("1|宫保鸡丁", shown);
+                Assert.StartsWith("消费总额：56.0  实收现金：60.0", total);
+                // A bill settled within five hours on a table now free may be reopened.
+                Assert.True(reopen);
+                Assert.Contains("InputID=账单号：" + input, printed);
+                Assert.Contains("TableID=餐台号：" + table + "   [3位]", printed);
+                Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", printed);
+            }
+        }
+    
+        [Fact]
+        public void EndWork_HandsOverTheShiftPrintsItsSlipAndSignsInAgain()
+        {
+            int before = Convert.ToInt32(Data.Scalar("SELECT COUNT(*) FROM TBEndWork WHERE UserID='0001'"));
+            using (Main main = TableScreen.Open())
+            {
+                List<string> seen = new List<string>();
+                Func<Form, DialogResult> answer = null;
+                answer = f =>
+                {
+                    if (f is EndWork)
+                    {
+                        Ui.Get<TextBox>(f, "txtMoneyD").Text = "100";
+                        seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnOK_Click"), answer));
+                        return f.DialogResult;
+                    }
+                    if (f is TortaVo.Login)
+                    {
+                        // Any answer but OK ends the program (Application.Exit).
+                        Ui.Get<ComboBox>(f, "cmbLG").SelectedIndex = 0;
+                        Ui.Get<ComboBox>(f, "cmbName").SelectedValue = TableScreen.UserID;
+                        Ui.Get<TextBox>(f, "txtPW").Text = TableScreen.Password;
+                        seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnOK_Click"), answer));
+                        return DialogResult.OK;
+                    }
+                    // The hand-over question.
+                    return DialogResult.Yes;
+                };
+                string printed = Printed(() => seen.AddRange(Dialogs.Run(() => Ui.Click(main, "btnClass_Click"), answer)));
+                Assert.Contains(seen, s => s.Contains("您确定要进行交班吗？"));
+                Assert.Equal(before + 1, Convert.ToInt32(Data.Scalar("SELECT COUNT(*) FROM TBEndWork WHERE UserID='0001'")));
+                Assert.Equal("100", Data.Scalar("SELECT MoneyD FROM TBEndWork WHERE UserID='0001' ORDER BY rowid DESC LIMIT 1"));
+                Assert.Contains("report TortaVo.OBRILIO.EndWork58.rdlc", printed);
+                Assert.Contains("CounterID=吧台号：01", printed);
+                Assert.Equal("0001|管理员|0", ParamInfo.USER_ID + "|" + ParamInfo.USER_NAME + "|" + ParamInfo.LANGUAGE_FLAG);
+                Assert.True(main.Visible);
+            }
+        }
+
+        [Fact]
+        public void PassWord_ChangesTheOperatorsOwnPassword()
+        {
+            using (Main main = TableScreen.Open())
+            {
+                try
+                {
+                    List<string> seen = new List<string>();
+                    seen.AddRange(Dialogs.Run(() => Ui.Click(main, "btnPWChange_Click"), f =>
+                    {
+                        Ui.Get<TextBox>(f, "txtPW1").Text = "456";
+                        Ui.Get<TextBox>(f, "txtPW2").Text = "456";
+                        seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnOK_Click")));
+                        return DialogResult.OK;
+                    }));
+                    Assert.Contains(seen, s => s.Contains("密码修改成功！"));
+                    Assert.Equal("456", Data.Scalar("SELECT PassWord FROM TBUserInfo WHERE UserID='0001'"));
+                }
+                finally
+                {
+                    Data.Exec("UPDATE TBUserInfo SET PassWord=@p0 WHERE UserID='0001'", TableScreen.Password);
+                }
+            }
+        }
+
+        [Fact]
+        public void Exit_AnsweredNoKeepsTheTableScreen()
+        {
+            // Yes only lets the window close (and the program end); No is the branch tried here.
+            using (Main main = TableScreen.Open())
+            {
+                List<string> seen = Dialogs.Run(() => main.Close(), f => DialogResult.No);
+                Assert.Contains(seen, s => s.Contains("您确定要退出系统吗？"));
+                Assert.False(main.IsDisposed);
+                Assert.True(main.Visible);
+            }
+        }
+    
+        [Fact]
+        public void ServiceBell_AreaClickPrintsItsMessageSlip()
+        {
+            string table = NewTable();
+            int ring = new Random().Next(100000, 999999);
+            Data.Exec("INSERT INTO TBServiceRing (RingID,RingName0,RingName1) VALUES (@p0,'加水','Water')", ring);
+            using (Main main = TableScreen.Open())
+            {
+                // A guest rings from the table's terminal.
+                Data.Exec("INSERT INTO TBTouch (MainID,TableID,Flag,Message) VALUES (@p0,@p1,3,@p2)", "M" + table, table, ring.ToString());
+                // The touch terminals' requests are read when an area is chosen (and on the timer).
+                ToolStripItem area = Ui.Get<ToolStrip>(main, "tsArea").Items[Data.Scalar("SELECT AreaID FROM TBTableList WHERE TableID=@p0", table)];
+                string printed = Printed(() => Dialogs.Run(() => Ui.Call(main, "toolImage_Click", area, EventArgs.Empty)));
+                Assert.Contains("Titles=服务铃打印(" + table + ")", printed);
+                Assert.Contains("Msg=内容：加水", printed);
+                Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTouch WHERE MainID=@p0", "M" + table));
+            }
+        }
     }
 }
