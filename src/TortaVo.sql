@@ -585,12 +585,12 @@ INSERT INTO TBMenuClass (ClassID,ClassName0,ClassName1,ParentID,Flag,OrderID,Use
 
 INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,
   IsSale,IsCompo,IsStock,IsDiscount,IsStop,IsService,IsShowClient,IsHotMenu,UseYn) VALUES
-('0001','宫保鸡丁','Kung pao chicken','GBJD',3,'01',28,12,25,1,1,'02',1,0,0,1,0,0,1,0,0),
-('0002','鱼香肉丝','Yuxiang pork','YXRS',3,'01',22,9,20,1,2,'02',1,0,0,1,0,0,1,0,0),
-('0003','啤酒','Beer','PJ',4,'02',8,3,8,1,3,'01',1,0,0,1,0,0,1,0,0);
+('1001','宫保鸡丁','Kung pao chicken','GBJD',3,'01',28,12,25,1,1,'02',1,0,0,1,0,0,1,0,0),
+('1002','鱼香肉丝','Yuxiang pork','YXRS',3,'01',22,9,20,1,2,'02',1,0,0,1,0,0,1,0,0),
+('1003','啤酒','Beer','PJ',4,'02',8,3,8,1,3,'01',1,0,0,1,0,0,1,0,0);
 
 INSERT INTO TBPlaceGoods (PlaceID,MenuID,IsSale,Stock,AlarmStock,OrderID) VALUES
-('02','0001',0,0,0,1),('02','0002',0,0,0,2),('01','0003',0,100,10,3);
+('02','1001',0,0,0,1),('02','1002',0,0,0,2),('01','1003',0,100,10,3);
 
 INSERT INTO TBComboList (ListName,ItemValue,ItemText0,ItemText1,ItemSort) VALUES
 ('TableState','1','空闲','Free',1),('TableState','2','使用','In use',2),('TableState','3','预订','Booked',3),('TableState','4','停用','Out of service',4),

@@ -206,11 +206,11 @@ namespace TortaVo.OBRILIO
                 DataRow[] drs = dtDis.Select("IsDefault='" + bool.TrueString + "'");
                 if (drs.Length > 0)
                 {
-                    cmbDisCount.SelectedValue = drs[0]["DiscountID"].ToString();
+                    cmbDisCount.SelectedValue = drs[0]["DiscountID"];
                 }
                 else
                 {
-                    cmbDisCount.SelectedValue = "0";
+                    cmbDisCount.SelectedValue = drDis["DiscountID"];
                 }
 
                 //送餐

@@ -497,7 +497,7 @@ namespace TortaVo.OBRILIO
                 }
                 if (ParamInfo.ISPOINT == "0")
                 {
-                    cmbDisCount.SelectedValue = "0";
+                    cmbDisCount.SelectedValue = 0L;
                     cmbDisCount.Enabled = false;
                 }
                 else

@@ -223,7 +223,7 @@ namespace DRAMEVAN.Tests
             Data.Exec("UPDATE TBTableList SET BookingID=@p0 WHERE TableID=@p1", booking, id);
             Data.Exec("INSERT INTO TBBookingMain (BookingID,GuestName,Tel,GuestCount,Deposit,BookingFlag,StrTime,Tables) VALUES (@p0,'王先生','13800000000',4,50,1,@p1,@p2)", booking, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), id);
             // A dish code as the back office reads them (GoodsS: Convert.ToInt64): CheckInB looks the booked
-            // dish up by MenuID=<number>, which misses the shipped codes '0001'..'0003' (TEXT with leading zeros).
+            // dish up by MenuID=<number>.
             string dish = new Random().Next(100000, 999999).ToString();
             Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,IsSale,IsCompo,IsStock,IsDiscount,IsStop,UseYn) " +
                 "VALUES (@p0,@p1,@p1,'',3,'01',30,10,28,1,99,'02',1,0,0,1,0,0)", dish, "订菜" + dish);
@@ -265,7 +265,7 @@ namespace DRAMEVAN.Tests
         public void Toolbar_AddDishes_AddConsumS_SavesOrderedGiftAndRemarkLines_AndPrintsTheKitchenSlip()
         {
             string id = NewTable(1);
-            string input = OpenBill(id, "0003", 8, 1);
+            string input = OpenBill(id, "1003", 8, 1);
             string remark = Data.Id("少辣");
             Data.Exec("INSERT INTO TBRemark (RemarkName0,RemarkName1,RemarkType) VALUES (@p0,@p0,'0')", remark);
             try
@@ -281,14 +281,14 @@ namespace DRAMEVAN.Tests
                             return Other(f);
                         }
                         // Row 0 is the stored beer; the two new lines follow.
-                        AddDish(f, "0001", "2");
-                        AddDish(f, "0002", "1");
+                        AddDish(f, "1001", "2");
+                        AddDish(f, "1002", "1");
                         LineMenu(f, 1, "4", m => m is AddMemoS ? Memo(m, remark, 0) : Other(m));
                         LineMenu(f, 2, "3", Other);
                         return Save(f);
                     }));
                 }
-                Assert.Equal("1:0003:1:1:1:|2:0001:1:2:1:" + remark + "|3:0002:3:1:0:", Lines(input));
+                Assert.Equal("1:1003:1:1:1:|2:1001:1:2:1:" + remark + "|3:1002:3:1:0:", Lines(input));
                 Assert.Equal("64", Row("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
                 Assert.Contains("T1=点菜单 (" + id + ")", slip);
                 Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t2/份\t" + remark, slip);
@@ -304,7 +304,7 @@ namespace DRAMEVAN.Tests
         public void Toolbar_ReturnDish_AddConsumS_FlagsTheLineAndWritesTheReturnAndTheRest()
         {
             string id = NewTable(1);
-            string input = OpenBill(id, "0001", 28, 3);
+            string input = OpenBill(id, "1001", 28, 3);
             string reason = Data.Id("上错");
             Data.Exec("INSERT INTO TBRemark (RemarkName0,RemarkName1,RemarkType) VALUES (@p0,@p0,'1')", reason);
             try
@@ -323,7 +323,7 @@ namespace DRAMEVAN.Tests
                         return Save(f);
                     });
                 }
-                Assert.Equal("1:0001:12:3:1:|2:0001:2:3:-1:" + reason + "|3:0001:1:2:1:" + reason, Lines(input));
+                Assert.Equal("1:1001:12:3:1:|2:1001:2:3:-1:" + reason + "|3:1001:1:2:1:" + reason, Lines(input));
                 Assert.Equal("56", Row("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
             }
             finally
@@ -336,7 +336,7 @@ namespace DRAMEVAN.Tests
         public void Toolbar_CheckOut_CheckOutS_SettlesTheBillFreesTheTable_AndPrintsTheBill()
         {
             string id = NewTable(1);
-            string input = OpenBill(id, "0001", 28, 2);
+            string input = OpenBill(id, "1001", 28, 2);
             try
             {
                 string slip;
@@ -357,7 +357,7 @@ namespace DRAMEVAN.Tests
                 Assert.Equal("1::0", Row("SELECT TableState||':'||InputID||':'||Amount FROM TBTableList WHERE TableID=@p0", id));
                 Assert.Equal("1", Row("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
                 Assert.Equal("", Lines(input));
-                Assert.Equal("0001:1:2", Row("SELECT MenuID||':'||BuyFlag||':'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
+                Assert.Equal("1001:1:2", Row("SELECT MenuID||':'||BuyFlag||':'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Contains("InputID=账单号：" + input, slip);
                 Assert.Contains("PriceA=消费 总 额：56.0", slip);
                 Assert.Contains("实收 现 金：56.0", slip);
@@ -374,7 +374,7 @@ namespace DRAMEVAN.Tests
         {
             string from = NewTable(1);
             string to = NewTable(1);
-            string input = OpenBill(from, "0001", 28, 1);
+            string input = OpenBill(from, "1001", 28, 1);
             try
             {
                 using (Main main = TableScreen.Open())
@@ -407,8 +407,8 @@ namespace DRAMEVAN.Tests
         {
             string a = NewTable(1);
             string b = NewTable(1);
-            string inputA = OpenBill(a, "0001", 28, 1);
-            string inputB = OpenBill(b, "0002", 22, 1);
+            string inputA = OpenBill(a, "1001", 28, 1);
+            string inputB = OpenBill(b, "1002", 22, 1);
             try
             {
                 using (Main main = TableScreen.Open())
@@ -468,10 +468,10 @@ namespace DRAMEVAN.Tests
                         {
                             return Other(f);
                         }
-                        AddDish(f, "0001", "1");
+                        AddDish(f, "1001", "1");
                         return Save(f);
                     });
-                    Assert.Equal("1:0001:1:1:1:", Lines(input));
+                    Assert.Equal("1:1001:1:1:1:", Lines(input));
 
                     Ui.Click(main, "btnCheckOut_Click");
                     Assert.Equal("3", txtTable.Tag);
@@ -506,11 +506,11 @@ namespace DRAMEVAN.Tests
                         {
                             return Other(f);
                         }
-                        AddDish(f, "0002", "1");
+                        AddDish(f, "1002", "1");
                         return Save(f);
                     });
                     string input = Row("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", id);
-                    Assert.Equal("1:0002:1:1:1:", Lines(input));
+                    Assert.Equal("1:1002:1:1:1:", Lines(input));
 
                     // F5 (300): add dishes.
                     Dialogs.Run(() => HotKey(main, 300), f =>
@@ -519,10 +519,10 @@ namespace DRAMEVAN.Tests
                         {
                             return Other(f);
                         }
-                        AddDish(f, "0001", "1");
+                        AddDish(f, "1001", "1");
                         return Save(f);
                     });
-                    Assert.Equal("1:0002:1:1:1:|2:0001:1:1:1:", Lines(input));
+                    Assert.Equal("1:1002:1:1:1:|2:1001:1:1:1:", Lines(input));
 
                     // F8 (400): check out.
                     Dialogs.Run(() => HotKey(main, 400), f => f is CheckOutS ? Pay(f) : Other(f));
@@ -554,8 +554,8 @@ namespace DRAMEVAN.Tests
         {
             string a = NewTable(1);
             string b = NewTable(1);
-            string inputA = OpenBill(a, "0001", 28, 1);
-            string inputB = OpenBill(b, "0002", 22, 1);
+            string inputA = OpenBill(a, "1001", 28, 1);
+            string inputB = OpenBill(b, "1002", 22, 1);
             try
             {
                 using (Main main = TableScreen.Open())
@@ -603,7 +603,7 @@ namespace DRAMEVAN.Tests
         {
             string free = NewTable(1);
             string used = NewTable(1);
-            string input = OpenBill(used, "0001", 28, 1);
+            string input = OpenBill(used, "1001", 28, 1);
             string payFirst = NewTable(1);
             Data.Exec("UPDATE TBTableList SET TableType=2 WHERE TableID=@p0", payFirst);
             try

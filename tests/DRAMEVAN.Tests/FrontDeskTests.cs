@@ -42,13 +42,13 @@ namespace DRAMEVAN.Tests
             return id;
         }
 
-        /// <summary>A table in use (pay after) with an open bill of one line (2 × dish 0001 made at <paramref name="place"/>); returns the table id.</summary>
+        /// <summary>A table in use (pay after) with an open bill of one line (2 × dish 1001 made at <paramref name="place"/>); returns the table id.</summary>
         private static string NewTableInUse(string place)
         {
             string id = NewTable(2);
             Data.Exec("UPDATE TBTableList SET InputID=@p1,Amount=56,CheckInTime=@p2 WHERE TableID=@p0", id, "I" + id, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle) VALUES (@p0,@p1,2,0)", "I" + id, id);
-            Data.Exec("INSERT INTO TBConsumList (InputID,MenuID,Counts,SPrice,CountFlag,BuyFlag,UnitID,ClassID,PlaceID,InUser,BuyTime) VALUES (@p0,'0001',2,28,1,1,'01',3,@p1,'0001',@p2)", "I" + id, place, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            Data.Exec("INSERT INTO TBConsumList (InputID,MenuID,Counts,SPrice,CountFlag,BuyFlag,UnitID,ClassID,PlaceID,InUser,BuyTime) VALUES (@p0,'1001',2,28,1,1,'01',3,@p1,'0001',@p2)", "I" + id, place, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             return id;
         }
 
@@ -195,7 +195,7 @@ namespace DRAMEVAN.Tests
                         tables.SelectedNode = Node(tables.Nodes, n => n.Level == 1 && n.Text == table);
                         Ui.Click(f, "btnTable1_Click");
                         TreeView menu = Ui.Get<TreeView>(f, "tvMenu");
-                        menu.SelectedNode = Node(menu.Nodes, n => Convert.ToString(n.Tag).Contains("|0001|"));
+                        menu.SelectedNode = Node(menu.Nodes, n => Convert.ToString(n.Tag).Contains("|1001|"));
                         Ui.Click(f, "btnMenu1_Click");
                         seen.AddRange(Dialogs.Run(() => Ui.Click(f, "btnOK_Click"), answer));
                         return f.DialogResult;
@@ -207,7 +207,7 @@ namespace DRAMEVAN.Tests
                 Assert.True(listed);
                 string booking = Data.Scalar("SELECT BookingID FROM TBBookingMain WHERE Tables=@p0 AND GuestName='李先生' AND BookingFlag=1 AND CheckInFlag=1", table);
                 Assert.NotEqual("", booking);
-                Assert.Equal("1", Data.Scalar("SELECT Counts FROM TBBookingList WHERE BookingID=@p0 AND MenuID='0001'", booking));
+                Assert.Equal("1", Data.Scalar("SELECT Counts FROM TBBookingList WHERE BookingID=@p0 AND MenuID='1001'", booking));
                 Assert.Equal("3|" + booking, Data.Scalar("SELECT TableState||'|'||BookingID FROM TBTableList WHERE TableID=@p0", table));
             }
         }
@@ -279,7 +279,7 @@ namespace DRAMEVAN.Tests
             string table = NewTable();
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle,SettleType,CheckInFlag,ConsumPrice,SumShould,ReceivedCash,EndUserID,EndTime,GroupID) VALUES (@p0,@p2,3,1,0,0,56,56,60,'0001',@p1,'')", input, now, table);
-            Data.Exec("INSERT INTO TBEndConsumList (InputID,MenuID,Counts,SPrice,ZPrice,CountFlag,BuyFlag,UnitID,ClassID,InUser,BuyTime) VALUES (@p0,'0001',2,28,28,1,1,'01',3,'0001',@p1)", input, now);
+            Data.Exec("INSERT INTO TBEndConsumList (InputID,MenuID,Counts,SPrice,ZPrice,CountFlag,BuyFlag,UnitID,ClassID,InUser,BuyTime) VALUES (@p0,'1001',2,28,28,1,1,'01',3,'0001',@p1)", input, now);
             using (Main main = TableScreen.Open())
             {
                 List<string> inner = new List<string>();

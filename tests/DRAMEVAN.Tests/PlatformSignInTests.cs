@@ -140,7 +140,7 @@ namespace DRAMEVAN.Tests
             Main main = new Main();
             TableScreen.DetachLoad(main);
             IntPtr handle = main.Handle;
-            string xml = Factory.CreateXMLMsg(new Chart_Library.Protocol.Message { roomID = "0", Content = "13900001111≌Hill Road 8≌≌58≌6≌0001≡2⊥0003≡1" });
+            string xml = Factory.CreateXMLMsg(new Chart_Library.Protocol.Message { roomID = "0", Content = "13900001111≌Hill Road 8≌≌58≌6≌1001≡2⊥1003≡1" });
             Form order = null;
             try
             {
@@ -153,8 +153,8 @@ namespace DRAMEVAN.Tests
                 Assert.Equal("13900001111", Ui.Get<Control>(order, "txtTel").Text);
                 Assert.Equal("Hill Road 8", Ui.Get<Control>(order, "txtAdd").Text);
                 System.Data.DataTable lines = Ui.Get<System.Data.DataTable>(order, "dtConsum");
-                Assert.Equal("2", lines.Select("MenuID='0001'")[0]["Counts"].ToString());
-                Assert.Equal("1", lines.Select("MenuID='0003'")[0]["Counts"].ToString());
+                Assert.Equal("2", lines.Select("MenuID='1001'")[0]["Counts"].ToString());
+                Assert.Equal("1", lines.Select("MenuID='1003'")[0]["Counts"].ToString());
             }
             finally
             {
