@@ -239,7 +239,7 @@ namespace DRAMEVAN.Tests
                 Assert.True(f.IsDisposed);
                 string input = Data.Scalar("SELECT InputID FROM TBCheckIn WHERE Memos=@p0 AND TableID='0000' AND CheckInFlag=2 AND IsSettle=1 AND ConsumPrice=44", tel);
                 Assert.NotEqual("", input);
-                Assert.Equal("0002|2", Data.Scalar("SELECT MenuID||'|'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
+                Assert.Equal("1002|2", Data.Scalar("SELECT MenuID||'|'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Equal("2|74", Data.Scalar("SELECT Counts||'|'||Price FROM TBTakeAway WHERE Tel=@p0", tel));
             }
         }
