@@ -110,6 +110,15 @@ namespace DRAMEVAN.Tests
                     Assert.Equal("0", Data.Scalar(isSale, menuId, "02"));
                     Assert.True(Data.SelectRow(gvMenu, "MenuID", menuId));
                     Assert.Equal("√", Convert.ToString(gvMenu.CurrentRow.Cells["IsGuqing"].Value));
+                    // An ordering form (TakeAway) finds the dish sold out.
+                    using (TakeAway order = new TakeAway(""))
+                    {
+                        order.Show();
+                        Ui.Pump();
+                        Ui.Call(order, "GetMenuList", menuId);
+                        DataGridView gvList = Ui.Get<DataGridView>(order, "gvList");
+                        Assert.Equal("1", Convert.ToString(gvList.Rows[0].Cells["IsGuqing0"].Value));
+                    }
 
                     Ui.Click(f, "btnCancel_Click");
                     Assert.Equal("0", Data.Scalar(isSale, menuId, "01"));
