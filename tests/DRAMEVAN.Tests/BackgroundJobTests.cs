@@ -52,20 +52,13 @@ namespace DRAMEVAN.Tests
         /// <summary>Runs what timer1 does on its refresh tick, capturing the slips printed meanwhile.</summary>
         private static string Tick(Main main)
         {
-            TextWriter before = Console.Out;
-            StringWriter slips = new StringWriter();
-            Console.SetOut(slips);
-            try
+            string slips = Ui.Printed(() =>
             {
                 Ui.Set(main, "m", 21);
                 Ui.Click(main, "timer1_Tick");
-            }
-            finally
-            {
-                Console.SetOut(before);
-            }
+            });
             Assert.Equal(0, Ui.Get<int>(main, "m"));
-            return slips.ToString();
+            return slips;
         }
 
         private static void Touch(string mainID, int flag, string table, string tableOld = "", int counts = 0, string message = "")

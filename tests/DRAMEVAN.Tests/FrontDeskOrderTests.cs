@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TortaVo.Common.Function;
@@ -65,23 +64,6 @@ namespace DRAMEVAN.Tests
         private static string Row(string sql, params object[] values)
         {
             return Data.Scalar(sql, values);
-        }
-
-        /// <summary>What the ReportViewer stand-in wrote while action ran.</summary>
-        private static string Printed(Action action)
-        {
-            TextWriter old = Console.Out;
-            StringWriter w = new StringWriter();
-            Console.SetOut(w);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetOut(old);
-            }
-            return w.ToString();
         }
 
         /// <summary>Answers a message box (Yes for a question) and any dialog not driven by the test.</summary>
@@ -166,7 +148,7 @@ namespace DRAMEVAN.Tests
             ParamInfo.PRINTPAGE1 = "1";
             try
             {
-                return Printed(action);
+                return Ui.Printed(action);
             }
             finally
             {
@@ -347,7 +329,7 @@ namespace DRAMEVAN.Tests
                     ParamInfo.PRINTPAGE0 = "1";
                     try
                     {
-                        slip = Printed(() => Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f => f is CheckOutS ? Pay(f) : Other(f)));
+                        slip = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f => f is CheckOutS ? Pay(f) : Other(f)));
                     }
                     finally
                     {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TortaVo.Common.Function;
@@ -60,23 +59,6 @@ namespace DRAMEVAN.Tests
             // Not a double click.
             Ui.Set(main, "btnClick", DateTime.MinValue);
             Ui.Call(main, "btn1_Click", Table(main, id), EventArgs.Empty);
-        }
-
-        /// <summary>Runs action and returns what the report stand-in wrote (the slips printed).</summary>
-        private static string Printed(Action action)
-        {
-            TextWriter out0 = Console.Out;
-            StringWriter w = new StringWriter();
-            Console.SetOut(w);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetOut(out0);
-            }
-            return w.ToString();
         }
 
         private static TreeNode Node(TreeNodeCollection nodes, Func<TreeNode, bool> match)
@@ -254,7 +236,7 @@ namespace DRAMEVAN.Tests
             {
                 Select(main, table);
                 List<string> seen = new List<string>();
-                string printed = Printed(() => seen = Dialogs.Run(() => Ui.Click(main, "btnCook_Click"), f =>
+                string printed = Ui.Printed(() => seen = Dialogs.Run(() => Ui.Click(main, "btnCook_Click"), f =>
                 {
                     Assert.Equal(table, Ui.Get<Label>(f, "txtTableID").Text);
                     Ui.Get<RadioButton>(f, "rdbAll").Checked = true;
@@ -285,7 +267,7 @@ namespace DRAMEVAN.Tests
                 List<string> inner = new List<string>();
                 bool found = false, reopen = false;
                 string shown = null, total = null;
-                string printed = Printed(() => Dialogs.Run(() => Ui.Click(main, "btnQuery_Click"), f =>
+                string printed = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnQuery_Click"), f =>
                 {
                     // The search box finds the bill; choosing it shows its lines. (An assertion failing inside
                     // a dialog's answer would leave the dialog open: results are checked after.)
@@ -339,7 +321,7 @@ namespace DRAMEVAN.Tests
                     // The hand-over question.
                     return DialogResult.Yes;
                 };
-                string printed = Printed(() => seen.AddRange(Dialogs.Run(() => Ui.Click(main, "btnClass_Click"), answer)));
+                string printed = Ui.Printed(() => seen.AddRange(Dialogs.Run(() => Ui.Click(main, "btnClass_Click"), answer)));
                 Assert.Contains(seen, s => s.Contains("您确定要进行交班吗？"));
                 Assert.Equal(before + 1, Convert.ToInt32(Data.Scalar("SELECT COUNT(*) FROM TBEndWork WHERE UserID='0001'")));
                 Assert.Equal("100", Data.Scalar("SELECT MoneyD FROM TBEndWork WHERE UserID='0001' ORDER BY rowid DESC LIMIT 1"));
@@ -400,7 +382,7 @@ namespace DRAMEVAN.Tests
                 Data.Exec("INSERT INTO TBTouch (MainID,TableID,Flag,Message) VALUES (@p0,@p1,3,@p2)", "M" + table, table, ring.ToString());
                 // The touch terminals' requests are read when an area is chosen (and on the timer).
                 ToolStripItem area = Ui.Get<ToolStrip>(main, "tsArea").Items[Data.Scalar("SELECT AreaID FROM TBTableList WHERE TableID=@p0", table)];
-                string printed = Printed(() => Dialogs.Run(() => Ui.Call(main, "toolImage_Click", area, EventArgs.Empty)));
+                string printed = Ui.Printed(() => Dialogs.Run(() => Ui.Call(main, "toolImage_Click", area, EventArgs.Empty)));
                 Assert.Contains("Titles=服务铃打印(" + table + ")", printed);
                 Assert.Contains("Msg=内容：加水", printed);
                 Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTouch WHERE MainID=@p0", "M" + table));

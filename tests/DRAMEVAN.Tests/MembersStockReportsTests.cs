@@ -685,18 +685,7 @@ namespace DRAMEVAN.Tests
         /// </summary>
         static string Printed(Form form, string handler)
         {
-            System.IO.TextWriter old = Console.Out;
-            System.IO.StringWriter w = new System.IO.StringWriter();
-            Console.SetOut(w);
-            try
-            {
-                NoError(Click(form, handler));
-            }
-            finally
-            {
-                Console.SetOut(old);
-            }
-            return w.ToString();
+            return Ui.Printed(() => NoError(Click(form, handler)));
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TortaVo.Common.Function;
@@ -64,23 +63,6 @@ namespace DRAMEVAN.Tests
             Data.Exec("INSERT INTO TBConsumList (InputID,OrderNo,MenuID,SPrice,CPrice,MPrice,Rate,BuyTime,BuyFlag,TargetID,BuyType,Counts,CountFlag,States,InUser,TerminalID,Memos,PlaceID,MenuType,UnitID,ClassID) VALUES (@p0,1,@p1,10,1,10,1,@p2,1,'',0,2,1,0,'0001','0','','02',0,'01',3)",
                 inputID, dish, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             return inputID;
-        }
-
-        /// <summary>Captures what the report stand-in prints while action runs.</summary>
-        private static string Slips(Action action)
-        {
-            TextWriter before = Console.Out;
-            StringWriter slips = new StringWriter();
-            Console.SetOut(slips);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetOut(before);
-            }
-            return slips.ToString();
         }
 
         /// <summary>Main's SelectTable on the table: the dialog it opens is handed to look (its type and order list).</summary>
@@ -220,7 +202,7 @@ namespace DRAMEVAN.Tests
                     Ui.Pump();
                     TakeDishes(f, "7421", 2, "7422", 3);
                     Assert.Equal(2, Ui.Get<DataGridView>(f, "gvConsum").Rows.Count);
-                    string slips = Slips(() => Dialogs.Run(() => Ui.Click(f, "btnAddConsum_Click")));
+                    string slips = Ui.Printed(() => Dialogs.Run(() => Ui.Click(f, "btnAddConsum_Click")));
 
                     string input = Data.Scalar("SELECT InputID FROM TBCheckIn WHERE TableID='P42'");
                     Assert.Equal("0|38", Data.Scalar("SELECT IsSettle||'|'||CAST(ConsumPrice AS INTEGER) FROM TBCheckIn WHERE InputID=@p0", input));
@@ -269,7 +251,7 @@ namespace DRAMEVAN.Tests
                     Ui.Pump();
                     DataGridView orders = Ui.Get<DataGridView>(f, "gvMain");
                     List<string> seen = null;
-                    string slips = Slips(() => seen = Dialogs.Run(() => Ui.Call(f, "gvMain_CellMouseClick", orders, Cell(orders, "IsSettle", 0)), SettleCheckOutA));
+                    string slips = Ui.Printed(() => seen = Dialogs.Run(() => Ui.Call(f, "gvMain_CellMouseClick", orders, Cell(orders, "IsSettle", 0)), SettleCheckOutA));
                     Assert.Single(seen);
                     Assert.Equal("2", Data.Scalar("SELECT IsSettle FROM TBCheckIn WHERE InputID='P4400000001'"));
                     Assert.Equal("已结账", Convert.ToString(orders.Rows[0].Cells["IsSettle"].Value));
@@ -340,7 +322,7 @@ namespace DRAMEVAN.Tests
                     f.Show();
                     Ui.Pump();
                     TakeDishes(f, "7521", 2, "7522", 3);
-                    string slips = Slips(() => Dialogs.Run(() => Ui.Click(f, "btnAddConsum_Click")));
+                    string slips = Ui.Printed(() => Dialogs.Run(() => Ui.Click(f, "btnAddConsum_Click")));
 
                     string input = Data.Scalar("SELECT InputID FROM TBCheckIn WHERE TableID='P52'");
                     Assert.Equal("2|4|38", Data.Scalar("SELECT IsSettle||'|'||SettleType||'|'||CAST(ReceivedCash AS INTEGER) FROM TBCheckIn WHERE InputID=@p0", input));
@@ -384,7 +366,7 @@ namespace DRAMEVAN.Tests
                     Ui.Pump();
                     TakeDishes(f, "7541", 1, "7542", 1);
                     List<string> seen = null;
-                    string slips = Slips(() => seen = Dialogs.Run(() => Ui.Click(f, "btnCardAdd_Click"), SettleCheckOutA));
+                    string slips = Ui.Printed(() => seen = Dialogs.Run(() => Ui.Click(f, "btnCardAdd_Click"), SettleCheckOutA));
                     Assert.Single(seen);
                     string input = Data.Scalar("SELECT InputID FROM TBCheckIn WHERE TableID='P54'");
                     Assert.Equal("2|16", Data.Scalar("SELECT IsSettle||'|'||CAST(ConsumPrice AS INTEGER) FROM TBCheckIn WHERE InputID=@p0", input));

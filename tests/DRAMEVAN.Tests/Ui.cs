@@ -75,6 +75,25 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>
+        /// Runs action and returns what the ReportViewer stand-in wrote meanwhile (the slips printed).
+        /// </summary>
+        public static string Printed(Action action)
+        {
+            System.IO.TextWriter before = Console.Out;
+            System.IO.StringWriter printed = new System.IO.StringWriter();
+            Console.SetOut(printed);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(before);
+            }
+            return printed.ToString();
+        }
+
+        /// <summary>
         /// Lets the form's pending events (Load, Shown, timers) run.
         /// </summary>
         public static void Pump()
