@@ -129,7 +129,7 @@ namespace TortaVo.OBRILIO
         {
             try
             {
-                this.cmbState.DataSource = SqlHelper.ExecuteTables(CommandType.Text, "SELECT ItemValue,ItemText" + ParamInfo.LANGUAGE_FLAG + " ItemText FROM TBComboList WHERE ListName='TableState' ORDER BY ItemSort");
+                this.cmbState.DataSource = SqlHelper.ExecuteTables(CommandType.Text, "SELECT ItemValue,ItemText" + ParamInfo.LANGUAGE_FLAG + " ItemText FROM TBComboList WHERE ListName='TableState' AND ItemValue IN ('1','4') ORDER BY ItemSort");
                 this.cmbState.DisplayMember = "ItemText";
                 this.cmbState.ValueMember = "ItemValue";
 

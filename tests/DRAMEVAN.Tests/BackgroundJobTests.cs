@@ -234,31 +234,32 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void Pos_OpensTableAndOrdersDishes()
         {
-            Table("C306", 1, 1);
+            // A shipped table: its id is shorter than the handheld's four-character field.
             Dish("7306", "手持菜", 12);
             using (Main main = OpenPos())
             {
                 try
                 {
-                    string reply = Handheld(main, "KT   007 C306 03 00001\r\n");
-                    Assert.Equal("KT   007\r\nC306台开成功！\r\n", reply);
-                    string input = Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID='C306' AND TableState=2");
-                    Assert.Equal("3", Data.Scalar("SELECT GuestCount FROM TBCheckIn WHERE InputID=@p0 AND TableID='C306'", input));
+                    string reply = Handheld(main, "KT   007 103  03 00001\r\n");
+                    Assert.Equal("KT   007\r\n103台开成功！\r\n", reply);
+                    string input = Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID='103' AND TableState=2");
+                    Assert.Equal("3", Data.Scalar("SELECT GuestCount FROM TBCheckIn WHERE InputID=@p0 AND TableID='103'", input));
 
                     // DC: a header line, the table line (table, guests, remark at 19) and one line per dish
                     // (MenuID at 8, count at 14, remark at 19, 32 and buy type at 35).
-                    string table = "C306" + "003" + new string(' ', 12) + "0".PadRight(12);
+                    string table = "103 " + "003" + new string(' ', 12) + "0".PadRight(12);
                     string dish = "01".PadRight(8) + "07306" + " " + "0002" + " " + "0".PadRight(12) + " " + "00" + " " + "0";
                     reply = Handheld(main, "DC   007\r\n" + table + "\r\n" + dish + "\r\n");
                     Assert.Equal("DC   007\r\n点菜成功！\r\n", reply);
                     Assert.Equal("2", Data.Scalar("SELECT SUM(Counts) FROM TBConsumList WHERE InputID=@p0 AND MenuID='7306'", input));
 
-                    reply = Handheld(main, "ZDCX 007 C306\r\n");
-                    Assert.StartsWith("ZDCX 007\r\nC306餐台帐单：\r\n手持菜×2", reply);
+                    reply = Handheld(main, "ZDCX 007 103 \r\n");
+                    Assert.StartsWith("ZDCX 007\r\n103餐台帐单：\r\n手持菜×2", reply);
                 }
                 finally
                 {
                     ParamInfo.ISUSEPOS = "0";
+                    Data.Exec("UPDATE TBTableList SET TableState=1,InputID='',Amount=0 WHERE TableID='103'");
                 }
             }
         }

@@ -102,6 +102,11 @@ namespace DRAMEVAN.Tests
                 Assert.Equal("125.6", Ui.Get<Label>(main, "txtAllAmount").Text);
                 Assert.Equal("1", Ui.Get<Label>(main, "txtUse").Text);
                 Assert.Equal("4", Ui.Get<Label>(main, "txtAll").Text);
+                // A right click on the panel itself (not on a table) opens nothing.
+                Panel panel = Ui.Get<Panel>(main, "lpTable");
+                seen = Dialogs.Run(() => Ui.Call(panel, "WndProc", Message.Create(panel.Handle, 0x0205, IntPtr.Zero, (IntPtr)((500 << 16) | 500))));
+                Assert.Equal("", string.Join("|", seen));
+                Assert.False(Ui.Get<ContextMenuStrip>(main, "contextMenuStrip1").Visible);
 
                 // The view combo: small buttons, then the list view.
                 ComboBox view = Ui.Get<ComboBox>(main, "cmbType1");
@@ -128,12 +133,12 @@ namespace DRAMEVAN.Tests
 
                 // The search box: the typed TableID is mirrored, selected on a rebuild, and Enter opens it
                 // (an out-of-service table opens the state dialog).
-                Ui.Get<TextBox>(main, "txtKey1").Text = a[4];
-                TextBox key2 = Ui.Get<TextBox>(main, "txtKey2");
-                Assert.Equal(a[4], key2.Text);
+                TextBox key1 = Ui.Get<TextBox>(main, "txtKey1");
+                key1.Text = a[4];
+                Assert.Equal(a[4], Ui.Get<TextBox>(main, "txtKey2").Text);
                 Ui.Click(main, "cmbState1_SelectionChangeCommitted");
                 Assert.Equal(a[4], Ui.Get<Button>(main, "selectButton").Name);
-                seen = Dialogs.Run(() => Ui.Call(main, "txtKey2_KeyPress", key2, new KeyPressEventArgs('\r')), f => DialogResult.Cancel);
+                seen = Dialogs.Run(() => Ui.Call(key1, "OnKeyPress", new KeyPressEventArgs('\r')), f => DialogResult.Cancel);
                 Assert.Contains(seen, s => s.Contains(a[4]));
 
                 // The menu from TBProgram; an item opens its back-office form.
@@ -297,7 +302,19 @@ namespace DRAMEVAN.Tests
         public void EndWork_HandsOverTheShiftPrintsItsSlipAndSignsInAgain()
         {
             int before = Convert.ToInt32(Data.Scalar("SELECT COUNT(*) FROM TBEndWork WHERE UserID='0001'"));
-            using (Main main = TableScreen.Open())
+            // An 80 mm counter printer (系统参数) while the screen signs in; signing in again after the hand-over reads it back.
+            string width = Data.Scalar("SELECT CounterPrintWidth FROM TBSystemConfig");
+            Data.Exec("UPDATE TBSystemConfig SET CounterPrintWidth=1");
+            Main opened;
+            try
+            {
+                opened = TableScreen.Open();
+            }
+            finally
+            {
+                Data.Exec("UPDATE TBSystemConfig SET CounterPrintWidth=@p0", width);
+            }
+            using (Main main = opened)
             {
                 List<string> seen = new List<string>();
                 Func<Form, DialogResult> answer = null;
@@ -325,7 +342,7 @@ namespace DRAMEVAN.Tests
                 Assert.Contains(seen, s => s.Contains("您确定要进行交班吗？"));
                 Assert.Equal(before + 1, Convert.ToInt32(Data.Scalar("SELECT COUNT(*) FROM TBEndWork WHERE UserID='0001'")));
                 Assert.Equal("100", Data.Scalar("SELECT MoneyD FROM TBEndWork WHERE UserID='0001' ORDER BY rowid DESC LIMIT 1"));
-                Assert.Contains("report TortaVo.OBRILIO.EndWork58.rdlc", printed);
+                Assert.Contains("report TortaVo.OBRILIO.EndWork78.rdlc", printed);
                 Assert.Contains("CounterID=吧台号：01", printed);
                 Assert.Equal("0001|管理员|0", ParamInfo.USER_ID + "|" + ParamInfo.USER_NAME + "|" + ParamInfo.LANGUAGE_FLAG);
                 Assert.True(main.Visible);

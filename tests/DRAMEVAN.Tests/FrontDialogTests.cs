@@ -73,6 +73,8 @@ namespace DRAMEVAN.Tests
                     Assert.Equal("测试台" + id, Ui.Get<TextBox>(f, "txtTable").Text);
                     ComboBox cmbState = Ui.Get<ComboBox>(f, "cmbState");
                     Assert.Equal("1", Convert.ToString(cmbState.SelectedValue));
+                    // Only free and out of service: the dialog opens on no other table.
+                    Assert.Equal("空闲|停用", string.Join("|", cmbState.Items.Cast<DataRowView>().Select(r => r["ItemText"])));
 
                     cmbState.SelectedValue = "4";
                     Ui.Click(f, "btnSave_Click");

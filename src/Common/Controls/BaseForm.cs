@@ -698,7 +698,7 @@ namespace TortaVo.Common.Controls
                 }
                 else
                 {
-                    lr.ReportEmbeddedResource = "TortaVo.OBRILIO.EndWork58.rdlc";
+                    lr.ReportEmbeddedResource = "TortaVo.OBRILIO.EndWork78.rdlc";
                 }
                 ReportParameter[] rp = new ReportParameter[17];
                 rp[0] = new ReportParameter("CounterID", arr[0]);

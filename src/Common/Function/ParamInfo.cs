@@ -19,7 +19,8 @@ namespace TortaVo.Common.Function
         public static string ISPOINTSETTLE = "";
         public static string ISPRINTSEND = "";
         public static string ISROUNDING = "";
-        public static string ISUSEPOS = "";
+        //Main 的构造函数在登录前读取: 启动时取系统参数的值
+        public static string ISUSEPOS = System.Convert.ToString(SqlHelper.ExecuteScalar(System.Data.CommandType.Text, "SELECT IsUsePos FROM TBSystemConfig"));
         public static string ISUSETOUCH = "";
         public static string LANGUAGE_IMG = "";
         public static string PHONE = "";

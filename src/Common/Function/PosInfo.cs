@@ -1576,7 +1576,7 @@ namespace TortaVo.Common.Function
                     return;
                 }
 
-                strTableNum = arrData[1].Substring(0, 4);
+                strTableNum = arrData[1].Substring(0, 4).Trim();
                 strTableCustom = arrData[1].Substring(4, 3);
                 strTmpMarks = arrData[1].Substring(19, 12);//备注
                 strTmpMarks = strTmpMarks.Trim();
