@@ -1,6 +1,6 @@
 // Stand-in for Chart_Library.Global of the company library Chart_Library (not to be had).
-// It writes the message to standard error, so that nothing modal is left open.
-using System;
+// It shows the message in a message box.
+using System.Windows.Forms;
 
 namespace Chart_Library
 {
@@ -8,7 +8,7 @@ namespace Chart_Library
     {
         public static void MsgShow(string msg)
         {
-            Console.Error.WriteLine(msg);
+            MessageBox.Show(msg);
         }
     }
 }
