@@ -679,7 +679,7 @@ INSERT INTO TBMessageBox (ID,Message,Message1) VALUES
 -- GlovalFunction.GetLanguage relabels a form's controls from TBLanguage by FormID (ControlText foreign, ControlText1 Chinese).
 INSERT INTO TBMessageBox (ID,Message,Message1) VALUES
 ('7','The current record is not valid.','当前商品信息有误！'),
-('8','Please enter the number.','请输入会员卡号！'),
+('8','Please enter the number or code.','请输入会员卡号！'),
 ('9','This number is already in use; please enter another one.','此编号已经使用，请设定其它编号！'),
 ('10','Please enter the member card password.','请输入会员卡密码！'),
 ('11','The card number or password is incorrect.','所输入的会员卡号或密码不正确！'),

@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Chart_Library.Net.TCP;
+using TortaVo.Common.Function;
 using TortaVo.IXVELIN.BaseInfo;
 using Xunit;
 
@@ -1016,6 +1017,84 @@ namespace DRAMEVAN.Tests
                     Dialogs.Run(() => main.Dispose());
                 }
             }
+        }
+
+        /// <summary>Signs in through Login with the foreign language chosen, as a user does (ParamInfo.LANGUAGE_FLAG "1").</summary>
+        private static void SignInForeign()
+        {
+            Dialogs.Run(() =>
+            {
+                using (TortaVo.Login l = new TortaVo.Login())
+                {
+                    l.Show();
+                    Ui.Pump();
+                    Ui.Get<ComboBox>(l, "cmbLG").SelectedIndex = 1;
+                    Ui.Get<ComboBox>(l, "cmbName").SelectedValue = TableScreen.UserID;
+                    Ui.Get<TextBox>(l, "txtPW").Text = TableScreen.Password;
+                    Ui.Click(l, "btnOK_Click");
+                }
+            });
+            Assert.Equal("1", ParamInfo.LANGUAGE_FLAG);
+        }
+
+        [Fact]
+        public void ForeignLanguage_MessagesShowTheirForeignText()
+        {
+            List<string> seen = new List<string>();
+            try
+            {
+                SignInForeign();
+                Run(seen, () =>
+                {
+                    using (GoodsS g = new GoodsS(""))
+                    {
+                        g.Show();
+                        Ui.Pump();
+                        Ui.Click(g, "btnSave_Click");
+                    }
+                    using (Form pw = Open("Menbers.PassWordM"))
+                    {
+                        // The member the user looked up.
+                        Ui.Get<Label>(pw, "txtMenberID1").Text = "M1";
+                        Ui.Click(pw, "btnSave2_Click");
+                    }
+                }, f => DialogResult.No);
+            }
+            finally
+            {
+                ParamInfo.LANGUAGE_FLAG = "0";
+            }
+            NoErrors(seen);
+            Assert.Contains(seen, s => s.Contains("Please enter the number or code."));
+            Assert.Contains(seen, s => s.Contains("Reset this member's password?"));
+        }
+
+        [Fact]
+        public void ForeignLanguage_TheMenuOpensAFormWithItsForeignCaptions()
+        {
+            TortaVo.OBRILIO.Main main = TableScreen.Open();
+            string texts = "";
+            try
+            {
+                // Signed in again (as after a shift hand-over) with the foreign language.
+                SignInForeign();
+                ToolStripMenuItem item = Ui.Get<MenuStrip>(main, "MainMenu").Items.OfType<ToolStripMenuItem>()
+                    .SelectMany(i => i.DropDownItems.OfType<ToolStripMenuItem>()).First(i => (string)i.Tag == "TortaVo.IXVELIN.Menbers.GetPointM");
+                Dialogs.Run(() => item.PerformClick(), f =>
+                {
+                    if (f.Name == "GetPointM")
+                    {
+                        texts = Ui.Get<GroupBox>(f, "gbPoint").Text + "|" + Ui.Get<Button>(f, "btnSave").Text + "|" + Ui.Get<Label>(f, "lbPW").Text;
+                    }
+                    return DialogResult.Cancel;
+                });
+            }
+            finally
+            {
+                ParamInfo.LANGUAGE_FLAG = "0";
+                Dialogs.Run(() => main.Dispose());
+            }
+            Assert.Equal("Gifts available|Save chosen gifts|Password", texts);
         }
     }
 }
