@@ -11,7 +11,7 @@ using Xunit;
 namespace DRAMEVAN.Tests
 {
     /// <summary>
-    /// The back office's plain list screens (issue 8): each opens from its menu path, lists the rows of its table,
+    /// The back office's plain list screens: each opens from its menu path, lists the rows of its table,
     /// and a record added, edited and deleted through it (its edit dialog driven by reflection) shows in the table and the list.
     /// </summary>
     public class BackOfficeListTests

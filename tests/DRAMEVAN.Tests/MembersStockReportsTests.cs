@@ -10,7 +10,7 @@ using Xunit;
 namespace DRAMEVAN.Tests
 {
     /// <summary>
-    /// Back office (issue 8): the Menbers, StockInfo and TotalCount forms opened as the menu opens them and driven through their handlers on the shipped database.
+    /// Back office: the Menbers, StockInfo and TotalCount forms opened as the menu opens them and driven through their handlers on the shipped database.
     /// </summary>
     public class MembersStockReportsTests : IDisposable
     {

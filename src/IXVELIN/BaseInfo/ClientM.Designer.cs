@@ -168,7 +168,7 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.Controls.Add(this.gvClient);
             this.Controls.Add(this.tsBtn0);
             this.Name = "ClientM";
-            this.Text = "ClientM";
+            this.Text = "终端信息管理";
             this.Load += new System.EventHandler(this.ClientM_Load);
             this.tsBtn0.ResumeLayout(false);
             this.tsBtn0.PerformLayout();

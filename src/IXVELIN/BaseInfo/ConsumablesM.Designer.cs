@@ -191,7 +191,7 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.Controls.Add(this.gvConsumables);
             this.Controls.Add(this.tsBtn0);
             this.Name = "ConsumablesM";
-            this.Text = "ConsumablesM";
+            this.Text = "消耗品管理";
             this.Load += new System.EventHandler(this.ConsumablesM_Load);
             this.tsBtn0.ResumeLayout(false);
             this.tsBtn0.PerformLayout();

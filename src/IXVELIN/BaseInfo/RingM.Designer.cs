@@ -170,7 +170,7 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.Controls.Add(this.gvRing);
             this.Controls.Add(this.tsBtn0);
             this.Name = "RingM";
-            this.Text = "RingM";
+            this.Text = "服务铃管理";
             this.Load += new System.EventHandler(this.RingM_Load);
             this.tsBtn0.ResumeLayout(false);
             this.tsBtn0.PerformLayout();

@@ -181,7 +181,7 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.Controls.Add(this.gvSetMenu);
             this.Controls.Add(this.tsBtn0);
             this.Name = "SetMenuM";
-            this.Text = "SetMenuM";
+            this.Text = "套餐管理";
             this.Load += new System.EventHandler(this.SetMenuM_Load);
             this.tsBtn0.ResumeLayout(false);
             this.tsBtn0.PerformLayout();

@@ -201,7 +201,7 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.Controls.Add(this.gvTable);
             this.Controls.Add(this.tsBtn0);
             this.Name = "TableM";
-            this.Text = "TableM";
+            this.Text = "餐台信息管理";
             this.Load += new System.EventHandler(this.TableM_Load);
             this.tsBtn0.ResumeLayout(false);
             this.tsBtn0.PerformLayout();

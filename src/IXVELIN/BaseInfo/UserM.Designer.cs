@@ -209,7 +209,7 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.Controls.Add(this.gvUser);
             this.Controls.Add(this.tsBtn0);
             this.Name = "UserM";
-            this.Text = "UserM";
+            this.Text = "用户信息管理";
             this.Load += new System.EventHandler(this.UserM_Load);
             this.tsBtn0.ResumeLayout(false);
             this.tsBtn0.PerformLayout();

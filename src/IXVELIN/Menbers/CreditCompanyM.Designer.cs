@@ -230,7 +230,7 @@ namespace TortaVo.IXVELIN.Menbers
             this.Controls.Add(this.gvCompany);
             this.Controls.Add(this.tsBtn0);
             this.Name = "CreditCompanyM";
-            this.Text = "CreditCompanyM";
+            this.Text = "挂账单位管理";
             this.Load += new System.EventHandler(this.CreditCompanyM_Load);
             this.tsBtn0.ResumeLayout(false);
             this.tsBtn0.PerformLayout();

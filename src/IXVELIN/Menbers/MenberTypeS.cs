@@ -108,8 +108,7 @@ namespace TortaVo.IXVELIN.Menbers
                         txtName0.Text = dtResult.Rows[0]["MenberTypeName0"].ToString();
                         txtName1.Text = dtResult.Rows[0]["MenberTypeName1"].ToString();
 
-                        // A stored ratio of 0 means
-                        // the type earns no points, so the ratio and starting points are locked.
+                        // A stored ratio of 0 means the type earns no points, so the ratio and starting points are locked.
                         // Any other value, for example "0.50", is shown with both fields editable
                         // and the box checked.
                         if (Convert.ToDecimal(dtResult.Rows[0]["IsPoint"]) == 0)

@@ -217,7 +217,7 @@ namespace TortaVo.IXVELIN.StockInfo
             this.Controls.Add(this.gvSupplier);
             this.Controls.Add(this.tsBtn0);
             this.Name = "SupplierM";
-            this.Text = "SupplierM";
+            this.Text = "供货商信息管理";
             this.Load += new System.EventHandler(this.SupplierM_Load);
             this.tsBtn0.ResumeLayout(false);
             this.tsBtn0.PerformLayout();
