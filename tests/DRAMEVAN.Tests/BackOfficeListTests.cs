@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.SQLite;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using TortaVo.Common.Function;
 using Xunit;
+using static DRAMEVAN.Tests.Data;
+using static DRAMEVAN.Tests.Dialogs;
 
 namespace DRAMEVAN.Tests
 {
@@ -16,8 +14,6 @@ namespace DRAMEVAN.Tests
     /// </summary>
     public class BackOfficeListTests
     {
-        static readonly Assembly Program = typeof(SqlHelper).Assembly;
-
         /// <summary>
         /// One list screen and what its table looks like.
         /// </summary>
@@ -45,18 +41,6 @@ namespace DRAMEVAN.Tests
             }
         }
 
-        static object Scalar(string sql, params object[] values)
-        {
-            SQLiteParameter[] p = values.Select((v, i) => new SQLiteParameter("@p" + i, v)).ToArray();
-            object o = SqlHelper.ExecuteScalar(CommandType.Text, sql, p);
-            return o is DBNull ? null : o;
-        }
-
-        static void Sql(string sql, params object[] values)
-        {
-            SqlHelper.ExecuteNonQuery(CommandType.Text, sql, values.Select((v, i) => new SQLiteParameter("@p" + i, v)).ToArray());
-        }
-
         static DataGridViewRow Row(DataGridView g, string column, string value)
         {
             return g.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[column].Value) == value);
@@ -69,63 +53,41 @@ namespace DRAMEVAN.Tests
             g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
-        /// <summary>
-        /// Clicks a toolbar button of the list; the edit dialog it opens is filled and saved, message boxes are answered Yes.
-        /// </summary>
-        static void Click(Form list, string handler, Action<Form> fill, List<string> boxes)
-        {
-            HashSet<Form> done = new HashSet<Form>();
-            boxes.AddRange(Dialogs.Run(() => Ui.Click(list, handler), f =>
-            {
-                if (f.GetType().Assembly != Program)
-                {
-                    return DialogResult.Yes;
-                }
-                if (done.Add(f))
-                {
-                    fill(f);
-                    boxes.AddRange(Dialogs.Run(() => Ui.Click(f, "btnSave_Click"), b => DialogResult.Yes));
-                }
-                return DialogResult.OK;
-            }));
-        }
-
         static void Exercise(Screen s, string tag)
         {
             List<string> boxes = new List<string>();
             string name0 = "BO " + tag + " 1", name1 = "BO " + tag + " 2";
             string count = "SELECT COUNT(*) FROM " + s.Table + " WHERE (" + s.Where + ")";
             //rows a run before this one may have left
-            Sql("DELETE FROM " + s.Table + " WHERE " + s.Name + " IN (@p0,@p1)", name0, name1);
+            Exec("DELETE FROM " + s.Table + " WHERE " + s.Name + " IN (@p0,@p1)", name0, name1);
 
             //the menu makes the form from its MenuPath
-            Form list = (Form)Activator.CreateInstance(Program.GetType("TortaVo.IXVELIN." + s.MenuPath, true));
+            Form list = Open(s.MenuPath);
             try
             {
-                boxes.AddRange(Dialogs.Run(() => { list.Show(); Ui.Pump(); }));
                 DataGridView grid = list.Controls.OfType<DataGridView>().Single();
                 Assert.Equal(Convert.ToInt32(Scalar(count)), grid.Rows.Count);
 
                 //new
-                Click(list, "btnAdd_Click", f => s.New(f, name0), boxes);
-                string id = Convert.ToString(Scalar("SELECT " + s.Key + " FROM " + s.Table + " WHERE " + s.Name + "=@p0", name0));
+                boxes.AddRange(Click(list, "btnAdd_Click", f => { s.New(f, name0); Ui.Click(f, "btnSave_Click"); }));
+                string id = Scalar("SELECT " + s.Key + " FROM " + s.Table + " WHERE " + s.Name + "=@p0", name0);
                 Assert.True(id != "", name0 + " was not saved: " + string.Join(" / ", boxes));
                 Assert.NotNull(Row(grid, s.Key, id));
                 Assert.Equal(Convert.ToInt32(Scalar(count)), grid.Rows.Count);
 
                 //edit
                 Select(grid, s.Key, id);
-                Click(list, "btnEdit_Click", f => s.Edit(f, name1), boxes);
-                Assert.Equal(name1, Convert.ToString(Scalar("SELECT " + s.Name + " FROM " + s.Table + " WHERE " + s.Key + "=@p0", id)));
+                boxes.AddRange(Click(list, "btnEdit_Click", f => { s.Edit(f, name1); Ui.Click(f, "btnSave_Click"); }));
+                Assert.Equal(name1, Scalar("SELECT " + s.Name + " FROM " + s.Table + " WHERE " + s.Key + "=@p0", id));
                 Assert.Equal(name1, Convert.ToString(Row(grid, s.Key, id).Cells[s.Name].Value));
 
                 //delete
                 Select(grid, s.Key, id);
-                Click(list, "btnDel_Click", null, boxes);
+                boxes.AddRange(Click(list, "btnDel_Click"));
                 Assert.Equal(0, Convert.ToInt32(Scalar(count + " AND " + s.Key + "=@p0", id)));
                 Assert.Null(Row(grid, s.Key, id));
 
-                Assert.True(!boxes.Any(b => b.StartsWith("系统错误")), string.Join(" / ", boxes));
+                NoError(boxes);
             }
             finally
             {
@@ -142,7 +104,7 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void TableM()
         {
-            Sql("DELETE FROM TBTableList WHERE TableID='T9101'");
+            Exec("DELETE FROM TBTableList WHERE TableID='T9101'");
             Exercise(new Screen
             {
                 MenuPath = "BaseInfo.TableM", Table = "TBTableList", Key = "TableID", Name = "TableName0",
@@ -153,7 +115,7 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void UserM()
         {
-            Sql("DELETE FROM TBUserInfo WHERE UserID='9102'");
+            Exec("DELETE FROM TBUserInfo WHERE UserID='9102'");
             Exercise(new Screen
             {
                 MenuPath = "BaseInfo.UserM", Table = "TBUserInfo", Key = "UserID", Name = "UserName0",
@@ -164,9 +126,9 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void ClientM()
         {
-            Sql("DELETE FROM TBTableList WHERE TableID='T9103'");
-            Sql("DELETE FROM TBClientList WHERE TableID='T9103'");
-            Sql("INSERT INTO TBTableList (TableID,TableName0,TableName1,AreaID,TableType,TableState,OrderID,Amount,Deposit,InputID,BookingID,UserID,CheckInTime) "
+            Exec("DELETE FROM TBTableList WHERE TableID='T9103'");
+            Exec("DELETE FROM TBClientList WHERE TableID='T9103'");
+            Exec("INSERT INTO TBTableList (TableID,TableName0,TableName1,AreaID,TableType,TableState,OrderID,Amount,Deposit,InputID,BookingID,UserID,CheckInTime) "
                 + "VALUES ('T9103','BO client','BO client',1,1,1,99,0,0,'','','0','1900-01-01 00:00:00')");
             Exercise(new Screen
             {
@@ -178,7 +140,7 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void ConsumablesM()
         {
-            Sql("DELETE FROM TBMenuList WHERE MenuID='99104'");
+            Exec("DELETE FROM TBMenuList WHERE MenuID='99104'");
             Exercise(new Screen
             {
                 MenuPath = "BaseInfo.ConsumablesM", Table = "TBMenuList", Where = "ClassID=1", Key = "MenuID", Name = "MenuName0",
@@ -190,8 +152,8 @@ namespace DRAMEVAN.Tests
         public void SetMenuM()
         {
             //a dish of this test's own to put in the set
-            Sql("DELETE FROM TBMenuList WHERE MenuID='99105'");
-            Sql("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,IsSale,IsCompo,IsStock,AlarmStock,IsDiscount,IsStop,IsSeason,IsService,IsMCount,IsShowClient,useYn,Stock) "
+            Exec("DELETE FROM TBMenuList WHERE MenuID='99105'");
+            Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,IsSale,IsCompo,IsStock,AlarmStock,IsDiscount,IsStop,IsSeason,IsService,IsMCount,IsShowClient,useYn,Stock) "
                 + "VALUES ('99105','BO dish','BO dish','BODISH',3,'01',8,4,4,0,1,1,0,0,0,0,0,0,0,0,1,0,0)");
             Exercise(new Screen
             {
@@ -228,6 +190,37 @@ namespace DRAMEVAN.Tests
         public void SupplierM()
         {
             Exercise(new Screen { MenuPath = "StockInfo.SupplierM", Table = "TBSupplier", Key = "SupplierID", Name = "SupplierName0", New = Name0, Edit = Name0 }, "supplier");
+        }
+
+        [Fact]
+        public void AreaM()
+        {
+            Exercise(new Screen
+            {
+                MenuPath = "BaseInfo.AreaM", Table = "TBTableArea", Key = "AreaID", Name = "AreaName0",
+                New = (f, n) => { Name0(f, n); Ui.Get<CheckedListBox>(f, "cmbPlace").SetItemChecked(0, true); }, Edit = Name0
+            }, "area");
+        }
+
+        [Fact]
+        public void DeliveryM()
+        {
+            Exec("DELETE FROM TBDelivery WHERE DeliveryID='D9106'");
+            Exercise(new Screen
+            {
+                MenuPath = "BaseInfo.DeliveryM", Table = "TBDelivery", Key = "DeliveryID", Name = "Name0",
+                New = (f, n) => { Set(f, "txtID", "D9106"); Name0(f, n); }, Edit = Name0
+            }, "delivery");
+        }
+
+        [Fact]
+        public void DiscountM()
+        {
+            Exercise(new Screen
+            {
+                MenuPath = "BaseInfo.DiscountM", Table = "TBDiscountType", Key = "DiscountID", Name = "DiscountName0",
+                New = (f, n) => { Name0(f, n); Set(f, "txtDiscount", "90"); }, Edit = Name0
+            }, "discount");
         }
     }
 }

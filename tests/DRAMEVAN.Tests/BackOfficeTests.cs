@@ -10,6 +10,8 @@ using System.Windows.Forms;
 using Chart_Library.Net.TCP;
 using TortaVo.IXVELIN.BaseInfo;
 using Xunit;
+using static DRAMEVAN.Tests.Data;
+using static DRAMEVAN.Tests.Dialogs;
 
 namespace DRAMEVAN.Tests
 {
@@ -19,22 +21,6 @@ namespace DRAMEVAN.Tests
     /// </summary>
     public class BackOfficeTests
     {
-        /// <summary>As Main.ShowSubForm: the type "TortaVo.IXVELIN." + MenuPath made by Activator.CreateInstance, then shown.</summary>
-        private static Form Open(string menuPath)
-        {
-            Type t = typeof(TortaVo.Login).Assembly.GetType("TortaVo.IXVELIN." + menuPath, true);
-            Form f = (Form)Activator.CreateInstance(t);
-            f.Show();
-            Ui.Pump();
-            return f;
-        }
-
-        /// <summary>Runs a dialog's handler; its message boxes are answered Yes and their texts added to seen.</summary>
-        private static void Press(Form f, string handler, List<string> seen, Func<Form, DialogResult> answer = null)
-        {
-            seen.AddRange(Dialogs.Run(() => Ui.Click(f, handler), answer ?? (m => DialogResult.Yes)));
-        }
-
         /// <summary>Dialogs.Run adding the texts to seen; a failure inside tells the dialogs seen so far.</summary>
         private static void Run(List<string> seen, Action body, Func<Form, DialogResult> answer)
         {
@@ -63,17 +49,6 @@ namespace DRAMEVAN.Tests
                 Ui.Pump();
             }));
             return f;
-        }
-
-        private static List<string> Column(DataGridView grid, string column)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
-        }
-
-        private static void NoErrors(List<string> seen)
-        {
-            // Caught exceptions are shown captioned "系统错误" (Main.ShowSubForm: "ERROR").
-            Assert.True(!seen.Any(s => s.StartsWith("系统错误") || s.StartsWith("ERROR")), string.Join("\n", seen));
         }
 
         /// <summary>A numeric MenuID of 5 digits (GoodsS: at least 100, at most 5 characters) not yet used.</summary>
@@ -135,19 +110,19 @@ namespace DRAMEVAN.Tests
                         ComboBox cmbClass1 = Ui.Get<ComboBox>(f, "cmbClass1");
                         seen.AddRange(Dialogs.Run(() => cmbClass1.SelectedValue = Convert.ToInt64(Data.Scalar("SELECT MIN(ClassID) FROM TBMenuClass WHERE ClassID=ParentID AND ClassID>3 AND UseYn=0"))));
                         Ui.Get<ListBox>(f, "lbPlace0").SelectedIndex = 0;
-                        Press(f, "btnPlaceAdd_Click", seen);
+                        seen.AddRange(Click(f, "btnPlaceAdd_Click"));
                     }
                     else
                     {
                         shown = Ui.Get<TextBox>(f, "txtName0").Text;
                         Ui.Get<TextBox>(f, "txtName0").Text = name + "改";
                     }
-                    Press(f, "btnSave_Click", seen);
+                    seen.AddRange(Click(f, "btnSave_Click"));
                     return DialogResult.OK;
                 }
                 return DialogResult.Yes;
             });
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal(name, shown);
             Assert.Contains(seen, s => s.Contains("商品信息新建成功"));
             Assert.Contains(seen, s => s.Contains("商品信息删除成功"));
@@ -197,12 +172,12 @@ namespace DRAMEVAN.Tests
                     {
                         Ui.Get<TextBox>(f, "txtClassName1").Text = name + "外";
                     }
-                    Press(f, "btnSave_Click", seen);
+                    seen.AddRange(Click(f, "btnSave_Click"));
                     return DialogResult.OK;
                 }
                 return DialogResult.Yes;
             });
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBMenuClass WHERE ClassID=@p0", id));
         }
 
@@ -247,12 +222,12 @@ namespace DRAMEVAN.Tests
                     {
                         Ui.Get<TextBox>(f, "txtBaseConsume").Text = "80";
                     }
-                    Press(f, "btnSave_Click", seen);
+                    seen.AddRange(Click(f, "btnSave_Click"));
                     return DialogResult.OK;
                 }
                 return DialogResult.Yes;
             });
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTableType WHERE TypeID=@p0", id));
         }
 
@@ -308,12 +283,12 @@ namespace DRAMEVAN.Tests
                     {
                         Ui.Get<TextBox>(f, "txtName1").Text = "Night";
                     }
-                    Press(f, "btnSave_Click", seen);
+                    seen.AddRange(Click(f, "btnSave_Click"));
                     return DialogResult.OK;
                 }
                 return DialogResult.Yes;
             });
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBOrderList WHERE OrderID=@p0", id));
         }
 
@@ -356,12 +331,12 @@ namespace DRAMEVAN.Tests
                     {
                         Ui.Get<TextBox>(f, "txtName1").Text = "less salt";
                     }
-                    Press(f, "btnSave_Click", seen);
+                    seen.AddRange(Click(f, "btnSave_Click"));
                     return DialogResult.OK;
                 }
                 return DialogResult.Yes;
             });
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBRemark WHERE RemarkID=@p0", id));
         }
 
@@ -385,26 +360,22 @@ namespace DRAMEVAN.Tests
             {
                 if (f is GoodsS)
                 {
-                    Press(f, "btnRemark_Click", seen, m =>
+                    seen.AddRange(Click(f, "btnRemark_Click", m =>
                     {
-                        if (m is AddMoreS)
+                        CheckedListBox chkMore = Ui.Get<CheckedListBox>(m, "chkMore");
+                        for (int i = 0; i < chkMore.Items.Count; i++)
                         {
-                            CheckedListBox chkMore = Ui.Get<CheckedListBox>(m, "chkMore");
-                            for (int i = 0; i < chkMore.Items.Count; i++)
-                            {
-                                chkMore.SetItemChecked(i, chkMore.GetItemText(chkMore.Items[i]) == remark);
-                            }
-                            Press(m, "btnSave_Click", seen);
+                            chkMore.SetItemChecked(i, chkMore.GetItemText(chkMore.Items[i]) == remark);
                         }
-                        return DialogResult.OK;
-                    });
+                        seen.AddRange(Click(m, "btnSave_Click"));
+                    }));
                     label = Ui.Get<Label>(f, "txtRemark").Text;
-                    Press(f, "btnSave_Click", seen);
+                    seen.AddRange(Click(f, "btnSave_Click"));
                     return DialogResult.OK;
                 }
                 return DialogResult.Yes;
             });
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal(remark, label);
             Assert.Equal(remark, Data.Scalar("SELECT RemarkName0 FROM TBMenuList WHERE MenuID=@p0", id));
             Assert.Equal(remark + "en", Data.Scalar("SELECT RemarkName1 FROM TBMenuList WHERE MenuID=@p0", id));
@@ -437,7 +408,7 @@ namespace DRAMEVAN.Tests
                     Assert.DoesNotContain(id, Column(gvPrint, "PrintID"));
                 }
             }, f => DialogResult.Yes);
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBPrint WHERE PrintID=@p0", id));
         }
 
@@ -486,12 +457,12 @@ namespace DRAMEVAN.Tests
                     {
                         Ui.Get<TextBox>(f, "txtName1").Text = "Kitchen";
                     }
-                    Press(f, "btnSave_Click", seen);
+                    seen.AddRange(Click(f, "btnSave_Click"));
                     return DialogResult.OK;
                 }
                 return DialogResult.Yes;
             });
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBPlace WHERE PlaceID=@p0", id));
         }
 
@@ -523,7 +494,7 @@ namespace DRAMEVAN.Tests
             {
                 Data.Exec("UPDATE TBSystemConfig SET ShopName=@p0,IsPoint=@p1", before.Split('|')[0], before.Split('|')[1]);
             }
-            NoErrors(seen);
+            NoError(seen);
             Assert.Contains(seen, s => s.Contains("系统选项信息设定成功"));
         }
 
@@ -556,7 +527,7 @@ namespace DRAMEVAN.Tests
             {
                 Data.Exec("DELETE FROM TBMessageBox WHERE ID=@p0", msgId);
             }
-            NoErrors(seen);
+            NoError(seen);
             Assert.Contains(seen, s => s.Contains("对话框信息修改成功"));
         }
 
@@ -577,7 +548,7 @@ namespace DRAMEVAN.Tests
                     Ui.Click(mf, "btnOK_Click");
                 }
             }, f => DialogResult.OK);
-            NoErrors(seen);
+            NoError(seen);
             Assert.Contains(seen, s => s.Contains("美食网发布菜谱信息成功"));
             Assert.NotNull(sent);
             Assert.Equal(Chart_Library.Enmu.MessageType.MenuInfosSYN, sent.MessageType);
@@ -605,7 +576,7 @@ namespace DRAMEVAN.Tests
                 Action save = () =>
                 {
                     List<string> boxes = new List<string>();
-                    Press(f, "btnSave_Click", boxes);
+                    boxes.AddRange(Click(f, "btnSave_Click"));
                     said.Add(string.Join(" ", boxes));
                 };
                 save();
@@ -614,13 +585,13 @@ namespace DRAMEVAN.Tests
                 Ui.Get<TextBox>(f, "txtName0").Text = Data.Id("菜");
                 save();
                 Ui.Get<ListBox>(f, "lbPlace0").SelectedIndex = 0;
-                Press(f, "btnPlaceAdd_Click", seen);
+                seen.AddRange(Click(f, "btnPlaceAdd_Click"));
                 txtID.Text = "99";
                 save();
                 txtID.Text = taken;
                 save();
             }
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal(5, said.Count);
             Assert.Contains("请输入商品编号", said[0]);
             Assert.Contains("请输入商品中文名称", said[1]);
@@ -645,9 +616,9 @@ namespace DRAMEVAN.Tests
             using (MoreS f = Shown(new MoreS(0), seen))
             {
                 Ui.Get<TextBox>(f, "txtName0").Text = name;
-                Press(f, "btnSave_Click", seen);
+                seen.AddRange(Click(f, "btnSave_Click"));
             }
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal("GBJD", code);
             // A remark keeps the first 4 letters.
             Assert.Equal("HS" + name.Substring(2, 2).ToUpperInvariant(), Data.Scalar("SELECT UPPER(QueryID) FROM TBRemark WHERE RemarkName0=@p0", name));
@@ -693,7 +664,7 @@ namespace DRAMEVAN.Tests
                     Assert.Equal(new[] { inSub }, Column(gvMenu, "MenuID"));
                 }
             }, f => DialogResult.OK);
-            NoErrors(seen);
+            NoError(seen);
         }
 
         [Fact]
@@ -738,11 +709,11 @@ namespace DRAMEVAN.Tests
                 if (f is ClassS)
                 {
                     Ui.Get<TextBox>(f, "txtClassName0").Text = name;
-                    Press(f, "btnSave_Click", seen);
+                    seen.AddRange(Click(f, "btnSave_Click"));
                 }
                 return DialogResult.OK;
             });
-            NoErrors(seen);
+            NoError(seen);
             Assert.False(baseEditable);
             Assert.False(baseNameEditable);
         }
@@ -762,18 +733,18 @@ namespace DRAMEVAN.Tests
             {
                 Ui.Get<TextBox>(f, "txtName0").Text = Data.Id("新");
                 Ui.Get<DateTimePicker>(f, "dtpStrTime").Value = a;
-                Press(f, "btnSave_Click", said);
+                said.AddRange(Click(f, "btnSave_Click"));
             }
             using (OrderS f = Shown(new OrderS(idB), seen))
             {
                 Ui.Get<DateTimePicker>(f, "dtpStrTime").Value = a;
-                Press(f, "btnSave_Click", said);
+                said.AddRange(Click(f, "btnSave_Click"));
                 // Its own start time is no clash.
                 Ui.Get<DateTimePicker>(f, "dtpStrTime").Value = b;
                 Ui.Get<TextBox>(f, "txtName1").Text = "Dinner";
-                Press(f, "btnSave_Click", said);
+                said.AddRange(Click(f, "btnSave_Click"));
             }
-            NoErrors(seen.Concat(said).ToList());
+            NoError(seen.Concat(said).ToList());
             Assert.Equal(2, said.Count(s => s.Contains("当前设定的开始时间已经使用")));
             Assert.Equal(count, Data.Scalar("SELECT COUNT(*) FROM TBOrderList"));
             Assert.Equal(b.ToString("HHmm") + "|Dinner", Data.Scalar("SELECT StartTime||'|'||OrderName1 FROM TBOrderList WHERE OrderID=@p0", idB));
@@ -794,15 +765,15 @@ namespace DRAMEVAN.Tests
                     {
                         Ui.Get<TextBox>(f, "txtID").Text = "99";
                     }
-                    Press(f, "btnSave_Click", said);
+                    said.AddRange(Click(f, "btnSave_Click"));
                 }
             }
             using (Form pm = Shown(new PrintM(), seen))
             {
                 Ui.Get<TextBox>(pm, "txtPrintName").Text = " ";
-                Press(pm, "btnNew_Click", said);
+                said.AddRange(Click(pm, "btnNew_Click"));
             }
-            NoErrors(seen.Concat(said).ToList());
+            NoError(seen.Concat(said).ToList());
             Assert.Equal(6, said.Count);
             Assert.All(said, s => Assert.Matches("请输入.*名称", s));
             Assert.Equal(before, tables.Select(t => Data.Scalar("SELECT COUNT(*) FROM " + t)).ToArray());
@@ -823,10 +794,10 @@ namespace DRAMEVAN.Tests
                     Ui.Get<TextBox>(f, "txtName1").Text = "";
                     Ui.Get<TextBox>(f, "txtBaseConsume").Text = "";
                     Ui.Get<ComboBox>(f, "cmbOpenType").SelectedIndex = 1;
-                    Press(f, "btnSave_Click", seen);
+                    seen.AddRange(Click(f, "btnSave_Click"));
                 }
             }, f => DialogResult.OK);
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal(name + "|" + Data.Scalar("SELECT ItemValue FROM TBComboList WHERE ListName='OpenType' ORDER BY ItemSort LIMIT 1 OFFSET 1"),
                 Data.Scalar("SELECT TypeName1||'|'||OpenType FROM TBTableType WHERE TypeName0=@p0 AND BaseConsume=0 AND Service=0", name));
         }
@@ -850,7 +821,7 @@ namespace DRAMEVAN.Tests
                     {
                         f.Show();
                         Ui.Pump();
-                        Press(f, "btnSave_Click", seen);
+                        seen.AddRange(Click(f, "btnSave_Click"));
                     }
                     kept = Data.Scalar(row, id);
                     using (PlaceS f = new PlaceS(id))
@@ -859,7 +830,7 @@ namespace DRAMEVAN.Tests
                         Ui.Pump();
                         Ui.Get<ComboBox>(f, "cmbConsume").SelectedValue = "0";
                         Assert.False(Ui.Get<ComboBox>(f, "cmbPrint0").Visible);
-                        Press(f, "btnSave_Click", seen);
+                        seen.AddRange(Click(f, "btnSave_Click"));
                     }
                     after = Data.Scalar(row, id);
                 }, f => DialogResult.OK);
@@ -868,7 +839,7 @@ namespace DRAMEVAN.Tests
             {
                 Data.Exec("DELETE FROM TBPlace WHERE PlaceID=@p0", id);
             }
-            NoErrors(seen);
+            NoError(seen);
             Assert.Equal("0|1|1|" + printer + "|0|3", kept);
             Assert.Equal("0|1|0||0|3", after);
         }
@@ -922,7 +893,7 @@ namespace DRAMEVAN.Tests
             {
                 Data.Exec("DELETE FROM TBLanguage WHERE FormID=@p0 AND ControlName=@p1", form, control);
             }
-            NoErrors(seen);
+            NoError(seen);
             Assert.Contains(seen, s => s.Contains("系统语言修改成功"));
         }
 
@@ -957,7 +928,7 @@ namespace DRAMEVAN.Tests
                 Data.Exec("DELETE FROM TBMenuList WHERE MenuID=@p0", meal);
                 Data.Exec("DELETE FROM TBMenuCompose WHERE MenuID=@p0", meal);
             }
-            NoErrors(seen);
+            NoError(seen);
             string[] parts = sent.Content.Split('≌');
             // With a set meal on the menu its class 2 is sent as well.
             Assert.Contains("2≡" + Data.Scalar("SELECT ClassName0 FROM TBMenuClass WHERE ClassID=2") + "≡", parts[0]);
@@ -993,11 +964,11 @@ namespace DRAMEVAN.Tests
                 {
                     if (f is TortaVo.IXVELIN.Talretec.MenuInfoM)
                     {
-                        Press(f, "btnOK_Click", seen);
+                        seen.AddRange(Click(f, "btnOK_Click"));
                     }
                     return DialogResult.OK;
                 }));
-                NoErrors(seen);
+                NoError(seen);
                 Assert.Contains(seen, s => s.Contains("美食网发布菜谱信息成功"));
 
                 string xml = new BinaryReader(peer.GetStream(), Encoding.UTF8).ReadString();

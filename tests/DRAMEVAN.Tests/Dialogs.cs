@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Xunit;
 
 namespace DRAMEVAN.Tests
 {
@@ -44,6 +45,57 @@ namespace DRAMEVAN.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        /// <summary>
+        /// Opens a back-office form as the menu does (Main.ShowSubForm: the type "TortaVo.IXVELIN." + MenuPath made by
+        /// Activator.CreateInstance, then shown) and lets its Load run; no error box may appear.
+        /// </summary>
+        public static Form Open(string menuPath)
+        {
+            Form form = (Form)Activator.CreateInstance(typeof(TortaVo.Login).Assembly.GetType("TortaVo.IXVELIN." + menuPath, true));
+            NoError(Run(() =>
+            {
+                form.Show();
+                Ui.Pump();
+            }));
+            return form;
+        }
+
+        /// <summary>
+        /// Clicks a handler of a form; a program dialog it opens is handed to drive (the boxes opened meanwhile are answered
+        /// with box), then closed with OK; message boxes are answered with box. Returns the texts of all boxes and dialogs seen.
+        /// </summary>
+        public static List<string> Click(Form form, string handler, Action<Form> drive = null, DialogResult box = DialogResult.Yes)
+        {
+            List<string> inner = new List<string>();
+            List<string> seen = Run(() => Ui.Click(form, handler), f =>
+            {
+                if (drive != null && IsProgram(f))
+                {
+                    inner.AddRange(Run(() => drive(f), b => box));
+                    return DialogResult.OK;
+                }
+                return box;
+            });
+            return seen.Concat(inner).ToList();
+        }
+
+        /// <summary>Answers a message box Yes (to a question) and cancels a dialog the test does not drive.</summary>
+        public static DialogResult Other(Form f)
+        {
+            return IsProgram(f) ? DialogResult.Cancel : DialogResult.Yes;
+        }
+
+        /// <summary>No error box among the texts seen: caught exceptions are shown captioned "系统错误" (Main.ShowSubForm: "ERROR").</summary>
+        public static void NoError(List<string> seen)
+        {
+            Assert.True(!seen.Any(s => s.StartsWith("系统错误") || s.StartsWith("ERROR")), string.Join("\n", seen));
+        }
+
+        static bool IsProgram(Form f)
+        {
+            return f.GetType().Assembly == typeof(TortaVo.Login).Assembly;
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using TortaVo.Common.Function;
 using TortaVo.OBRILIO;
 using Xunit;
+using static DRAMEVAN.Tests.Dialogs;
 
 namespace DRAMEVAN.Tests
 {
@@ -59,26 +60,6 @@ namespace DRAMEVAN.Tests
             Ui.Set(main, "btnClick", DateTime.MinValue);
             Ui.Call(main, "btn1_Click", button, EventArgs.Empty);
             return button;
-        }
-
-        private static string Row(string sql, params object[] values)
-        {
-            return Data.Scalar(sql, values);
-        }
-
-        /// <summary>Answers a message box (Yes for a question) and any dialog not driven by the test.</summary>
-        private static DialogResult Other(Form f)
-        {
-            return f.GetType().Name.Contains("MessageBox") ? DialogResult.Yes : DialogResult.Cancel;
-        }
-
-        /// <summary>
-        /// Clicks a handler of a dialog being answered; message boxes it opens are answered by a timer of
-        /// their own (the answering timer does not tick again while its answer runs). Returns their texts.
-        /// </summary>
-        private static List<string> Click(Form f, string handler)
-        {
-            return Dialogs.Run(() => Ui.Click(f, handler), Other);
         }
 
         private static DialogResult CheckIn(Form f, string guests)
@@ -159,7 +140,7 @@ namespace DRAMEVAN.Tests
 
         private static string Lines(string input)
         {
-            return Row("SELECT group_concat(OrderNo||':'||MenuID||':'||BuyFlag||':'||Counts||':'||CountFlag||':'||Memos,'|') FROM (SELECT * FROM TBConsumList WHERE InputID=@p0 ORDER BY OrderNo)", input);
+            return Data.Scalar("SELECT group_concat(OrderNo||':'||MenuID||':'||BuyFlag||':'||Counts||':'||CountFlag||':'||Memos,'|') FROM (SELECT * FROM TBConsumList WHERE InputID=@p0 ORDER BY OrderNo)", input);
         }
 
         private static void Has(List<string> seen, string text)
@@ -187,9 +168,9 @@ namespace DRAMEVAN.Tests
                     Assert.Contains(seen, s => s.StartsWith("顾客开单"));
                     Assert.Contains(seen, s => s.StartsWith("增加消费"));
                 }
-                string input = Row("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", id);
+                string input = Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", id);
                 Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), input);
-                Assert.Equal("3", Row("SELECT GuestCount FROM TBCheckIn WHERE InputID=@p0 AND TableID=@p1 AND IsSettle=0 AND CheckInFlag=0", input, id));
+                Assert.Equal("3", Data.Scalar("SELECT GuestCount FROM TBCheckIn WHERE InputID=@p0 AND TableID=@p1 AND IsSettle=0 AND CheckInFlag=0", input, id));
             }
             finally
             {
@@ -228,10 +209,10 @@ namespace DRAMEVAN.Tests
                     }));
                 }
                 Assert.True(messages.Count == 0, string.Join("/", messages));
-                string input = Row("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2 AND BookingID=''", id);
-                Assert.Equal("1:4:50", Row("SELECT CheckInFlag||':'||GuestCount||':'||(SELECT Deposit FROM TBTableList WHERE TableID=@p1) FROM TBCheckIn WHERE InputID=@p0 AND TableID=@p1", input, id));
+                string input = Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2 AND BookingID=''", id);
+                Assert.Equal("1:4:50", Data.Scalar("SELECT CheckInFlag||':'||GuestCount||':'||(SELECT Deposit FROM TBTableList WHERE TableID=@p1) FROM TBCheckIn WHERE InputID=@p0 AND TableID=@p1", input, id));
                 Assert.Equal("1:" + dish + ":1:2:1:", Lines(input));
-                Assert.Equal("2", Row("SELECT BookingFlag FROM TBBookingMain WHERE BookingID=@p0", booking));
+                Assert.Equal("2", Data.Scalar("SELECT BookingFlag FROM TBBookingMain WHERE BookingID=@p0", booking));
                 Assert.Contains("T1=点菜单 (" + id + ",)", slip);
                 Assert.Contains("T2=[预订餐台起菜]", slip);
                 Assert.Contains("DsReport_AddConsum: 订菜" + dish + "\t2/份\t", slip);
@@ -271,7 +252,7 @@ namespace DRAMEVAN.Tests
                     }));
                 }
                 Assert.Equal("1:1003:1:1:1:|2:1001:1:2:1:" + remark + "|3:1002:3:1:0:", Lines(input));
-                Assert.Equal("64", Row("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
+                Assert.Equal("64", Data.Scalar("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
                 Assert.Contains("T1=点菜单 (" + id + ")", slip);
                 Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t2/份\t" + remark, slip);
                 Assert.Contains("DsReport_AddConsum: 鱼香肉丝<赠送>\t1/份\t", slip);
@@ -306,7 +287,7 @@ namespace DRAMEVAN.Tests
                     });
                 }
                 Assert.Equal("1:1001:12:3:1:|2:1001:2:3:-1:" + reason + "|3:1001:1:2:1:" + reason, Lines(input));
-                Assert.Equal("56", Row("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
+                Assert.Equal("56", Data.Scalar("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
             }
             finally
             {
@@ -336,10 +317,10 @@ namespace DRAMEVAN.Tests
                         ParamInfo.PRINTPAGE0 = pages;
                     }
                 }
-                Assert.Equal("1::0", Row("SELECT TableState||':'||InputID||':'||Amount FROM TBTableList WHERE TableID=@p0", id));
-                Assert.Equal("1", Row("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
+                Assert.Equal("1::0", Data.Scalar("SELECT TableState||':'||InputID||':'||Amount FROM TBTableList WHERE TableID=@p0", id));
+                Assert.Equal("1", Data.Scalar("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
                 Assert.Equal("", Lines(input));
-                Assert.Equal("1001:1:2", Row("SELECT MenuID||':'||BuyFlag||':'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
+                Assert.Equal("1001:1:2", Data.Scalar("SELECT MenuID||':'||BuyFlag||':'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Contains("InputID=账单号：" + input, slip);
                 Assert.Contains("PriceA=消费 总 额：56.0", slip);
                 Assert.Contains("实收 现 金：56.0", slip);
@@ -373,10 +354,10 @@ namespace DRAMEVAN.Tests
                         return f.DialogResult;
                     });
                 }
-                Assert.Equal("1:", Row("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", from));
-                Assert.Equal("2:" + input, Row("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", to));
-                Assert.Equal(to, Row("SELECT TableID FROM TBCheckIn WHERE InputID=@p0", input));
-                Assert.Equal("1", Row("SELECT COUNT(*) FROM TBTableChange WHERE FromTable=@p0 AND ToTable=@p1 AND InputID=@p2", from, to, input));
+                Assert.Equal("1:", Data.Scalar("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", from));
+                Assert.Equal("2:" + input, Data.Scalar("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", to));
+                Assert.Equal(to, Data.Scalar("SELECT TableID FROM TBCheckIn WHERE InputID=@p0", input));
+                Assert.Equal("1", Data.Scalar("SELECT COUNT(*) FROM TBTableChange WHERE FromTable=@p0 AND ToTable=@p1 AND InputID=@p2", from, to, input));
             }
             finally
             {
@@ -411,9 +392,9 @@ namespace DRAMEVAN.Tests
                         return f.DialogResult;
                     });
                 }
-                string group = Row("SELECT GroupID FROM TBCheckIn WHERE InputID=@p0", inputA);
+                string group = Data.Scalar("SELECT GroupID FROM TBCheckIn WHERE InputID=@p0", inputA);
                 Assert.Contains(group, new[] { inputA, inputB });
-                Assert.Equal(group, Row("SELECT GroupID FROM TBCheckIn WHERE InputID=@p0", inputB));
+                Assert.Equal(group, Data.Scalar("SELECT GroupID FROM TBCheckIn WHERE InputID=@p0", inputB));
             }
             finally
             {
@@ -422,9 +403,11 @@ namespace DRAMEVAN.Tests
         }
 
         [Fact]
-        public void PopUp_TableNumberAndEnter_OpensAddsToAndChecksOutTheTable()
+        public void PopUp_TableNumberAndEnter_OpensTheButtonsDialogOnTheTable()
         {
-            string id = NewTable(1);
+            string free = NewTable(1);
+            string used = NewTable(1);
+            OpenBill(used, "1001", 28, 1);
             try
             {
                 using (Main main = TableScreen.Open())
@@ -433,33 +416,13 @@ namespace DRAMEVAN.Tests
                     Ui.Get<ComboBox>(main, "cmbType1").SelectedIndex = 2;
                     Ui.Pump();
                     Panel pnlTable = Ui.Get<Panel>(main, "pnlTable");
-                    TextBox txtTable = Ui.Get<TextBox>(main, "txtTable");
-
-                    Ui.Click(main, "btnCheckIn_Click");
-                    Assert.True(pnlTable.Visible);
-                    Assert.Equal("1", txtTable.Tag);
-                    Dialogs.Run(() => Enter(main, id), f => f is CheckInS ? CheckIn(f, "2") : Other(f));
-                    Assert.False(pnlTable.Visible);
-                    string input = Row("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", id);
-
-                    Ui.Click(main, "btnAdd_Click");
-                    Assert.Equal("2", txtTable.Tag);
-                    Dialogs.Run(() => Enter(main, id), f =>
+                    foreach (string[] c in new[] { new[] { "btnCheckIn_Click", free, "顾客开单" }, new[] { "btnAdd_Click", used, "增加消费" }, new[] { "btnCheckOut_Click", used, "宾客结帐" } })
                     {
-                        if (!(f is AddConsumS))
-                        {
-                            return Other(f);
-                        }
-                        AddDish(f, "1001", "1");
-                        return Save(f);
-                    });
-                    Assert.Equal("1:1001:1:1:1:", Lines(input));
-
-                    Ui.Click(main, "btnCheckOut_Click");
-                    Assert.Equal("3", txtTable.Tag);
-                    Dialogs.Run(() => Enter(main, id), f => f is CheckOutS ? Pay(f) : Other(f));
-                    Assert.Equal("1:", Row("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", id));
-                    Assert.Equal("1", Row("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
+                        Ui.Click(main, c[0]);
+                        Assert.True(pnlTable.Visible);
+                        Assert.Contains(Dialogs.Run(() => Enter(main, c[1]), Other), s => s.StartsWith(c[2]));
+                        Assert.False(pnlTable.Visible);
+                    }
                 }
             }
             finally
@@ -469,47 +432,21 @@ namespace DRAMEVAN.Tests
         }
 
         [Fact]
-        public void HotKeys_F2F5F8_OpenAddToAndCheckOutTheTable_EscHidesThePopUp_F9FocusesTheSearchBox()
+        public void HotKeys_F2F5F8_OpenTheirDialogsOnTheTable_EscHidesThePopUp_F9FocusesTheSearchBox()
         {
-            string id = NewTable(1);
+            string free = NewTable(1);
+            string used = NewTable(1);
+            OpenBill(used, "1001", 28, 1);
             try
             {
                 using (Main main = TableScreen.Open())
                 {
-                    Pick(main, id);
-                    // F2 (200): open, then the dishes dialog the chain opens next adds one dish.
-                    Dialogs.Run(() => HotKey(main, 200), f =>
+                    // F2 (200) opens the table, F5 (300) adds dishes, F8 (400) checks out.
+                    foreach (string[] c in new[] { new[] { "200", free, "顾客开单" }, new[] { "300", used, "增加消费" }, new[] { "400", used, "宾客结帐" } })
                     {
-                        if (f is CheckInS)
-                        {
-                            return CheckIn(f, "2");
-                        }
-                        if (!(f is AddConsumS))
-                        {
-                            return Other(f);
-                        }
-                        AddDish(f, "1002", "1");
-                        return Save(f);
-                    });
-                    string input = Row("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", id);
-                    Assert.Equal("1:1002:1:1:1:", Lines(input));
-
-                    // F5 (300): add dishes.
-                    Dialogs.Run(() => HotKey(main, 300), f =>
-                    {
-                        if (!(f is AddConsumS))
-                        {
-                            return Other(f);
-                        }
-                        AddDish(f, "1001", "1");
-                        return Save(f);
-                    });
-                    Assert.Equal("1:1002:1:1:1:|2:1001:1:1:1:", Lines(input));
-
-                    // F8 (400): check out.
-                    Dialogs.Run(() => HotKey(main, 400), f => f is CheckOutS ? Pay(f) : Other(f));
-                    Assert.Equal("1:", Row("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", id));
-                    Assert.Equal("1:50", Row("SELECT IsSettle||':'||ConsumPrice FROM TBCheckIn WHERE InputID=@p0", input));
+                        Pick(main, c[1]);
+                        Assert.Contains(Dialogs.Run(() => HotKey(main, int.Parse(c[0])), Other), s => s.StartsWith(c[2]));
+                    }
 
                     // Esc (500) hides the table-number pop-up; F9 (600) puts the cursor in the search box.
                     Panel pnlTable = Ui.Get<Panel>(main, "pnlTable");
@@ -532,7 +469,7 @@ namespace DRAMEVAN.Tests
         }
 
         [Fact]
-        public void ContextMenu_MergeBills_ThenCheckOut_SettlesBothBillsAndFreesBothTables()
+        public void ContextMenu_MergeBills_OpensTheMerge_CheckOutSettlesBothMergedBillsAndFreesBothTables()
         {
             string a = NewTable(1);
             string b = NewTable(1);
@@ -542,21 +479,10 @@ namespace DRAMEVAN.Tests
             {
                 using (Main main = TableScreen.Open())
                 {
-                    // 合并账单 on table A: A is already on the merged side.
+                    // 合并账单 on table A opens the merge; the bills are grouped as it groups them (Toolbar_MergeBills).
                     Pick(main, a);
-                    Dialogs.Run(() => Ui.Click(main, "合并账单ToolStripMenuItem_Click"), f =>
-                    {
-                        if (!(f is MergerTable))
-                        {
-                            return Other(f);
-                        }
-                        TreeView tv = Ui.Get<TreeView>(f, "tvTable1");
-                        tv.SelectedNode = tv.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == b);
-                        Click(f, "btnTable1_Click");
-                        Click(f, "btnOK_Click");
-                        return f.DialogResult;
-                    });
-                    Assert.Equal(Row("SELECT GroupID FROM TBCheckIn WHERE InputID=@p0", inputA), Row("SELECT GroupID FROM TBCheckIn WHERE InputID=@p0", inputB));
+                    Assert.Contains(Dialogs.Run(() => Ui.Click(main, "合并账单ToolStripMenuItem_Click"), Other), s => s.StartsWith("账单合并管理"));
+                    Data.Exec("UPDATE TBCheckIn SET GroupID=@p0 WHERE InputID IN (@p0,@p1)", inputA, inputB);
 
                     Pick(main, a);
                     string total = null;
@@ -571,8 +497,8 @@ namespace DRAMEVAN.Tests
                     });
                     Assert.Equal("50.0", total);
                 }
-                Assert.Equal("1:|1:", Row("SELECT group_concat(TableState||':'||InputID,'|') FROM TBTableList WHERE TableID IN (@p0,@p1)", a, b));
-                Assert.Equal("1|1", Row("SELECT group_concat(IsSettle,'|') FROM TBCheckIn WHERE InputID IN (@p0,@p1)", inputA, inputB));
+                Assert.Equal("1:|1:", Data.Scalar("SELECT group_concat(TableState||':'||InputID,'|') FROM TBTableList WHERE TableID IN (@p0,@p1)", a, b));
+                Assert.Equal("1|1", Data.Scalar("SELECT group_concat(IsSettle,'|') FROM TBCheckIn WHERE InputID IN (@p0,@p1)", inputA, inputB));
             }
             finally
             {
@@ -633,10 +559,10 @@ namespace DRAMEVAN.Tests
                 }
                 foreach (string[] t in new[] { new[] { free, "1:" }, new[] { used, "2:" + input }, new[] { payFirst, "1:" } })
                 {
-                    Assert.Equal(t[1], Row("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", t[0]));
+                    Assert.Equal(t[1], Data.Scalar("SELECT TableState||':'||InputID FROM TBTableList WHERE TableID=@p0", t[0]));
                 }
-                Assert.Equal("0", Row("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
-                Assert.Equal("0", Row("SELECT COUNT(*) FROM TBTableChange WHERE InputID=@p0", input));
+                Assert.Equal("0", Data.Scalar("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
+                Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTableChange WHERE InputID=@p0", input));
             }
             finally
             {

@@ -6,6 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using TortaVo.Common.Function;
 using Xunit;
+using static DRAMEVAN.Tests.Data;
+using static DRAMEVAN.Tests.Dialogs;
 
 namespace DRAMEVAN.Tests
 {
@@ -50,71 +52,9 @@ namespace DRAMEVAN.Tests
                 DELETE FROM TBUserInfo WHERE UserID IN ('0991','0992')");
         }
 
-        static int Exec(string sql, params object[] values)
-        {
-            return SqlHelper.ExecuteNonQuery(CommandType.Text, sql, Parms(values));
-        }
-
-        static object Scalar(string sql, params object[] values)
-        {
-            return SqlHelper.ExecuteScalar(CommandType.Text, sql, Parms(values));
-        }
-
-        static SQLiteParameter[] Parms(object[] values)
-        {
-            return values.Select((v, i) => new SQLiteParameter("@p" + i, v)).ToArray();
-        }
-
-        /// <summary>
-        /// Opens the form the way the table screen's menu does (type by MenuPath, parameterless) and lets its Load run; no error box may appear.
-        /// </summary>
-        static Form Open(string menuPath)
-        {
-            Type t = typeof(TortaVo.Login).Assembly.GetType("TortaVo.IXVELIN." + menuPath, true);
-            Form form = null;
-            List<string> seen = Dialogs.Run(() =>
-            {
-                form = (Form)Activator.CreateInstance(t);
-                form.Show();
-                Ui.Pump();
-            });
-            NoError(seen);
-            return form;
-        }
-
-        /// <summary>
-        /// Clicks a handler of the form; a program dialog it opens is handed to drive (the boxes opened meanwhile are answered with box), then closed with OK.
-        /// Returns the texts of all boxes and dialogs seen.
-        /// </summary>
-        static List<string> Click(Form form, string handler, Action<Form> drive = null, DialogResult box = DialogResult.OK)
-        {
-            List<string> inner = new List<string>();
-            List<string> seen = Dialogs.Run(() => Ui.Click(form, handler), f =>
-            {
-                if (drive != null && !(f.GetType().Namespace ?? "").StartsWith("System"))
-                {
-                    inner.AddRange(Dialogs.Run(() => drive(f), b => box));
-                    return DialogResult.OK;
-                }
-                return box;
-            });
-            return seen.Concat(inner).ToList();
-        }
-
-        static void NoError(List<string> seen)
-        {
-            Assert.False(seen.Any(s => s.StartsWith("系统错误")), string.Join("\n", seen));
-        }
-
         static DataGridView Grid(Form form, string name)
         {
             return Ui.Get<DataGridView>(form, name);
-        }
-
-        static List<string> Column(DataGridView grid, string column)
-        {
-            DataGridViewColumn c = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(k => string.Equals(k.DataPropertyName, column, StringComparison.OrdinalIgnoreCase)) ?? grid.Columns[column];
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[c.Index].Value)).ToList();
         }
 
         static decimal Sum(DataGridView grid, string column)
@@ -211,7 +151,7 @@ namespace DRAMEVAN.Tests
             Assert.Equal(new[] { "Tester" }, Column(Grid(m, "gvMenberInfo"), "MenberName0"));
             Assert.Equal(new[] { "未设期限" }, Column(Grid(m, "gvMenberInfo"), "EndDate"));
             NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBMenberInfo WHERE CardID='C9101'"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TBMenberInfo WHERE CardID='C9101'"));
             Assert.Equal(0, Grid(m, "gvMenberInfo").Rows.Count);
             m.Close();
         }
@@ -378,7 +318,7 @@ namespace DRAMEVAN.Tests
                 Assert.Contains(seen, t => t.Contains(said[i]));
             }
             Assert.Equal(20m, Amount("M92002"));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBCardBusiness WHERE MenberID='M92002'"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TBCardBusiness WHERE MenberID='M92002'"));
             m.Close();
         }
 
@@ -442,7 +382,7 @@ namespace DRAMEVAN.Tests
                 Assert.Contains(seen, x => x.Contains(t[2]));
             }
             Assert.Equal(10m, Amount("M93003"));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBCardBusiness WHERE MenberID IN ('M93003','M93004','M93005')"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TBCardBusiness WHERE MenberID IN ('M93003','M93004','M93005')"));
             m.Close();
         }
 
@@ -495,7 +435,7 @@ namespace DRAMEVAN.Tests
                 Text(s, "txtNum", "2");
                 Ui.Click(s, "btnNew_Click");
             }));
-            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM TBGetPoint WHERE GoodsName0='Gift95' AND MinusPoint=30 AND MaxNum=2"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM TBGetPoint WHERE GoodsName0='Gift95' AND MinusPoint=30 AND MaxNum=2"));
             m.Close();
             m = Open("Menbers.GetPointM");
             Text(m, "txtID", "C95001");
@@ -569,7 +509,7 @@ namespace DRAMEVAN.Tests
             NoError(Click(m, "btnAdd_Click"));
             Assert.Contains(Click(m, "btnSave_Click"), t => t.Contains("积分不够"));
             Assert.Equal(20m, Amount("M95003", "Point"));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBCardBusiness WHERE MenberID='M95003'"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TBCardBusiness WHERE MenberID='M95003'"));
             m.Close();
         }
 
@@ -765,7 +705,7 @@ namespace DRAMEVAN.Tests
             Assert.Contains("99001", printed);
             NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
             Assert.Equal(10m, Stock("99001"));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifestList WHERE ManifestID=@p0", id));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TBManifestList WHERE ManifestID=@p0", id));
             Assert.Equal(0, Grid(m, "gvManifest").Rows.Count);
             m.Close();
         }
@@ -788,7 +728,7 @@ namespace DRAMEVAN.Tests
             Assert.Contains(seen, t => t.Contains("请正确输入入库数量"));
             Assert.Contains(seen, t => t.Contains("请输入入库商品单价"));
             Assert.Contains(seen, t => t.Contains("请设定要进行入库的商品信息"));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE SupplierID=9901"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TBManifest WHERE SupplierID=9901"));
             Assert.Equal(10m, Stock("99003"));
             m.Close();
         }
@@ -861,7 +801,7 @@ namespace DRAMEVAN.Tests
             Form m = Open("StockInfo.ReturnsM");
             List<string> seen = Click(m, "btnAdd_Click", s => FillSlip(s, "9902", "98001", "11", "5"));
             Assert.Contains(seen, t => t.Contains("退货数量不能大于现库存数量"));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE SupplierID=9902"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TBManifest WHERE SupplierID=9902"));
             seen = Click(m, "btnAdd_Click", s => FillSlip(s, "9902", "98001", "3", "5"));
             NoError(seen);
             Assert.Contains(seen, t => t.Contains("采购退货信息保存成功"));
@@ -884,7 +824,7 @@ namespace DRAMEVAN.Tests
             Assert.Equal(8m, Stock("98001"));
             NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
             Assert.Equal(10m, Stock("98001"));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TBManifest WHERE ManifestID=@p0", id));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TBManifest WHERE ManifestID=@p0", id));
             m.Close();
         }
 
