@@ -502,7 +502,7 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void FrmLanguage_SavesTheForeignTextOfAMessage()
         {
-            // The shipped TBMessageBox has no rows: the test brings its own.
+            // A message row of the test's own, removed afterwards.
             string msgId = Data.Id("9");
             Data.Exec("INSERT INTO TBMessageBox (ID,Message,Message1) VALUES (@p0,'Saved','保存成功')", msgId);
             string text = Data.Id("Saved ");
@@ -1035,7 +1035,7 @@ namespace DRAMEVAN.Tests
             {
                 ParamInfo.LANGUAGE_FLAG = "0";
             }
-            NoErrors(seen);
+            NoError(seen);
             Assert.Contains(seen, s => s.Contains("Please enter the number or code."));
             Assert.Contains(seen, s => s.Contains("Reset this member's password?"));
         }
