@@ -930,7 +930,7 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>
-        /// Stock-taking: the counted difference (here a loss of 2) is added to the store's stock, the slip is listed, and deleting it takes the difference back.
+        /// Stock-taking: the counted difference (here a loss of 2, typed with its minus sign) is added to the store's stock, the slip is listed, and deleting it takes the difference back.
         /// </summary>
         [Fact]
         public void Inventory_CountAndDelete()
@@ -940,7 +940,13 @@ namespace DRAMEVAN.Tests
             Form m = Open("StockInfo.InventoryM");
             List<string> seen = Click(m, "btnNew_Click", s =>
             {
-                AddLine(s, "96101", "-2");
+                AddLine(s, "96101", "");
+                Control amount = Ui.Get<Control>(s, "txtAmount");
+                foreach (char c in "-2")
+                {
+                    // WM_CHAR, as the keyboard types into the quantity box.
+                    Ui.Call(amount, "WndProc", Message.Create(amount.Handle, 0x0102, (IntPtr)c, IntPtr.Zero));
+                }
                 Ui.Click(s, "btnAdd_Click");
                 Ui.Click(s, "btnSave_Click");
             });
