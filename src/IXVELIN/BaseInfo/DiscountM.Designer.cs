@@ -42,8 +42,15 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.DiscountFlag = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.UseYn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colAuto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.gvRange = new System.Windows.Forms.DataGridView();
+            this.ClassID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ClassName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RangeValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colAuto1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnSave = new TortaVo.Common.Controls.ImageButton();
             this.tsBtn0.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvDiscount)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvRange)).BeginInit();
             this.SuspendLayout();
             // 
             // tsBtn0
@@ -131,9 +138,10 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.gvDiscount.RowsDefaultCellStyle = dataGridViewCellStyle2;
             this.gvDiscount.RowTemplate.Height = 23;
             this.gvDiscount.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gvDiscount.Size = new System.Drawing.Size(730, 369);
+            this.gvDiscount.Size = new System.Drawing.Size(730, 190);
             this.gvDiscount.TabIndex = 5;
             this.gvDiscount.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.gvDiscount_CellMouseDoubleClick);
+            this.gvDiscount.SelectionChanged += new System.EventHandler(this.gvDiscount_SelectionChanged);
             // 
             // DiscountID
             // 
@@ -190,10 +198,74 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.colAuto.Name = "colAuto";
             this.colAuto.ReadOnly = true;
             // 
+            // gvRange
+            // 
+            this.gvRange.AllowUserToAddRows = false;
+            this.gvRange.AllowUserToDeleteRows = false;
+            this.gvRange.BackgroundColor = System.Drawing.Color.AliceBlue;
+            this.gvRange.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.gvRange.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.gvRange.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.gvRange.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ClassID,
+            this.ClassName,
+            this.RangeValue,
+            this.colAuto1});
+            this.gvRange.EnableHeadersVisualStyles = false;
+            this.gvRange.Location = new System.Drawing.Point(2, 251);
+            this.gvRange.MultiSelect = false;
+            this.gvRange.Name = "gvRange";
+            this.gvRange.RowHeadersVisible = false;
+            this.gvRange.RowsDefaultCellStyle = dataGridViewCellStyle2;
+            this.gvRange.RowTemplate.Height = 23;
+            this.gvRange.Size = new System.Drawing.Size(730, 140);
+            this.gvRange.TabIndex = 7;
+            // 
+            // ClassID
+            // 
+            this.ClassID.DataPropertyName = "ClassID";
+            this.ClassID.HeaderText = "分类代码";
+            this.ClassID.Name = "ClassID";
+            this.ClassID.ReadOnly = true;
+            this.ClassID.Width = 80;
+            // 
+            // ClassName
+            // 
+            this.ClassName.DataPropertyName = "ClassName";
+            this.ClassName.HeaderText = "商品分类";
+            this.ClassName.Name = "ClassName";
+            this.ClassName.ReadOnly = true;
+            this.ClassName.Width = 160;
+            // 
+            // RangeValue
+            // 
+            this.RangeValue.DataPropertyName = "DiscountValue";
+            this.RangeValue.HeaderText = "折扣率";
+            this.RangeValue.Name = "RangeValue";
+            this.RangeValue.Width = 80;
+            // 
+            // colAuto1
+            // 
+            this.colAuto1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colAuto1.HeaderText = "";
+            this.colAuto1.Name = "colAuto1";
+            this.colAuto1.ReadOnly = true;
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(645, 396);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(87, 29);
+            this.btnSave.TabIndex = 8;
+            this.btnSave.Text = "保  存";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
             // DiscountM
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.ClientSize = new System.Drawing.Size(734, 430);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.gvRange);
             this.Controls.Add(this.gvDiscount);
             this.Controls.Add(this.tsBtn0);
             this.Name = "DiscountM";
@@ -202,6 +274,7 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.tsBtn0.ResumeLayout(false);
             this.tsBtn0.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvDiscount)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvRange)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -220,5 +293,11 @@ namespace TortaVo.IXVELIN.BaseInfo
         private System.Windows.Forms.DataGridViewTextBoxColumn DiscountFlag;
         private System.Windows.Forms.DataGridViewTextBoxColumn UseYn;
         private System.Windows.Forms.DataGridViewTextBoxColumn colAuto;
+        private System.Windows.Forms.DataGridView gvRange;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ClassID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ClassName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RangeValue;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colAuto1;
+        private TortaVo.Common.Controls.ImageButton btnSave;
     }
 }

@@ -62,10 +62,82 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.btnDel.Enabled = true;
                     this.btnEdit.Enabled = true;
                 }
+                GetRangeInfo();
             }
             catch
             {
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// 选中的打折方案改变时取得其各商品分类的折扣率
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void gvDiscount_SelectionChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                GetRangeInfo();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// 取得当前打折方案各商品分类的折扣率(TBDiscountRange)，未设折扣率的分类为空，结账时不打折
+        /// </summary>
+        private void GetRangeInfo()
+        {
+            this.gvRange.AutoGenerateColumns = false;
+            if (this.gvDiscount.CurrentRow == null)
+            {
+                this.gvRange.DataSource = null;
+                this.btnSave.Enabled = false;
+                return;
+            }
+            this.sql = "SELECT TBMenuClass.ClassID,ClassName" + ParamInfo.LANGUAGE_FLAG + @" AS ClassName,TBDiscountRange.DiscountValue FROM TBMenuClass
+                LEFT JOIN TBDiscountRange ON TBDiscountRange.ClassID=TBMenuClass.ClassID AND TBDiscountRange.DiscountID=@DiscountID ORDER BY TBMenuClass.OrderID";
+            this.gvRange.DataSource = SqlHelper.ExecuteTables(CommandType.Text, sql, new SQLiteParameter("@DiscountID", this.gvDiscount.CurrentRow.Cells["DiscountID"].Value.ToString()));
+            this.btnSave.Enabled = true;
+        }
+
+        /// <summary>
+        /// 保存事件：当前打折方案的折扣率全部重写，每个填了折扣率的商品分类一行
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (this.gvDiscount.CurrentRow == null)
+                {
+                    this.ShowMessge(4, "请选择要设定折扣率的打折方案！");
+                    return;
+                }
+                this.gvRange.EndEdit();
+                string discountID = this.gvDiscount.CurrentRow.Cells["DiscountID"].Value.ToString();
+                this.sql = "DELETE FROM TBDiscountRange WHERE DiscountID=@DiscountID";
+                SqlHelper.ExecuteNonQuery(CommandType.Text, sql, new SQLiteParameter("@DiscountID", discountID));
+                this.sql = "INSERT INTO TBDiscountRange (ClassID,DiscountID,DiscountValue) VALUES (@ClassID,@DiscountID,@DiscountValue)";
+                foreach (DataGridViewRow row in this.gvRange.Rows)
+                {
+                    if (Convert.ToString(row.Cells["RangeValue"].Value) != "")
+                    {
+                        SqlHelper.ExecuteNonQuery(CommandType.Text, sql, new SQLiteParameter("@ClassID", row.Cells["ClassID"].Value.ToString()),
+                            new SQLiteParameter("@DiscountID", discountID), new SQLiteParameter("@DiscountValue", row.Cells["RangeValue"].Value.ToString()));
+                    }
+                }
+                this.ShowMessge(6, "打折方案折扣率保存成功！");
+                this.GetRangeInfo();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
