@@ -1,6 +1,7 @@
 -- TortaVo database (SQLite). Run once by SqlHelper to create the database file.
 -- Times are TEXT yyyy-MM-dd HH:mm:ss (TBOrderList.StartTime/EndTime: HHmm);
--- money and amounts NUMERIC; flags compared with "True"/"False" are BOOLEAN, stored 0/1.
+-- money and amounts NUMERIC, but a bill line's SPrice/ZPrice REAL (SPrice*Counts*CountFlag must not come back Int64);
+-- flags compared with "True"/"False" are BOOLEAN, flags compared with "1"/"0" INTEGER, both stored 0/1.
 
 CREATE TABLE TBBookingList (
   BookingID TEXT DEFAULT '',
@@ -130,7 +131,7 @@ CREATE TABLE TBConsumList (
   OrderNo INTEGER DEFAULT 0,
   PlaceID TEXT DEFAULT '',
   Rate NUMERIC DEFAULT 0,
-  SPrice NUMERIC DEFAULT 0,
+  SPrice REAL DEFAULT 0,
   States INTEGER DEFAULT 0,
   TargetID TEXT DEFAULT '',
   TerminalID TEXT DEFAULT '',
@@ -183,17 +184,17 @@ CREATE TABLE TBDiscountType (
   DiscountName1 TEXT DEFAULT '',
   DiscountValue NUMERIC DEFAULT 0,
   EndDate TEXT DEFAULT '',
-  Friday BOOLEAN DEFAULT 0,
+  Friday INTEGER DEFAULT 0,
   IsDefault BOOLEAN DEFAULT 0,
-  Monday BOOLEAN DEFAULT 0,
+  Monday INTEGER DEFAULT 0,
   OrderID INTEGER DEFAULT 0,
-  Saturday BOOLEAN DEFAULT 0,
+  Saturday INTEGER DEFAULT 0,
   StrDate TEXT DEFAULT '',
-  Sunday BOOLEAN DEFAULT 0,
-  Thursday BOOLEAN DEFAULT 0,
-  Tuesday BOOLEAN DEFAULT 0,
+  Sunday INTEGER DEFAULT 0,
+  Thursday INTEGER DEFAULT 0,
+  Tuesday INTEGER DEFAULT 0,
   UseYn INTEGER DEFAULT 0,
-  Wednesday BOOLEAN DEFAULT 0);
+  Wednesday INTEGER DEFAULT 0);
 
 CREATE TABLE TBEndConsumList (
   BuyFlag INTEGER DEFAULT 0,
@@ -213,11 +214,11 @@ CREATE TABLE TBEndConsumList (
   PlaceID TEXT DEFAULT '',
   Rate NUMERIC DEFAULT 0,
   SettleType INTEGER DEFAULT 0,
-  SPrice NUMERIC DEFAULT 0,
+  SPrice REAL DEFAULT 0,
   TargetID TEXT DEFAULT '',
   TerminalID TEXT DEFAULT '',
   UnitID TEXT DEFAULT '',
-  ZPrice NUMERIC DEFAULT 0);
+  ZPrice REAL DEFAULT 0);
 
 CREATE TABLE TBEndWork (
   BackMoney NUMERIC DEFAULT 0,
@@ -329,14 +330,14 @@ CREATE TABLE TBMenuList (
   ClassID INTEGER DEFAULT 0,
   CPrice NUMERIC DEFAULT 0,
   IsCompo BOOLEAN DEFAULT 0,
-  IsDiscount BOOLEAN DEFAULT 0,
+  IsDiscount INTEGER DEFAULT 0,
   IsHotMenu INTEGER DEFAULT 0,
   IsMCount INTEGER DEFAULT 0,
   IsSale BOOLEAN DEFAULT 0,
   IsSeason INTEGER DEFAULT 0,
   IsService BOOLEAN DEFAULT 0,
   IsShowClient BOOLEAN DEFAULT 0,
-  IsStock BOOLEAN DEFAULT 0,
+  IsStock INTEGER DEFAULT 0,
   IsStop BOOLEAN DEFAULT 0,
   MenuImage BLOB,
   MenuName0 TEXT DEFAULT '',

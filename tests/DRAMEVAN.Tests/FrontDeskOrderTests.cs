@@ -319,6 +319,11 @@ namespace DRAMEVAN.Tests
         {
             string id = NewTable(1);
             string input = OpenBill(id, "1001", 28, 2);
+            // A scheme of 80% on the dish's class, chosen at checkout (the dish takes discounts, IsDiscount 1).
+            string scheme = Data.Id("八折");
+            Data.Exec("INSERT INTO TBDiscountType (DiscountName0,DiscountName1,DiscountValue,DiscountFlag,OrderID,IsDefault,UseYn) VALUES (@p0,@p0,0,0,1,0,0)", scheme);
+            string schemeID = Row("SELECT DiscountID FROM TBDiscountType WHERE DiscountName0=@p0", scheme);
+            Data.Exec("INSERT INTO TBDiscountRange (DiscountID,ClassID,DiscountValue) SELECT @p0,ClassID,0.8 FROM TBConsumList WHERE InputID=@p1", schemeID, input);
             try
             {
                 string slip;
@@ -329,7 +334,16 @@ namespace DRAMEVAN.Tests
                     ParamInfo.PRINTPAGE0 = "1";
                     try
                     {
-                        slip = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f => f is CheckOutS ? Pay(f) : Other(f)));
+                        slip = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f =>
+                        {
+                            if (!(f is CheckOutS))
+                            {
+                                return Other(f);
+                            }
+                            ComboBox cmb = Ui.Get<ComboBox>(f, "cmbDisCount");
+                            Dialogs.Run(() => cmb.SelectedIndex = cmb.FindStringExact(scheme), Other);
+                            return Pay(f);
+                        }));
                     }
                     finally
                     {
@@ -342,11 +356,15 @@ namespace DRAMEVAN.Tests
                 Assert.Equal("1001:1:2", Row("SELECT MenuID||':'||BuyFlag||':'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Contains("InputID=账单号：" + input, slip);
                 Assert.Contains("PriceA=消费 总 额：56.0", slip);
-                Assert.Contains("实收 现 金：56.0", slip);
+                Assert.Equal("22.4", Row("SELECT ZPrice FROM TBEndConsumList WHERE InputID=@p0", input));
+                Assert.Contains("方案 打 折：11.2", slip);
+                Assert.Contains("实收 现 金：44.8", slip);
                 Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", slip);
             }
             finally
             {
+                Data.Exec("DELETE FROM TBDiscountRange WHERE DiscountID=@p0", schemeID);
+                Data.Exec("DELETE FROM TBDiscountType WHERE DiscountID=@p0", schemeID);
                 Drop();
             }
         }

@@ -92,13 +92,13 @@ namespace TortaVo.IXVELIN.BaseInfo
                     {
                         pnlDay.Visible = false;
 
-                        chkMonday.Checked = Convert.ToBoolean(dt.Rows[0]["Monday"].ToString());
-                        chkTuesday.Checked = Convert.ToBoolean(dt.Rows[0]["Tuesday"].ToString());
-                        chkWednesday.Checked = Convert.ToBoolean(dt.Rows[0]["Wednesday"].ToString());
-                        chkThursday.Checked = Convert.ToBoolean(dt.Rows[0]["Thursday"].ToString());
-                        chkFriday.Checked = Convert.ToBoolean(dt.Rows[0]["Friday"].ToString());
-                        chkSaturday.Checked = Convert.ToBoolean(dt.Rows[0]["Saturday"].ToString());
-                        chkSunday.Checked = Convert.ToBoolean(dt.Rows[0]["Sunday"].ToString());
+                        chkMonday.Checked = Convert.ToBoolean(dt.Rows[0]["Monday"]);
+                        chkTuesday.Checked = Convert.ToBoolean(dt.Rows[0]["Tuesday"]);
+                        chkWednesday.Checked = Convert.ToBoolean(dt.Rows[0]["Wednesday"]);
+                        chkThursday.Checked = Convert.ToBoolean(dt.Rows[0]["Thursday"]);
+                        chkFriday.Checked = Convert.ToBoolean(dt.Rows[0]["Friday"]);
+                        chkSaturday.Checked = Convert.ToBoolean(dt.Rows[0]["Saturday"]);
+                        chkSunday.Checked = Convert.ToBoolean(dt.Rows[0]["Sunday"]);
 
                         pnlWeek.Visible = true;
                     }

@@ -153,8 +153,8 @@ namespace TortaVo.IXVELIN.BaseInfo
                     txtMPrice.Text = dt.Rows[0]["MPrice"].ToString();
 
                     txtAlarmStock.Text = dt.Rows[0]["AlarmStock"].ToString();
-                    txtAlarmStock.Enabled = Convert.ToBoolean(dt.Rows[0]["IsStock"].ToString());
-                    chkIsStock.Checked = Convert.ToBoolean(dt.Rows[0]["IsStock"].ToString());
+                    txtAlarmStock.Enabled = Convert.ToBoolean(dt.Rows[0]["IsStock"]);
+                    chkIsStock.Checked = Convert.ToBoolean(dt.Rows[0]["IsStock"]);
 
                     txtOrderID.Text = dt.Rows[0]["OrderID"].ToString();
 
@@ -173,7 +173,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 
                     chkIsStop.Checked = Convert.ToBoolean(dt.Rows[0]["IsStop"].ToString());
 
-                    chkIsDiscount.Checked = Convert.ToBoolean(dt.Rows[0]["IsDiscount"].ToString());
+                    chkIsDiscount.Checked = Convert.ToBoolean(dt.Rows[0]["IsDiscount"]);
 
                     if (cmbUnitID.Items.Count > 0)
                     {
