@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using TortaVo.Common.Function;
+using TortaVo.IXVELIN.BaseInfo;
 using TortaVo.OBRILIO;
 using Xunit;
 
@@ -323,10 +324,30 @@ namespace DRAMEVAN.Tests
             string scheme = Data.Id("八折");
             Data.Exec("INSERT INTO TBDiscountType (DiscountName0,DiscountName1,DiscountValue,DiscountFlag,OrderID,IsDefault,UseYn) VALUES (@p0,@p0,0,0,1,0,0)", scheme);
             string schemeID = Row("SELECT DiscountID FROM TBDiscountType WHERE DiscountName0=@p0", scheme);
-            Data.Exec("INSERT INTO TBDiscountRange (DiscountID,ClassID,DiscountValue) SELECT @p0,ClassID,0.8 FROM TBConsumList WHERE InputID=@p1", schemeID, input);
+            // Its rate for the dish's class (3) is typed in DiscountM. After the scheme, the card of a member whose
+            // type uses it and earns 1 point a yuan paid is entered; the card's discount takes the scheme's place.
+            string card = Data.Id("C");
+            Data.Exec("INSERT INTO TBMenberType (MenberTypeName0,MenberTypeName1,IsDeposit,IsPoint,IsDiscount,DefaultPoint) VALUES (@p0,@p0,0,1,@p1,0)", scheme, schemeID);
+            Data.Exec("INSERT INTO TBMenberInfo (MenberID,MenberName0,MenberName1,CardID,MenberTypeID,PassWord,Point,Amount,States) VALUES (@p0,@p0,@p0,@p0,(SELECT MenberTypeID FROM TBMenberType WHERE MenberTypeName0=@p1),'000000',10,0,'N')", card, scheme);
             try
             {
+                Assert.Empty(Dialogs.Run(() =>
+                {
+                    using (DiscountM d = new DiscountM())
+                    {
+                        d.Show();
+                        Ui.Pump();
+                        Assert.True(Data.SelectRow(Ui.Get<DataGridView>(d, "gvDiscount"), "DiscountID", schemeID));
+                        DataGridView range = Ui.Get<DataGridView>(d, "gvRange");
+                        Assert.True(Data.SelectRow(range, "ClassID", "3"));
+                        range.CurrentCell = range.CurrentRow.Cells["RangeValue"];
+                        range.BeginEdit(true);
+                        range.EditingControl.Text = "0.8";
+                        Ui.Click(d, "btnSave_Click");
+                    }
+                }).Where(t => !t.Contains("保存成功")));
                 string slip;
+                string schemeSale = null;
                 using (Main main = TableScreen.Open())
                 {
                     Pick(main, id);
@@ -342,6 +363,9 @@ namespace DRAMEVAN.Tests
                             }
                             ComboBox cmb = Ui.Get<ComboBox>(f, "cmbDisCount");
                             Dialogs.Run(() => cmb.SelectedIndex = cmb.FindStringExact(scheme), Other);
+                            schemeSale = Ui.Get<Control>(f, "txtSale").Text;
+                            Ui.Get<TextBox>(f, "txtDisCount").Text = card;
+                            Click(f, "btnFind_Click");
                             return Pay(f);
                         }));
                     }
@@ -357,12 +381,16 @@ namespace DRAMEVAN.Tests
                 Assert.Contains("InputID=账单号：" + input, slip);
                 Assert.Contains("PriceA=消费 总 额：56.0", slip);
                 Assert.Equal("22.4", Row("SELECT ZPrice FROM TBEndConsumList WHERE InputID=@p0", input));
-                Assert.Contains("方案 打 折：11.2", slip);
+                Assert.Equal("11.2", schemeSale);
+                Assert.Contains("会员卡打折：11.2", slip);
                 Assert.Contains("实收 现 金：44.8", slip);
                 Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", slip);
+                Assert.Equal("54.8", Row("SELECT Point FROM TBMenberInfo WHERE CardID=@p0", card));
             }
             finally
             {
+                Data.Exec("DELETE FROM TBMenberInfo WHERE CardID=@p0", card);
+                Data.Exec("DELETE FROM TBMenberType WHERE MenberTypeName0=@p0", scheme);
                 Data.Exec("DELETE FROM TBDiscountRange WHERE DiscountID=@p0", schemeID);
                 Data.Exec("DELETE FROM TBDiscountType WHERE DiscountID=@p0", schemeID);
                 Drop();
