@@ -65,7 +65,7 @@ namespace DRAMEVAN.Tests
             Form list = Open(s.MenuPath);
             try
             {
-                DataGridView grid = list.Controls.OfType<DataGridView>().Single();
+                DataGridView grid = list.Controls.OfType<DataGridView>().Single(g => g.Columns.Contains(s.Key));
                 Assert.Equal(Convert.ToInt32(Scalar(count)), grid.Rows.Count);
 
                 //new

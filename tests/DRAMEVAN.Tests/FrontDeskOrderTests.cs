@@ -304,7 +304,7 @@ namespace DRAMEVAN.Tests
             // A scheme of 80% on the dish's class, chosen at checkout (the dish takes discounts, IsDiscount 1).
             string scheme = Data.Id("八折");
             Data.Exec("INSERT INTO TBDiscountType (DiscountName0,DiscountName1,DiscountValue,DiscountFlag,OrderID,IsDefault,UseYn) VALUES (@p0,@p0,0,0,1,0,0)", scheme);
-            string schemeID = Row("SELECT DiscountID FROM TBDiscountType WHERE DiscountName0=@p0", scheme);
+            string schemeID = Data.Scalar("SELECT DiscountID FROM TBDiscountType WHERE DiscountName0=@p0", scheme);
             // Its rate for the dish's class (3) is typed in DiscountM. After the scheme, the card of a member whose
             // type uses it and earns 1 point a yuan paid is entered; the card's discount takes the scheme's place.
             string card = Data.Id("C");
@@ -361,12 +361,12 @@ namespace DRAMEVAN.Tests
                 Assert.Equal("1001:1:2", Data.Scalar("SELECT MenuID||':'||BuyFlag||':'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Contains("InputID=账单号：" + input, slip);
                 Assert.Contains("PriceA=消费 总 额：56.0", slip);
-                Assert.Equal("22.4", Row("SELECT ZPrice FROM TBEndConsumList WHERE InputID=@p0", input));
+                Assert.Equal("22.4", Data.Scalar("SELECT ZPrice FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Equal("11.2", schemeSale);
                 Assert.Contains("会员卡打折：11.2", slip);
                 Assert.Contains("实收 现 金：44.8", slip);
                 Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", slip);
-                Assert.Equal("54.8", Row("SELECT Point FROM TBMenberInfo WHERE CardID=@p0", card));
+                Assert.Equal("54.8", Data.Scalar("SELECT Point FROM TBMenberInfo WHERE CardID=@p0", card));
             }
             finally
             {
