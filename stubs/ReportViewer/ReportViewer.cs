@@ -1,5 +1,7 @@
 // Stand-in for Microsoft.Reporting.WinForms.ReportViewer (Microsoft ReportViewer), which can't be had here.
 // It shows no page: RefreshReport only renders the LocalReport to standard output (see LocalReport.Render).
+// As the real viewer shows a processing error in place of the page, it writes that error to standard error.
+using System;
 using System.Windows.Forms;
 
 namespace Microsoft.Reporting.WinForms
@@ -16,7 +18,14 @@ namespace Microsoft.Reporting.WinForms
         public void RefreshReport()
         {
             Warning[] warnings;
-            localReport.Render("Image", null, null, out warnings);
+            try
+            {
+                localReport.Render("Image", null, null, out warnings);
+            }
+            catch (LocalProcessingException e)
+            {
+                Console.Error.WriteLine(e.Message + " " + e.InnerException.Message);
+            }
         }
     }
 }
