@@ -154,7 +154,8 @@ namespace DRAMEVAN.Tests
             if (d is CheckOutA)
             {
                 Ui.Get<Control>(d, "txtPriceF").Text = Ui.Get<Control>(d, "txtPriceY").Text;
-                Ui.Click(d, "btnOK_Click");
+                // A message box the OK opens (e.g. the receipt failed to print) is closed by a timer of its own: this one is busy.
+                Dialogs.Run(() => Ui.Click(d, "btnOK_Click"));
             }
             return d.DialogResult;
         }
