@@ -328,7 +328,7 @@ namespace DRAMEVAN.Tests
                     }
                 }).Where(t => !t.Contains("保存成功")));
                 string slip;
-                string schemeSale = null;
+                string schemeSale = null, member = null;
                 using (Main main = TableScreen.Open())
                 {
                     Pick(main, id);
@@ -347,6 +347,7 @@ namespace DRAMEVAN.Tests
                             schemeSale = Ui.Get<Control>(f, "txtSale").Text;
                             Ui.Get<TextBox>(f, "txtDisCount").Text = card;
                             Click(f, "btnFind_Click");
+                            member = Ui.Get<Control>(f, "txtName").Text;
                             return Pay(f);
                         }));
                     }
@@ -363,6 +364,7 @@ namespace DRAMEVAN.Tests
                 Assert.Contains("PriceA=消费 总 额：56.0", slip);
                 Assert.Equal("22.4", Data.Scalar("SELECT ZPrice FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Equal("11.2", schemeSale);
+                Assert.Equal(card + "(" + scheme + ")", member);
                 Assert.Contains("会员卡打折：11.2", slip);
                 Assert.Contains("实收 现 金：44.8", slip);
                 Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", slip);
