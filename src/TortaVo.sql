@@ -555,7 +555,7 @@ INSERT INTO TBSystemConfig (ShopID,ShopName,Phone,Address,IsChain,IsPoint,IsCoup
 VALUES ('001','示例餐厅','','',0,0,0,0,0,0, 0,0,0,0,0,0,0,0,0,0, 0,0,1,0,0,'','','');
 
 INSERT INTO TBPlace (PlaceID,PlaceName0,PlaceName1,IsFront,IsStock,IsConsume,Print0,DeliveryID,OrderID) VALUES
-('01','前台','Front desk',1,0,0,'不打印','0',1),
+('01','前台','Front desk',1,1,1,'不打印','0',1),
 ('02','厨房','Kitchen',0,1,1,'不打印','0',2);
 
 INSERT INTO TBUserInfo (UserID,UserName0,UserName1,PassWord,Sex,PlaceID,BusinessRange,UseYN,Indate,InUserID) VALUES
@@ -588,7 +588,7 @@ INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice
   IsSale,IsCompo,IsStock,IsDiscount,IsStop,IsService,IsShowClient,IsHotMenu,UseYn) VALUES
 ('1001','宫保鸡丁','Kung pao chicken','GBJD',3,'01',28,12,25,1,1,'02',1,0,0,1,0,0,1,0,0),
 ('1002','鱼香肉丝','Yuxiang pork','YXRS',3,'01',22,9,20,1,2,'02',1,0,0,1,0,0,1,0,0),
-('1003','啤酒','Beer','PJ',4,'02',8,3,8,1,3,'01',1,0,0,1,0,0,1,0,0);
+('1003','啤酒','Beer','PJ',4,'02',8,3,8,1,3,'01',1,0,1,1,0,0,1,0,0);
 
 INSERT INTO TBPlaceGoods (PlaceID,MenuID,IsSale,Stock,AlarmStock,OrderID) VALUES
 ('02','1001',0,0,0,1),('02','1002',0,0,0,2),('01','1003',0,100,10,3);

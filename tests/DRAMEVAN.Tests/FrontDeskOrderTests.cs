@@ -250,6 +250,8 @@ namespace DRAMEVAN.Tests
             string input = OpenBill(id, "1003", 8, 1);
             string remark = Data.Id("少辣");
             Data.Exec("INSERT INTO TBRemark (RemarkName0,RemarkName1,RemarkType) VALUES (@p0,@p0,'0')", remark);
+            string beer = "SELECT Stock FROM TBPlaceGoods WHERE PlaceID='01' AND MenuID='1003'";
+            decimal stock = Convert.ToDecimal(Row(beer));
             try
             {
                 string slip;
@@ -265,13 +267,15 @@ namespace DRAMEVAN.Tests
                         // Row 0 is the stored beer; the two new lines follow.
                         AddDish(f, "1001", "2");
                         AddDish(f, "1002", "1");
+                        AddDish(f, "1003", "2");
                         LineMenu(f, 1, "4", m => m is AddMemoS ? Memo(m, remark, 0) : Other(m));
                         LineMenu(f, 2, "3", Other);
                         return Save(f);
                     }));
                 }
-                Assert.Equal("1:1003:1:1:1:|2:1001:1:2:1:" + remark + "|3:1002:3:1:0:", Lines(input));
-                Assert.Equal("64", Row("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
+                Assert.Equal("1:1003:1:1:1:|2:1003:1:2:1:|3:1001:1:2:1:" + remark + "|4:1002:3:1:0:", Lines(input));
+                Assert.Equal("80", Row("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
+                Assert.Equal(stock - 2, Convert.ToDecimal(Row(beer)));
                 Assert.Contains("T1=点菜单 (" + id + ")", slip);
                 Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t2/份\t" + remark, slip);
                 Assert.Contains("DsReport_AddConsum: 鱼香肉丝<赠送>\t1/份\t", slip);
