@@ -575,7 +575,7 @@ INSERT INTO TBTableList (TableID,TableName0,TableName1,AreaID,TableType,TableSta
 ('103','103','103',1,1,1,0,3),
 ('201','201','201',1,2,1,0,4);
 
-INSERT INTO TBUnit (UnitID,UnitName0,UnitName1,UseYn) VALUES ('01','份','Portion',0),('02','瓶','Bottle',0);
+INSERT INTO TBUnit (UnitID,UnitName0,UnitName1,UseYn) VALUES ('1','份','Portion',0),('2','瓶','Bottle',0);
 
 -- Classes 1 (consumables) and 2 (set menus) are fixed by the code; a root class has ParentID=ClassID.
 INSERT INTO TBMenuClass (ClassID,ClassName0,ClassName1,ParentID,Flag,OrderID,UseYn) VALUES
@@ -586,9 +586,9 @@ INSERT INTO TBMenuClass (ClassID,ClassName0,ClassName1,ParentID,Flag,OrderID,Use
 
 INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,
   IsSale,IsCompo,IsStock,IsDiscount,IsStop,IsService,IsShowClient,IsHotMenu,UseYn) VALUES
-('1001','宫保鸡丁','Kung pao chicken','GBJD',3,'01',28,12,25,1,1,'02',1,0,0,1,0,0,1,0,0),
-('1002','鱼香肉丝','Yuxiang pork','YXRS',3,'01',22,9,20,1,2,'02',1,0,0,1,0,0,1,0,0),
-('1003','啤酒','Beer','PJ',4,'02',8,3,8,1,3,'01',1,0,1,1,0,0,1,0,0);
+('1001','宫保鸡丁','Kung pao chicken','GBJD',3,'1',28,12,25,1,1,'02',1,0,0,1,0,0,1,0,0),
+('1002','鱼香肉丝','Yuxiang pork','YXRS',3,'1',22,9,20,1,2,'02',1,0,0,1,0,0,1,0,0),
+('1003','啤酒','Beer','PJ',4,'2',8,3,8,1,3,'01',1,0,1,1,0,0,1,0,0);
 
 INSERT INTO TBPlaceGoods (PlaceID,MenuID,IsSale,Stock,AlarmStock,OrderID) VALUES
 ('02','1001',0,0,0,1),('02','1002',0,0,0,2),('01','1003',0,100,10,3);

@@ -41,6 +41,14 @@ namespace DRAMEVAN.Tests
                     Ui.Get<TextBox>(f, "txtName1").Text = "jin" + id;
                     Ui.Click(f, "btnSave_Click");
                 }
+                // A shipped unit opens as UnitM opens it (Convert.ToInt32 of its id): filled in, Save on.
+                using (UnitS f = new UnitS(Convert.ToInt32(Data.Scalar("SELECT UnitID FROM TBUnit WHERE UnitName0='份'"))))
+                {
+                    f.Show();
+                    Ui.Pump();
+                    Assert.Equal("Portion", Ui.Get<TextBox>(f, "txtName1").Text);
+                    Assert.True(Ui.Get<Control>(f, "btnSave").Enabled);
+                }
             });
             Assert.Empty(Errors(seen));
             Assert.Equal("jin" + id, Data.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));

@@ -36,7 +36,7 @@ namespace DRAMEVAN.Tests
         internal static void Dish(string id, string name, decimal price)
         {
             Data.Exec("DELETE FROM TBMenuList WHERE MenuID=@p0", id);
-            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,IsSale,IsCompo,IsStock,IsDiscount,IsStop,IsService,IsShowClient,IsHotMenu,UseYn) VALUES (@p0,@p1,@p1,'',3,'01',@p2,1,@p2,1,9,'02',1,0,0,1,0,0,1,0,0)",
+            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,IsSale,IsCompo,IsStock,IsDiscount,IsStop,IsService,IsShowClient,IsHotMenu,UseYn) VALUES (@p0,@p1,@p1,'',3,'1',@p2,1,@p2,1,9,'02',1,0,0,1,0,0,1,0,0)",
                 id, name, price);
         }
 

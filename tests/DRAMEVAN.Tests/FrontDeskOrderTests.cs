@@ -33,7 +33,7 @@ namespace DRAMEVAN.Tests
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             Data.Exec("INSERT INTO TBCheckIn (InputID,CheckInFlag,TableID,GuestCount,StrTime,GroupID,IsSettle) VALUES (@p0,0,@p1,2,@p2,'',0)", input, table, now);
             Data.Exec("INSERT INTO TBConsumList (InputID,OrderNo,MenuID,SPrice,CPrice,MPrice,Rate,BuyTime,BuyFlag,TargetID,BuyType,Counts,CountFlag,States,InUser,TerminalID,Memos,PlaceID,MenuType,UnitID,ClassID) " +
-                "VALUES (@p0,1,@p1,@p2,0,0,1,@p3,1,'',0,@p4,1,1,'0001','0','','02','False','01',3)", input, menuID, price, now, counts);
+                "VALUES (@p0,1,@p1,@p2,0,0,1,@p3,1,'',0,@p4,1,1,'0001','0','','02','False','1',3)", input, menuID, price, now, counts);
             Data.Exec("UPDATE TBTableList SET TableState=2,InputID=@p0,Amount=@p1,CheckInTime=@p2 WHERE TableID=@p3", input, price * counts, now, table);
             return input;
         }
@@ -178,6 +178,10 @@ namespace DRAMEVAN.Tests
         public void Toolbar_OpenTable_CheckInS_PutsTableInUseWithItsCheckIn()
         {
             string id = NewTable(1);
+            // A banquet (宴席开台) table opened with the dishes of an open table.
+            string host = NewTable(1);
+            OpenBill(host, "1001", 28, 2);
+            string banquet = NewTable(1);
             try
             {
                 using (Main main = TableScreen.Open())
@@ -186,10 +190,24 @@ namespace DRAMEVAN.Tests
                     List<string> seen = Dialogs.Run(() => Ui.Click(main, "btnCheckIn_Click"), f => f is CheckInS ? CheckIn(f, "3") : Other(f));
                     Assert.Contains(seen, s => s.StartsWith("顾客开单"));
                     Assert.Contains(seen, s => s.StartsWith("增加消费"));
+                    Pick(main, banquet);
+                    Dialogs.Run(() => Ui.Click(main, "btnCheckIn_Click"), f =>
+                    {
+                        if (!(f is CheckInS))
+                        {
+                            return Other(f);
+                        }
+                        Ui.Get<CheckBox>(f, "chkGroup").Checked = true;
+                        Ui.Get<TextBox>(f, "txtGroup").Text = host;
+                        return CheckIn(f, "10");
+                    });
                 }
                 string input = Row("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", id);
                 Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), input);
                 Assert.Equal("3", Row("SELECT GuestCount FROM TBCheckIn WHERE InputID=@p0 AND TableID=@p1 AND IsSettle=0 AND CheckInFlag=0", input, id));
+                string feast = Row("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", banquet);
+                Assert.Equal(feast, Row("SELECT group_concat(InputID) FROM TBCheckIn WHERE TableID=@p0", banquet));
+                Assert.Equal("1:1001:1:2:1:", Lines(feast));
             }
             finally
             {
@@ -208,7 +226,7 @@ namespace DRAMEVAN.Tests
             // dish up by MenuID=<number>.
             string dish = new Random().Next(100000, 999999).ToString();
             Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,IsSale,IsCompo,IsStock,IsDiscount,IsStop,UseYn) " +
-                "VALUES (@p0,@p1,@p1,'',3,'01',30,10,28,1,99,'02',1,0,0,1,0,0)", dish, "订菜" + dish);
+                "VALUES (@p0,@p1,@p1,'',3,'1',30,10,28,1,99,'02',1,0,0,1,0,0)", dish, "订菜" + dish);
             Data.Exec("INSERT INTO TBBookingList (BookingID,MenuID,Counts,Remark) VALUES (@p0,@p1,2,'')", booking, dish);
             try
             {

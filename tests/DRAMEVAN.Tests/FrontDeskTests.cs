@@ -47,7 +47,7 @@ namespace DRAMEVAN.Tests
             string id = NewTable(2);
             Data.Exec("UPDATE TBTableList SET InputID=@p1,Amount=56,CheckInTime=@p2 WHERE TableID=@p0", id, "I" + id, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle) VALUES (@p0,@p1,2,0)", "I" + id, id);
-            Data.Exec("INSERT INTO TBConsumList (InputID,MenuID,Counts,SPrice,CountFlag,BuyFlag,UnitID,ClassID,PlaceID,InUser,BuyTime) VALUES (@p0,'1001',2,28,1,1,'01',3,@p1,'0001',@p2)", "I" + id, place, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            Data.Exec("INSERT INTO TBConsumList (InputID,MenuID,Counts,SPrice,CountFlag,BuyFlag,UnitID,ClassID,PlaceID,InUser,BuyTime) VALUES (@p0,'1001',2,28,1,1,'1',3,@p1,'0001',@p2)", "I" + id, place, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             return id;
         }
 
@@ -261,7 +261,7 @@ namespace DRAMEVAN.Tests
             string table = NewTable();
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle,SettleType,CheckInFlag,ConsumPrice,SumShould,ReceivedCash,EndUserID,EndTime,GroupID) VALUES (@p0,@p2,3,1,0,0,56,56,60,'0001',@p1,'')", input, now, table);
-            Data.Exec("INSERT INTO TBEndConsumList (InputID,MenuID,Counts,SPrice,ZPrice,CountFlag,BuyFlag,UnitID,ClassID,InUser,BuyTime) VALUES (@p0,'1001',2,28,28,1,1,'01',3,'0001',@p1)", input, now);
+            Data.Exec("INSERT INTO TBEndConsumList (InputID,MenuID,Counts,SPrice,ZPrice,CountFlag,BuyFlag,UnitID,ClassID,InUser,BuyTime) VALUES (@p0,'1001',2,28,28,1,1,'1',3,'0001',@p1)", input, now);
             using (Main main = TableScreen.Open())
             {
                 List<string> inner = new List<string>();

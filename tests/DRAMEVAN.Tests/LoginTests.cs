@@ -80,8 +80,8 @@ namespace DRAMEVAN.Tests
         {
             string one = Data.Id("C");
             string two = Data.Id("C");
-            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,PlaceID,IsSale,IsStop,UseYn) VALUES (@p0,@p0,@p0,@p0,3,'01',10,'02',1,0,0)", one);
-            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,PlaceID,IsSale,IsStop,UseYn) VALUES (@p0,@p0,@p0,@p0,3,'01',10,'01,02',1,0,0)", two);
+            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,PlaceID,IsSale,IsStop,UseYn) VALUES (@p0,@p0,@p0,@p0,3,'1',10,'02',1,0,0)", one);
+            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,PlaceID,IsSale,IsStop,UseYn) VALUES (@p0,@p0,@p0,@p0,3,'1',10,'01,02',1,0,0)", two);
             Data.Exec("INSERT INTO TBPlaceGoods (PlaceID,MenuID,IsSale,Stock,AlarmStock,OrderID) VALUES ('02',@p0,0,3,0,1),('01',@p1,0,5,0,1),('02',@p1,1,7,0,1)", one, two);
 
             string sql = "SELECT MenuID,CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT Stock FROM TBPlaceGoods WHERE PlaceID='" + "01" + "' AND MenuID=TBMenuList.MenuID) END " +

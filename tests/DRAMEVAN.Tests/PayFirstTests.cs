@@ -60,7 +60,7 @@ namespace DRAMEVAN.Tests
             Data.Exec("DELETE FROM TBCheckIn WHERE InputID=@p0", inputID);
             Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,StrTime,ConsumPrice,ReceivedCash,IsSettle,SettleType) VALUES (@p0,@p1,2,@p2,20,@p3,@p4,5)",
                 inputID, table, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), isSettle == 2 ? 20 : 0, isSettle);
-            Data.Exec("INSERT INTO TBConsumList (InputID,OrderNo,MenuID,SPrice,CPrice,MPrice,Rate,BuyTime,BuyFlag,TargetID,BuyType,Counts,CountFlag,States,InUser,TerminalID,Memos,PlaceID,MenuType,UnitID,ClassID) VALUES (@p0,1,@p1,10,1,10,1,@p2,1,'',0,2,1,0,'0001','0','','02',0,'01',3)",
+            Data.Exec("INSERT INTO TBConsumList (InputID,OrderNo,MenuID,SPrice,CPrice,MPrice,Rate,BuyTime,BuyFlag,TargetID,BuyType,Counts,CountFlag,States,InUser,TerminalID,Memos,PlaceID,MenuType,UnitID,ClassID) VALUES (@p0,1,@p1,10,1,10,1,@p2,1,'',0,2,1,0,'0001','0','','02',0,'1',3)",
                 inputID, dish, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             return inputID;
         }
