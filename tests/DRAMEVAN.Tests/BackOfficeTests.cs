@@ -330,14 +330,15 @@ namespace DRAMEVAN.Tests
                     DataGridView gvMore = Ui.Get<DataGridView>(mm, "gvMore");
                     Ui.Click(mm, "btnAdd_Click");
                     id = Data.Scalar("SELECT RemarkID FROM TBRemark WHERE RemarkName0=@p0", name);
-                    Assert.Equal("1", Data.Scalar("SELECT RemarkType FROM TBRemark WHERE RemarkID=@p0", id));
+                    // An order remark: the order forms' remark pick (AddMemoS "0", AddMoreS) reads RemarkType 0.
+                    Assert.Equal("0", Data.Scalar("SELECT RemarkType FROM TBRemark WHERE RemarkID=@p0", id));
                     Assert.Contains(id, Column(gvMore, "RemarkID"));
 
                     Assert.True(Data.SelectRow(gvMore, "RemarkID", id));
                     Ui.Click(mm, "btnEdit_Click");
                     Assert.True(Data.SelectRow(gvMore, "RemarkID", id));
                     Assert.Equal("less salt", Convert.ToString(gvMore.CurrentRow.Cells["RemarkName1"].Value));
-                    Assert.Equal(Data.Scalar("SELECT ItemText0 FROM TBComboList WHERE ListName='RemarkType' AND ItemValue='1'"), Convert.ToString(gvMore.CurrentRow.Cells["RemarkType"].Value));
+                    Assert.Equal(Data.Scalar("SELECT ItemText0 FROM TBComboList WHERE ListName='RemarkType' AND ItemValue='0'"), Convert.ToString(gvMore.CurrentRow.Cells["RemarkType"].Value));
 
                     Ui.Click(mm, "btnDel_Click");
                     Assert.DoesNotContain(id, Column(gvMore, "RemarkID"));
@@ -350,7 +351,8 @@ namespace DRAMEVAN.Tests
                     if (name0.Text == "")
                     {
                         name0.Text = name;
-                        Ui.Get<ComboBox>(f, "cmbRemarkType").SelectedValue = "1";
+                        ComboBox type = Ui.Get<ComboBox>(f, "cmbRemarkType");
+                        type.SelectedIndex = type.FindStringExact("点单备注");
                     }
                     else
                     {
