@@ -577,17 +577,18 @@ INSERT INTO TBTableList (TableID,TableName0,TableName1,AreaID,TableType,TableSta
 
 INSERT INTO TBUnit (UnitID,UnitName0,UnitName1,UseYn) VALUES ('1','份','Portion',0),('2','瓶','Bottle',0);
 
--- Classes 1 (consumables) and 2 (set menus) are fixed by the code; a root class has ParentID=ClassID.
+-- Classes 1 (consumables) and 2 (set menus) are fixed by the code, and GoodsM hides class 3 with them,
+-- so dish classes start at 4; a root class has ParentID=ClassID.
 INSERT INTO TBMenuClass (ClassID,ClassName0,ClassName1,ParentID,Flag,OrderID,UseYn) VALUES
 (1,'消耗品','Consumables',1,0,1,0),
 (2,'套餐','Set menus',2,0,2,0),
-(3,'热菜','Hot dishes',3,1,3,0),
-(4,'酒水','Drinks',4,1,4,0);
+(4,'酒水','Drinks',4,1,4,0),
+(5,'热菜','Hot dishes',5,1,3,0);
 
 INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,
   IsSale,IsCompo,IsStock,IsDiscount,IsStop,IsService,IsShowClient,IsHotMenu,UseYn) VALUES
-('1001','宫保鸡丁','Kung pao chicken','GBJD',3,'1',28,12,25,1,1,'02',1,0,0,1,0,0,1,0,0),
-('1002','鱼香肉丝','Yuxiang pork','YXRS',3,'1',22,9,20,1,2,'02',1,0,0,1,0,0,1,0,0),
+('1001','宫保鸡丁','Kung pao chicken','GBJD',5,'1',28,12,25,1,1,'02',1,0,0,1,0,0,1,0,0),
+('1002','鱼香肉丝','Yuxiang pork','YXRS',5,'1',22,9,20,1,2,'02',1,0,0,1,0,0,1,0,0),
 ('1003','啤酒','Beer','PJ',4,'2',8,3,8,1,3,'01',1,0,1,1,0,0,1,0,0);
 
 INSERT INTO TBPlaceGoods (PlaceID,MenuID,IsSale,Stock,AlarmStock,OrderID) VALUES

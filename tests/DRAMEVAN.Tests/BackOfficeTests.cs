@@ -674,6 +674,10 @@ namespace DRAMEVAN.Tests
                     TreeNode mainNode = tvClass.Nodes[0].Nodes.Cast<TreeNode>().First(n => Convert.ToString(n.Tag) == main);
                     TreeNode subNode = mainNode.Nodes.Cast<TreeNode>().First(n => Convert.ToString(n.Tag) == sub);
 
+                    // The shipped hot dishes are listed under their class.
+                    tvClass.SelectedNode = tvClass.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "热菜");
+                    Ui.Pump();
+                    Assert.Contains("1001", Column(gvMenu, "MenuID"));
                     // A subclass lists its own dishes only.
                     tvClass.SelectedNode = subNode;
                     Ui.Pump();
