@@ -605,7 +605,7 @@ INSERT INTO TBComboList (ListName,ItemValue,ItemText0,ItemText1,ItemSort) VALUES
 ('YesNo','1','是','Yes',1),('YesNo','0','否','No',2),
 ('Sex','0','男','Male',1),('Sex','1','女','Female',2),
 ('RemarkType','0','点单备注','Order remark',1),('RemarkType','1','退单备注','Return remark',2),
-('DiscountFlag','0','部分折扣','Partial discount',1),('DiscountFlag','1','全单折扣','Whole-bill discount',2),
+('DiscountFlag','0','每天','Every day',1),('DiscountFlag','1','按星期','On chosen weekdays',2),('DiscountFlag','2','按日期','Date range',3),
 ('InOutFlag','1','存款','Deposit',1),('InOutFlag','2','取款','Withdrawal',2),('InOutFlag','3','消费','Consumption',3),('InOutFlag','4','积分兑换','Point redemption',4),
 ('ChangeMoney','6','转出','Transfer out',1),('ChangeMoney','7','转入','Transfer in',2),('ChangeMoney','8','换卡','Card replaced',3),
 ('ALL','0','全部','All',1),

@@ -114,6 +114,16 @@ namespace DRAMEVAN.Tests
                     Assert.True(Data.SelectRow(grid, "DiscountID", id));
                     Assert.Equal(name, Convert.ToString(grid.CurrentRow.Cells["DiscountName0"].Value));
                 }
+                // A new scheme offers the kinds DiscountFlag means: 0 every day, 1 chosen weekdays, 2 a date range.
+                using (DiscountS f = new DiscountS(""))
+                {
+                    f.Show();
+                    Ui.Pump();
+                    ComboBox type = Ui.Get<ComboBox>(f, "cmbType");
+                    Assert.Equal(3, type.Items.Count);
+                    type.SelectedIndex = 2;
+                    Assert.True(Ui.Get<Control>(f, "pnlDay").Visible);
+                }
             });
             Assert.Empty(seen);
         }
