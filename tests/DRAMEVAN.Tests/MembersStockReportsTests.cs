@@ -1013,7 +1013,7 @@ namespace DRAMEVAN.Tests
         /// <summary>
         /// A settled bill at a counter: total, cash and card paid, settle type (0 normal, 2 free), optional group of tables.
         /// </summary>
-        static void AddBill(string inputID, string table, string time, int counter, decimal total, decimal cash, decimal card, int settleType = 0, string group = "")
+        static void AddBill(string inputID, string table, string time, string counter, decimal total, decimal cash, decimal card, int settleType = 0, string group = "")
         {
             Exec("DELETE FROM TBCheckIn WHERE InputID=@p0", inputID);
             Exec("DELETE FROM TBEndConsumList WHERE InputID=@p0", inputID);
@@ -1032,15 +1032,15 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void QueryCheckOut_CounterBills()
         {
-            AddBill("I99101", "T991", "2001-03-01 10:00:00", 91, 150, 150, 0);
-            AddBill("I99102", "T992", "2001-03-01 11:00:00", 91, 60, 60, 0, 0, "G991");
-            AddBill("I99103", "T993", "2001-03-01 11:00:00", 92, 40, 40, 0, 0, "G991");
-            AddBill("I99104", "T994", "2001-03-02 11:00:00", 91, 10, 10, 0);
+            AddBill("I99101", "T991", "2001-03-01 10:00:00", "01", 150, 150, 0);
+            AddBill("I99102", "T992", "2001-03-01 11:00:00", "01", 60, 60, 0, 0, "G991");
+            AddBill("I99103", "T993", "2001-03-01 11:00:00", "02", 40, 40, 0, 0, "G991");
+            AddBill("I99104", "T994", "2001-03-02 11:00:00", "01", 10, 10, 0);
             AddEndConsum("I99101", "99101", 50, 3, 1, "2001-03-01 10:00:00");
             AddEndConsum("I99102", "99102", 60, 1, 1, "2001-03-01 11:00:00");
             AddEndConsum("I99103", "99103", 20, 2, 1, "2001-03-01 11:00:00");
             Form m = Open("TotalCount.QueryCheckOutM");
-            Choose(m, "cmbCount", "91");
+            Choose(m, "cmbCount", "01");
             Hours(m, "2001-03-01");
             NoError(Click(m, "btnFind_Click"));
             Assert.Equal(new[] { "I99101", "I99102" }, Column(Grid(m, "gvManifest"), "InputID").OrderBy(x => x));
@@ -1061,10 +1061,10 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void QueryMoney_CounterTotals()
         {
-            AddBill("I99201", "T991", "2001-03-02 10:00:00", 93, 150, 100, 50);
-            AddBill("I99202", "T992", "2001-03-02 12:00:00", 93, 80, 80, 0, 2);
+            AddBill("I99201", "T991", "2001-03-02 10:00:00", "03", 150, 100, 50);
+            AddBill("I99202", "T992", "2001-03-02 12:00:00", "03", 80, 80, 0, 2);
             Form m = Open("TotalCount.QueryMoneyM");
-            Choose(m, "cmbCount", "93");
+            Choose(m, "cmbCount", "03");
             Hours(m, "2001-03-02");
             NoError(Click(m, "btnFind_Click"));
             DataGridView g = Grid(m, "gvManifest");

@@ -52,8 +52,8 @@ namespace TortaVo.IXVELIN.TotalCount
             {
                 base.SQLText = "SELECT InputID,TableID,StrTime,ConsumPrice,CASE SettleType "
                          + " WHEN 0 THEN '正常' WHEN 1 THEN '任意定价' WHEN 2 THEN '免单' WHEN 3 THEN '退单' WHEN 4 THEN '一台多开直接结账' WHEN 5 THEN '一台多开手动结账' END SettleType1"
-                         + ",EndTime,CASE Invoice WHEN 0 THEN '否' ELSE '是' END Invoice,Memos,GroupID FROM TBCheckIn WHERE IsSettle=1 AND EndCounterID="
-                         + this.cmbCount.SelectedValue.ToString() + " AND (InputID LIKE '%" + this.txtID.Text.Replace("'", "''") + "%' OR TableID LIKE '%" + this.txtID.Text.Replace("'", "''") + "%') AND " 
+                         + ",EndTime,CASE Invoice WHEN 0 THEN '否' ELSE '是' END Invoice,Memos,GroupID FROM TBCheckIn WHERE IsSettle=1 AND EndCounterID='"
+                         + this.cmbCount.SelectedValue.ToString() + "' AND (InputID LIKE '%" + this.txtID.Text.Replace("'", "''") + "%' OR TableID LIKE '%" + this.txtID.Text.Replace("'", "''") + "%') AND " 
                       +" REPLACE(REPLACE(SUBSTR(StrTime, 1, 13), '-', ''), ' ', '')>='" + dtDate1.Value.ToString("yyyyMMddHH") + "' AND " + @" REPLACE(REPLACE(SUBSTR(StrTime,1, 13), '-', ''), ' ', '')<='" + dtDate2.Value.ToString("yyyyMMddHH") 
                       + "' ORDER BY EndTime DESC";
                 this.gvManifest.DataSource = SqlHelper.ExecuteTables(CommandType.Text, base.SQLText);
