@@ -549,14 +549,18 @@ CREATE TABLE TBWaiterBonus (
 -- ---------------------------------------------------------------------------
 -- Rows the program needs to start (PlaceID 01, CounterID 01, user 0001 / 123)
 -- ---------------------------------------------------------------------------
+-- Printing: one copy of the receipt (PrintPage0) and of the kitchen slip (PrintPage1); take-away prints both
+-- (PrintCook, PrintTag). The kitchen prints on the default printer (本地打印), its runner point too (Prints '').
 INSERT INTO TBSystemConfig (ShopID,ShopName,Phone,Address,IsChain,IsPoint,IsCoupon,IsPointSettle,WriteCardID,IsRounding,
   CounterPrintWidth,CookPrintWidth,PrintPage0,PrintPage1,IsPrintSend,PrintBack,PrintType1,PrintType2,IsUsePos,IsUseTouch,
   IsDirectly,PrintNumType,StockSale,PrintCook,PrintTag,ServerIP,VpnID,VpnPW)
-VALUES ('001','示例餐厅','','',0,0,0,0,0,0, 0,0,0,0,0,0,0,0,0,0, 0,0,1,0,0,'','','');
+VALUES ('001','示例餐厅','','',0,0,0,0,0,0, 0,0,1,1,0,0,0,0,0,0, 0,0,1,1,1,'','','');
+
+INSERT INTO TBDelivery (DeliveryID,Name0,Name1,Prints) VALUES ('1','传菜部','Runners','');
 
 INSERT INTO TBPlace (PlaceID,PlaceName0,PlaceName1,IsFront,IsStock,IsConsume,Print0,DeliveryID,OrderID) VALUES
 ('01','前台','Front desk',1,1,1,'不打印','0',1),
-('02','厨房','Kitchen',0,1,1,'不打印','0',2);
+('02','厨房','Kitchen',0,1,1,'本地打印','1',2);
 
 INSERT INTO TBUserInfo (UserID,UserName0,UserName1,PassWord,Sex,PlaceID,BusinessRange,UseYN,Indate,InUserID) VALUES
 ('0001','管理员','Admin','123','0','01',1,0,'2026-01-01 00:00:00','0001');

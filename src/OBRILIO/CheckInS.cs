@@ -313,7 +313,9 @@ namespace TortaVo.OBRILIO
                     sqlQuery = "SELECT InputID FROM TBTableList WHERE TableID = '" + txtGroup.Text.Replace( "'", "''" ) + "'";
                     string strTemp3 = SqlHelper.ExecuteScalar( CommandType.Text, sqlQuery ).ToString();
 
-                    sqlQuery = "SELECT * FROM TBConsumList WHERE InputID = '" + strTemp3 + "' AND " +
+                    // The runner slip of InsertNewMenu prints each line's MenuName and UnitName.
+                    sqlQuery = "SELECT *,(SELECT MenuName0 FROM TBMenuList WHERE MenuID = TBConsumList.MenuID) MenuName," +
+                        "(SELECT UnitName0 FROM TBUnit WHERE UnitID = TBConsumList.UnitID) UnitName FROM TBConsumList WHERE InputID = '" + strTemp3 + "' AND " +
                         "(BuyFlag = 1 OR BuyFlag = 3)";
 
                     DataTable dtbTemp3 = SqlHelper.ExecuteTables( CommandType.Text, sqlQuery );

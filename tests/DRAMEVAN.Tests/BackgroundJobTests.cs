@@ -36,7 +36,7 @@ namespace DRAMEVAN.Tests
         internal static void Dish(string id, string name, decimal price)
         {
             Data.Exec("DELETE FROM TBMenuList WHERE MenuID=@p0", id);
-            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,IsSale,IsCompo,IsStock,IsDiscount,IsStop,IsService,IsShowClient,IsHotMenu,UseYn) VALUES (@p0,@p1,@p1,'',3,'1',@p2,1,@p2,1,9,'02',1,0,0,1,0,0,1,0,0)",
+            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,IsSale,IsCompo,IsStock,IsDiscount,IsStop,IsService,IsShowClient,IsHotMenu,UseYn) VALUES (@p0,@p1,@p1,'',5,'1',@p2,1,@p2,1,9,'02',1,0,0,1,0,0,1,0,0)",
                 id, name, price);
         }
 
@@ -111,29 +111,18 @@ namespace DRAMEVAN.Tests
             Dish("7304", "触屏菜", 15);
             Data.Exec("DELETE FROM TBTouchAddConsum WHERE MainID='9304'");
             Data.Exec("INSERT INTO TBTouchAddConsum (MainID,MenuID,Counts,Memos) VALUES ('9304','7304',2,'0')");
-            string page = ParamInfo.PRINTPAGE1;
-            // The kitchen (place 02) prints its order slips on the local printer while the test runs.
-            Data.Exec("UPDATE TBPlace SET Print0='本地打印' WHERE PlaceID='02'");
-            try
+            // The kitchen (place 02) prints its order slips with the shipped settings that sign-in loads.
+            using (Main main = TableScreen.Open())
             {
-                using (Main main = TableScreen.Open())
-                {
-                    ParamInfo.PRINTPAGE1 = "1";
-                    Touch("9304", 2, "C304", counts: 2);
-                    string slips = Tick(main);
-                    Assert.DoesNotContain("失败", slips);
-                    Assert.Equal("2", Data.Scalar("SELECT SUM(Counts) FROM TBConsumList WHERE InputID=@p0 AND MenuID='7304'", input));
-                    Assert.Equal("30", Data.Scalar("SELECT CAST(Amount AS INTEGER) FROM TBTableList WHERE TableID='C304'"));
-                    Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTouchAddConsum WHERE MainID='9304'"));
-                    // The kitchen's order slip lists the dish.
-                    Assert.Contains("T1=点菜单 (C304)", slips);
-                    Assert.Contains("DsReport_AddConsum: 触屏菜\t2/份", slips);
-                }
-            }
-            finally
-            {
-                ParamInfo.PRINTPAGE1 = page;
-                Data.Exec("UPDATE TBPlace SET Print0='不打印' WHERE PlaceID='02'");
+                Touch("9304", 2, "C304", counts: 2);
+                string slips = Tick(main);
+                Assert.DoesNotContain("失败", slips);
+                Assert.Equal("2", Data.Scalar("SELECT SUM(Counts) FROM TBConsumList WHERE InputID=@p0 AND MenuID='7304'", input));
+                Assert.Equal("30", Data.Scalar("SELECT CAST(Amount AS INTEGER) FROM TBTableList WHERE TableID='C304'"));
+                Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBTouchAddConsum WHERE MainID='9304'"));
+                // The kitchen's order slip lists the dish.
+                Assert.Contains("T1=点菜单 (C304)", slips);
+                Assert.Contains("DsReport_AddConsum: 触屏菜\t2/份", slips);
             }
         }
 
@@ -275,7 +264,7 @@ namespace DRAMEVAN.Tests
                     File.Delete(Path.Combine(Folder(), "菜品表.TXT"));
                     Post(main, 11);
                     string dishes = File.ReadAllText(Path.Combine(Folder(), "菜品表.TXT"), Encoding.GetEncoding("gb2312"));
-                    Assert.Contains("0730703下载菜", dishes);
+                    Assert.Contains("0730705下载菜", dishes);
                     Assert.True(File.Exists(Path.Combine(Folder(), "菜品类别表.TXT")));
                 }
                 finally

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using TortaVo.Common.Function;
 using TortaVo.OBRILIO;
 using Xunit;
 
@@ -140,23 +139,6 @@ namespace DRAMEVAN.Tests
             Ui.Call(main, "WndProc", Message.Create(main.Handle, 0x0312, (IntPtr)id, IntPtr.Zero));
         }
 
-        /// <summary>Sets a kitchen printer for the dishes' place and one copy per slip while action runs.</summary>
-        private static string KitchenPrinted(Action action)
-        {
-            string pages = ParamInfo.PRINTPAGE1;
-            Data.Exec("UPDATE TBPlace SET Print0='本地打印' WHERE PlaceID='02'");
-            ParamInfo.PRINTPAGE1 = "1";
-            try
-            {
-                return Ui.Printed(action);
-            }
-            finally
-            {
-                ParamInfo.PRINTPAGE1 = pages;
-                Data.Exec("UPDATE TBPlace SET Print0='不打印' WHERE PlaceID='02'");
-            }
-        }
-
         private static string Lines(string input)
         {
             return Row("SELECT group_concat(OrderNo||':'||MenuID||':'||BuyFlag||':'||Counts||':'||CountFlag||':'||Memos,'|') FROM (SELECT * FROM TBConsumList WHERE InputID=@p0 ORDER BY OrderNo)", input);
@@ -235,7 +217,7 @@ namespace DRAMEVAN.Tests
                 using (Main main = TableScreen.Open())
                 {
                     // Two clicks on the table's button within 500 ms open it (SelectTable: state 3 → CheckInB).
-                    slip = KitchenPrinted(() => Dialogs.Run(() => Ui.Call(main, "btn1_Click", Pick(main, id), EventArgs.Empty), f =>
+                    slip = Ui.Printed(() => Dialogs.Run(() => Ui.Call(main, "btn1_Click", Pick(main, id), EventArgs.Empty), f =>
                     {
                         if (!(f is CheckInB))
                         {
@@ -276,7 +258,7 @@ namespace DRAMEVAN.Tests
                 using (Main main = TableScreen.Open())
                 {
                     Pick(main, id);
-                    slip = KitchenPrinted(() => Dialogs.Run(() => Ui.Click(main, "btnAdd_Click"), f =>
+                    slip = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnAdd_Click"), f =>
                     {
                         if (!(f is AddConsumS))
                         {
@@ -352,25 +334,16 @@ namespace DRAMEVAN.Tests
                 using (Main main = TableScreen.Open())
                 {
                     Pick(main, id);
-                    string pages = ParamInfo.PRINTPAGE0;
-                    ParamInfo.PRINTPAGE0 = "1";
-                    try
+                    slip = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f =>
                     {
-                        slip = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f =>
+                        if (!(f is CheckOutS))
                         {
-                            if (!(f is CheckOutS))
-                            {
-                                return Other(f);
-                            }
-                            ComboBox cmb = Ui.Get<ComboBox>(f, "cmbDisCount");
-                            Dialogs.Run(() => cmb.SelectedIndex = cmb.FindStringExact(scheme), Other);
-                            return Pay(f);
-                        }));
-                    }
-                    finally
-                    {
-                        ParamInfo.PRINTPAGE0 = pages;
-                    }
+                            return Other(f);
+                        }
+                        ComboBox cmb = Ui.Get<ComboBox>(f, "cmbDisCount");
+                        Dialogs.Run(() => cmb.SelectedIndex = cmb.FindStringExact(scheme), Other);
+                        return Pay(f);
+                    }));
                 }
                 Assert.Equal("1::0", Row("SELECT TableState||':'||InputID||':'||Amount FROM TBTableList WHERE TableID=@p0", id));
                 Assert.Equal("1", Row("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using TortaVo.Common.Function;
 using TortaVo.OBRILIO;
 using Xunit;
 
@@ -15,30 +14,24 @@ namespace DRAMEVAN.Tests
     /// </summary>
     public class PayFirstTests
     {
-        /// <summary>Runs body on the table screen with ISDIRECTLY set (sign-in reloads it from the database), then restores it.</summary>
+        /// <summary>
+        /// Runs body on the table screen with IsDirectly set in TBSystemConfig, then restores it. Sign-in loads it into
+        /// ParamInfo with the other settings, the shipped printing settings among them.
+        /// </summary>
         private static void OnTableScreen(string isDirectly, Action<Main> body)
         {
-            string saved = ParamInfo.ISDIRECTLY;
-            string page0 = ParamInfo.PRINTPAGE0;
-            string page1 = ParamInfo.PRINTPAGE1;
-            // The kitchen (place 02) prints on the local printer while the test runs.
-            Data.Exec("UPDATE TBPlace SET Print0='本地打印' WHERE PlaceID='02'");
+            string saved = Data.Scalar("SELECT IsDirectly FROM TBSystemConfig");
+            Data.Exec("UPDATE TBSystemConfig SET IsDirectly=@p0", isDirectly);
             try
             {
                 using (Main main = TableScreen.Open())
                 {
-                    ParamInfo.ISDIRECTLY = isDirectly;
-                    ParamInfo.PRINTPAGE0 = "1";
-                    ParamInfo.PRINTPAGE1 = "1";
                     body(main);
                 }
             }
             finally
             {
-                ParamInfo.ISDIRECTLY = saved;
-                ParamInfo.PRINTPAGE0 = page0;
-                ParamInfo.PRINTPAGE1 = page1;
-                Data.Exec("UPDATE TBPlace SET Print0='不打印' WHERE PlaceID='02'");
+                Data.Exec("UPDATE TBSystemConfig SET IsDirectly=@p0", saved);
             }
         }
 
@@ -328,9 +321,10 @@ namespace DRAMEVAN.Tests
                     Assert.Equal("2|4|38", Data.Scalar("SELECT IsSettle||'|'||SettleType||'|'||CAST(ReceivedCash AS INTEGER) FROM TBCheckIn WHERE InputID=@p0", input));
                     Assert.Equal("7521:2,7522:3", Data.Scalar("SELECT GROUP_CONCAT(MenuID||':'||CAST(Counts AS INTEGER)) FROM (SELECT * FROM TBConsumList WHERE InputID=@p0 ORDER BY MenuID)", input));
                     Assert.Equal("2", Data.Scalar("SELECT TableState FROM TBTableList WHERE TableID='P52'"));
-                    // The receipt and the kitchen's order slip.
+                    // The receipt, the kitchen's order slip and the runner slip, with the shipped printing settings.
                     Assert.Contains("DsReport_CheckOut: 先付菜7521", slips);
                     Assert.Contains("T1=点菜单 (P52)", slips);
+                    Assert.Contains("T1=传菜单 (P52)", slips);
                     Assert.Contains("DsReport_AddConsum: 先付菜7522\t3/份", slips);
                 }
             });
