@@ -551,14 +551,18 @@ CREATE TABLE TBWaiterBonus (
 -- ---------------------------------------------------------------------------
 -- Rows the program needs to start (PlaceID 01, CounterID 01, user 0001 / 123)
 -- ---------------------------------------------------------------------------
+-- Printing: one copy of the receipt (PrintPage0) and of the kitchen slip (PrintPage1); take-away prints both
+-- (PrintCook, PrintTag). The kitchen prints on the default printer (本地打印), its runner point too (Prints '').
 INSERT INTO TBSystemConfig (ShopID,ShopName,Phone,Address,IsChain,IsPoint,IsCoupon,IsPointSettle,WriteCardID,IsRounding,
   CounterPrintWidth,CookPrintWidth,PrintPage0,PrintPage1,IsPrintSend,PrintBack,PrintType1,PrintType2,IsUsePos,IsUseTouch,
   IsDirectly,PrintNumType,StockSale,PrintCook,PrintTag,ServerIP,VpnID,VpnPW)
-VALUES ('001','示例餐厅','','',0,0,0,0,0,0, 0,0,0,0,0,0,0,0,0,0, 0,0,1,0,0,'','','');
+VALUES ('001','示例餐厅','','',0,0,0,0,0,0, 0,0,1,1,0,0,0,0,0,0, 0,0,1,1,1,'','','');
+
+INSERT INTO TBDelivery (DeliveryID,Name0,Name1,Prints) VALUES ('1','传菜部','Runners','');
 
 INSERT INTO TBPlace (PlaceID,PlaceName0,PlaceName1,IsFront,IsStock,IsConsume,Print0,DeliveryID,OrderID) VALUES
-('01','前台','Front desk',1,0,0,'不打印','0',1),
-('02','厨房','Kitchen',0,1,1,'不打印','0',2);
+('01','前台','Front desk',1,1,1,'不打印','0',1),
+('02','厨房','Kitchen',0,1,1,'本地打印','1',2);
 
 INSERT INTO TBUserInfo (UserID,UserName0,UserName1,PassWord,Sex,PlaceID,BusinessRange,UseYN,Indate,InUserID) VALUES
 ('0001','管理员','Admin','123','0','01',1,0,'2026-01-01 00:00:00','0001');
@@ -577,20 +581,21 @@ INSERT INTO TBTableList (TableID,TableName0,TableName1,AreaID,TableType,TableSta
 ('103','103','103',1,1,1,0,3),
 ('201','201','201',1,2,1,0,4);
 
-INSERT INTO TBUnit (UnitID,UnitName0,UnitName1,UseYn) VALUES ('01','份','Portion',0),('02','瓶','Bottle',0);
+INSERT INTO TBUnit (UnitID,UnitName0,UnitName1,UseYn) VALUES ('1','份','Portion',0),('2','瓶','Bottle',0);
 
--- Classes 1 (consumables) and 2 (set menus) are fixed by the code; a root class has ParentID=ClassID.
+-- Classes 1 (consumables) and 2 (set menus) are fixed by the code, and GoodsM hides class 3 with them,
+-- so dish classes start at 4; a root class has ParentID=ClassID.
 INSERT INTO TBMenuClass (ClassID,ClassName0,ClassName1,ParentID,Flag,OrderID,UseYn) VALUES
 (1,'消耗品','Consumables',1,0,1,0),
 (2,'套餐','Set menus',2,0,2,0),
-(3,'热菜','Hot dishes',3,1,3,0),
-(4,'酒水','Drinks',4,1,4,0);
+(4,'酒水','Drinks',4,1,4,0),
+(5,'热菜','Hot dishes',5,1,3,0);
 
 INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,
   IsSale,IsCompo,IsStock,IsDiscount,IsStop,IsService,IsShowClient,IsHotMenu,UseYn) VALUES
-('1001','宫保鸡丁','Kung pao chicken','GBJD',3,'01',28,12,25,1,1,'02',1,0,0,1,0,0,1,0,0),
-('1002','鱼香肉丝','Yuxiang pork','YXRS',3,'01',22,9,20,1,2,'02',1,0,0,1,0,0,1,0,0),
-('1003','啤酒','Beer','PJ',4,'02',8,3,8,1,3,'01',1,0,0,1,0,0,1,0,0);
+('1001','宫保鸡丁','Kung pao chicken','GBJD',5,'1',28,12,25,1,1,'02',1,0,0,1,0,0,1,0,0),
+('1002','鱼香肉丝','Yuxiang pork','YXRS',5,'1',22,9,20,1,2,'02',1,0,0,1,0,0,1,0,0),
+('1003','啤酒','Beer','PJ',4,'2',8,3,8,1,3,'01',1,0,1,1,0,0,1,0,0);
 
 INSERT INTO TBPlaceGoods (PlaceID,MenuID,IsSale,Stock,AlarmStock,OrderID) VALUES
 ('02','1001',0,0,0,1),('02','1002',0,0,0,2),('01','1003',0,100,10,3);
@@ -605,8 +610,8 @@ INSERT INTO TBComboList (ListName,ItemValue,ItemText0,ItemText1,ItemSort) VALUES
 ('ExitYn','0','在职','Employed',1),('ExitYn','1','离职','Left',2),
 ('YesNo','1','是','Yes',1),('YesNo','0','否','No',2),
 ('Sex','0','男','Male',1),('Sex','1','女','Female',2),
-('RemarkType','1','点单备注','Order remark',1),('RemarkType','2','退单备注','Return remark',2),
-('DiscountFlag','0','部分折扣','Partial discount',1),('DiscountFlag','1','全单折扣','Whole-bill discount',2),
+('RemarkType','0','点单备注','Order remark',1),('RemarkType','1','退单备注','Return remark',2),
+('DiscountFlag','0','每天','Every day',1),('DiscountFlag','1','按星期','On chosen weekdays',2),('DiscountFlag','2','按日期','Date range',3),
 ('InOutFlag','1','存款','Deposit',1),('InOutFlag','2','取款','Withdrawal',2),('InOutFlag','3','消费','Consumption',3),('InOutFlag','4','积分兑换','Point redemption',4),
 ('ChangeMoney','6','转出','Transfer out',1),('ChangeMoney','7','转入','Transfer in',2),('ChangeMoney','8','换卡','Card replaced',3),
 ('ALL','0','全部','All',1),

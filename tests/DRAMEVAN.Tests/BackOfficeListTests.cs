@@ -219,7 +219,18 @@ namespace DRAMEVAN.Tests
             Exercise(new Screen
             {
                 MenuPath = "BaseInfo.DiscountM", Table = "TBDiscountType", Key = "DiscountID", Name = "DiscountName0",
-                New = (f, n) => { Name0(f, n); Set(f, "txtDiscount", "90"); }, Edit = Name0
+                New = (f, n) =>
+                {
+                    // The kinds DiscountFlag means: 0 every day, 1 chosen weekdays, 2 a date range (its panel shows).
+                    ComboBox type = Ui.Get<ComboBox>(f, "cmbType");
+                    Assert.Equal(3, type.Items.Count);
+                    type.SelectedIndex = 2;
+                    Assert.True(Ui.Get<Control>(f, "pnlDay").Visible);
+                    type.SelectedIndex = 0;
+                    Name0(f, n);
+                    Set(f, "txtDiscount", "90");
+                },
+                Edit = Name0
             }, "discount");
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using TortaVo.Common.Function;
 using TortaVo.IXVELIN.BaseInfo;
 using TortaVo.OBRILIO;
 using Xunit;
@@ -35,7 +34,7 @@ namespace DRAMEVAN.Tests
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             Data.Exec("INSERT INTO TBCheckIn (InputID,CheckInFlag,TableID,GuestCount,StrTime,GroupID,IsSettle) VALUES (@p0,0,@p1,2,@p2,'',0)", input, table, now);
             Data.Exec("INSERT INTO TBConsumList (InputID,OrderNo,MenuID,SPrice,CPrice,MPrice,Rate,BuyTime,BuyFlag,TargetID,BuyType,Counts,CountFlag,States,InUser,TerminalID,Memos,PlaceID,MenuType,UnitID,ClassID) " +
-                "VALUES (@p0,1,@p1,@p2,0,0,1,@p3,1,'',0,@p4,1,1,'0001','0','','02','False','01',3)", input, menuID, price, now, counts);
+                "VALUES (@p0,1,@p1,@p2,0,0,1,@p3,1,'',0,@p4,1,1,'0001','0','','02','False','1',(SELECT ClassID FROM TBMenuList WHERE MenuID=@p1))", input, menuID, price, now, counts);
             Data.Exec("UPDATE TBTableList SET TableState=2,InputID=@p0,Amount=@p1,CheckInTime=@p2 WHERE TableID=@p3", input, price * counts, now, table);
             return input;
         }
@@ -122,23 +121,6 @@ namespace DRAMEVAN.Tests
             Ui.Call(main, "WndProc", Message.Create(main.Handle, 0x0312, (IntPtr)id, IntPtr.Zero));
         }
 
-        /// <summary>Sets a kitchen printer for the dishes' place and one copy per slip while action runs.</summary>
-        private static string KitchenPrinted(Action action)
-        {
-            string pages = ParamInfo.PRINTPAGE1;
-            Data.Exec("UPDATE TBPlace SET Print0='本地打印' WHERE PlaceID='02'");
-            ParamInfo.PRINTPAGE1 = "1";
-            try
-            {
-                return Ui.Printed(action);
-            }
-            finally
-            {
-                ParamInfo.PRINTPAGE1 = pages;
-                Data.Exec("UPDATE TBPlace SET Print0='不打印' WHERE PlaceID='02'");
-            }
-        }
-
         private static string Lines(string input)
         {
             return Data.Scalar("SELECT group_concat(OrderNo||':'||MenuID||':'||BuyFlag||':'||Counts||':'||CountFlag||':'||Memos,'|') FROM (SELECT * FROM TBConsumList WHERE InputID=@p0 ORDER BY OrderNo)", input);
@@ -160,6 +142,10 @@ namespace DRAMEVAN.Tests
         public void Toolbar_OpenTable_CheckInS_PutsTableInUseWithItsCheckIn()
         {
             string id = NewTable(1);
+            // A banquet (宴席开台) table opened with the dishes of an open table.
+            string host = NewTable(1);
+            OpenBill(host, "1001", 28, 2);
+            string banquet = NewTable(1);
             try
             {
                 using (Main main = TableScreen.Open())
@@ -168,10 +154,24 @@ namespace DRAMEVAN.Tests
                     List<string> seen = Dialogs.Run(() => Ui.Click(main, "btnCheckIn_Click"), f => f is CheckInS ? CheckIn(f, "3") : Other(f));
                     Assert.Contains(seen, s => s.StartsWith("顾客开单"));
                     Assert.Contains(seen, s => s.StartsWith("增加消费"));
+                    Pick(main, banquet);
+                    Dialogs.Run(() => Ui.Click(main, "btnCheckIn_Click"), f =>
+                    {
+                        if (!(f is CheckInS))
+                        {
+                            return Other(f);
+                        }
+                        Ui.Get<CheckBox>(f, "chkGroup").Checked = true;
+                        Ui.Get<TextBox>(f, "txtGroup").Text = host;
+                        return CheckIn(f, "10");
+                    });
                 }
                 string input = Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", id);
                 Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), input);
                 Assert.Equal("3", Data.Scalar("SELECT GuestCount FROM TBCheckIn WHERE InputID=@p0 AND TableID=@p1 AND IsSettle=0 AND CheckInFlag=0", input, id));
+                string feast = Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", banquet);
+                Assert.Equal(feast, Data.Scalar("SELECT group_concat(InputID) FROM TBCheckIn WHERE TableID=@p0", banquet));
+                Assert.Equal("1:1001:1:2:1:", Lines(feast));
             }
             finally
             {
@@ -190,7 +190,7 @@ namespace DRAMEVAN.Tests
             // dish up by MenuID=<number>.
             string dish = new Random().Next(100000, 999999).ToString();
             Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,IsSale,IsCompo,IsStock,IsDiscount,IsStop,UseYn) " +
-                "VALUES (@p0,@p1,@p1,'',3,'01',30,10,28,1,99,'02',1,0,0,1,0,0)", dish, "订菜" + dish);
+                "VALUES (@p0,@p1,@p1,'',3,'1',30,10,28,1,99,'02',1,0,0,1,0,0)", dish, "订菜" + dish);
             Data.Exec("INSERT INTO TBBookingList (BookingID,MenuID,Counts,Remark) VALUES (@p0,@p1,2,'')", booking, dish);
             try
             {
@@ -199,7 +199,7 @@ namespace DRAMEVAN.Tests
                 using (Main main = TableScreen.Open())
                 {
                     // Two clicks on the table's button within 500 ms open it (SelectTable: state 3 → CheckInB).
-                    slip = KitchenPrinted(() => Dialogs.Run(() => Ui.Call(main, "btn1_Click", Pick(main, id), EventArgs.Empty), f =>
+                    slip = Ui.Printed(() => Dialogs.Run(() => Ui.Call(main, "btn1_Click", Pick(main, id), EventArgs.Empty), f =>
                     {
                         if (!(f is CheckInB))
                         {
@@ -232,13 +232,15 @@ namespace DRAMEVAN.Tests
             string input = OpenBill(id, "1003", 8, 1);
             string remark = Data.Id("少辣");
             Data.Exec("INSERT INTO TBRemark (RemarkName0,RemarkName1,RemarkType) VALUES (@p0,@p0,'0')", remark);
+            string beer = "SELECT Stock FROM TBPlaceGoods WHERE PlaceID='01' AND MenuID='1003'";
+            decimal stock = Convert.ToDecimal(Data.Scalar(beer));
             try
             {
                 string slip;
                 using (Main main = TableScreen.Open())
                 {
                     Pick(main, id);
-                    slip = KitchenPrinted(() => Dialogs.Run(() => Ui.Click(main, "btnAdd_Click"), f =>
+                    slip = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnAdd_Click"), f =>
                     {
                         if (!(f is AddConsumS))
                         {
@@ -247,13 +249,15 @@ namespace DRAMEVAN.Tests
                         // Row 0 is the stored beer; the two new lines follow.
                         AddDish(f, "1001", "2");
                         AddDish(f, "1002", "1");
+                        AddDish(f, "1003", "2");
                         LineMenu(f, 1, "4", m => m is AddMemoS ? Memo(m, remark, 0) : Other(m));
                         LineMenu(f, 2, "3", Other);
                         return Save(f);
                     }));
                 }
-                Assert.Equal("1:1003:1:1:1:|2:1001:1:2:1:" + remark + "|3:1002:3:1:0:", Lines(input));
-                Assert.Equal("64", Data.Scalar("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
+                Assert.Equal("1:1003:1:1:1:|2:1003:1:2:1:|3:1001:1:2:1:" + remark + "|4:1002:3:1:0:", Lines(input));
+                Assert.Equal("80", Data.Scalar("SELECT Amount FROM TBTableList WHERE TableID=@p0", id));
+                Assert.Equal(stock - 2, Convert.ToDecimal(Data.Scalar(beer)));
                 Assert.Contains("T1=点菜单 (" + id + ")", slip);
                 Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t2/份\t" + remark, slip);
                 Assert.Contains("DsReport_AddConsum: 鱼香肉丝<赠送>\t1/份\t", slip);
@@ -305,7 +309,7 @@ namespace DRAMEVAN.Tests
             string scheme = Data.Id("八折");
             Data.Exec("INSERT INTO TBDiscountType (DiscountName0,DiscountName1,DiscountValue,DiscountFlag,OrderID,IsDefault,UseYn) VALUES (@p0,@p0,0,0,1,0,0)", scheme);
             string schemeID = Data.Scalar("SELECT DiscountID FROM TBDiscountType WHERE DiscountName0=@p0", scheme);
-            // Its rate for the dish's class (3) is typed in DiscountM. After the scheme, the card of a member whose
+            // Its rate for the dish's class (5) is typed in DiscountM. After the scheme, the card of a member whose
             // type uses it and earns 1 point a yuan paid is entered; the card's discount takes the scheme's place.
             string card = Data.Id("C");
             Data.Exec("INSERT INTO TBMenberType (MenberTypeName0,MenberTypeName1,IsDeposit,IsPoint,IsDiscount,DefaultPoint) VALUES (@p0,@p0,0,1,@p1,0)", scheme, schemeID);
@@ -320,7 +324,7 @@ namespace DRAMEVAN.Tests
                         Ui.Pump();
                         Assert.True(Data.SelectRow(Ui.Get<DataGridView>(d, "gvDiscount"), "DiscountID", schemeID));
                         DataGridView range = Ui.Get<DataGridView>(d, "gvRange");
-                        Assert.True(Data.SelectRow(range, "ClassID", "3"));
+                        Assert.True(Data.SelectRow(range, "ClassID", "5"));
                         range.CurrentCell = range.CurrentRow.Cells["RangeValue"];
                         range.BeginEdit(true);
                         range.EditingControl.Text = "0.8";
@@ -332,29 +336,20 @@ namespace DRAMEVAN.Tests
                 using (Main main = TableScreen.Open())
                 {
                     Pick(main, id);
-                    string pages = ParamInfo.PRINTPAGE0;
-                    ParamInfo.PRINTPAGE0 = "1";
-                    try
+                    slip = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f =>
                     {
-                        slip = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f =>
+                        if (!(f is CheckOutS))
                         {
-                            if (!(f is CheckOutS))
-                            {
-                                return Other(f);
-                            }
-                            ComboBox cmb = Ui.Get<ComboBox>(f, "cmbDisCount");
-                            Dialogs.Run(() => cmb.SelectedIndex = cmb.FindStringExact(scheme), Other);
-                            schemeSale = Ui.Get<Control>(f, "txtSale").Text;
-                            Ui.Get<TextBox>(f, "txtDisCount").Text = card;
-                            Click(f, "btnFind_Click");
-                            member = Ui.Get<Control>(f, "txtName").Text;
-                            return Pay(f);
-                        }));
-                    }
-                    finally
-                    {
-                        ParamInfo.PRINTPAGE0 = pages;
-                    }
+                            return Other(f);
+                        }
+                        ComboBox cmb = Ui.Get<ComboBox>(f, "cmbDisCount");
+                        Dialogs.Run(() => cmb.SelectedIndex = cmb.FindStringExact(scheme), Other);
+                        schemeSale = Ui.Get<Control>(f, "txtSale").Text;
+                        Ui.Get<TextBox>(f, "txtDisCount").Text = card;
+                        Click(f, "btnFind_Click");
+                        member = Ui.Get<Control>(f, "txtName").Text;
+                        return Pay(f);
+                    }));
                 }
                 Assert.Equal("1::0", Data.Scalar("SELECT TableState||':'||InputID||':'||Amount FROM TBTableList WHERE TableID=@p0", id));
                 Assert.Equal("1", Data.Scalar("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
