@@ -406,7 +406,7 @@ namespace TortaVo.OBRILIO
             try
             {
                 // The latest EndTime for this counter decides which handover may be cancelled.
-                sSql = "SELECT MAX(EndTime) FROM TBEndWork WHERE CounterID=" + ParamInfo.COUNTER_ID;
+                sSql = "SELECT MAX(EndTime) FROM TBEndWork WHERE CounterID='" + ParamInfo.COUNTER_ID + "'";
                 object max = SqlHelper.ExecuteScalar(CommandType.Text, sSql);
                 // Only the latest handover may be removed: the next shift's start time and
                 // carried-over balance come from it, so removing an older one would leave later

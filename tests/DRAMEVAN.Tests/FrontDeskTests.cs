@@ -347,6 +347,17 @@ namespace DRAMEVAN.Tests
                 Assert.Equal("0001|管理员|0", ParamInfo.USER_ID + "|" + ParamInfo.USER_NAME + "|" + ParamInfo.LANGUAGE_FLAG);
                 Assert.True(main.Visible);
             }
+            // The latest hand-over is cancelled from the hand-over form's list of today's.
+            Dialogs.Run(() =>
+            {
+                using (EndWork w = new EndWork())
+                {
+                    w.Show();
+                    Ui.Click(w, "btnFind_Click");
+                    Ui.Click(w, "btnBack_Click");
+                }
+            }, f => DialogResult.Yes);
+            Assert.Equal(before, Convert.ToInt32(Data.Scalar("SELECT COUNT(*) FROM TBEndWork WHERE UserID='0001'")));
         }
 
         [Fact]
