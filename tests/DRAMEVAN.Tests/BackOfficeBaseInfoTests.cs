@@ -8,16 +8,10 @@ namespace DRAMEVAN.Tests
 {
     public class BackOfficeBaseInfoTests
     {
-        /// <summary>Texts of the error boxes ("系统错误") among the dialogs seen.</summary>
-        private static IEnumerable<string> Errors(List<string> seen)
-        {
-            return seen.FindAll(s => s.StartsWith("系统错误"));
-        }
-
         [Fact]
         public void UnitS_CreatesAndEditsAUnit()
         {
-            string name = UniqueName("斤");
+            string name = Data.Id("斤");
             string id = "";
             // Each save ends with a "…成功！" message box, which Dialogs answers.
             List<string> seen = Dialogs.Run(() =>
@@ -50,7 +44,7 @@ namespace DRAMEVAN.Tests
                     Assert.True(Ui.Get<Control>(f, "btnSave").Enabled);
                 }
             });
-            Assert.Empty(Errors(seen));
+            Dialogs.NoError(seen);
             Assert.Equal("jin" + id, Data.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));
         }
 
@@ -79,13 +73,8 @@ namespace DRAMEVAN.Tests
                     Ui.Click(f, "btnSave_Click");
                 }
             });
-            Assert.Empty(Errors(seen));
+            Dialogs.NoError(seen);
             Assert.Equal(1.0, Convert.ToDouble(Data.Scalar("SELECT Nums FROM TBMenuGoods WHERE MenuID=@p0 AND GoodsID=@p1", dish, goods)));
-        }
-
-        private static string UniqueName(string stem)
-        {
-            return stem + Guid.NewGuid().ToString("N").Substring(0, 6);
         }
     }
 }

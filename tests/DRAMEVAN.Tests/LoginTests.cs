@@ -49,25 +49,17 @@ namespace DRAMEVAN.Tests
         }
 
         [Fact]
-        public void WrongPasswordIsRefused()
+        public void WrongAndEmptyPasswordsAreRefused()
         {
-            ParamInfo.USER_ID = "";
-            DialogResult result;
-            List<string> seen = SignIn("124", out result);
-            Assert.NotEqual(DialogResult.OK, result);
-            Assert.Contains(seen, s => s.Contains("密码错误！"));
-            Assert.Equal("", ParamInfo.USER_ID);
-        }
-
-        [Fact]
-        public void EmptyPasswordIsRefused()
-        {
-            ParamInfo.USER_ID = "";
-            DialogResult result;
-            List<string> seen = SignIn(" ", out result);
-            Assert.NotEqual(DialogResult.OK, result);
-            Assert.Contains(seen, s => s.Contains("请输入密码！"));
-            Assert.Equal("", ParamInfo.USER_ID);
+            foreach (string[] c in new[] { new[] { "124", "密码错误！" }, new[] { " ", "请输入密码！" } })
+            {
+                ParamInfo.USER_ID = "";
+                DialogResult result;
+                List<string> seen = SignIn(c[0], out result);
+                Assert.NotEqual(DialogResult.OK, result);
+                Assert.Contains(seen, s => s.Contains(c[1]));
+                Assert.Equal("", ParamInfo.USER_ID);
+            }
         }
     }
 }
