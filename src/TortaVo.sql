@@ -56,15 +56,15 @@ CREATE TABLE TBCardBusiness (
   UserName1 TEXT DEFAULT '');
 
 CREATE TABLE TBCheckIn (
-  BaseConsume NUMERIC DEFAULT 0,
-  CardDisCount NUMERIC DEFAULT 0,
+  BaseConsume REAL DEFAULT 0,
+  CardDisCount REAL DEFAULT 0,
   CardID TEXT DEFAULT '',
   CheckInFlag INTEGER DEFAULT 0,
   CompanyID TEXT DEFAULT '',
-  ConsumPrice NUMERIC DEFAULT 0,
-  DisCountCard NUMERIC DEFAULT 0,
-  DisCountType INTEGER DEFAULT 0,
-  DJDisCount NUMERIC DEFAULT 0,
+  ConsumPrice REAL DEFAULT 0,
+  DisCountCard TEXT DEFAULT '',
+  DisCountType TEXT DEFAULT '',
+  DJDisCount REAL DEFAULT 0,
   EndCounterID TEXT DEFAULT '0',
   EndOrderID TEXT DEFAULT '',
   EndPlaceID TEXT DEFAULT '',
@@ -76,20 +76,20 @@ CREATE TABLE TBCheckIn (
   GuestName TEXT DEFAULT '',
   ICCardNO TEXT DEFAULT '',
   InputID TEXT DEFAULT '',
-  Invoice NUMERIC DEFAULT 0,
+  Invoice REAL DEFAULT 0,
   IsSettle INTEGER DEFAULT 0,
   Memos TEXT DEFAULT '',
   MenberID TEXT DEFAULT '',
-  MPrice NUMERIC DEFAULT 0,
-  PointCard NUMERIC DEFAULT 0,
-  PointNum NUMERIC DEFAULT 0,
-  Rate NUMERIC DEFAULT 0,
-  ReceivedCard NUMERIC DEFAULT 0,
-  ReceivedCash NUMERIC DEFAULT 0,
-  ReceivedCredit NUMERIC DEFAULT 0,
-  ReceivedIC NUMERIC DEFAULT 0,
-  ReceivedTicket NUMERIC DEFAULT 0,
-  Service NUMERIC DEFAULT 0,
+  MPrice REAL DEFAULT 0,
+  PointCard TEXT DEFAULT '',
+  PointNum REAL DEFAULT 0,
+  Rate REAL DEFAULT 0,
+  ReceivedCard REAL DEFAULT 0,
+  ReceivedCash REAL DEFAULT 0,
+  ReceivedCredit REAL DEFAULT 0,
+  ReceivedIC REAL DEFAULT 0,
+  ReceivedTicket REAL DEFAULT 0,
+  Service REAL DEFAULT 0,
   SettleType INTEGER DEFAULT 0,
   StrCounterID TEXT DEFAULT '',
   StrOrderID TEXT DEFAULT '',
@@ -97,9 +97,9 @@ CREATE TABLE TBCheckIn (
   StrTime TEXT DEFAULT '',
   StrUserID TEXT DEFAULT '',
   StrWorkTime TEXT DEFAULT '',
-  SuiyiDisCount NUMERIC DEFAULT 0,
-  SumCost NUMERIC DEFAULT 0,
-  SumShould NUMERIC DEFAULT 0,
+  SuiyiDisCount REAL DEFAULT 0,
+  SumCost REAL DEFAULT 0,
+  SumShould REAL DEFAULT 0,
   TableID TEXT DEFAULT '');
 
 CREATE TABLE TBClientList (
@@ -120,17 +120,17 @@ CREATE TABLE TBConsumList (
   BuyType INTEGER DEFAULT 0,
   ClassID INTEGER DEFAULT 0,
   CountFlag INTEGER DEFAULT 0,
-  Counts NUMERIC DEFAULT 0,
-  CPrice NUMERIC DEFAULT 0,
+  Counts REAL DEFAULT 0,
+  CPrice REAL DEFAULT 0,
   InputID TEXT DEFAULT '',
   InUser TEXT DEFAULT '',
   Memos TEXT DEFAULT '',
   MenuID TEXT DEFAULT '',
   MenuType BOOLEAN DEFAULT 0,
-  MPrice NUMERIC DEFAULT 0,
+  MPrice REAL DEFAULT 0,
   OrderNo INTEGER DEFAULT 0,
   PlaceID TEXT DEFAULT '',
-  Rate NUMERIC DEFAULT 0,
+  Rate REAL DEFAULT 0,
   SPrice REAL DEFAULT 0,
   States INTEGER DEFAULT 0,
   TargetID TEXT DEFAULT '',
@@ -202,17 +202,17 @@ CREATE TABLE TBEndConsumList (
   BuyType INTEGER DEFAULT 0,
   ClassID INTEGER DEFAULT 0,
   CountFlag INTEGER DEFAULT 0,
-  Counts NUMERIC DEFAULT 0,
-  CPrice NUMERIC DEFAULT 0,
+  Counts REAL DEFAULT 0,
+  CPrice REAL DEFAULT 0,
   InputID TEXT DEFAULT '',
   InUser TEXT DEFAULT '',
   Memos TEXT DEFAULT '',
   MenuID TEXT DEFAULT '',
   MenuType BOOLEAN DEFAULT 0,
-  MPrice NUMERIC DEFAULT 0,
+  MPrice REAL DEFAULT 0,
   OrderNo INTEGER DEFAULT 0,
   PlaceID TEXT DEFAULT '',
-  Rate NUMERIC DEFAULT 0,
+  Rate REAL DEFAULT 0,
   SettleType INTEGER DEFAULT 0,
   SPrice REAL DEFAULT 0,
   TargetID TEXT DEFAULT '',
@@ -264,24 +264,24 @@ CREATE TABLE TBManifest (
   InUser TEXT DEFAULT '',
   ManifestID TEXT DEFAULT '',
   OutDepot TEXT DEFAULT '',
-  Paid NUMERIC DEFAULT 0,
-  Payables NUMERIC DEFAULT 0,
-  Receivables NUMERIC DEFAULT 0,
-  Receiving NUMERIC DEFAULT 0,
+  Paid REAL DEFAULT 0,
+  Payables REAL DEFAULT 0,
+  Receivables REAL DEFAULT 0,
+  Receiving REAL DEFAULT 0,
   Remark TEXT DEFAULT '',
   SupplierID INTEGER DEFAULT 0);
 
 CREATE TABLE TBManifestList (
-  Amount NUMERIC DEFAULT 0,
+  Amount REAL DEFAULT 0,
   InDate TEXT DEFAULT '',
   InUser TEXT DEFAULT '',
   ManifestID TEXT DEFAULT '',
   MenuID TEXT DEFAULT '',
-  Price NUMERIC DEFAULT 0,
-  SPrice NUMERIC DEFAULT 0);
+  Price REAL DEFAULT 0,
+  SPrice REAL DEFAULT 0);
 
 CREATE TABLE TBMenberInfo (
-  Amount NUMERIC DEFAULT 0,
+  Amount REAL DEFAULT 0,
   Birthday TEXT DEFAULT '',
   CardID TEXT DEFAULT '',
   EndDate TEXT DEFAULT '',
@@ -294,7 +294,7 @@ CREATE TABLE TBMenberInfo (
   MenberTypeID INTEGER DEFAULT 0,
   PassWord TEXT DEFAULT '',
   phone TEXT DEFAULT '',
-  Point NUMERIC DEFAULT 0,
+  Point REAL DEFAULT 0,
   Sex TEXT DEFAULT '',
   States TEXT DEFAULT '');
 
@@ -328,9 +328,9 @@ CREATE TABLE TBMenuGoods (
 
 CREATE TABLE TBMenuList (
   MenuID TEXT PRIMARY KEY,
-  AlarmStock NUMERIC DEFAULT 0,
+  AlarmStock REAL DEFAULT 0,
   ClassID INTEGER DEFAULT 0,
-  CPrice NUMERIC DEFAULT 0,
+  CPrice REAL DEFAULT 0,
   IsCompo BOOLEAN DEFAULT 0,
   IsDiscount INTEGER DEFAULT 0,
   IsHotMenu INTEGER DEFAULT 0,
@@ -344,15 +344,15 @@ CREATE TABLE TBMenuList (
   MenuImage BLOB,
   MenuName0 TEXT DEFAULT '',
   MenuName1 TEXT DEFAULT '',
-  MPrice NUMERIC DEFAULT 0,
+  MPrice REAL DEFAULT 0,
   OrderID INTEGER DEFAULT 0,
   PlaceID TEXT DEFAULT '',
   QueryID TEXT DEFAULT '',
-  Rate NUMERIC DEFAULT 0,
+  Rate REAL DEFAULT 0,
   RemarkName0 TEXT DEFAULT '',
   RemarkName1 TEXT DEFAULT '',
   SPrice NUMERIC DEFAULT 0,
-  Stock NUMERIC DEFAULT 0,
+  Stock REAL DEFAULT 0,
   UnitID TEXT DEFAULT '',
   UseYn INTEGER DEFAULT 0);
 
@@ -380,12 +380,12 @@ CREATE TABLE TBPlace (
   Print0 TEXT DEFAULT '');
 
 CREATE TABLE TBPlaceGoods (
-  AlarmStock NUMERIC DEFAULT 0,
+  AlarmStock REAL DEFAULT 0,
   IsSale BOOLEAN DEFAULT 0,
   MenuID TEXT DEFAULT '',
   OrderID INTEGER DEFAULT 0,
   PlaceID TEXT DEFAULT '',
-  Stock NUMERIC DEFAULT 0);
+  Stock REAL DEFAULT 0);
 
 CREATE TABLE TBPrint (
   PrintID INTEGER PRIMARY KEY,
@@ -473,11 +473,11 @@ CREATE TABLE TBTableChange (
 
 CREATE TABLE TBTableList (
   TableID TEXT PRIMARY KEY,
-  Amount NUMERIC DEFAULT 0,
+  Amount REAL DEFAULT 0,
   AreaID INTEGER DEFAULT 0,
   BookingID TEXT DEFAULT '',
   CheckInTime TEXT DEFAULT '',
-  Deposit NUMERIC DEFAULT 0,
+  Deposit REAL DEFAULT 0,
   InputID TEXT DEFAULT '',
   OrderID INTEGER DEFAULT 0,
   TableName0 TEXT DEFAULT '',
@@ -488,9 +488,9 @@ CREATE TABLE TBTableList (
 
 CREATE TABLE TBTableType (
   TypeID INTEGER PRIMARY KEY,
-  BaseConsume NUMERIC DEFAULT 0,
+  BaseConsume REAL DEFAULT 0,
   OpenType INTEGER DEFAULT 0,
-  Service NUMERIC DEFAULT 0,
+  Service REAL DEFAULT 0,
   TypeName0 TEXT DEFAULT '',
   TypeName1 TEXT DEFAULT '');
 
@@ -617,7 +617,7 @@ INSERT INTO TBComboList (ListName,ItemValue,ItemText0,ItemText1,ItemSort) VALUES
 ('ALL','0','全部','All',1),
 ('ZDSZJE','0','挂账金额超过最大金额时不能挂账','Credit cannot exceed the maximum amount',1),
 ('MBPWCG','0','会员密码修改成功后请妥善保管','Keep the new member password safe',1),
-('JZFS','0','消费金额|现金|票券|银行卡|会员卡|挂账|折扣|免单|发票','Amount|Cash|Ticket|Bank card|Member card|Credit|Discount|Free|Invoice',1);
+('JZFS','0','消费金额|现金|票券|会员卡|银行卡|挂账|折扣|免单|发票','Amount|Cash|Ticket|Member card|Bank card|Credit|Discount|Free|Invoice',1);
 
 -- Back-office menu: MenuTire xx0000 top, xxyy00 second level; MenuPath Folder.Class under TortaVo.IXVELIN.
 INSERT INTO TBProgram (MenuTire,MenuTitle0,MenuTitle1,MenuPath,Keys,SystemFlag,UseYn) VALUES

@@ -296,7 +296,7 @@ namespace TortaVo.OBRILIO
                             pPlaceID = sqlParams[17].Value.ToString();
                             //********************************************************************
 
-                            if (dtt.Rows[0]["IsCompo"].ToString() == "1")
+                            if (dtt.Rows[0]["IsCompo"].ToString() == "True")
                             {
                                 sqlParams[18] = new SQLiteParameter("@MenuType", "True");
                             }
@@ -365,7 +365,7 @@ namespace TortaVo.OBRILIO
                                 dr1["Remark"] = dtMenu.Rows[i]["Remark"].ToString();
                                 dtPrint.Rows.Add(dr1);
                             }
-                            if (dtt.Rows[0]["IsCompo"].ToString() == "1")
+                            if (dtt.Rows[0]["IsCompo"].ToString() == "True")
                             {
                                 //套菜
                                 string pPlace = "";

@@ -313,7 +313,7 @@ namespace TortaVo.OBRILIO
                     sqlQuery = "SELECT InputID FROM TBTableList WHERE TableID = '" + txtGroup.Text.Replace( "'", "''" ) + "'";
                     string strTemp3 = SqlHelper.ExecuteScalar( CommandType.Text, sqlQuery ).ToString();
 
-                    // The runner slip of InsertNewMenu prints each line's MenuName and UnitName.
+                    // 传菜单（InsertNewMenu）打印每行的菜名和单位
                     sqlQuery = "SELECT *,(SELECT MenuName0 FROM TBMenuList WHERE MenuID = TBConsumList.MenuID) MenuName," +
                         "(SELECT UnitName0 FROM TBUnit WHERE UnitID = TBConsumList.UnitID) UnitName FROM TBConsumList WHERE InputID = '" + strTemp3 + "' AND " +
                         "(BuyFlag = 1 OR BuyFlag = 3)";
@@ -597,16 +597,7 @@ namespace TortaVo.OBRILIO
                             }
                             else
                             {
-                                sqlQuery = "SELECT RemarkName0 FROM TBRemark WHERE RemarkID = " + drTemp[ iii ][ "Memos" ].ToString();
-                                Object objTemp = SqlHelper.ExecuteScalar( CommandType.Text, sqlQuery );
-                                if( objTemp != null )
-                                {
-                                    dr[ "MSG" ] = objTemp.ToString();
-                                }
-                                else
-                                {
-                                    dr[ "MSG" ] = "";
-                                }
+                                dr[ "MSG" ] = drTemp[ iii ][ "Memos" ].ToString();
                             }
 
                             dtb.Rows.Add( dr );
@@ -636,16 +627,7 @@ namespace TortaVo.OBRILIO
                             }
                             else
                             {
-                                sqlQuery = "SELECT RemarkName0 FROM TBRemark WHERE RemarkID = " + drTemp[ iii ][ "Memos" ].ToString();
-                                Object objTemp = SqlHelper.ExecuteScalar( CommandType.Text, sqlQuery );
-                                if( objTemp != null )
-                                {
-                                    dr[ "MSG" ] = objTemp.ToString();
-                                }
-                                else
-                                {
-                                    dr[ "MSG" ] = "";
-                                }
+                                dr[ "MSG" ] = drTemp[ iii ][ "Memos" ].ToString();
                             }
 
                             dtb.Rows.Add( dr );

@@ -123,7 +123,7 @@ namespace DRAMEVAN.Tests
 
         private static string Lines(string input)
         {
-            return Data.Scalar("SELECT group_concat(OrderNo||':'||MenuID||':'||BuyFlag||':'||Counts||':'||CountFlag||':'||Memos,'|') FROM (SELECT * FROM TBConsumList WHERE InputID=@p0 ORDER BY OrderNo)", input);
+            return Data.Scalar("SELECT group_concat(OrderNo||':'||MenuID||':'||BuyFlag||':'||printf('%g',Counts)||':'||CountFlag||':'||Memos,'|') FROM (SELECT * FROM TBConsumList WHERE InputID=@p0 ORDER BY OrderNo)", input);
         }
 
         private static void Has(List<string> seen, string text)
@@ -144,8 +144,10 @@ namespace DRAMEVAN.Tests
             string id = NewTable(1);
             // A banquet (宴席开台) table opened with the dishes of an open table.
             string host = NewTable(1);
-            OpenBill(host, "1001", 28, 2);
+            // Its line carries a remark, stored as its text.
+            Data.Exec("UPDATE TBConsumList SET Memos='少辣' WHERE InputID=@p0", OpenBill(host, "1001", 28, 2));
             string banquet = NewTable(1);
+            string slip;
             try
             {
                 using (Main main = TableScreen.Open())
@@ -155,7 +157,7 @@ namespace DRAMEVAN.Tests
                     Assert.Contains(seen, s => s.StartsWith("顾客开单"));
                     Assert.Contains(seen, s => s.StartsWith("增加消费"));
                     Pick(main, banquet);
-                    Dialogs.Run(() => Ui.Click(main, "btnCheckIn_Click"), f =>
+                    slip = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnCheckIn_Click"), f =>
                     {
                         if (!(f is CheckInS))
                         {
@@ -164,7 +166,7 @@ namespace DRAMEVAN.Tests
                         Ui.Get<CheckBox>(f, "chkGroup").Checked = true;
                         Ui.Get<TextBox>(f, "txtGroup").Text = host;
                         return CheckIn(f, "10");
-                    });
+                    }));
                 }
                 string input = Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", id);
                 Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), input);
@@ -172,6 +174,7 @@ namespace DRAMEVAN.Tests
                 string feast = Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", banquet);
                 Assert.Equal(feast, Data.Scalar("SELECT group_concat(InputID) FROM TBCheckIn WHERE TableID=@p0", banquet));
                 Assert.Equal("1:1001:1:2:1:", Lines(feast));
+                Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t2/份\t少辣", slip);
             }
             finally
             {
@@ -189,9 +192,17 @@ namespace DRAMEVAN.Tests
             // A dish code as the back office reads them (GoodsS: Convert.ToInt64): CheckInB looks the booked
             // dish up by MenuID=<number>.
             string dish = new Random().Next(100000, 999999).ToString();
-            Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,IsSale,IsCompo,IsStock,IsDiscount,IsStop,UseYn) " +
-                "VALUES (@p0,@p1,@p1,'',3,'1',30,10,28,1,99,'02',1,0,0,1,0,0)", dish, "订菜" + dish);
-            Data.Exec("INSERT INTO TBBookingList (BookingID,MenuID,Counts,Remark) VALUES (@p0,@p1,2,'')", booking, dish);
+            // And a set menu of 宫保鸡丁 and a beer, whose stock moves.
+            string set = (Convert.ToInt64(dish) + 1).ToString();
+            foreach (string m in new[] { dish, set })
+            {
+                Data.Exec("INSERT INTO TBMenuList (MenuID,MenuName0,MenuName1,QueryID,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,PlaceID,IsSale,IsCompo,IsStock,IsDiscount,IsStop,UseYn) " +
+                    "VALUES (@p0,@p1,@p1,'',3,'1',30,10,28,1,99,'02',1,@p2,0,1,0,0)", m, "订菜" + m, m == set);
+                Data.Exec("INSERT INTO TBBookingList (BookingID,MenuID,Counts,Remark) VALUES (@p0,@p1,@p2,'')", booking, m, m == set ? 1 : 2);
+            }
+            Data.Exec("INSERT INTO TBMenuCompose (MenuID,SubMenuID,Nums) VALUES (@p0,'1001',1),(@p0,'1003',1)", set);
+            string beer = "SELECT Stock FROM TBPlaceGoods WHERE PlaceID='01' AND MenuID='1003'";
+            decimal stock = Convert.ToDecimal(Data.Scalar(beer));
             try
             {
                 string slip;
@@ -211,16 +222,19 @@ namespace DRAMEVAN.Tests
                 }
                 Assert.True(messages.Count == 0, string.Join("/", messages));
                 string input = Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2 AND BookingID=''", id);
-                Assert.Equal("1:4:50", Data.Scalar("SELECT CheckInFlag||':'||GuestCount||':'||(SELECT Deposit FROM TBTableList WHERE TableID=@p1) FROM TBCheckIn WHERE InputID=@p0 AND TableID=@p1", input, id));
-                Assert.Equal("1:" + dish + ":1:2:1:", Lines(input));
+                Assert.Equal("1:4:50.0", Data.Scalar("SELECT CheckInFlag||':'||GuestCount||':'||(SELECT Deposit FROM TBTableList WHERE TableID=@p1) FROM TBCheckIn WHERE InputID=@p0 AND TableID=@p1", input, id));
+                Assert.Equal("1:" + dish + ":1:2:1:|2:" + set + ":1:1:1:", Lines(input));
+                Assert.Equal(stock - 1, Convert.ToDecimal(Data.Scalar(beer)));
                 Assert.Equal("2", Data.Scalar("SELECT BookingFlag FROM TBBookingMain WHERE BookingID=@p0", booking));
                 Assert.Contains("T1=点菜单 (" + id + ",)", slip);
                 Assert.Contains("T2=[预订餐台起菜]", slip);
                 Assert.Contains("DsReport_AddConsum: 订菜" + dish + "\t2/份\t", slip);
+                Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t1/份\t", slip);
             }
             finally
             {
-                Data.Exec("DELETE FROM TBMenuList WHERE MenuID=@p0", dish);
+                Data.Exec("DELETE FROM TBMenuList WHERE MenuID IN (@p0,@p1)", dish, set);
+                Data.Exec("DELETE FROM TBMenuCompose WHERE MenuID=@p0", set);
                 Drop();
             }
         }
@@ -351,10 +365,10 @@ namespace DRAMEVAN.Tests
                         return Pay(f);
                     }));
                 }
-                Assert.Equal("1::0", Data.Scalar("SELECT TableState||':'||InputID||':'||Amount FROM TBTableList WHERE TableID=@p0", id));
+                Assert.Equal("1::0.0", Data.Scalar("SELECT TableState||':'||InputID||':'||Amount FROM TBTableList WHERE TableID=@p0", id));
                 Assert.Equal("1", Data.Scalar("SELECT IsSettle FROM TBCheckIn WHERE InputID=@p0", input));
                 Assert.Equal("", Lines(input));
-                Assert.Equal("1001:1:2", Data.Scalar("SELECT MenuID||':'||BuyFlag||':'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
+                Assert.Equal("1001:1:2.0", Data.Scalar("SELECT MenuID||':'||BuyFlag||':'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Contains("InputID=账单号：" + input, slip);
                 Assert.Contains("PriceA=消费 总 额：56.0", slip);
                 Assert.Equal("22.4", Data.Scalar("SELECT ZPrice FROM TBEndConsumList WHERE InputID=@p0", input));

@@ -226,7 +226,7 @@ namespace DRAMEVAN.Tests
                 Assert.True(f.IsDisposed);
                 string input = Data.Scalar("SELECT InputID FROM TBCheckIn WHERE Memos=@p0 AND TableID='0000' AND CheckInFlag=2 AND IsSettle=1 AND ConsumPrice=44", tel);
                 Assert.NotEqual("", input);
-                Assert.Equal("1002|2", Data.Scalar("SELECT MenuID||'|'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
+                Assert.Equal("1002|2.0", Data.Scalar("SELECT MenuID||'|'||Counts FROM TBEndConsumList WHERE InputID=@p0", input));
                 Assert.Equal("2|74", Data.Scalar("SELECT Counts||'|'||Price FROM TBTakeAway WHERE Tel=@p0", tel));
             }
         }
@@ -265,7 +265,8 @@ namespace DRAMEVAN.Tests
             string input = Data.Id("S");
             string table = NewTable();
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle,SettleType,CheckInFlag,ConsumPrice,SumShould,ReceivedCash,EndUserID,EndTime,GroupID) VALUES (@p0,@p2,3,1,0,0,56,56,60,'0001',@p1,'')", input, now, table);
+            // Settled with member card VIP001's discount (CheckOutS: no scheme is a blank DisCountType).
+            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle,SettleType,CheckInFlag,ConsumPrice,SumShould,ReceivedCash,EndUserID,EndTime,GroupID,CardDisCount,DisCountCard,DisCountType) VALUES (@p0,@p2,3,1,0,0,56,56,60,'0001',@p1,'',5.6,'VIP001','')", input, now, table);
             Data.Exec("INSERT INTO TBEndConsumList (InputID,MenuID,Counts,SPrice,ZPrice,CountFlag,BuyFlag,UnitID,ClassID,InUser,BuyTime) VALUES (@p0,'1001',2,28,28,1,1,'1',3,'0001',@p1)", input, now);
             using (Main main = TableScreen.Open())
             {
@@ -295,6 +296,7 @@ namespace DRAMEVAN.Tests
                 Assert.Contains("InputID=账单号：" + input, printed);
                 Assert.Contains("TableID=餐台号：" + table + "   [3位]", printed);
                 Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", printed);
+                Assert.Contains("\n会员卡打折：5.6", printed);
             }
         }
     

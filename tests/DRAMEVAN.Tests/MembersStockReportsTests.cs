@@ -1006,21 +1006,24 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void QueryMoney_CounterTotals()
         {
-            AddBill("I99201", "T991", "2001-03-02 10:00:00", "03", 150, 100, 50);
+            AddBill("I99201", "T991", "2001-03-02 10:00:00", "03", 150, 85.8m, 64.2m);
             AddBill("I99202", "T992", "2001-03-02 12:00:00", "03", 80, 80, 0, 2);
+            // The newest bill took no cash.
+            AddBill("I99203", "T993", "2001-03-02 13:00:00", "03", 20, 0, 20);
             Form m = Open("TotalCount.QueryMoneyM");
             Choose(m, "cmbCount", "03");
             Hours(m, "2001-03-02");
             NoError(Click(m, "btnFind_Click"));
             DataGridView g = Grid(m, "gvManifest");
-            Assert.Equal(new[] { "I99201", "I99202" }, Column(g, "InputID").OrderBy(x => x));
-            Assert.Equal(100m, Sum(g, "ReceivedCash"));
+            Assert.Equal(new[] { "I99201", "I99202", "I99203" }, Column(g, "InputID").OrderBy(x => x));
+            Assert.Equal(85.8m, Sum(g, "ReceivedCash"));
             Assert.Equal(80m, Sum(g, "FreeMoney"));
             string[] names = Scalar("SELECT ItemText0 FROM TBComboList WHERE ListName='JZFS'").ToString().Split('|');
             string msg = Ui.Get<Label>(m, "lbMsg").Text;
-            Assert.Contains(names[0] + "：230.0", msg);
-            Assert.Contains(names[1] + "：100.0", msg);
-            Assert.Contains(names[3] + "：50.0", msg);
+            Assert.Contains(names[0] + "：250.0", msg);
+            Assert.Contains(names[1] + "：85.8", msg);
+            // ReceivedCard is the member card, as the grid's header says.
+            Assert.Contains("会员卡：84.2", msg);
             Assert.Contains(names[7] + "：80.0", msg);
             m.Close();
         }

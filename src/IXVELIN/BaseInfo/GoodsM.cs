@@ -183,7 +183,7 @@ namespace TortaVo.IXVELIN.BaseInfo {
 
                     //加载配料信息
                     if (this.gvMenu.CurrentRow.Cells["ClassName"].Value.ToString().Trim() == "消耗品" ||
-                        this.gvMenu.CurrentRow.Cells["IsCompo"].Value.ToString().Trim() == "1") {
+                        this.gvMenu.CurrentRow.Cells["IsCompo"].Value.ToString().Trim() == "True") {
                         this.SqlStr = "SELECT '' GoodsName,'' Price,Nums,'' SubUnit,GoodsID FROM TBMenuGoods WHERE MenuID=''";
                         this.gvSubMenu.DataSource = SqlHelper.ExecuteTables(CommandType.Text, this.SqlStr);
                         this.btnSubAdd.Enabled = false;
