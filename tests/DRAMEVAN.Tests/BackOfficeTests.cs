@@ -1055,23 +1055,31 @@ namespace DRAMEVAN.Tests
             {
                 // Signed in again (as after a shift hand-over) with the foreign language.
                 SignInForeign();
-                ToolStripMenuItem item = Ui.Get<MenuStrip>(main, "MainMenu").Items.OfType<ToolStripMenuItem>()
-                    .SelectMany(i => i.DropDownItems.OfType<ToolStripMenuItem>()).First(i => (string)i.Tag == "TortaVo.IXVELIN.Menbers.GetPointM");
-                Dialogs.Run(() => item.PerformClick(), f =>
+                foreach (string tag in new[] { "Menbers.GetPointM", "BaseInfo.UnitM" })
                 {
-                    if (f.Name == "GetPointM")
+                    ToolStripMenuItem item = Ui.Get<MenuStrip>(main, "MainMenu").Items.OfType<ToolStripMenuItem>()
+                        .SelectMany(i => i.DropDownItems.OfType<ToolStripMenuItem>()).First(i => (string)i.Tag == "TortaVo.IXVELIN." + tag);
+                    Dialogs.Run(() => item.PerformClick(), f =>
                     {
-                        texts = Ui.Get<GroupBox>(f, "gbPoint").Text + "|" + Ui.Get<Button>(f, "btnSave").Text + "|" + Ui.Get<Label>(f, "lbPW").Text;
-                    }
-                    return DialogResult.Cancel;
-                });
+                        if (f.Name == "GetPointM")
+                        {
+                            texts = Ui.Get<GroupBox>(f, "gbPoint").Text + "|" + Ui.Get<Button>(f, "btnSave").Text + "|" + Ui.Get<Label>(f, "lbPW").Text;
+                        }
+                        if (f.Name == "UnitM")
+                        {
+                            // A dialog of a list form: UnitS from the new button, with its title.
+                            NoError(Dialogs.Click(f, "btnAdd_Click", s => texts += "|" + s.Text + "|" + Ui.Get<Label>(s, "lbName0").Text));
+                        }
+                        return DialogResult.Cancel;
+                    });
+                }
             }
             finally
             {
                 ParamInfo.LANGUAGE_FLAG = "0";
                 Dialogs.Run(() => main.Dispose());
             }
-            Assert.Equal("Gifts available|Save chosen gifts|Password", texts);
+            Assert.Equal("Gifts available|Save chosen gifts|Password|Units|Unit name (Chinese)", texts);
         }
     }
 }
