@@ -374,6 +374,8 @@ namespace TortaVo.OBRILIO
                                 DataTable dtMenu2 = SqlHelper.ExecuteTables(CommandType.Text, sqlText);
                                 for (int k = 0; k < dtMenu2.Rows.Count; k++)
                                 {
+                                    //每张台的库存都按出品地点修改
+                                    pPlace = dtMenu2.Rows[k]["PlaceID"].ToString().Split(',').Length > 1 ? ParamInfo.PLACE_ID : dtMenu2.Rows[k]["PlaceID"].ToString().Split(',')[0];
                                     if (j == 0)
                                     {
                                         DataRow dr1 = dtPrint.NewRow();
@@ -381,12 +383,10 @@ namespace TortaVo.OBRILIO
                                         if (pPlaceName1.Length > 1)
                                         {
                                             dr1["PlaceID"] = ParamInfo.PLACE_ID;
-                                            pPlace = ParamInfo.PLACE_ID;
                                         }
                                         else
                                         {
                                             dr1["PlaceID"] = dtMenu2.Rows[k]["PlaceID"].ToString().Split(',')[0];
-                                            pPlace = dtMenu2.Rows[k]["PlaceID"].ToString().Split(',')[0];
                                         }
 
                                         dr1["MenuName"] = dtMenu2.Rows[k]["MenuName"].ToString();

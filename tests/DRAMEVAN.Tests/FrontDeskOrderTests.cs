@@ -185,10 +185,11 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void DoubleClick_BookedTable_CheckInB_OpensItWithTheBookedDishes_AndPrintsThem()
         {
-            string id = NewTable(3);
+            // A booking of two tables.
+            string id = NewTable(3), second = NewTable(3);
             string booking = Data.Id("B");
-            Data.Exec("UPDATE TBTableList SET BookingID=@p0 WHERE TableID=@p1", booking, id);
-            Data.Exec("INSERT INTO TBBookingMain (BookingID,GuestName,Tel,GuestCount,Deposit,BookingFlag,StrTime,Tables) VALUES (@p0,'王先生','13800000000',4,50,1,@p1,@p2)", booking, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), id);
+            Data.Exec("UPDATE TBTableList SET BookingID=@p0 WHERE TableID IN (@p1,@p2)", booking, id, second);
+            Data.Exec("INSERT INTO TBBookingMain (BookingID,GuestName,Tel,GuestCount,Deposit,BookingFlag,StrTime,Tables) VALUES (@p0,'王先生','13800000000',4,50,1,@p1,@p2)", booking, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), id + "," + second);
             // A dish code as the back office reads them (GoodsS: Convert.ToInt64): CheckInB looks the booked
             // dish up by MenuID=<number>.
             string dish = new Random().Next(100000, 999999).ToString();
@@ -224,9 +225,11 @@ namespace DRAMEVAN.Tests
                 string input = Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2 AND BookingID=''", id);
                 Assert.Equal("1:4:50.0", Data.Scalar("SELECT CheckInFlag||':'||GuestCount||':'||(SELECT Deposit FROM TBTableList WHERE TableID=@p1) FROM TBCheckIn WHERE InputID=@p0 AND TableID=@p1", input, id));
                 Assert.Equal("1:" + dish + ":1:2:1:|2:" + set + ":1:1:1:", Lines(input));
-                Assert.Equal(stock - 1, Convert.ToDecimal(Data.Scalar(beer)));
+                Assert.Equal(Lines(input), Lines(Data.Scalar("SELECT InputID FROM TBTableList WHERE TableID=@p0 AND TableState=2", second)));
+                // The set menu's beer leaves the stock once for each table.
+                Assert.Equal(stock - 2, Convert.ToDecimal(Data.Scalar(beer)));
                 Assert.Equal("2", Data.Scalar("SELECT BookingFlag FROM TBBookingMain WHERE BookingID=@p0", booking));
-                Assert.Contains("T1=点菜单 (" + id + ",)", slip);
+                Assert.Contains("T1=点菜单 (" + id + "," + second + ",)", slip);
                 Assert.Contains("T2=[预订餐台起菜]", slip);
                 Assert.Contains("DsReport_AddConsum: 订菜" + dish + "\t2/份\t", slip);
                 Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t1/份\t", slip);
@@ -325,9 +328,27 @@ namespace DRAMEVAN.Tests
             string schemeID = Data.Scalar("SELECT DiscountID FROM TBDiscountType WHERE DiscountName0=@p0", scheme);
             // Its rate for the dish's class (5) is typed in DiscountM. After the scheme, the card of a member whose
             // type uses it and earns 1 point a yuan paid is entered; the card's discount takes the scheme's place.
+            // The card holds stored value: 30, of which it paid 22.4 as checkout takes it (Amount=Amount-@Amount).
             string card = Data.Id("C");
-            Data.Exec("INSERT INTO TBMenberType (MenberTypeName0,MenberTypeName1,IsDeposit,IsPoint,IsDiscount,DefaultPoint) VALUES (@p0,@p0,0,1,@p1,0)", scheme, schemeID);
-            Data.Exec("INSERT INTO TBMenberInfo (MenberID,MenberName0,MenberName1,CardID,MenberTypeID,PassWord,Point,Amount,States) VALUES (@p0,@p0,@p0,@p0,(SELECT MenberTypeID FROM TBMenberType WHERE MenberTypeName0=@p1),'000000',10,0,'N')", card, scheme);
+            Data.Exec("INSERT INTO TBMenberType (MenberTypeName0,MenberTypeName1,IsDeposit,IsPoint,IsDiscount,DefaultPoint) VALUES (@p0,@p0,1,1,@p1,0)", scheme, schemeID);
+            Data.Exec("INSERT INTO TBMenberInfo (MenberID,MenberName0,MenberName1,CardID,MenberTypeID,PassWord,Point,Amount,EndDate,States) VALUES (@p0,@p0,@p0,@p0,(SELECT MenberTypeID FROM TBMenberType WHERE MenberTypeName0=@p1),'000000',10,30,'00000000','N')", card, scheme);
+            Data.Exec("UPDATE TBMenberInfo SET Amount=Amount-@p1 WHERE CardID=@p0", card, "22.4");
+            // The card's stored value, looked up in checkout's 储值卡 panel (or the error of the lookup).
+            Func<Form, string> stored = f =>
+            {
+                Ui.Get<CheckBox>(f, "chkCard").Checked = true;
+                Ui.Get<Control>(f, "txtCardCC").Text = card;
+                Ui.Get<Control>(f, "txtPWCC").Text = "000000";
+                try
+                {
+                    Click(f, "btnCC_Click");
+                }
+                catch (Exception e)
+                {
+                    return e.GetBaseException().Message;
+                }
+                return Ui.Get<Control>(f, "txtMoneyCC").Text;
+            };
             try
             {
                 Assert.Empty(Dialogs.Run(() =>
@@ -346,7 +367,7 @@ namespace DRAMEVAN.Tests
                     }
                 }).Where(t => !t.Contains("保存成功")));
                 string slip;
-                string schemeSale = null, member = null;
+                string schemeSale = null, member = null, left = null;
                 using (Main main = TableScreen.Open())
                 {
                     Pick(main, id);
@@ -362,7 +383,13 @@ namespace DRAMEVAN.Tests
                         Ui.Get<TextBox>(f, "txtDisCount").Text = card;
                         Click(f, "btnFind_Click");
                         member = Ui.Get<Control>(f, "txtName").Text;
-                        return Pay(f);
+                        // The card pays its 7.6 left, the rest is paid in cash.
+                        left = stored(f);
+                        Ui.Get<Control>(f, "txtZFCC").Text = "7.6";
+                        Click(f, "btnOKCC_Click");
+                        Ui.Get<TextBox>(f, "txtPriceF").Text = "37.2";
+                        Click(f, "btnOK_Click");
+                        return f.DialogResult;
                     }));
                 }
                 Assert.Equal("1::0.0", Data.Scalar("SELECT TableState||':'||InputID||':'||Amount FROM TBTableList WHERE TableID=@p0", id));
@@ -375,9 +402,23 @@ namespace DRAMEVAN.Tests
                 Assert.Equal("11.2", schemeSale);
                 Assert.Equal(card + "(" + scheme + ")", member);
                 Assert.Contains("会员卡打折：11.2", slip);
-                Assert.Contains("实收 现 金：44.8", slip);
+                Assert.Contains("存储卡支付：7.6", slip);
+                Assert.Contains("实收 现 金：37.2", slip);
                 Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", slip);
                 Assert.Equal("54.8", Data.Scalar("SELECT Point FROM TBMenberInfo WHERE CardID=@p0", card));
+                Assert.Equal("7.6", left);
+                // On the table's next bill the card is looked up again: nothing is left on it.
+                OpenBill(id, "1001", 28, 1);
+                using (Main main = TableScreen.Open())
+                {
+                    Pick(main, id);
+                    Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f =>
+                    {
+                        left = f is CheckOutS ? stored(f) : left;
+                        return Other(f);
+                    });
+                }
+                Assert.Equal("0.0", left);
             }
             finally
             {

@@ -1007,8 +1007,8 @@ namespace DRAMEVAN.Tests
         public void QueryMoney_CounterTotals()
         {
             AddBill("I99201", "T991", "2001-03-02 10:00:00", "03", 150, 85.8m, 64.2m);
-            AddBill("I99202", "T992", "2001-03-02 12:00:00", "03", 80, 80, 0, 2);
-            // The newest bill took no cash.
+            // The newest bill was free; the newest of the others took no cash.
+            AddBill("I99202", "T992", "2001-03-02 14:00:00", "03", 80, 80, 0, 2);
             AddBill("I99203", "T993", "2001-03-02 13:00:00", "03", 20, 0, 20);
             Form m = Open("TotalCount.QueryMoneyM");
             Choose(m, "cmbCount", "03");
@@ -1025,6 +1025,11 @@ namespace DRAMEVAN.Tests
             // ReceivedCard is the member card, as the grid's header says.
             Assert.Contains("会员卡：84.2", msg);
             Assert.Contains(names[7] + "：80.0", msg);
+            // Up to 13:00, the free bill is left out.
+            Ui.Get<DateTimePicker>(m, "dtDate2").Value = Convert.ToDateTime("2001-03-02 13:00:00");
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "I99201", "I99203" }, Column(g, "InputID").OrderBy(x => x));
+            Assert.Equal(85.8m, Sum(g, "ReceivedCash"));
             m.Close();
         }
 

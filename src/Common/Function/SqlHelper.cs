@@ -21,6 +21,8 @@ namespace TortaVo.Common.Function
             //连接字符串: App.config 的 TortaVo, 相对路径以程序目录为准
             SQLiteConnectionStringBuilder builder = new SQLiteConnectionStringBuilder(ConfigurationManager.ConnectionStrings["TortaVo"].ConnectionString);
             builder.DataSource = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, builder.DataSource);
+            //金额列 (REAL) 按连接上的类型映射读成 Decimal
+            builder.Flags |= SQLiteConnectionFlags.UseConnectionTypes;
             connectionString = builder.ConnectionString;
 
             //数据库不存在时, 用 TortaVo.sql 建表并写入初始数据
@@ -47,6 +49,7 @@ namespace TortaVo.Common.Function
                 }
             }
             conn.Open();
+            conn.AddTypeMapping("REAL", DbType.Decimal, false);
             return cmd;
         }
 

@@ -49,7 +49,7 @@ namespace TortaVo.IXVELIN.TotalCount
             {
                 string strID = this.txtID.Text.Replace("'", "''");
                 strSql = "SELECT InputID,TableID,EndTime,CASE SettleType WHEN 0 THEN '正常' WHEN 1 THEN '任意定价' WHEN 2 THEN '免单' WHEN 3 THEN '退单' " +
-                         "WHEN 4 THEN '一台多开直接结账' WHEN 5 THEN '一台多开手动结账' END SettleType1,SumShould ConsumPrice,CASE SettleType WHEN 2 THEN 0 ELSE ReceivedCash END ReceivedCash,ReceivedTicket,ReceivedCard,ReceivedIC,ReceivedCredit," +
+                         "WHEN 4 THEN '一台多开直接结账' WHEN 5 THEN '一台多开手动结账' END SettleType1,SumShould ConsumPrice,CASE SettleType WHEN 2 THEN 0.0 ELSE ReceivedCash END ReceivedCash,ReceivedTicket,ReceivedCard,ReceivedIC,ReceivedCredit," +
                          "CardDisCount+SuiyiDisCount+DJDisCount CardDisCount,CASE SettleType WHEN 2 THEN ReceivedCash ELSE 0 END FreeMoney,Invoice,GroupID FROM TBCheckIn WHERE IsSettle=1 AND EndCounterID='" + this.cmbCount.SelectedValue.ToString() +
                          "' AND (InputID LIKE '%" + strID + "%' OR TableID LIKE '%" + strID + "%') AND " +
                          "  REPLACE(REPLACE(SUBSTR(StrTime, 1, 13), '-', ''), ' ', '')>='" + this.dtDate1.Value.ToString("yyyyMMddHH") + "' AND  REPLACE(REPLACE(SUBSTR(StrTime, 1, 13), '-', ''), ' ', '')<='" + this.dtDate2.Value.ToString("yyyyMMddHH") + "' ORDER BY EndTime DESC";
