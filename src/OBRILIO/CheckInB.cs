@@ -379,16 +379,7 @@ namespace TortaVo.OBRILIO
                                     if (j == 0)
                                     {
                                         DataRow dr1 = dtPrint.NewRow();
-                                        string[] pPlaceName1 = dtMenu2.Rows[k]["PlaceID"].ToString().Split(',');
-                                        if (pPlaceName1.Length > 1)
-                                        {
-                                            dr1["PlaceID"] = ParamInfo.PLACE_ID;
-                                        }
-                                        else
-                                        {
-                                            dr1["PlaceID"] = dtMenu2.Rows[k]["PlaceID"].ToString().Split(',')[0];
-                                        }
-
+                                        dr1["PlaceID"] = pPlace;
                                         dr1["MenuName"] = dtMenu2.Rows[k]["MenuName"].ToString();
                                         dr1["UnitName"] = dtMenu2.Rows[k]["UnitName"].ToString();
                                         dr1["Counts"] = Convert.ToDecimal(dtMenu2.Rows[k]["Nums"].ToString()) * Convert.ToDecimal(dtMenu.Rows[i]["Counts"].ToString());
