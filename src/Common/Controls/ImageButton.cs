@@ -13,6 +13,8 @@ namespace TortaVo.Common.Controls
     {
         private System.ComponentModel.IContainer components = null;
 
+        private static readonly System.Drawing.Image hoverImage = global::TortaVo.Properties.Resources.btnBK2;
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -54,7 +56,8 @@ namespace TortaVo.Common.Controls
 
         private void ImageButton_MouseMove(object sender, MouseEventArgs e)
         {
-            this.BackgroundImage = global::TortaVo.Properties.Resources.btnBK2;
+            if (e.Button == MouseButtons.None && this.BackgroundImage != hoverImage)
+                this.BackgroundImage = hoverImage;
         }
 
         private void ImageButton_MouseDown(object sender, MouseEventArgs e)
