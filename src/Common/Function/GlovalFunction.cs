@@ -29,7 +29,7 @@ namespace TortaVo.Common.Function
                 Control[] ctrl;
 
                 //根据name="frm.Name"找label,button等控件和它的Name属，然后
-                string strCom = "SELECT * FROM TBLanguage WHERE FormID='" + frm.Name.Replace("'", "''") + "'";
+                string strCom = "SELECT * FROM TBLanguage WHERE FormID='" + frm.Name.Replace("'", "''") + "' ORDER BY ControlType, ControlName";
 
                 DataTable DtLang = SqlHelper.ExecuteTables(CommandType.Text, strCom);
                 for (int i = 0; i < DtLang.Rows.Count; i++)
