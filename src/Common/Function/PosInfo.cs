@@ -611,7 +611,7 @@ namespace TortaVo.Common.Function
                 strCom = "SELECT RemarkID,RemarkName0 FROM TBRemark";
                 DataTable dtRemark = SqlHelper.ExecuteTables(CommandType.Text, strCom);
 
-                if (marks.Trim().Length == 2 || marks.Trim().Length == 4 || marks.Trim().Length == 5 || marks.Trim().Length == 8 || marks.Trim().Length == 10)
+                if (marks.Trim().Length == 2 || marks.Trim().Length == 4 || marks.Trim().Length == 6 || marks.Trim().Length == 8 || marks.Trim().Length == 10)
                 {
                     for (int i = 0; i < marks.Trim().Length; i = i + 2)
                     {
@@ -1748,7 +1748,7 @@ namespace TortaVo.Common.Function
 
                     AddConsum(1, strInputID, strTableNum, "1", tbMenu, inTime, tbMenu.Rows[0]["BuyType"].ToString());
                 }
-                else if (dtTable.Rows[0]["TableState"].ToString() == "2")//就餐
+                else if (dtTable.Rows[0]["TableState"].ToString() == "2" || dtTable.Rows[0]["TableState"].ToString() == "5")//就餐
                 {
                     if (dtTable.Rows[0]["OpenType"].ToString() == "0")
                     {
@@ -1760,7 +1760,7 @@ namespace TortaVo.Common.Function
                     }
 
                 }
-                else if (dtTable.Rows[0]["TableState"].ToString() == "3" || dtTable.Rows[0]["TableState"].ToString() == "4")
+                else
                 {
                     strData = "DC   " + strCode + "\r\n";
                     strData += "点菜信息无效！\r\n";
@@ -1912,6 +1912,10 @@ namespace TortaVo.Common.Function
                         prm[14] = new SQLiteParameter("@Service", "0");
                         prm[15] = new SQLiteParameter("@Rate", "0");
                         prm[16] = new SQLiteParameter("@SumShould", moneyAmount);
+                        if (prm[10] == null)
+                        {
+                            prm[10] = new SQLiteParameter("@StrOrderID", dtOrder.Rows[dtOrder.Rows.Count - 1]["OrderID"].ToString());
+                        }
 
 
 
@@ -2020,7 +2024,7 @@ namespace TortaVo.Common.Function
                         }
                         else if (ParamInfo.ISROUNDING == "3")
                         {
-                            tmp = Math.Round(Convert.ToDecimal(moneyAmount) - Convert.ToDecimal(prm[17].Value.ToString()), 0);
+                            tmp = Math.Round(Convert.ToDecimal(moneyAmount) - Convert.ToDecimal(prm[17].Value.ToString()), 0, MidpointRounding.AwayFromZero);
 
                         }
                         else
@@ -2198,6 +2202,10 @@ namespace TortaVo.Common.Function
                         prm[14] = new SQLiteParameter("@Service", "0");
                         prm[15] = new SQLiteParameter("@Rate", "0");
                         prm[16] = new SQLiteParameter("@SumShould", "0");
+                        if (prm[10] == null)
+                        {
+                            prm[10] = new SQLiteParameter("@StrOrderID", dtOrder.Rows[dtOrder.Rows.Count - 1]["OrderID"].ToString());
+                        }
                         prm[17] = new SQLiteParameter("@CardDisCount", "0");
                         prm[18] = new SQLiteParameter("@DisCountType", "");
                         prm[19] = new SQLiteParameter("@DisCountCard", "");
@@ -3260,6 +3268,10 @@ namespace TortaVo.Common.Function
                     }
 
 
+                    if (prm[10] == null)
+                    {
+                        prm[10] = new SQLiteParameter("@StrOrderID", dt.Rows[dt.Rows.Count - 1]["OrderID"].ToString());
+                    }
                     prm[11] = new SQLiteParameter("@GroupID", "");
                     prm[12] = new SQLiteParameter("@ConsumPrice", "0");
                     prm[13] = new SQLiteParameter("@BaseConsume", "0");
@@ -3401,6 +3413,10 @@ namespace TortaVo.Common.Function
                 {
                     if (tbUserInfo.Rows.Count > 0)
                     {
+                        foreach (DataRow drOld in tbUser.Select("PostID='" + strCode.Replace("'", "''") + "'"))
+                        {
+                            tbUser.Rows.Remove(drOld);
+                        }
                         DataRow drUser = tbUser.NewRow();
 
                         drUser["PostID"] = strCode;
@@ -3632,18 +3648,18 @@ namespace TortaVo.Common.Function
                         strRead += Convert.ToInt32(tbTmp.Rows[i]["MenuID"]).ToString("00");
                         strRead += Convert.ToInt32(tbTmp.Rows[i]["SubMenuID"]).ToString("00000");
 
-                        for (int j = 0; j < 9 - Convert.ToInt32(tbTmp.Rows[i]["Nums"]).ToString("0.0").Length; j++)
+                        for (int j = 0; j < 9 - Convert.ToDecimal(tbTmp.Rows[i]["Nums"]).ToString("0.0").Length; j++)
                         {
                             strRead += " ";
                         }
-                        strRead += Convert.ToInt32(tbTmp.Rows[i]["Nums"]).ToString("0.0");
+                        strRead += Convert.ToDecimal(tbTmp.Rows[i]["Nums"]).ToString("0.0");
 
                         strTmp = "";
-                        for (int j = 0; j < 9 - Convert.ToInt32(tbTmp.Rows[i]["SPrice"]).ToString("0.0").Length; j++)
+                        for (int j = 0; j < 9 - Convert.ToDecimal(tbTmp.Rows[i]["SPrice"]).ToString("0.0").Length; j++)
                         {
                             strTmp += " ";
                         }
-                        strRead = strRead + strTmp + Convert.ToInt32(tbTmp.Rows[i]["SPrice"]).ToString("0.0");
+                        strRead = strRead + strTmp + Convert.ToDecimal(tbTmp.Rows[i]["SPrice"]).ToString("0.0");
 
                         strTmp = "";
                         for (int j = 0; j < 4 - Encoding.Default.GetByteCount(tbTmp.Rows[i]["UnitID"].ToString().Trim()); j++)
