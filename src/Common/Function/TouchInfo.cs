@@ -26,15 +26,12 @@ namespace TortaVo.Common.Function
         {
             try
             {
-                sql = "SELECT * FROM TBTouch WHERE TableID IN (SELECT TableID FROM TBTableList WHERE AreaID IN (SELECT AreaID FROM TBTableArea WHERE PlaceID LIKE " + SqlText("%" + ParamInfo.PLACE_ID + "%") + "))";
+                sql = "SELECT * FROM TBTouch WHERE TableID IN (SELECT TableID FROM TBTableList WHERE AreaID IN (SELECT AreaID FROM TBTableArea WHERE (',' || REPLACE(PlaceID,' ','') || ',') LIKE " + SqlText("%," + ParamInfo.PLACE_ID + ",%") + "))";
                 DataTable tb = SqlHelper.ExecuteTables(CommandType.Text, sql);
                 for (Int32 i = 0; i < tb.Rows.Count; i++)
                 {
                     sql = "DELETE FROM TBTouch WHERE MainID=@MainID";
                     SqlHelper.ExecuteNonQuery(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@MainID", tb.Rows[i]["MainID"].ToString()) });
-                }
-                for (Int32 i = 0; i < tb.Rows.Count; i++)
-                {
                     if (tb.Rows[i]["Flag"].ToString() == "0")
                     {
                         CheckIn(tb.Rows[i]["TableID"].ToString(), tb.Rows[i]["Counts"].ToString());
@@ -151,6 +148,10 @@ namespace TortaVo.Common.Function
 
                             }
                         }
+                    }
+                    if (arrParam1[10] == null)
+                    {
+                        arrParam1[10] = new SQLiteParameter("@StrOrderID", tbOrder.Rows[tbOrder.Rows.Count - 1]["OrderID"].ToString());
                     }
                     arrParam1[11] = new SQLiteParameter("@GroupID", "");
                     arrParam1[12] = new SQLiteParameter("@ConsumPrice", "0");
@@ -362,7 +363,7 @@ namespace TortaVo.Common.Function
                         AddConsum(1, strInputID, TableID, guestCount, tbMenu, CheckInTime, buyType);
                     }
                 }
-                else if (tbTable.Rows[0]["TableState"].ToString() == "2")
+                else if (tbTable.Rows[0]["TableState"].ToString() == "2" || tbTable.Rows[0]["TableState"].ToString() == "5")
                 {
                     if (tbTable.Rows[0]["OpenType"].ToString() == "0")
                     {
@@ -373,7 +374,7 @@ namespace TortaVo.Common.Function
                         AddConsum(1, strInputID, TableID, guestCount, tbMenu, CheckInTime, buyType);
                     }
                 }
-                else if (tbTable.Rows[0]["TableState"].ToString() == "3" || tbTable.Rows[0]["TableState"].ToString() == "4")
+                else
                 {
                     PrintMessageTag("点菜机点菜失败(" + TableID + ")", "原因：故障或预定餐台，不能进行点菜！", "");
                     return;
@@ -491,6 +492,10 @@ namespace TortaVo.Common.Function
                                 }
                             }
                         }
+                        if (arrParam[10] == null)
+                        {
+                            arrParam[10] = new SQLiteParameter("@StrOrderID", tbOrder.Rows[tbOrder.Rows.Count - 1]["OrderID"].ToString());
+                        }
                         arrParam[11] = new SQLiteParameter("@GroupID", "");
                         arrParam[12] = new SQLiteParameter("@ConsumPrice", decSumShould);
                         arrParam[13] = new SQLiteParameter("@BaseConsume", "0");
@@ -585,7 +590,7 @@ namespace TortaVo.Common.Function
                         }
                         else if (ParamInfo.ISROUNDING == "3")
                         {
-                            _ReceivedCash = decimal.Round(Convert.ToDecimal(decSumShould) - Convert.ToDecimal(arrParam[17].Value.ToString()), 0);
+                            _ReceivedCash = decimal.Round(Convert.ToDecimal(decSumShould) - Convert.ToDecimal(arrParam[17].Value.ToString()), 0, MidpointRounding.AwayFromZero);
                         }
                         else
                         {
@@ -728,6 +733,10 @@ namespace TortaVo.Common.Function
 
                                 }
                             }
+                        }
+                        if (arrParam[10] == null)
+                        {
+                            arrParam[10] = new SQLiteParameter("@StrOrderID", tbOrder.Rows[tbOrder.Rows.Count - 1]["OrderID"].ToString());
                         }
                         arrParam[11] = new SQLiteParameter("@GroupID", "");
                         arrParam[12] = new SQLiteParameter("@ConsumPrice", decSumShould);
@@ -913,7 +922,7 @@ namespace TortaVo.Common.Function
                         dr2 = _AddConsum.NewRow();
                         dr2["NM"] = dr[j]["MenuName"].ToString();
                         dr2["NUM"] = Convert.ToDecimal(dr[j]["Counts"].ToString()).ToString("0") + "/" + dr[j]["UnitName"].ToString();
-                        if (dr[j]["Memos"].ToString().Trim() == "0")
+                        if (dr[j]["Memos"].ToString().Trim() == "0" || dr[j]["Memos"].ToString().Trim() == "")
                         {
                             dr2["MSG"] = "";
                         }
