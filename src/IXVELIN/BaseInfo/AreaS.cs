@@ -125,7 +125,7 @@ namespace TortaVo.IXVELIN.BaseInfo
             }
             catch
             {
-                throw new Exception();
+                throw;
             }
         }
 
@@ -158,6 +158,9 @@ namespace TortaVo.IXVELIN.BaseInfo
                 if (!this.func.IsNnumeric(this.txtOrder.Text))
                 {
                     this.txtOrder.Text = "1";
+                    MessageBox.Show("顺序号必须为数字！", "提示",
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    this.txtOrder.Focus();
                     return;
                 }
 
@@ -277,9 +280,12 @@ namespace TortaVo.IXVELIN.BaseInfo
          *============================================*/
 
         #region 改变中文名称，则英文名称自动变
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            this.txtName1.Text = this.txtName0.Text;
+            if (this.txtName1.Text == lastName0_) this.txtName1.Text = this.txtName0.Text;
+            lastName0_ = this.txtName0.Text;
         }
         #endregion
 
@@ -290,7 +296,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         #region 增加打印机
         private void btnPlace_Click(object sender, EventArgs e)
         {
-            PlaceS placeAdd = new PlaceS("");
+            using (PlaceS placeAdd = new PlaceS(""))
             if (placeAdd.ShowDialog() != DialogResult.No)
             {
                 this.GetPlaceInfo();
