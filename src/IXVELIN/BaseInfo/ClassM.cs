@@ -84,7 +84,7 @@ namespace TortaVo.IXVELIN.BaseInfo
             {
                 btnDel.Enabled = true;
                 btnEdit.Enabled = true;
-                if (lbClass0.Visible)
+                if (id0_.Trim() != "")
                 {
                     sql_ = "SELECT ClassID, ClassName0, ClassName1,Flag FROM TBMenuClass WHERE ParentID=" + id0_.ToString() + " AND  ClassID<>ParentID ORDER BY OrderID";
                 }
@@ -118,10 +118,12 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                ClassS cl = new ClassS(id0_, "");
-                if (cl.ShowDialog() != DialogResult.No)
+                using (ClassS cl = new ClassS(id0_, ""))
                 {
-                    GetClassInfo();
+                    if (cl.ShowDialog() != DialogResult.No)
+                    {
+                        GetClassInfo();
+                    }
                 }
             }
             catch (Exception ex)
@@ -167,10 +169,12 @@ namespace TortaVo.IXVELIN.BaseInfo
                 {
                     return;
                 }
-                ClassS cl = new ClassS(id0_, gvClass.CurrentRow.Cells["ClassID"].Value.ToString());
-                if (cl.ShowDialog() != DialogResult.No)
+                using (ClassS cl = new ClassS(id0_, gvClass.CurrentRow.Cells["ClassID"].Value.ToString()))
                 {
-                    GetClassInfo();
+                    if (cl.ShowDialog() != DialogResult.No)
+                    {
+                        GetClassInfo();
+                    }
                 }
             }
             catch (Exception ex)
@@ -188,10 +192,12 @@ namespace TortaVo.IXVELIN.BaseInfo
                     ShowMessge(4, "请选择要进行修改的商品分类信息！");
                     return;
                 }
-                ClassS cl = new ClassS(id0_, gvClass.CurrentRow.Cells["ClassID"].Value.ToString());
-                if (cl.ShowDialog() != DialogResult.No)
+                using (ClassS cl = new ClassS(id0_, gvClass.CurrentRow.Cells["ClassID"].Value.ToString()))
                 {
-                    GetClassInfo();
+                    if (cl.ShowDialog() != DialogResult.No)
+                    {
+                        GetClassInfo();
+                    }
                 }
             }
             catch (Exception ex)
