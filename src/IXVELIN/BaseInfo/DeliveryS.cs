@@ -77,7 +77,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            PrintM Form = new PrintM();
+            using (PrintM Form = new PrintM())
             if (Form.ShowDialog().ToString().Trim() != "") GetPrintInfo();
         }
 
@@ -211,9 +211,12 @@ namespace TortaVo.IXVELIN.BaseInfo
             btnPrint.BackgroundImage = TortaVo.Properties.Resources.subAdd1;
         }
 
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
         }
 
 
