@@ -106,13 +106,13 @@ namespace TortaVo.IXVELIN.BaseInfo
                     {
                         cmbMonth0.SelectedIndex = Convert.ToInt32(dt.Rows[0]["StrDate"].ToString().Substring(0, 2)) - 1;
                         cmbDay0.Items.Clear();
-                        for (int i = 1; i <= (Convert.ToDateTime(DateTime.Now.Year.ToString() + "-" + cmbMonth0.SelectedItem + "-1").AddMonths(1)).AddDays(-1).Day; i++)
+                        for (int i = 1; i <= Math.Max((Convert.ToDateTime(DateTime.Now.Year.ToString() + "-" + cmbMonth0.SelectedItem + "-1").AddMonths(1)).AddDays(-1).Day, Convert.ToInt32(dt.Rows[0]["StrDate"].ToString().Substring(2, 2))); i++)
                             cmbDay0.Items.Add(i.ToString());
                         cmbDay0.SelectedIndex = Convert.ToInt32(dt.Rows[0]["StrDate"].ToString().Substring(2, 2)) - 1;
 
                         cmbMonth1.SelectedIndex = Convert.ToInt32(dt.Rows[0]["EndDate"].ToString().Substring(0, 2)) - 1;
                         cmbDay1.Items.Clear();
-                        for (int i = 1; i <= (Convert.ToDateTime(DateTime.Now.Year.ToString() + "-" + cmbMonth1.SelectedItem + "-1").AddMonths(1)).AddDays(-1).Day; i++)
+                        for (int i = 1; i <= Math.Max((Convert.ToDateTime(DateTime.Now.Year.ToString() + "-" + cmbMonth1.SelectedItem + "-1").AddMonths(1)).AddDays(-1).Day, Convert.ToInt32(dt.Rows[0]["EndDate"].ToString().Substring(2, 2))); i++)
                             cmbDay1.Items.Add(i.ToString());
                         cmbDay1.SelectedIndex = Convert.ToInt32(dt.Rows[0]["EndDate"].ToString().Substring(2, 2)) - 1;
 
@@ -391,9 +391,12 @@ namespace TortaVo.IXVELIN.BaseInfo
             }
         }
 
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
         }
     }
 }
