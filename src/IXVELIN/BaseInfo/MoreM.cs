@@ -67,11 +67,12 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                MoreS myfrm = new MoreS(0);
-
-                if (myfrm.ShowDialog().ToString() != "")
+                using (MoreS myfrm = new MoreS(0))
                 {
-                    GetRemarkInfo();
+                    if (myfrm.ShowDialog().ToString() != "")
+                    {
+                        GetRemarkInfo();
+                    }
                 }
             }
             catch (Exception ex)
@@ -96,11 +97,12 @@ namespace TortaVo.IXVELIN.BaseInfo
                     return;
                 }
 
-                MoreS myfrm = new MoreS(Convert.ToInt32(gvMore.CurrentRow.Cells["RemarkID"].Value.ToString()));
-
-                if (myfrm.ShowDialog().ToString() != "")
+                using (MoreS myfrm = new MoreS(Convert.ToInt32(gvMore.CurrentRow.Cells["RemarkID"].Value.ToString())))
                 {
-                    GetRemarkInfo();
+                    if (myfrm.ShowDialog().ToString() != "")
+                    {
+                        GetRemarkInfo();
+                    }
                 }
             }
             catch (Exception ex)
@@ -115,11 +117,12 @@ namespace TortaVo.IXVELIN.BaseInfo
                 return;
             }
 
-            MoreS myfrm = new MoreS(Convert.ToInt32(gvMore.CurrentRow.Cells["RemarkID"].Value.ToString()));
-
-            if (myfrm.ShowDialog().ToString() != "")
+            using (MoreS myfrm = new MoreS(Convert.ToInt32(gvMore.CurrentRow.Cells["RemarkID"].Value.ToString())))
             {
-                GetRemarkInfo();
+                if (myfrm.ShowDialog().ToString() != "")
+                {
+                    GetRemarkInfo();
+                }
             }
         }
 
