@@ -36,10 +36,12 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                OrderS frmOrder = new OrderS("");
-                if (frmOrder.ShowDialog() != DialogResult.No)
+                using (OrderS frmOrder = new OrderS(""))
                 {
-                    GetOrderInfo();
+                    if (frmOrder.ShowDialog() != DialogResult.No)
+                    {
+                        GetOrderInfo();
+                    }
                 }
             }
             catch (Exception ex)
@@ -58,10 +60,12 @@ namespace TortaVo.IXVELIN.BaseInfo
                     ShowMessge(4, "请选择要进行修改的市别信息！");
                     return;
                 }
-                OrderS frmOrder = new OrderS(this.gvOrder.CurrentRow.Cells["OrderID"].Value.ToString());
-                if (frmOrder.ShowDialog() != DialogResult.No)
+                using (OrderS frmOrder = new OrderS(this.gvOrder.CurrentRow.Cells["OrderID"].Value.ToString()))
                 {
-                    GetOrderInfo();
+                    if (frmOrder.ShowDialog() != DialogResult.No)
+                    {
+                        GetOrderInfo();
+                    }
                 }
             }
             catch (Exception ex)
@@ -79,10 +83,12 @@ namespace TortaVo.IXVELIN.BaseInfo
                     ShowMessge(4, "请选择要进行修改的市别信息！");
                     return;
                 }
-                OrderS frmOrder = new OrderS(this.gvOrder.CurrentRow.Cells["OrderID"].Value.ToString());
-                if (frmOrder.ShowDialog() != DialogResult.No)
+                using (OrderS frmOrder = new OrderS(this.gvOrder.CurrentRow.Cells["OrderID"].Value.ToString()))
                 {
-                    GetOrderInfo();
+                    if (frmOrder.ShowDialog() != DialogResult.No)
+                    {
+                        GetOrderInfo();
+                    }
                 }
             }
             catch (Exception ex)
