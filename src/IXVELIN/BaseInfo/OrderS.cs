@@ -135,7 +135,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                         new System.Data.SQLite.SQLiteParameter("@OrderName0",txtName0.Text),
                         new System.Data.SQLite.SQLiteParameter("@OrderName1",txtName1.Text),
                         new System.Data.SQLite.SQLiteParameter("@StartTime",dtpStrTime.Value.ToString("HHmm")),
-                        new System.Data.SQLite.SQLiteParameter("@EndTime","00"),
+                        new System.Data.SQLite.SQLiteParameter("@EndTime","0000"),
                     };
                     base.SQL = "UPDATE TBOrderList SET OrderName0=@OrderName0,OrderName1=@OrderName1,StartTime=@StartTime,EndTime=@EndTime WHERE OrderID=@OrderID";  
                     SqlHelper.ExecuteNonQuery(CommandType.Text, SQL,sp);
@@ -175,9 +175,12 @@ namespace TortaVo.IXVELIN.BaseInfo
             }
         }
 
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
         }
     }
 }
