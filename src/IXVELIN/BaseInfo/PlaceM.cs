@@ -35,7 +35,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                PlaceS _S = new PlaceS("");
+                using (PlaceS _S = new PlaceS(""))
                 if (_S.ShowDialog() != DialogResult.No)
                 {
                     this.GetPalceInfo();
@@ -79,7 +79,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                 }
                 else
                 {
-                    PlaceS _S = new PlaceS(this.gvPlace.CurrentRow.Cells["PlaceID"].Value.ToString());
+                    using (PlaceS _S = new PlaceS(this.gvPlace.CurrentRow.Cells["PlaceID"].Value.ToString()))
                     if (_S.ShowDialog() != DialogResult.No)
                     {
                         this.GetPalceInfo();
@@ -125,7 +125,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                 }
                 else
                 {
-                    PlaceS _S = new PlaceS(this.gvPlace.CurrentRow.Cells["PlaceID"].Value.ToString());
+                    using (PlaceS _S = new PlaceS(this.gvPlace.CurrentRow.Cells["PlaceID"].Value.ToString()))
                     if (_S.ShowDialog() != DialogResult.No)
                     {
                         this.GetPalceInfo();
