@@ -140,10 +140,12 @@ namespace TortaVo.IXVELIN.BaseInfo
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            PrintM frm_print = new PrintM();
-            if (frm_print.ShowDialog() != System.Windows.Forms.DialogResult.No)
+            using (PrintM frm_print = new PrintM())
             {
-                GetPrintInfo();
+                if (frm_print.ShowDialog() != System.Windows.Forms.DialogResult.No)
+                {
+                    GetPrintInfo();
+                }
             }
         }
 
@@ -372,10 +374,12 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                DeliveryM frm_dm = new DeliveryM();
-                if (frm_dm.ShowDialog().ToString().Trim() != "")
+                using (DeliveryM frm_dm = new DeliveryM())
                 {
-                    GetPrintInfo();
+                    if (frm_dm.ShowDialog().ToString().Trim() != "")
+                    {
+                        GetPrintInfo();
+                    }
                 }
             }
             catch (Exception ep)
@@ -466,9 +470,12 @@ namespace TortaVo.IXVELIN.BaseInfo
             btnPrint.BackgroundImage = global::TortaVo.Properties.Resources.subAdd1;
         }
 
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
         }
 
         private void btnDelivery_MouseLeave(object sender, EventArgs e)
