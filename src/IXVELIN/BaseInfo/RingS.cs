@@ -119,6 +119,8 @@ namespace TortaVo.IXVELIN.BaseInfo
                     };
                     Sqlstr = "INSERT INTO TBServiceRing (RingName0,RingName1)VALUES(@RingName0,@RingName1)";
                     SqlHelper.ExecuteNonQuery(CommandType.Text, Sqlstr, para);
+                    txtName0.Text = "";
+                    txtName1.Text = "";
                 }
                 else
                 {
@@ -143,9 +145,12 @@ namespace TortaVo.IXVELIN.BaseInfo
         #endregion "控件事件"
 
         #region "TextBox按Tab键"
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
         }
         private void txtName0_KeyPress(object sender, KeyPressEventArgs e)
         {
