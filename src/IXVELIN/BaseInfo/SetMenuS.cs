@@ -590,6 +590,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                                 " QueryID LIKE '%" + filter + "%') ORDER BY OrderID";
                 DataTable tmpDt = SqlHelper.ExecuteTables(CommandType.Text, strSql);
                 this.gvShow.DataSource = tmpDt;
+                this.btnAdd.Enabled = true;
                 if (tmpDt.Rows.Count == 0)
                 {
                     this.btnAdd.Enabled = false;
@@ -625,9 +626,9 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.txtNum.Text = "1";
                 }
                 int rowIndex = -1;
-                for (int i = 0; i < this.gvSubMenu.Rows.Count; i++)
+                for (int i = 0; i < this.dtSub.Rows.Count; i++)
                 {
-                    if (this.gvSubMenu.Rows[i].Cells["SubMenuID"].Value.ToString().Trim() == this.gvShow.CurrentRow.Cells["MenuID0"].Value.ToString())
+                    if (this.dtSub.Rows[i]["SubMenuID"].ToString().Trim() == this.gvShow.CurrentRow.Cells["MenuID0"].Value.ToString())
                     {
                         rowIndex = i;
                         break;
@@ -854,7 +855,15 @@ namespace TortaVo.IXVELIN.BaseInfo
                     strSql += "(MenuID,MenuName0,MenuName1,QueryID,MenuImage,ClassID,UnitID,SPrice,CPrice,MPrice,Rate,OrderID,RemarkName0,RemarkName1,IsSale,PlaceID,IsCompo,IsStock,AlarmStock,IsDiscount,IsStop,IsSeason,IsService,IsMCount,IsShowClient,useYn,Stock)";
                     strSql += "VALUES";
                     strSql += "(@MenuID,@MenuName0,@MenuName1,@QueryID,@MenuImage,@ClassID,@UnitID,@SPrice,@CPrice,@MPrice,@Rate,@OrderID,@RemarkName0,@RemarkName1,@IsSale,@PlaceID,@IsCompo,@IsStock,@AlarmStock,@IsDiscount,@IsStop,@IsSeason,@IsService,@IsMCount,@IsShowClient,@useYn,@Stock)";
-                    SqlHelper.ExecuteNonQuery(CommandType.Text, strSql, sqlParams);
+                    try
+                    {
+                        SqlHelper.ExecuteNonQuery(CommandType.Text, strSql, sqlParams);
+                    }
+                    catch
+                    {
+                        menuID_ = "0";
+                        throw;
+                    }
                     for (int i = 0; i < dtSub.Rows.Count; i++)
                     {
                         strSql = "INSERT INTO TBMenuCompose (MenuID,SubMenuID,Nums)VALUES(@MenuID,@SubMenuID,@Nums)";
@@ -985,9 +994,12 @@ namespace TortaVo.IXVELIN.BaseInfo
         }
         #endregion
 
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            this.txtName1.Text = this.txtName0.Text;
+            if (this.txtName1.Text == lastName0_) this.txtName1.Text = this.txtName0.Text;
+            lastName0_ = this.txtName0.Text;
         }
     }
 }
