@@ -156,11 +156,13 @@ namespace TortaVo.IXVELIN.BaseInfo
         /// </summary>
         private void btnArea_Click(object sender, EventArgs e)
         {
-            AreaM areaM = new AreaM();
-            if(areaM.ShowDialog() != DialogResult.No)
+            using (AreaM areaM = new AreaM())
             {
-                //刷新区域列表
-                GetAreaInfo();
+                if(areaM.ShowDialog() != DialogResult.No)
+                {
+                    //刷新区域列表
+                    GetAreaInfo();
+                }
             }
         }
 
@@ -208,6 +210,8 @@ namespace TortaVo.IXVELIN.BaseInfo
                 if (fc.IsNnumeric(txtOrderID.Text) == false)
                 {
                     txtOrderID.Text = "1";
+                    MessageBox.Show("顺序号必须为数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtOrderID.Focus();
                     return;
                 }
                 #endregion
@@ -328,9 +332,12 @@ namespace TortaVo.IXVELIN.BaseInfo
             txtName1.Text = txtID.Text;
         }
 
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
         }
 
 
