@@ -104,10 +104,12 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                TableTypeS ass = new TableTypeS("");
-                if (ass.ShowDialog() != DialogResult.No)
+                using (TableTypeS ass = new TableTypeS(""))
                 {
-                    this.GetTableTypeInfo();
+                    if (ass.ShowDialog() != DialogResult.No)
+                    {
+                        this.GetTableTypeInfo();
+                    }
                 }
             }
             catch (Exception ex)
@@ -120,10 +122,16 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                TableTypeS ass = new TableTypeS(this.gvType.CurrentRow.Cells["TypeID"].Value.ToString());
-                if (ass.ShowDialog() != DialogResult.No)
+                if (this.gvType.CurrentRow == null)
                 {
-                    this.GetTableTypeInfo();
+                    return;
+                }
+                using (TableTypeS ass = new TableTypeS(this.gvType.CurrentRow.Cells["TypeID"].Value.ToString()))
+                {
+                    if (ass.ShowDialog() != DialogResult.No)
+                    {
+                        this.GetTableTypeInfo();
+                    }
                 }
             }
             catch (Exception ex)
@@ -146,10 +154,12 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.ShowMessge(4, "请选择要进行修改的房台类型信息！");
                     return;
                 }
-                TableTypeS ass = new TableTypeS(this.gvType.CurrentRow.Cells["TypeID"].Value.ToString());
-                if (ass.ShowDialog() != DialogResult.No)
+                using (TableTypeS ass = new TableTypeS(this.gvType.CurrentRow.Cells["TypeID"].Value.ToString()))
                 {
-                    this.GetTableTypeInfo();
+                    if (ass.ShowDialog() != DialogResult.No)
+                    {
+                        this.GetTableTypeInfo();
+                    }
                 }
             }
             catch (Exception ex)
