@@ -159,6 +159,7 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.txtService.Name = "txtService";
             this.txtService.Size = new System.Drawing.Size(173, 21);
             this.txtService.TabIndex = 70;
+            this.txtService.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtService_KeyPress);
             // 
             // TableTypeS
             // 
