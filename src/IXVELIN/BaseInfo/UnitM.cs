@@ -48,7 +48,11 @@ namespace TortaVo.IXVELIN.BaseInfo
         /// <param name="e"></param>
         private void gvUnit_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            UnitS us = new UnitS(Convert.ToInt32(gvUnit.CurrentRow.Cells[0].Value.ToString()));
+            if (gvUnit.CurrentRow == null)
+            {
+                return;
+            }
+            using (UnitS us = new UnitS(Convert.ToInt32(gvUnit.CurrentRow.Cells[0].Value.ToString())))
             if (us.ShowDialog().ToString() != "")
             {
                 GetUnitInfo();
@@ -66,7 +70,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                UnitS us = new UnitS(0);
+                using (UnitS us = new UnitS(0))
 
                 if (us.ShowDialog().ToString() != "")
                 {
@@ -86,9 +90,10 @@ namespace TortaVo.IXVELIN.BaseInfo
                 if (gvUnit.CurrentRow == null)
                 {
                     ShowMessge(MsgType.Warning, "请选择要进行修改的计量单位信息！");
+                    return;
                 }
 
-                UnitS us=new UnitS(Convert.ToInt32( gvUnit.CurrentRow.Cells[0].Value.ToString()));
+                using (UnitS us=new UnitS(Convert.ToInt32( gvUnit.CurrentRow.Cells[0].Value.ToString())))
 
                 if (us.ShowDialog().ToString()!= "")
                 {
