@@ -701,14 +701,14 @@ namespace TortaVo.IXVELIN.BaseInfo
                         {
                             if (trNode1.Text.Trim() == "")
                             {
-                                trNode1.Name = dtTemp.Rows[i]["MenuTire"].ToString();
                                 trNode1 = new TreeNode( dtTemp.Rows[i]["MenuTitle"].ToString());
+                                trNode1.Name = dtTemp.Rows[i]["MenuTire"].ToString();
                             }
                             else
                             {
                                 tvPower.Nodes.Add(trNode1);
-                                trNode1.Name = dtTemp.Rows[i]["MenuTire"].ToString();
                                 trNode1 = new TreeNode(dtTemp.Rows[i]["MenuTitle"].ToString());
+                                trNode1.Name = dtTemp.Rows[i]["MenuTire"].ToString();
                             }
                         }
                         else
@@ -842,7 +842,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     parms[13] = new SQLiteParameter("@UseYN", cmbUseYN.SelectedValue.ToString());
 
 
-                    parms[14] = new SQLiteParameter("@Indate", Convert.ToDateTime("2010-01-01").ToString("yyyy-MM-dd HH:mm:ss"));
+                    parms[14] = new SQLiteParameter("@Indate", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     parms[15] = new SQLiteParameter("@InUserID", "0000");
 
                     sql = "INSERT INTO TBUserInfo (UserID,UserName0,UserName1,PassWord,Sex,BirthDay,IdentityCard,Telephone,QueryID,Address,PlaceID,Weges,BusinessRange,UseYN,Indate,InUserID)" + 
@@ -863,6 +863,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                             {
                                 for (int j = 0; j < tvPower.Nodes[i].Nodes.Count; j++)//向子节点插入所有信息
                                 {
+                                    if (!tvPower.Nodes[i].Nodes[j].Checked) continue;
 
                                     parms = new SQLiteParameter[2];
                                     parms[0] = new SQLiteParameter("@UserID", txtUserID.Text);
@@ -957,6 +958,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                             {
                                 for (int j = 0; j < tvPower.Nodes[i].Nodes.Count; j++)//向子节点插入所有信息
                                 {
+                                    if (!tvPower.Nodes[i].Nodes[j].Checked) continue;
 
                                     parms = new SQLiteParameter[2];
                                     parms[0] = new SQLiteParameter("@UserID", txtUserID.Text);
@@ -1058,9 +1060,12 @@ namespace TortaVo.IXVELIN.BaseInfo
         }
         #endregion
 
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
         }
 
 
