@@ -155,20 +155,20 @@ namespace TortaVo.IXVELIN.Menbers
                               + EscapeSql(menberID_) + "' AND SUBSTR(OrderID,1,3)='"
                               + EscapeSql(yid) + "' AND SUBSTR(OrderID,4,6)='"
                               + DateTime.Now.ToString("yyyyMM") + "'";
-                    orderID_ = SqlHelper.ExecuteScalar(CommandType.Text, sqlstring).ToString();
-                    if (orderID_.Trim() == "")
+                    string newOrderID = SqlHelper.ExecuteScalar(CommandType.Text, sqlstring).ToString();
+                    if (newOrderID.Trim() == "")
                     {
-                        orderID_ = yid + DateTime.Now.ToString("yyyyMM") + "0001";
+                        newOrderID = yid + DateTime.Now.ToString("yyyyMM") + "0001";
                     }
                     else
                     {
-                        orderID_ = yid + DateTime.Now.ToString("yyyyMM") + Convert.ToInt32(Convert.ToInt32(orderID_.Substring(9)) + 1).ToString("0000");
+                        newOrderID = yid + DateTime.Now.ToString("yyyyMM") + Convert.ToInt32(Convert.ToInt32(newOrderID.Substring(9)) + 1).ToString("0000");
                     }
 
                     //基本信息取得
                     SQLiteParameter[] parms = new SQLiteParameter[25];
                     parms[0] = new SQLiteParameter("@MenberID", txtMenberID.Text);
-                    parms[1] = new SQLiteParameter("@OrderID", orderID_);
+                    parms[1] = new SQLiteParameter("@OrderID", newOrderID);
                     parms[2] = new SQLiteParameter("@CardID", txtCardID0.Text);
                     parms[3] = new SQLiteParameter("@ShopName", yname);
                     parms[4] = new SQLiteParameter("@Flag", "8");
@@ -234,6 +234,18 @@ namespace TortaVo.IXVELIN.Menbers
                 }
                 else
                 {
+                    sqlstring = "SELECT COUNT(*) FROM TBMenberInfo WHERE CardID='"
+                              + EscapeSql(txtCardID1.Text.Trim())
+                              + "' AND MenberID<>'"
+                              + EscapeSql(menberID_)
+                              + "'";
+                    if (Convert.ToInt32(SqlHelper.ExecuteScalar(CommandType.Text, sqlstring)) > 0)
+                    {
+                        ShowMessge(9, "系统中已经存在当前的会员卡号，请输入其它卡号！");
+                        txtCardID1.Focus();
+                        return;
+                    }
+
                     //修改时更新交易记录表TBCardBusiness中的交易资料
 
                     SQLiteParameter[] parms = new SQLiteParameter[22];
@@ -241,7 +253,7 @@ namespace TortaVo.IXVELIN.Menbers
                     parms[1] = new SQLiteParameter("@OrderID", orderID_);
                     parms[2] = new SQLiteParameter("@CardID", txtCardID0.Text);
                     parms[3] = new SQLiteParameter("@ShopName", yname);
-                    parms[4] = new SQLiteParameter("@Flag", "7");
+                    parms[4] = new SQLiteParameter("@Flag", "8");
                     parms[5] = new SQLiteParameter("@AmountInOut", "0");
                     parms[6] = new SQLiteParameter("@AmountService", "0");
                     parms[7] = new SQLiteParameter("@InputID", "");
