@@ -139,11 +139,13 @@ namespace TortaVo.IXVELIN.Menbers
                     return;
                 }
 
-                CardMoneyS frmList = new CardMoneyS(gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString());
-                string result = frmList.ShowDialog().ToString();
-                if (result.Trim() != "")
+                using (CardMoneyS frmList = new CardMoneyS(gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString()))
                 {
-                    GetCardMoney(gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString());
+                    string result = frmList.ShowDialog().ToString();
+                    if (result.Trim() != "")
+                    {
+                        GetCardMoney(gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString());
+                    }
                 }
             }
             catch (Exception ex)
