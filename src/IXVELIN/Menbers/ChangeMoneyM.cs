@@ -524,6 +524,7 @@ namespace TortaVo.IXVELIN.Menbers
             {
                 // Reads CurrentRow rather than the clicked row index, so a header click reloads
                 // the member that is already current.
+                if (null == gvMenberInfo.CurrentRow) return;
                 GetCardMoney(gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString());
             }
             catch (System.Exception error)
@@ -546,6 +547,7 @@ namespace TortaVo.IXVELIN.Menbers
                 // DialogResult.ToString() always gives a non-empty enum name such as "OK" or
                 // "Cancel", so the list refreshes after every close.
                 string flag = cmFrm.ShowDialog().ToString();
+                cmFrm.Dispose();
                 if (flag.Trim() != "")
                 {
                     GetCardMoney(gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString());
