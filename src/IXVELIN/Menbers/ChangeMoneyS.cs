@@ -291,7 +291,7 @@ namespace TortaVo.IXVELIN.Menbers
                 prams[15] = new SQLiteParameter("@CardIDMobile", txtCardID.Text);
                 prams[16] = new SQLiteParameter("@AmountMobile", txtInAmount.Text);
 
-                sql = "SELECT Point,Amount FROM TBMenberInfo WHERE CardID='" + txtInCardID.Text.Replace("'", "''") + "'";
+                sql = "SELECT Point,Amount FROM TBMenberInfo WHERE CardID='" + txtInCardID.Text.Trim().Replace("'", "''") + "'";
                 dtMaster = SqlHelper.ExecuteTables(CommandType.Text, sql);
                 if (dtMaster.Rows.Count == 0)
                 {
