@@ -98,7 +98,7 @@ namespace TortaVo.IXVELIN.Menbers {
                 }
                 txtName0.Select();
             }
-            catch { throw new Exception(); }
+            catch { throw; }
         }
         #endregion
 
@@ -230,8 +230,11 @@ namespace TortaVo.IXVELIN.Menbers {
         }
         #endregion
 
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e) {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
             txtQueryID.Text = GetPYString(txtName0.Text);
         }
 
