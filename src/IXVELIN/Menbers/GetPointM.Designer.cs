@@ -470,6 +470,7 @@ namespace TortaVo.IXVELIN.Menbers
             this.txtPW.Location = new System.Drawing.Point(452, 34);
             this.txtPW.MaxLength = 20;
             this.txtPW.Name = "txtPW";
+            this.txtPW.UseSystemPasswordChar = true;
             this.txtPW.Size = new System.Drawing.Size(117, 21);
             this.txtPW.TabIndex = 143;
             this.txtPW.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPW_KeyPress);
