@@ -325,9 +325,13 @@ namespace TortaVo.IXVELIN.Menbers
 
         #endregion
 
+        private string lastName0 = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0)
+                txtName1.Text = txtName0.Text;
+            lastName0 = txtName0.Text;
         }
     }
 }
