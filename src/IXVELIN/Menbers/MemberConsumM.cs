@@ -120,6 +120,8 @@ namespace TortaVo.IXVELIN.Menbers
 
         private void label_Click(object sender, EventArgs e)
         {
+            try
+            {
             Label lb = (Label)sender;
             if (lb.Name == "lbToDay")
             {
@@ -153,18 +155,23 @@ namespace TortaVo.IXVELIN.Menbers
             }
             else if (lb.Name == "lbMonth2")
             {
-                dtDate1.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-01 01:00:00"));
+                dtDate1.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-01 00:00:00"));
                 dtDate2.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd 23:00:00"));
                 GetConsumMain();
             }
             else if (lb.Name == "lbMonth3")
             {
-                dtDate1.Value = Convert.ToDateTime(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01 01:00:00"));
+                dtDate1.Value = Convert.ToDateTime(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01 00:00:00"));
                 dtDate2.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-01 23:00:00")).AddDays(-1);
                 GetConsumMain();
             }
             pnlDate.Visible = false;
             GetConsumList();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnFind_Click(object sender, EventArgs e)
@@ -176,7 +183,7 @@ namespace TortaVo.IXVELIN.Menbers
             }
             catch (Exception ex)
             {
-                throw (ex);
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -192,7 +199,7 @@ namespace TortaVo.IXVELIN.Menbers
             }
             catch (Exception ex)
             {
-                throw (ex);
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
