@@ -115,10 +115,12 @@ namespace TortaVo.IXVELIN.Menbers
         {
             try
             {
-                MenberInfoS infoForm = new MenberInfoS("");
-                if (infoForm.ShowDialog() != DialogResult.No)
+                using (MenberInfoS infoForm = new MenberInfoS(""))
                 {
-                    this.GetMenberInfo();
+                    if (infoForm.ShowDialog() != DialogResult.No)
+                    {
+                        this.GetMenberInfo();
+                    }
                 }
             }
             catch (Exception exception)
@@ -137,10 +139,12 @@ namespace TortaVo.IXVELIN.Menbers
                 }
                 else
                 {
-                    MenberInfoS infoForm = new MenberInfoS(this.gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString());
-                    if (infoForm.ShowDialog() != DialogResult.No)
+                    using (MenberInfoS infoForm = new MenberInfoS(this.gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString()))
                     {
-                        this.GetMenberInfo();
+                        if (infoForm.ShowDialog() != DialogResult.No)
+                        {
+                            this.GetMenberInfo();
+                        }
                     }
                 }
             }
@@ -212,10 +216,12 @@ namespace TortaVo.IXVELIN.Menbers
                 }
                 else
                 {
-                    MenberInfoS infoForm = new MenberInfoS(this.gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString());
-                    if (infoForm.ShowDialog() != DialogResult.No)
+                    using (MenberInfoS infoForm = new MenberInfoS(this.gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString()))
                     {
-                        this.GetMenberInfo();
+                        if (infoForm.ShowDialog() != DialogResult.No)
+                        {
+                            this.GetMenberInfo();
+                        }
                     }
                 }
             }
