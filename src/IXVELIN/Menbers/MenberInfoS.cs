@@ -256,7 +256,7 @@ namespace TortaVo.IXVELIN.Menbers
                 }
                 else
                 {
-                    SaveMenberInfo();
+                    btnSave_Click(sender, e);
                 }
             }
         }
@@ -265,7 +265,7 @@ namespace TortaVo.IXVELIN.Menbers
         {
             if (e.KeyChar == 13)
             {
-                SaveMenberInfo();
+                btnSave_Click(sender, e);
             }
         }
 
@@ -395,9 +395,12 @@ namespace TortaVo.IXVELIN.Menbers
             }
         }
 
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
         }
 
         #endregion
