@@ -300,7 +300,7 @@ namespace TortaVo.IXVELIN.Menbers
         {
             try
             {
-                MenberTypeS form = new MenberTypeS("");
+                using (MenberTypeS form = new MenberTypeS(""))
 
                 if (form.ShowDialog() != DialogResult.No)
                     GetMemberType();
@@ -322,7 +322,7 @@ namespace TortaVo.IXVELIN.Menbers
                     return;
                 }
 
-                MenberTypeS form = new MenberTypeS(gvType.CurrentRow.Cells["MenberTypeID"].Value.ToString());
+                using (MenberTypeS form = new MenberTypeS(gvType.CurrentRow.Cells["MenberTypeID"].Value.ToString()))
 
                 if (form.ShowDialog() != DialogResult.No)
                     GetMemberType();
@@ -375,7 +375,7 @@ namespace TortaVo.IXVELIN.Menbers
                     return;
                 }
 
-                MenberTypeS form = new MenberTypeS(gvType.CurrentRow.Cells["MenberTypeID"].Value.ToString());
+                using (MenberTypeS form = new MenberTypeS(gvType.CurrentRow.Cells["MenberTypeID"].Value.ToString()))
 
                 if (form.ShowDialog() != DialogResult.No)
                     GetMemberType();
