@@ -96,7 +96,7 @@ namespace TortaVo.IXVELIN.Menbers
             }
             catch (Exception ex)
             {
-                throw ex;
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -222,6 +222,8 @@ namespace TortaVo.IXVELIN.Menbers
         /// </summary>
         private void label_Click(object sender, EventArgs e)
         {
+            try
+            {
             Label lb = (Label)sender;
             if (lb.Name == "lbToDay")
             {
@@ -259,13 +261,13 @@ namespace TortaVo.IXVELIN.Menbers
             }
             else if (lb.Name == "lbMonth2")
             {
-                this.dtDate1.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 01:00:00"));
+                this.dtDate1.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 00:00:00"));
                 this.dtDate2.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd 23:00:00"));
                 this.GetConsumMain();
             }
             else if (lb.Name == "lbMonth3")
             {
-                this.dtDate1.Value = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01 01:00:00"));
+                this.dtDate1.Value = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01 00:00:00"));
                 // The 1st of this month at hour 23 minus one day is the last day of last month at
                 // hour 23, whether that month has 28, 30 or 31 days.
                 this.dtDate2.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-01 23:00:00")).AddDays(-1);
@@ -273,6 +275,11 @@ namespace TortaVo.IXVELIN.Menbers
             }
             this.pnlDate.Visible = false;
             this.GetConsumList();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         /// <summary>
         /// 查询
@@ -287,7 +294,7 @@ namespace TortaVo.IXVELIN.Menbers
             }
             catch (Exception ex)
             {
-                throw ex;
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -306,7 +313,7 @@ namespace TortaVo.IXVELIN.Menbers
             }
             catch (Exception ex)
             {
-                throw ex;
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
