@@ -164,6 +164,7 @@ namespace TortaVo.IXVELIN.Menbers
             // 
             this.txtNewPW1.Location = new System.Drawing.Point(452, 262);
             this.txtNewPW1.Name = "txtNewPW1";
+            this.txtNewPW1.PasswordChar = '*';
             this.txtNewPW1.Size = new System.Drawing.Size(172, 21);
             this.txtNewPW1.TabIndex = 158;
             // 
@@ -180,6 +181,7 @@ namespace TortaVo.IXVELIN.Menbers
             // 
             this.txtNewPW.Location = new System.Drawing.Point(452, 226);
             this.txtNewPW.Name = "txtNewPW";
+            this.txtNewPW.PasswordChar = '*';
             this.txtNewPW.Size = new System.Drawing.Size(172, 21);
             this.txtNewPW.TabIndex = 156;
             // 
@@ -204,6 +206,7 @@ namespace TortaVo.IXVELIN.Menbers
             // 
             this.txtOldPW.Location = new System.Drawing.Point(452, 189);
             this.txtOldPW.Name = "txtOldPW";
+            this.txtOldPW.PasswordChar = '*';
             this.txtOldPW.Size = new System.Drawing.Size(172, 21);
             this.txtOldPW.TabIndex = 154;
             // 
@@ -573,6 +576,7 @@ namespace TortaVo.IXVELIN.Menbers
         {
             try
             {
+                if (gvMenberInfo.CurrentRow == null) return;
                 txtMenberID1.Text = gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString();
                 txtName1.Text = gvMenberInfo.CurrentRow.Cells["MenberName"].Value.ToString();
                 txtCardID1.Text = gvMenberInfo.CurrentRow.Cells["CardID"].Value.ToString();
