@@ -188,6 +188,8 @@ namespace TortaVo.IXVELIN.StockInfo
         /// <param name="e"></param>
         private void label_Click(object sender, EventArgs e)
         {
+            try
+            {
             Label lb = (Label)sender;
             // Each preset formats the date to yyyy-MM-dd and parses it back, which drops the time
             // of day so the pickers hold midnight values.
@@ -246,6 +248,11 @@ namespace TortaVo.IXVELIN.StockInfo
             // new range may change or clear the current order row.
             pnlDate.Visible = false;
             GetManifestList();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         #endregion
 
@@ -299,6 +306,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 // selected ManifestID instead.
                 AllocationS form = new AllocationS("");
                 string rt = form.ShowDialog().ToString();
+                form.Dispose();
                 // The DialogResult name is never empty, so both grids reload whenever the dialog
                 // closes, whichever button closed it.
                 if (rt.Trim() != "")
@@ -331,6 +339,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 // Opens the selected order for editing in AllocationS.
                 AllocationS form = new AllocationS(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
                 string rt = form.ShowDialog().ToString();
+                form.Dispose();
                 if (rt.Trim() != "")
                 {
                     GetAllocation();
@@ -392,6 +401,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 // current row.
                 AllocationS form = new AllocationS(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
                 string rt = form.ShowDialog().ToString();
+                form.Dispose();
                 if (rt.Trim() != "")
                 {
                     GetAllocation();
@@ -441,6 +451,7 @@ namespace TortaVo.IXVELIN.StockInfo
                     // The lines to reverse are taken from the lower grid, which holds the lines of
                     // the current order as loaded by GetManifestList. Each amount is wrapped in
                     // parentheses so a negative amount still yields valid SQL.
+                    GetManifestList();
                     for (int I = 0; I < gvList.Rows.Count;I++ )
                     {
                         // The source depot gets the amount back. For '00' this is TBMenuList
