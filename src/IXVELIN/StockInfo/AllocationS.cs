@@ -265,7 +265,7 @@ namespace TortaVo.IXVELIN.StockInfo
         {
             try
             {
-                if (txtAmount.Text == "" || txtAmount.Text == "0" || Convert.ToDecimal(txtAmount.Text) < 0)
+                if (txtAmount.Text == "" || txtAmount.Text == "0" || Convert.ToDecimal(txtAmount.Text) <= 0)
                 {
                     this.ShowMessge(60, "请正确输入调拨数量！");
                     txtAmount.Focus();
@@ -292,7 +292,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 else
                 {
                     //分仓
-                    sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + gvGoods0.CurrentRow.Cells["MenuID"].Value.ToString().Replace("'", "''") + "'";
+                    sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + gvGoods0.CurrentRow.Cells["MenuID"].Value.ToString().Replace("'", "''") + "' AND PlaceID='" + cmbOutDepot.SelectedValue.ToString().Replace("'", "''") + "'";
                     isSale = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, sql));
                     if (isSale)
                     {
@@ -490,7 +490,7 @@ namespace TortaVo.IXVELIN.StockInfo
 
                     for (int i = 0; i < gvGoods1.Rows.Count; i++)
                     {
-                        DataRow[] dr = dt.Select("MenuID=" + gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString());
+                        DataRow[] dr = dt.Select("MenuID='" + gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString().Replace("'", "''") + "'");
                         if (dr.Length > 0)
                         {
                             if (Convert.ToDecimal(dr[0]["Amount"].ToString()) == Convert.ToDecimal(gvGoods1.Rows[i].Cells["Amount"].Value.ToString()))
