@@ -185,6 +185,8 @@ namespace TortaVo.IXVELIN.StockInfo
         /// <param name="e"></param>
         private void label_Click(object sender, EventArgs e)
         {
+            try
+            {
             //填写时间
             Label lb = (Label)sender;
             // Each date is formatted to yyyy-MM-dd and parsed back, which drops the time of day so
@@ -253,6 +255,12 @@ namespace TortaVo.IXVELIN.StockInfo
             // Every branch changes the sheet list, so the item grid is reloaded from the new
             // current row.
             GetManifestList();
+            }
+            catch (Exception error)
+            {
+                //丢出异常
+                MessageBox.Show(error.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -305,6 +313,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 // ShowDialog blocks until the detail form closes, so the reload below sees any
                 // sheet it saved.
                 string str = pmf.ShowDialog().ToString();
+                pmf.Dispose();
 
                 //判断是否需要刷新
                 if (str.Trim() != "")
@@ -339,6 +348,7 @@ namespace TortaVo.IXVELIN.StockInfo
                  //跳转至盘点单详细信息
                 InventoryS pmf = new InventoryS(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
                 string str = pmf.ShowDialog().ToString();
+                pmf.Dispose();
 
                 //判断是否需要刷新
                 if (str.Trim() != "")
@@ -405,6 +415,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 //跳转至盘点单详细信息
                 InventoryS pmf = new InventoryS(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
                 string str = pmf.ShowDialog().ToString();
+                pmf.Dispose();
 
                 //判断是否需要刷新
                 if (str.Trim() != "")
@@ -446,6 +457,8 @@ namespace TortaVo.IXVELIN.StockInfo
                     DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, sql);
                     if (dt.Rows.Count == 0)
                         return;
+
+                    GetManifestList();
 
                      //删除盘点主单
                     sql = "DELETE FROM TBManifest WHERE ManifestID='" + gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString().Replace("'", "''") + "'";
