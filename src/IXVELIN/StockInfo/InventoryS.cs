@@ -253,7 +253,7 @@ namespace TortaVo.IXVELIN.StockInfo
         {
             try
             {
-                if (txtAmount.Text == "" || txtAmount.Text == "0")
+                if (txtAmount.Text == "" || txtAmount.Text == "0" || Convert.ToDecimal(txtAmount.Text) == 0)
                 {
                     ShowMessge(60, "请正确输入盘点数量！");
                     txtAmount.Focus();
@@ -409,7 +409,7 @@ namespace TortaVo.IXVELIN.StockInfo
                     DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, sql_);
                     for (int i = 0; i < this.gvGoods1.Rows.Count; i++)
                     {
-                        DataRow[] dr = dt.Select("MenuID=" + this.gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString());
+                        DataRow[] dr = dt.Select("MenuID='" + this.gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString().Replace("'", "''") + "'");
                         if(dr.Length>0)
                         {
                             if (Convert.ToDecimal(dr[0]["Amount"].ToString()) == Convert.ToDecimal(this.gvGoods1.Rows[i].Cells["Amount"].Value.ToString()))
