@@ -278,7 +278,7 @@ namespace TortaVo.IXVELIN.StockInfo
         {
             try
             {
-                if (txtAmount.Text == "" || txtAmount.Text == "0" || Convert.ToDecimal(txtAmount.Text) < 0)
+                if (txtAmount.Text == "" || txtAmount.Text == "0" || Convert.ToDecimal(txtAmount.Text) <= 0)
                 {
                     this.ShowMessge(60,"请正确输入入库数量！");
                     txtAmount.Focus();
@@ -294,7 +294,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 this.gvGoods1.Rows[index].Cells["GoodsName"].Value = this.gvGoods0.CurrentRow.Cells["MenuName"].Value.ToString();
                 this.gvGoods1.Rows[index].Cells["CPrice0"].Value = this.txtSPrice.Text;
                 this.gvGoods1.Rows[index].Cells["Amount"].Value = this.txtAmount.Text;
-                this.gvGoods1.Rows[index].Cells["Price"].Value = Convert.ToDecimal(Convert.ToDecimal(this.txtSPrice.Text) * Convert.ToDecimal(this.txtAmount.Text)).ToString("0");
+                this.gvGoods1.Rows[index].Cells["Price"].Value = Convert.ToDecimal(Convert.ToDecimal(this.txtSPrice.Text) * Convert.ToDecimal(this.txtAmount.Text)).ToString();
                 this.gvGoods1.Rows[index].Cells["GoodsID"].Value = this.gvGoods0.CurrentRow.Cells["MenuID"].Value.ToString();
                 this.gvGoods0.Rows.Remove(gvGoods0.CurrentRow);
 
@@ -464,7 +464,7 @@ namespace TortaVo.IXVELIN.StockInfo
                                 strSql = "UPDATE TBMenuList SET CPrice=@CPrice WHERE MenuID=@MenuID";
                                 SqlHelper.ExecuteNonQuery(CommandType.Text, strSql, parameters);
 
-                                strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString());
+                                strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString()) + " AND PlaceID=" + QuoteValue(this.cmbInDepot.SelectedValue.ToString());
                                 flag = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, strSql));
                                 if (flag)//判断是否限量商品[0:不限量1:限量]
                                 {
@@ -478,7 +478,7 @@ namespace TortaVo.IXVELIN.StockInfo
                             }
                             else
                             {
-                                strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString());
+                                strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString()) + " AND PlaceID=" + QuoteValue(this.cmbInDepot.SelectedValue.ToString());
                                 flag = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, strSql));
                                 if (flag)//判断是否限量商品[0:不限量1:限量]
                                 {
@@ -522,7 +522,7 @@ namespace TortaVo.IXVELIN.StockInfo
                     dtTemp = SqlHelper.ExecuteTables(CommandType.Text, strSql);
                     for (index = 0; index < gvGoods1.Rows.Count; index++)
                     {
-                        drTemp = dtTemp.Select("MenuID=" + gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString());
+                        drTemp = dtTemp.Select("MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString()));
                         if (drTemp.Length > 0)
                         {
                             if (Convert.ToDecimal(drTemp[0]["SPrice"].ToString()) == Convert.ToDecimal(gvGoods1.Rows[index].Cells["CPrice0"].Value.ToString()) && Convert.ToDecimal(drTemp[0]["Amount"].ToString()) == Convert.ToDecimal(gvGoods1.Rows[index].Cells["Amount"].Value.ToString()) && Convert.ToDecimal(drTemp[0]["Price"].ToString()) == Convert.ToDecimal(gvGoods1.Rows[index].Cells["CPrice0"].Value.ToString()) * Convert.ToDecimal(gvGoods1.Rows[index].Cells["Amount"].Value.ToString()))
@@ -593,7 +593,7 @@ namespace TortaVo.IXVELIN.StockInfo
                                         strSql = "UPDATE TBMenuList SET CPrice=@CPrice WHERE MenuID=@MenuID";
                                         SqlHelper.ExecuteNonQuery(CommandType.Text, strSql, parameters);
 
-                                        strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString());
+                                        strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString()) + " AND PlaceID=" + QuoteValue(this.cmbInDepot.SelectedValue.ToString());
                                         flag = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, strSql));
                                         if (flag)//判断是否限量商品[0:不限量1:限量]
                                         {
@@ -607,7 +607,7 @@ namespace TortaVo.IXVELIN.StockInfo
                                     }
                                     else
                                     {
-                                        strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString());
+                                        strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString()) + " AND PlaceID=" + QuoteValue(this.cmbInDepot.SelectedValue.ToString());
                                         flag = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, strSql));
                                         if (flag)//判断是否限量商品[0:不限量1:限量]
                                         {
@@ -687,7 +687,7 @@ namespace TortaVo.IXVELIN.StockInfo
                                     strSql = "UPDATE TBMenuList SET CPrice=@CPrice WHERE MenuID=@MenuID";
                                     SqlHelper.ExecuteNonQuery(CommandType.Text, strSql, parameters);
 
-                                    strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString());
+                                    strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString()) + " AND PlaceID=" + QuoteValue(this.cmbInDepot.SelectedValue.ToString());
                                     flag = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, strSql));
                                     if (flag)//判断是否限量商品[0:不限量1:限量]
                                     {
@@ -701,7 +701,7 @@ namespace TortaVo.IXVELIN.StockInfo
                                 }
                                 else
                                 {
-                                    strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString());
+                                    strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(gvGoods1.Rows[index].Cells["GoodsID"].Value.ToString()) + " AND PlaceID=" + QuoteValue(this.cmbInDepot.SelectedValue.ToString());
                                     flag = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, strSql));
                                     if (flag)//判断是否限量商品[0:不限量1:限量]
                                     {
@@ -741,7 +741,7 @@ namespace TortaVo.IXVELIN.StockInfo
                         }
                         else
                         {
-                            strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(dtTemp.Rows[index]["MenuID"].ToString());
+                            strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteValue(dtTemp.Rows[index]["MenuID"].ToString()) + " AND PlaceID=" + QuoteValue(this.cmbInDepot.SelectedValue.ToString());
                             flag = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, strSql));
                             if (flag)//判断是否限量商品[0:不限量1:限量]
                             {
@@ -797,7 +797,7 @@ namespace TortaVo.IXVELIN.StockInfo
                     }
                     if (gvGoods1.CurrentCell.ColumnIndex == 1 || gvGoods1.CurrentCell.ColumnIndex == 2)
                     {
-                        this.gvGoods1.CurrentRow.Cells["Price"].Value = Convert.ToDecimal(Convert.ToDecimal(this.gvGoods1.CurrentRow.Cells["CPrice0"].Value) * Convert.ToDecimal(this.gvGoods1.CurrentRow.Cells["Amount"].Value)).ToString("0"); ;
+                        this.gvGoods1.CurrentRow.Cells["Price"].Value = Convert.ToDecimal(Convert.ToDecimal(this.gvGoods1.CurrentRow.Cells["CPrice0"].Value) * Convert.ToDecimal(this.gvGoods1.CurrentRow.Cells["Amount"].Value)).ToString(); ;
                         for (int i = 0; i < gvGoods1.Rows.Count; i++)
                         {
                             price = price + Convert.ToDecimal(gvGoods1.Rows[i].Cells["Price"].Value);
