@@ -484,7 +484,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 return;
             }
             ///显示所选供应商的货单信息
-            txtSupplier.Text = gvSupplier.CurrentRow.Cells[2].Value.ToString();
+            txtSupplier.Text = gvSupplier.CurrentRow.Cells[1].Value.ToString();
             // The chosen text becomes the name filter of the slip list; after that the panel
             // closes and the state goes back to 0.
             GetReturns(txtSupplier.Text);//显示退货单
@@ -538,7 +538,7 @@ namespace TortaVo.IXVELIN.StockInfo
                     return;
                 }
                 ///显示所选供应商的货单信息
-                txtSupplier.Text = gvSupplier.CurrentRow.Cells[2].Value.ToString();
+                txtSupplier.Text = gvSupplier.CurrentRow.Cells[1].Value.ToString();
                 txtSupplier.Tag = gvSupplier.CurrentRow.Cells[1].Value.ToString();
                 pnlSupplier.Visible = false;
                 showGrid = 0;
@@ -656,6 +656,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 ReturnsS pd = new ReturnsS("");
                 //窗口显示
                 string strCancel = pd.ShowDialog().ToString();
+                pd.Dispose();
                 // The name of a DialogResult is never blank, so both lists are refreshed after
                 // every close of the dialog, whether the user saved or cancelled.
                 if (strCancel.Trim() != "")
@@ -719,6 +720,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 ReturnsS pd = new ReturnsS(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
                 //窗口显示
                 string strCancel = pd.ShowDialog().ToString();
+                pd.Dispose();
                 if (strCancel.Trim() != "")
                 {
                     GetReturns(txtSupplier.Text);
@@ -750,6 +752,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 ReturnsS pd = new ReturnsS(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
                 //窗口显示
                 string strCancel = pd.ShowDialog().ToString();
+                pd.Dispose();
                 if (strCancel.Trim() != "")
                 {
                     GetReturns(txtSupplier.Text);
@@ -797,6 +800,7 @@ namespace TortaVo.IXVELIN.StockInfo
                     // Walks the goods grid rather than TBManifestList, so it depends on gvList
                     // showing the lines of this same slip, which GetManifestList keeps in step
                     // with the current row.
+                    GetManifestList();
                     for (int i = 0; i < gvList.Rows.Count; i++)
                     {
                         // OutDepot '00' means the main warehouse, whose stock lives in TBMenuList;
@@ -816,7 +820,7 @@ namespace TortaVo.IXVELIN.StockInfo
                         }
                         else
                         {
-                            strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + EscapeSql(gvList.Rows[i].Cells["MenuID"].Value.ToString()) + "'";
+                            strSql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + EscapeSql(gvList.Rows[i].Cells["MenuID"].Value.ToString()) + "' AND PlaceID='" + EscapeSql(dt1.Rows[0]["OutDepot"].ToString()) + "'";
                             bool boolStatus = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, strSql));
                             if (boolStatus)
                             {
@@ -944,6 +948,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 TortaVo.Common.Reports.PrintView pv = new TortaVo.Common.Reports.PrintView("Returns", ds, strParam);
                 //打印窗体显示
                 pv.ShowDialog();
+                pv.Dispose();
             }
             catch (Exception err)
             {
