@@ -278,7 +278,7 @@ namespace TortaVo.IXVELIN.StockInfo
         {
             try
             {
-                if (this.txtAmount.Text == "" || this.txtAmount.Text == "0" || Convert.ToDecimal(this.txtAmount.Text) < 0)
+                if (this.txtAmount.Text == "" || this.txtAmount.Text == "0" || Convert.ToDecimal(this.txtAmount.Text) <= 0)
                 {
                     ShowMessge(61, "请正确输入退货数量！");
                     this.txtAmount.Focus();
@@ -306,7 +306,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 }
                 else
                 {
-                    sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + this.gvGoods0.CurrentRow.Cells["MenuID"].Value.ToString().Replace("'", "''") + "'";
+                    sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + this.gvGoods0.CurrentRow.Cells["MenuID"].Value.ToString().Replace("'", "''") + "' AND PlaceID='" + this.cmbOutDepot.SelectedValue.ToString().Replace("'", "''") + "'";
                     bool bl = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, sql));
                     if (bl)
                     {
@@ -454,7 +454,7 @@ namespace TortaVo.IXVELIN.StockInfo
                         }
                         else
                         {
-                            sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + this.gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString().Replace("'", "''") + "'";
+                            sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + this.gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString().Replace("'", "''") + "' AND PlaceID='" + this.cmbOutDepot.SelectedValue.ToString().Replace("'", "''") + "'";
                             bool bl = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, sql));
                             if (bl)
                             {
@@ -495,7 +495,7 @@ namespace TortaVo.IXVELIN.StockInfo
                     DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, sql);
                     for (int i = 0; i < this.gvGoods1.Rows.Count; i++)
                     {
-                        DataRow[] r = dt.Select("MenuID=" + this.gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString());
+                        DataRow[] r = dt.Select("MenuID='" + this.gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString().Replace("'", "''") + "'");
                         if (r.Length > 0)
                         {
                             if (Convert.ToDecimal(r[0]["SPrice"].ToString()) != Convert.ToDecimal(this.gvGoods1.Rows[i].Cells["CPrice0"].Value.ToString()) ||
@@ -527,7 +527,7 @@ namespace TortaVo.IXVELIN.StockInfo
                                 }
                                 else
                                 {
-                                    sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + this.gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString().Replace("'", "''") + "'";
+                                    sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + this.gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString().Replace("'", "''") + "' AND PlaceID='" + this.cmbOutDepot.SelectedValue.ToString().Replace("'", "''") + "'";
                                     bool bl = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, sql));
                                     if (bl)
                                     {
@@ -566,7 +566,7 @@ namespace TortaVo.IXVELIN.StockInfo
                             }
                             else
                             {
-                                sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + this.gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString().Replace("'", "''") + "'";
+                                sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + this.gvGoods1.Rows[i].Cells["GoodsID"].Value.ToString().Replace("'", "''") + "' AND PlaceID='" + this.cmbOutDepot.SelectedValue.ToString().Replace("'", "''") + "'";
                                 bool bl = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, sql));
                                 if (bl)
                                 {
@@ -599,7 +599,7 @@ namespace TortaVo.IXVELIN.StockInfo
                         }
                         else
                         {
-                            sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + dt.Rows[i]["MenuID"].ToString().Replace("'", "''") + "'";
+                            sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID='" + dt.Rows[i]["MenuID"].ToString().Replace("'", "''") + "' AND PlaceID='" + this.cmbOutDepot.SelectedValue.ToString().Replace("'", "''") + "'";
                             bool bl = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, sql));
                             if (bl)
                             {
