@@ -1113,8 +1113,12 @@ namespace TortaVo.IXVELIN.Systems
             Paras[25] = new System.Data.SQLite.SQLiteParameter("@StockSale", cmbStockSale.SelectedIndex.ToString());
             Paras[26] = new System.Data.SQLite.SQLiteParameter("@PrintCook", cmbPrintCook.SelectedIndex.ToString());
             Paras[27] = new System.Data.SQLite.SQLiteParameter("@PrintTag", cmbPrintTag.SelectedIndex.ToString());
+            if (btnSave.Tag != null && btnSave.Tag.ToString() == "0")
+                strSql = "INSERT INTO TBSystemConfig (ShopID,ShopName,Phone,Address,IsChain,ServerIP,VpnID,VpnPW,IsPoint,IsCoupon,IsPointSettle,WriteCardID,IsRounding,CounterPrintWidth,CookPrintWidth,PrintPage0,PrintBack,PrintPage1,PrintType1,IsPrintSend,PrintType2,IsUsePos,IsUseTouch,IsDirectly,PrintNumType,StockSale,PrintCook,PrintTag) VALUES (@ShopID,@ShopName,@Phone,@Address,@IsChain,@ServerIP,@VpnID,@VpnPW,@IsPoint,@IsCoupon,@IsPointSettle,@WriteCardID,@IsRounding,@CounterPrintWidth,@CookPrintWidth,@PrintPage0,@PrintBack,@PrintPage1,@PrintType1,@IsPrintSend,@PrintType2,@IsUsePos,@IsUseTouch,@IsDirectly,@PrintNumType,@StockSale,@PrintCook,@PrintTag)";
+            else
             strSql = "UPDATE TBSystemConfig SET ShopID=@ShopID,ShopName=@ShopName,Phone=@Phone,Address=@Address,IsChain=@IsChain,ServerIP=@ServerIP,VpnID=@VpnID,VpnPW=@VpnPW,IsPoint=@IsPoint,IsCoupon=@IsCoupon,IsPointSettle=@IsPointSettle,WriteCardID=@WriteCardID,IsRounding=@IsRounding,CounterPrintWidth=@CounterPrintWidth,CookPrintWidth=@CookPrintWidth,PrintPage0=@PrintPage0,PrintBack=@PrintBack,PrintPage1=@PrintPage1,PrintType1=@PrintType1,IsPrintSend=@IsPrintSend,PrintType2=@PrintType2,IsUsePos=@IsUsePos,IsUseTouch=@IsUseTouch,IsDirectly=@IsDirectly,PrintNumType=@PrintNumType,StockSale=@StockSale,PrintCook=@PrintCook,PrintTag=@PrintTag";
             SqlHelper.ExecuteNonQuery(CommandType.Text, strSql, Paras);
+            btnSave.Tag = "1";
             ShowMessge(6, "系统选项信息设定成功！");
         }
     }
