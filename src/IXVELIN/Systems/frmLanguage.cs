@@ -53,6 +53,7 @@ namespace TortaVo.IXVELIN.Systems
             }
             catch (Exception ex)
             {
+                isFist = 0;
                 MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
