@@ -349,13 +349,13 @@ namespace TortaVo.IXVELIN.TotalCount
             }
             if (lb.Name == "lbMonth2")
             {
-                dtDate1.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 01:00:00"));
+                dtDate1.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 00:00:00"));
                 dtDate2.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd 23:00:00"));
                 GetConsumList();
             }
             if (lb.Name == "lbMonth3")
             {
-                dtDate1.Value = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01 01:00:00"));
+                dtDate1.Value = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01 00:00:00"));
                 // End of last month: now is formatted as the first of the current month at 23:00,
                 // and one day is subtracted. That lands on the last day of the previous month
                 // whatever its length. The start is the first of the previous month.
@@ -413,7 +413,7 @@ namespace TortaVo.IXVELIN.TotalCount
                             { }
                             else
                             {
-                                e.Graphics.DrawString((String)e.Value, e.CellStyle.Font, Brushes.Black, e.CellBounds.X + 2, e.CellBounds.Y + 5, StringFormat.GenericDefault);
+                                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, Brushes.Black, e.CellBounds.X + 2, e.CellBounds.Y + 5, StringFormat.GenericDefault);
                             }
                         }
                         // Handled suppresses default painting, which would otherwise redraw the
