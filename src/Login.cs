@@ -115,7 +115,7 @@ namespace TortaVo
             }
             catch
             {
-                throw new Exception();
+                throw;
             }
         }
 
@@ -235,6 +235,8 @@ namespace TortaVo
             // 按下回车触发密码检查
             if (e.KeyChar == 13)
             {
+                try
+                {
                 // 非空检查
                 if (txtPW.Text.Trim() == "")
                 {
@@ -261,6 +263,11 @@ namespace TortaVo
                     ParamInfo.USER_NAME = dt.Rows[0]["UserName" + cmbLG.SelectedIndex.ToString()].ToString();
                     ParamInfo.PLACE_ID = dt.Rows[0]["PlaceID"].ToString();
                     this.DialogResult = DialogResult.OK;
+                }
+                }
+                catch(Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -310,7 +317,7 @@ namespace TortaVo
             }
             catch
             {
-                throw new Exception();
+                throw;
             }
         }
         #endregion
