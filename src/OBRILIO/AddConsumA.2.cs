@@ -23,6 +23,10 @@ namespace TortaVo.OBRILIO
         public AddConsumA(string id)
         {
             InitializeComponent();
+            foreach (DataGridViewColumn column in gvConsum.Columns)
+            {
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
             id_ = id;
         }
 
@@ -568,7 +572,8 @@ namespace TortaVo.OBRILIO
         {
             pnlNum.Visible = false;
 
-            txtMenu.Text = gvList.CurrentRow.Cells["MenuName0"].Value.ToString();
+            if (gvList.CurrentRow != null)
+                txtMenu.Text = gvList.CurrentRow.Cells["MenuName0"].Value.ToString();
             txtID.Focus();
             txtID.Select(0, txtID.Text.Length);
         }
