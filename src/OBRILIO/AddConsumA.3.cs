@@ -43,7 +43,7 @@ namespace TortaVo.OBRILIO
                 }
                 else if (e.KeyValue == 40)
                 {
-                    if (gvList.Rows.Count > gvList.SelectedRows[0].Index + 1)
+                    if (gvList.SelectedRows.Count > 0 && gvList.Rows.Count > gvList.SelectedRows[0].Index + 1)
                     {
                         gvList.Rows[gvList.SelectedRows[0].Index + 1].Selected = true;
                         txtMenu.Text = gvList.SelectedRows[0].Cells["MenuName0"].Value.ToString();
@@ -532,7 +532,7 @@ namespace TortaVo.OBRILIO
             {
                 return;
             }
-            if (tvClass.SelectedNode.Nodes.Count>0)
+            if (tvClass.SelectedNode.Nodes.Count>0 || tvClass.SelectedNode.Tag.ToString().Trim() == "")
             { return; }
             
             txtMenu.Text = tvClass.SelectedNode.Tag.ToString().Split('|')[1];
@@ -553,6 +553,10 @@ namespace TortaVo.OBRILIO
             if (tvClass.SelectedNode.Nodes.Count>0)
             {
                 tvClass.SelectedNode = tvClass.SelectedNode.Nodes[0];
+                return;
+            }
+            if (tvClass.SelectedNode.Tag.ToString().Trim() == "")
+            {
                 return;
             }
             pnlNum.Visible = false;
