@@ -20,6 +20,7 @@ namespace TortaVo.OBRILIO
             }
             if (this.gvConsum.SelectedRows[0].Cells["InFlag"].Value.ToString() == "0")
             {
+                this.gvConsum.CurrentCell = this.gvConsum.SelectedRows[0].Cells["MenuName"];
                 if (new AddMemoS("1", this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()).ShowDialog() == DialogResult.OK)
                 {
                     if (TortaVo.Common.Function.ParamInfo.PRINTNUMTYPE == "0" || gvMain.CurrentRow.Cells["IsSettle"].Value.ToString() == "已结账")
@@ -76,7 +77,6 @@ namespace TortaVo.OBRILIO
                             }
                             table.Rows.RemoveAt(0);
                         }
-                        else
                         {
                             DsReport.AddConsumDataTable table4;
                             DsReport.AddConsumDataTable dataTable = new DsReport.AddConsumDataTable();
