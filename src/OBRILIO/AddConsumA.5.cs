@@ -187,6 +187,11 @@ namespace TortaVo.OBRILIO
                     //税率
                     values[15] = new SQLiteParameter("@Rate", "0");
 
+                    if (values[10] == null)
+                    {
+                        values[10] = new SQLiteParameter("@StrOrderID", dtType.Rows[dtType.Rows.Count - 1]["OrderID"].ToString());
+                    }
+
                     //SumShould 应收金额
                     values[16] = new SQLiteParameter("@SumShould", ConsumPrice);
 
@@ -216,7 +221,7 @@ namespace TortaVo.OBRILIO
                         else if (dtType.Rows[0]["DiscountFlag"].ToString() == "1")
                         {
                             //当前时间段是可用的
-                            if (dtType.Rows[0][DateTime.Now.DayOfWeek.ToString()].ToString() == "1")
+                            if (dtType.Rows[0][dt.DayOfWeek.ToString()].ToString() == "1")
                             {
                                 //根据优惠分类的打折比例进行打折
                                 SELECT_CAU = "SELECT ClassID,DiscountValue FROM TBDiscountRange WHERE DiscountID=" + dtType.Rows[0]["DiscountID"].ToString();
@@ -236,8 +241,8 @@ namespace TortaVo.OBRILIO
                         {
                             //时间段可用
                             if (
-                                Convert.ToInt32(dtType.Rows[0]["StrDate"]) <= Convert.ToInt32(DateTime.Now.ToString("yyMM")) &&
-                                Convert.ToInt32(dtType.Rows[0]["EndDate"]) >= Convert.ToInt32(DateTime.Now.ToString("yyMM"))
+                                Convert.ToInt32(dtType.Rows[0]["StrDate"]) <= Convert.ToInt32(dt.ToString("yyMM")) &&
+                                Convert.ToInt32(dtType.Rows[0]["EndDate"]) >= Convert.ToInt32(dt.ToString("yyMM"))
                                 )
                             {
                                 //根据优惠分类的打折比例进行打折
@@ -303,7 +308,7 @@ namespace TortaVo.OBRILIO
                     }
                     else if (ParamInfo.ISROUNDING == "3")
                     {
-                        RealPrice = Math.Round(Convert.ToDecimal(ConsumPrice) - Convert.ToDecimal(values[17].Value.ToString()));
+                        RealPrice = Math.Round(Convert.ToDecimal(ConsumPrice) - Convert.ToDecimal(values[17].Value.ToString()), MidpointRounding.AwayFromZero);
                     }
                     else
                     {
@@ -545,6 +550,10 @@ namespace TortaVo.OBRILIO
                                 }
                             }
                         }
+                    }
+                    if (values[10] == null)
+                    {
+                        values[10] = new SQLiteParameter("@StrOrderID", dtType.Rows[dtType.Rows.Count - 1]["OrderID"].ToString());
                     }
 
                     //GroupID
