@@ -24,6 +24,14 @@ namespace TortaVo.OBRILIO
             if (gvConsum.SelectedRows[0].Cells["InFlag"].Value.ToString() == "0")
             {
                 //已落单的菜品
+                foreach (DataGridViewCell cell in gvConsum.SelectedRows[0].Cells)
+                {
+                    if (cell.Visible)
+                    {
+                        gvConsum.CurrentCell = cell;
+                        break;
+                    }
+                }
                 AddMemoS ms = new AddMemoS("1", gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString());
                 if (ms.ShowDialog() == DialogResult.OK)
                 {
@@ -94,7 +102,7 @@ namespace TortaVo.OBRILIO
                             dtPrint.Rows.RemoveAt(0);
                             #endregion
                         }
-                        else
+                        //按出品部门退库存并打印
                         {
                             DsReport.AddConsumDataTable dt2 = new DsReport.AddConsumDataTable();
                             DsReport.AddConsumDataTable dtPrintR = new DsReport.AddConsumDataTable();
