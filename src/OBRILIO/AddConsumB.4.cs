@@ -121,6 +121,10 @@ namespace TortaVo.OBRILIO
                             }
                         }
                     }
+                    if (parms[10] == null)
+                    {
+                        parms[10] = new SQLiteParameter("@StrOrderID", dtOrder.Rows[dtOrder.Rows.Count - 1]["OrderID"].ToString());
+                    }
                 }
                 parms[11] = new SQLiteParameter("@GroupID", "");
                 parms[12] = new SQLiteParameter("@ConsumPrice", decConsumPrice);
@@ -215,7 +219,7 @@ namespace TortaVo.OBRILIO
                 }
                 else if (ParamInfo.ISROUNDING == "3")
                 {
-                    dYouhui = decimal.Round(Convert.ToDecimal(decConsumPrice - Convert.ToDecimal(parms[17].Value.ToString())), 0);
+                    dYouhui = decimal.Round(Convert.ToDecimal(decConsumPrice - Convert.ToDecimal(parms[17].Value.ToString())), 0, MidpointRounding.AwayFromZero);
                 }
                 else
                 {
@@ -250,6 +254,8 @@ namespace TortaVo.OBRILIO
                 depositParms[1] = new SQLiteParameter("@DepositTableID", txtTable.Text);
                 SqlHelper.ExecuteNonQuery(CommandType.Text, sql_, depositParms);
                 InsertNewMenu(strInputID, intNext, OPENTIME);
+                sql_ = "UPDATE TBTableList SET TableState=2,Amount=Amount+@ConsumPrice,CheckInTime='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE TableID=@TableID";
+                SqlHelper.ExecuteNonQuery(CommandType.Text, sql_, parms);
                 //自动打印账单
                 if (ParamInfo.PRINTPAGE0 != "0")
                 {
@@ -338,8 +344,6 @@ namespace TortaVo.OBRILIO
                         PrintCheckOutTag(RptTable, p);
                     }
                 }
-                sql_ = "UPDATE TBTableList SET TableState=2,Amount=Amount+@ConsumPrice,CheckInTime='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE TableID=@TableID";
-                SqlHelper.ExecuteNonQuery(CommandType.Text, sql_, parms);
                 /*********************主菜单新增End*********************/
                 GetConsumMain();
                 GetAddConsumType();
