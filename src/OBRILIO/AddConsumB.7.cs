@@ -109,6 +109,10 @@ namespace TortaVo.OBRILIO
                             }
                         }
                     }
+                    if (spParm[10] == null)
+                    {
+                        spParm[10] = new SQLiteParameter("@StrOrderID", dtOrderTime.Rows[dtOrderTime.Rows.Count - 1]["OrderID"].ToString());
+                    }
                 }
                 spParm[11] = new SQLiteParameter("@GroupID", "");
                 spParm[12] = new SQLiteParameter("@ConsumPrice", decMoney);
