@@ -107,6 +107,10 @@ namespace TortaVo.OBRILIO
         public AddConsumB(string id)
         {
             InitializeComponent();
+            foreach (DataGridViewColumn column in gvConsum.Columns)
+            {
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
             id_ = id;
         }
         #endregion
@@ -227,7 +231,7 @@ namespace TortaVo.OBRILIO
             decimal price = 0;
             for (int i = 0; i < dtConsum.Rows.Count; i++)
             {
-                price += Convert.ToDecimal(dtConsum.Rows[i]["SPrice"].ToString());
+                price += Convert.ToDecimal(dtConsum.Rows[i]["Price"].ToString());
             }
             txtPrice.Text = price.ToString("0.0");
             txtPriceY.Text = price.ToString("0.0");
