@@ -741,7 +741,8 @@ namespace TortaVo.OBRILIO
         private void gvList_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             pnlNum.Visible = false;
-            txtMenu.Text = gvList.CurrentRow.Cells["MenuName0"].Value.ToString();
+            if (gvList.CurrentRow != null)
+                txtMenu.Text = gvList.CurrentRow.Cells["MenuName0"].Value.ToString();
             txtID.Focus();
             txtID.Select(0, txtID.Text.Length);
         }
@@ -776,7 +777,7 @@ namespace TortaVo.OBRILIO
                 }
                 else if (e.KeyValue == 40)
                 {
-                    if (gvList.Rows.Count > gvList.SelectedRows[0].Index + 1)
+                    if (gvList.SelectedRows.Count > 0 && gvList.Rows.Count > gvList.SelectedRows[0].Index + 1)
                     {
                         gvList.Rows[gvList.SelectedRows[0].Index + 1].Selected = true;
                         txtMenu.Text = gvList.SelectedRows[0].Cells["MenuName0"].Value.ToString();
@@ -1286,7 +1287,7 @@ namespace TortaVo.OBRILIO
         private void tvClass_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             if (tvClass.SelectedNode == null) return;
-            if (tvClass.SelectedNode.Nodes.Count > 0) return;
+            if (tvClass.SelectedNode.Nodes.Count > 0 || tvClass.SelectedNode.Tag.ToString().Trim() == "") return;
             txtMenu.Text = tvClass.SelectedNode.Tag.ToString().Split('|')[1];
             pnlNum.Visible = true;
             btnAdd.Text = "增加";
@@ -1306,7 +1307,7 @@ namespace TortaVo.OBRILIO
             {//目录
                 tvClass.SelectedNode = tvClass.SelectedNode.Nodes[0];
             }
-            else
+            else if (tvClass.SelectedNode.Tag.ToString().Trim() != "")
             {//数据
                 pnlNum.Visible = false;
                 txtMenu.Text = tvClass.SelectedNode.Tag.ToString().Split('|')[1];
@@ -1397,12 +1398,13 @@ namespace TortaVo.OBRILIO
         private void cMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             if (gvConsum.SelectedRows.Count == 0) return;
+            DataRow selRow = ((DataRowView)gvConsum.SelectedRows[0].DataBoundItem).Row;
             if (e.ClickedItem.Tag.ToString() == "1")
             {
                 //删除菜品
                 if (ShowMessge(1, "您确定要删除此菜品吗？", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    if (dtConsum.Rows[gvConsum.SelectedRows[0].Index]["BuyFlagName"].ToString() != "赠送")
+                    if (selRow["BuyFlagName"].ToString() != "赠送")
                     {
                         txtPriceX.Text = Convert.ToDecimal(Convert.ToDecimal(txtPriceX.Text) - Convert.ToDecimal(gvConsum.SelectedRows[0].Cells["price"].Value.ToString())).ToString("0.0");
                         if (txtPriceS.Text.Trim() != "")
@@ -1414,13 +1416,13 @@ namespace TortaVo.OBRILIO
                             txtPriceF.Text = txtPriceX.Text;
                         }
                     }
-                    dtConsum.Rows.RemoveAt(gvConsum.SelectedRows[0].Index);
+                    dtConsum.Rows.Remove(selRow);
                 }
             }
             else if (e.ClickedItem.Tag.ToString() == "3")
             {
                 //赠送菜品
-                if (dtConsum.Rows[gvConsum.SelectedRows[0].Index]["BuyFlagName"].ToString() == "赠送")
+                if (selRow["BuyFlagName"].ToString() == "赠送")
                 {
                     return;
                 }
@@ -1436,10 +1438,10 @@ namespace TortaVo.OBRILIO
                     {
                         txtPriceF.Text = txtPriceX.Text;
                     }
-                    dtConsum.Rows[gvConsum.SelectedRows[0].Index]["BuyFlag"] = "3";
-                    dtConsum.Rows[gvConsum.SelectedRows[0].Index]["BuyFlagName"] = "赠送";
-                    dtConsum.Rows[gvConsum.SelectedRows[0].Index]["ZPrice"] = "0";
-                    dtConsum.Rows[gvConsum.SelectedRows[0].Index]["Price"] = "0";
+                    selRow["BuyFlag"] = "3";
+                    selRow["BuyFlagName"] = "赠送";
+                    selRow["ZPrice"] = "0";
+                    selRow["Price"] = "0";
                 }
             }
             else if (e.ClickedItem.Tag.ToString() == "4")
@@ -1447,7 +1449,7 @@ namespace TortaVo.OBRILIO
                 //做法
                 if (new AddMemoS("0", "0").ShowDialog() == DialogResult.OK)
                 {
-                    dtConsum.Rows[gvConsum.SelectedRows[0].Index]["Memos"] = ParamInfo.ADD_MEMO;
+                    selRow["Memos"] = ParamInfo.ADD_MEMO;
                 }
             }
             for (int i = 0; i < dtConsum.Rows.Count; i++)
@@ -1986,13 +1988,13 @@ namespace TortaVo.OBRILIO
         private void tvClass_AfterExpand(object sender, TreeViewEventArgs e)
         {
             TreeNode classNode;
-            if (tvClass.SelectedNode.Parent.Parent == null)
+            if (e.Node.Parent == null)
             {
-                classNode = tvClass.SelectedNode.Parent;
+                classNode = e.Node;
             }
             else
             {
-                classNode = tvClass.SelectedNode.Parent.Parent;
+                classNode = e.Node.Parent;
             }
             for (int i = 0; i < tvClass.Nodes.Count; i++)
             {
@@ -2316,6 +2318,10 @@ namespace TortaVo.OBRILIO
                             }
                         }
                     }
+                    if (sParm[10] == null)
+                    {
+                        sParm[10] = new SQLiteParameter("@StrOrderID", dtOrder.Rows[dtOrder.Rows.Count - 1]["OrderID"].ToString());
+                    }
                 }
                 sParm[11] = new SQLiteParameter("@GroupID", "");
                 sParm[12] = new SQLiteParameter("@ConsumPrice", txtPriceF.Text);
@@ -2521,9 +2527,10 @@ namespace TortaVo.OBRILIO
         {
             if (strFlag == 0)
             {
-                if (txtPriceS.Text.Trim() != "")
+                decimal fee;
+                if (decimal.TryParse(txtPriceS.Text, out fee))
                 {
-                    txtPriceF.Text = Convert.ToDecimal(Convert.ToDecimal(txtPriceX.Text) + Convert.ToDecimal(txtPriceS.Text)).ToString("0.0");
+                    txtPriceF.Text = Convert.ToDecimal(Convert.ToDecimal(txtPriceX.Text) + fee).ToString("0.0");
                 }
                 else
                 {
@@ -2835,7 +2842,7 @@ namespace TortaVo.OBRILIO
             this.btnCancel.Text = "取消";
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.MouseLeave += new System.EventHandler(this.btnCancel_MouseLeave);
-            this.btnCancel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.gvConsum_MouseMove);
+            this.btnCancel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.btnCancel_MouseMove);
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // txtNumP
