@@ -1415,9 +1415,10 @@ namespace TortaVo.OBRILIO
         private void gvList_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             this.pnlNum.Visible = false;
-            this.txtMenu.Text = this.gvList.CurrentRow.Cells["MenuName0"].Value.ToString();
+            if (this.gvList.CurrentRow != null)
+                this.txtMenu.Text = this.gvList.CurrentRow.Cells["MenuName0"].Value.ToString();
             this.txtID.Focus();
-            this.txtID.Select(0, this.txtNum.Text.Length);
+            this.txtID.Select(0, this.txtID.Text.Length);
         }
 
         /// <summary>
@@ -1856,6 +1857,10 @@ namespace TortaVo.OBRILIO
             this.gvConsum.ColumnHeadersDefaultCellStyle = style;
             this.gvConsum.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.gvConsum.Columns.AddRange(new DataGridViewColumn[] { this.States, this.MenuID, this.MenuName, this.SPrice, this.Counts, this.Price, this.BuyFlag, this.BuyFlagName, this.UnitName, this.ClassName, this.InDate, this.InUser, this.UnitID, this.ClassID, this.CPrice, this.MPrice, this.Rate, this.PlaceID, this.InFlag, this.Memos, this.TargetID, this.OrderNo, this.IsStock, this.MenuType });
+            foreach (DataGridViewColumn column in this.gvConsum.Columns)
+            {
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
             this.gvConsum.ContextMenuStrip = this.cMenu;
             this.gvConsum.EnableHeadersVisualStyles = false;
             this.gvConsum.Location = new Point(390, 0x63);
@@ -2675,7 +2680,7 @@ namespace TortaVo.OBRILIO
                         printTable = new DsReport.AddConsumDataTable();
                     }
                     printer = places.Rows[i]["Print0"].ToString().Trim();
-                    rows = consum.Select("PlaceID='" + places.Rows[i]["PlaceID"].ToString() + "'");
+                    rows = consum.Select("PlaceID='" + places.Rows[i]["PlaceID"].ToString() + "' AND InFlag=2");
                     for (int j = 0; j < rows.Length; j++)
                     {
                         row = printTable.NewRow();
@@ -2914,7 +2919,7 @@ namespace TortaVo.OBRILIO
                         }
                         printTable = new DsReport.AddConsumDataTable();
                         printer = places.Rows[i]["Print0"].ToString().Trim();
-                        rows = consum.Select("PlaceID='" + places.Rows[i]["PlaceID"].ToString() + "'");
+                        rows = consum.Select("PlaceID='" + places.Rows[i]["PlaceID"].ToString() + "' AND InFlag=1");
                     }
                     for (int j = 0; j < rows.Length; j++)
                     {
@@ -3153,6 +3158,13 @@ namespace TortaVo.OBRILIO
                         this.txtNoP.Select(0, this.txtNoP.Text.Length);
                         return;
                     }
+                    if (this.txtNoP.Text.Trim() == this.txtTable.Text.Trim())
+                    {
+                        base.ShowMessge(1, "转出和转入餐台不能为同一个餐台！");
+                        this.txtNoP.Focus();
+                        this.txtNoP.Select(0, this.txtNoP.Text.Length);
+                        return;
+                    }
                     this.b = "SELECT InputID FROM TBTableList WHERE TableID='" + this.txtNoP.Text.Replace("'", "''") + "' AND TableState=2";
                     object targetInputID = Function.SqlHelper.ExecuteScalar(CommandType.Text, this.b);
                     if (targetInputID == null)
@@ -3162,12 +3174,14 @@ namespace TortaVo.OBRILIO
                         this.txtNoP.Select(0, this.txtNoP.Text.Length);
                         return;
                     }
+                    this.txtPrice.Text = Convert.ToDecimal((decimal)(Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString())))).ToString("0.0");
                     if (this.gvConsum.SelectedRows[0].Cells["BuyFlag"].Value.ToString() == "1")
                     {
                         this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["BuyFlag"] = "14";
                         this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["InFlag"] = "3";
                         this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["TargetID"] = targetInputID.ToString();
                         this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["BuyFlagName"] = "预转";
+                        this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["Price"] = "0";
                     }
                     else if (this.gvConsum.SelectedRows[0].Cells["BuyFlag"].Value.ToString() == "5")
                     {
@@ -3175,6 +3189,7 @@ namespace TortaVo.OBRILIO
                         this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["InFlag"] = "3";
                         this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["TargetID"] = targetInputID.ToString();
                         this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["BuyFlagName"] = "预转";
+                        this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["Price"] = "0";
                     }
                 }
                 this.pnlNum.Visible = false;
@@ -3202,7 +3217,7 @@ namespace TortaVo.OBRILIO
                 }
                 else if (e.KeyValue == 40)
                 {
-                    if (this.gvList.Rows.Count > (this.gvList.SelectedRows[0].Index + 1))
+                    if (this.gvList.SelectedRows.Count > 0 && this.gvList.Rows.Count > (this.gvList.SelectedRows[0].Index + 1))
                     {
                         this.gvList.Rows[this.gvList.SelectedRows[0].Index + 1].Selected = true;
                         this.txtMenu.Text = this.gvList.SelectedRows[0].Cells["MenuName0"].Value.ToString();
@@ -3454,12 +3469,12 @@ namespace TortaVo.OBRILIO
             {
                 this.tvClass.SelectedNode = this.tvClass.SelectedNode.Nodes[0];
             }
-            else
+            else if (this.tvClass.SelectedNode.Tag.ToString().Trim() != "")
             {
                 this.pnlNum.Visible = false;
                 this.txtMenu.Text = this.tvClass.SelectedNode.Tag.ToString().Split(new char[] { '|' })[1];
                 this.txtNum.Focus();
-                this.txtNum.Select(0, this.txtID.Text.Length);
+                this.txtNum.Select(0, this.txtNum.Text.Length);
             }
         }
 
@@ -3471,7 +3486,7 @@ namespace TortaVo.OBRILIO
         {
             if (this.tvClass.SelectedNode != null)
             {
-                if (this.tvClass.SelectedNode.Nodes.Count <= 0)
+                if (this.tvClass.SelectedNode.Nodes.Count <= 0 && this.tvClass.SelectedNode.Tag.ToString().Trim() != "")
                 {
                     this.txtMenu.Text = this.tvClass.SelectedNode.Tag.ToString().Split(new char[] { '|' })[1];
                     this.pnlNum.Visible = true;
