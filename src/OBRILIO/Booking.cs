@@ -109,6 +109,8 @@ namespace TortaVo.OBRILIO
         /// </summary>
         private void label_Click(object sender, EventArgs e)
         {
+            try
+            {
             Label l = (Label)sender;
             if (l.Name == "lbToDay")
             {
@@ -176,6 +178,11 @@ namespace TortaVo.OBRILIO
             // the branch's own refresh.
             pnlDate.Visible = false;
             GetBooking();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -280,11 +287,20 @@ namespace TortaVo.OBRILIO
 
         private void btnFind_Click(object sender, EventArgs e)
         {
-            GetBooking();
+            try
+            {
+                GetBooking();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void gvManifest_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            try
+            {
             // Header clicks arrive with RowIndex -1.
             if (e.RowIndex < 0) { return; }
             // Only bookings still in the booked state can be edited; arrived or cancelled rows
@@ -297,6 +313,11 @@ namespace TortaVo.OBRILIO
             if (frm.ShowDialog() != DialogResult.No)
             {
                 GetBooking();
+            }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -316,8 +337,8 @@ namespace TortaVo.OBRILIO
                     {
                         sql = "SELECT TableState FROM TBTableList WHERE TableID=@TableID";
                         object obj = SqlHelper.ExecuteScalar(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@TableID", strArray[i]) });
-                        // A table whose state is NULL is skipped and left untouched.
-                        if (obj is DBNull)
+                        // A table whose state is NULL, or that is not found, is skipped and left untouched.
+                        if (obj == null || obj is DBNull)
                         {
                             continue;
                         }
