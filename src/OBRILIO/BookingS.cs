@@ -273,8 +273,12 @@ namespace TortaVo.OBRILIO
                 TreeNode nd = new TreeNode();
                 // The area kept open is taken from the selected node, not from e.Node. When the
                 // selected table sits directly under an area, that area stays expanded and every
-                // other root collapses.
-                if (tvTable1.SelectedNode.Parent.Parent == null)
+                // other root collapses. When an area itself is selected, the area being expanded stays.
+                if (tvTable1.SelectedNode.Parent == null)
+                {
+                    nd = e.Node;
+                }
+                else if (tvTable1.SelectedNode.Parent.Parent == null)
                 {
                     nd = tvTable1.SelectedNode.Parent;
                 }
@@ -296,7 +300,7 @@ namespace TortaVo.OBRILIO
         private void tvTable1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Level 0 nodes are areas and cannot be booked; only table leaves move.
-            if (tvTable1.SelectedNode.Level == 0)
+            if (tvTable1.SelectedNode == null || tvTable1.SelectedNode.Level == 0)
             {
                 return;
             }
@@ -317,6 +321,10 @@ namespace TortaVo.OBRILIO
 
         private void tvTable2_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            if (tvTable2.SelectedNode == null)
+            {
+                return;
+            }
             TreeNode nd1 = new TreeNode(this.tvTable2.SelectedNode.Text, 1, 1);
             nd1.Tag = tvTable2.SelectedNode.Tag;
 
@@ -596,7 +604,12 @@ namespace TortaVo.OBRILIO
                 TreeNode nd = new TreeNode();
                 // The selected dish's top-level class is found one or two levels up, depending on
                 // whether the dish sits under a subclass. Every other top class is collapsed.
-                if (tvMenu.SelectedNode.Parent.Parent == null)
+                // When a top class itself is selected, the class being expanded stays.
+                if (tvMenu.SelectedNode.Parent == null)
+                {
+                    nd = e.Node;
+                }
+                else if (tvMenu.SelectedNode.Parent.Parent == null)
                 {
                     nd = tvMenu.SelectedNode.Parent;
                 }
