@@ -96,6 +96,7 @@ namespace TortaVo.OBRILIO
                             // table's InputID is moved. Any other OpenType moves every check-in on
                             // the source table whose IsSettle is not 1. For example, two unsettled
                             // check-ins on the source table both get the new TableID in the loop.
+                            string checkInTime = Convert.ToDateTime(table.Rows[0]["CheckInTime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
                             if (table2.Rows[0]["OpenType"].ToString().Trim() == "0")
                             {
                                 this.b = "UPDATE TBCheckIn SET TableID=@TableID WHERE InputID=@InputID";
@@ -129,10 +130,10 @@ namespace TortaVo.OBRILIO
                             parameters[0] = new SQLiteParameter("@InputID", table.Rows[0]["InputID"].ToString());
                             parameters[1] = new SQLiteParameter("@BookingID", table.Rows[0]["BookingID"].ToString());
                             parameters[2] = new SQLiteParameter("@Amount", table.Rows[0]["Amount"].ToString());
-                            // CheckInTime is parsed and rewritten in the same yyyy-MM-dd HH:mm:ss
-                            // layout used for InDate; a value that cannot be parsed throws and is
-                            // handled by the catch below.
-                            parameters[3] = new SQLiteParameter("@CheckInTime", Convert.ToDateTime(table.Rows[0]["CheckInTime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss"));
+                            // CheckInTime was parsed and rewritten in the same yyyy-MM-dd HH:mm:ss
+                            // layout used for InDate before any write; a value that cannot be
+                            // parsed throws there and is handled by the catch below.
+                            parameters[3] = new SQLiteParameter("@CheckInTime", checkInTime);
                             parameters[4] = new SQLiteParameter("@UserID", table.Rows[0]["UserID"].ToString());
                             parameters[5] = new SQLiteParameter("@TableState", "2");
                             parameters[6] = new SQLiteParameter("@TableID", this.txtTable2.Text.Trim());
