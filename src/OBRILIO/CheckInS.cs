@@ -239,6 +239,7 @@ namespace TortaVo.OBRILIO
                     }
                     else
                     {
+                        parms[ 10 ] = new SQLiteParameter( "@StrOrderID", dtbExec.Rows[ dtbExec.Rows.Count - 1 ][ "OrderID" ].ToString() );
                         for( int i = 0; i < dtbExec.Rows.Count; i++ )
                         {
                             if( i == dtbExec.Rows.Count - 1 )
