@@ -274,7 +274,7 @@ namespace TortaVo.OBRILIO
             decimal porfit = 0;                   //实收金额
             if (txtPriceF.Text.Trim() != "")
             {
-                porfit = Convert.ToDecimal(txtPriceF.Text);
+                decimal.TryParse(txtPriceF.Text, out porfit);
             }
             txtPriceL.Text = Convert.ToDecimal(porfit + Convert.ToDecimal(txtCard.Text) + Convert.ToDecimal(txtCoupon.Text) + Convert.ToDecimal(txtBank.Text) + Convert.ToDecimal(txtGua.Text) + Convert.ToDecimal(txtSy.Text) - Convert.ToDecimal(txtPriceY.Text)).ToString("0.0");
         }
@@ -288,7 +288,7 @@ namespace TortaVo.OBRILIO
             decimal porfit = 0;                   //实收金额
             if (txtPriceF.Text.Trim() != "")
             {
-                porfit = Convert.ToDecimal(txtPriceF.Text);
+                decimal.TryParse(txtPriceF.Text, out porfit);
             }
             return Convert.ToDecimal(Convert.ToDecimal(txtPriceY.Text) - (porfit + Convert.ToDecimal(txtCard.Text) + Convert.ToDecimal(txtCoupon.Text) + Convert.ToDecimal(txtBank.Text) + Convert.ToDecimal(txtGua.Text) + Convert.ToDecimal(txtSy.Text))).ToString("0.0");
         }
