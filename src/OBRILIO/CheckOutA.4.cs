@@ -85,6 +85,7 @@ namespace TortaVo.OBRILIO
                     {
                         if (this.txtDisCount.Tag.ToString().Trim() == "" || this.txtDisCount.Tag.ToString().Trim() == "0")
                         {
+                            parmM[7] = new SQLiteParameter("@DisCountCard", "");//打折卡号
                         }
                         else
                         {
@@ -278,7 +279,7 @@ namespace TortaVo.OBRILIO
                     parmM[21] = new SQLiteParameter("@SettleType", type);//付款方式
                     parmM[22] = new SQLiteParameter("@ReceivedCash", moneyDJ);//现金消费金额
                 }
-                if (Convert.ToInt32(parmM[22].Value) < 0)
+                if (Convert.ToDecimal(parmM[22].Value) < 0)
                 {
                     parmM[22].Value = 0;
                 }
@@ -362,6 +363,10 @@ namespace TortaVo.OBRILIO
                                 parmM[31] = new SQLiteParameter("@EndOrderID", dt.Rows[i]["OrderID"].ToString());//营业组
                             }
                         }
+                    }
+                    if (parmM[31] == null)
+                    {
+                        parmM[31] = new SQLiteParameter("@EndOrderID", dt.Rows[dt.Rows.Count - 1]["OrderID"].ToString());//营业组
                     }
                 }
                 #endregion
