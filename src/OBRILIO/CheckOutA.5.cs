@@ -151,7 +151,7 @@ namespace TortaVo.OBRILIO
                     {
                         if (i == dt.Rows.Count - 1)
                         {
-                            if (Convert.ToDateTime(endTime.ToString("yyyy-MM-dd ") + dt.Rows[i]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[i]["StartTime"].ToString().Substring(2, 2) + ":00") <= endTime && endTime < Convert.ToDateTime(endTime.AddDays(1.0).ToString("yyyy-MM-dd ") + dt.Rows[0]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[0]["StartTime"].ToString().Substring(2, 2) + ":00"))
+                            if ((Convert.ToDateTime(endTime.ToString("yyyy-MM-dd ") + dt.Rows[i]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[i]["StartTime"].ToString().Substring(2, 2) + ":00") <= endTime && endTime < Convert.ToDateTime(endTime.AddDays(1.0).ToString("yyyy-MM-dd ") + dt.Rows[0]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[0]["StartTime"].ToString().Substring(2, 2) + ":00")) || endTime < Convert.ToDateTime(endTime.ToString("yyyy-MM-dd ") + dt.Rows[0]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[0]["StartTime"].ToString().Substring(2, 2) + ":00"))
                             {
                                 insertParam[31] = new SQLiteParameter("@EndOrderID", dt.Rows[i]["OrderID"].ToString());
                             }
@@ -205,9 +205,22 @@ namespace TortaVo.OBRILIO
                 }
                 else if (TortaVo.Common.Function.ParamInfo.ISROUNDING == "3")
                 {
-                    str = str + "应付 金 额：" + decimal.Round(Convert.ToDecimal(this.txtDeposit.Text) + Convert.ToDecimal(this.txtPriceY.Text) + Convert.ToDecimal(this.txtSale.Text)).ToString("0.0") + "\r\n";
+                    str = str + "应付 金 额：" + decimal.Round(Convert.ToDecimal(this.txtDeposit.Text) + Convert.ToDecimal(this.txtPriceY.Text) + Convert.ToDecimal(this.txtSale.Text), MidpointRounding.AwayFromZero).ToString("0.0") + "\r\n";
                 }
-                parameters[3] = new ReportParameter("InType", str + ("免单 金 额：" + decimal.Round(Convert.ToDecimal(this.txtDeposit.Text) + Convert.ToDecimal(this.txtPriceY.Text) + Convert.ToDecimal(this.txtSale.Text)).ToString("0.0")));
+                decimal mianPrice = Convert.ToDecimal(this.txtDeposit.Text) + Convert.ToDecimal(this.txtPriceY.Text) + Convert.ToDecimal(this.txtSale.Text);
+                if (TortaVo.Common.Function.ParamInfo.ISROUNDING == "1")
+                {
+                    mianPrice = decimal.Ceiling(mianPrice);
+                }
+                else if (TortaVo.Common.Function.ParamInfo.ISROUNDING == "2")
+                {
+                    mianPrice = decimal.Floor(mianPrice);
+                }
+                else if (TortaVo.Common.Function.ParamInfo.ISROUNDING != "0")
+                {
+                    mianPrice = decimal.Round(mianPrice, MidpointRounding.AwayFromZero);
+                }
+                parameters[3] = new ReportParameter("InType", str + ("免单 金 额：" + mianPrice.ToString("0.0")));
                 parameters[4] = new ReportParameter("InUser", "收银员：" + TortaVo.Common.Function.ParamInfo.USER_NAME);
                 parameters[5] = new ReportParameter("InTime", "收银时间：" + endTime.ToString());
                 parameters[6] = new ReportParameter("Msg", "欢迎光临" + TortaVo.Common.Function.ParamInfo.SHOP_NM + "(Tel:" + TortaVo.Common.Function.ParamInfo.PHONE + ")");
@@ -263,7 +276,7 @@ namespace TortaVo.OBRILIO
             }
             catch (Exception err)
             {
-                throw err;
+                this.ShowMessge(1, err.Message);
             }
         }
 
