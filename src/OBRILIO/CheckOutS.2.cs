@@ -197,9 +197,9 @@ namespace TortaVo.OBRILIO
                                 {
                                     strService = strService + Convert.ToDecimal(Convert.ToDecimal(tbBillMain.Rows[i]["BaseConsume"].ToString()) * Convert.ToDecimal(tbBillMain.Rows[i]["Service"].ToString()));
                                 }
-                                strSql = strSql + "InputID='" + SqlText(tbBillMain.Rows[i]["InputID"].ToString()) + "' OR ";
+                                strSql = strSql + (i == 0 ? "(" : "") + "InputID='" + SqlText(tbBillMain.Rows[i]["InputID"].ToString()) + "' OR ";
                             }
-                            strSql = strSql.Substring(0, strSql.Length - 3) + "  AND (BuyFlag=1 OR BuyFlag=3 OR BuyFlag=5) ORDER BY InputID,OrderNo";
+                            strSql = strSql.Substring(0, strSql.Length - 3) + ")  AND (BuyFlag=1 OR BuyFlag=3 OR BuyFlag=5) ORDER BY InputID,OrderNo";
                             txtPrice.Text = strAmount.ToString("0.0");
                             txtService.Text = strService.ToString("0.0");
                             txtMin.Text = strBaseConsume.ToString("0.0");
@@ -377,7 +377,7 @@ namespace TortaVo.OBRILIO
                 }
                 else if (ParamInfo.ISROUNDING == "3")
                 {
-                    this.txtPriceY.Text = Math.Round(Convert.ToDecimal(this.txtPriceY.Text), 0).ToString("0.0");
+                    this.txtPriceY.Text = Math.Round(Convert.ToDecimal(this.txtPriceY.Text), 0, MidpointRounding.AwayFromZero).ToString("0.0");
                 }
                 #endregion
 
@@ -480,7 +480,7 @@ namespace TortaVo.OBRILIO
             decimal Price = 0;
             if (txtPriceF.Text.Trim() != "")
             {
-                Price = Convert.ToDecimal(txtPriceF.Text);
+                decimal.TryParse(txtPriceF.Text, out Price);
             }
             this.txtPriceL.Text = Convert.ToDecimal(Price + Convert.ToDecimal(txtCard.Text) + Convert.ToDecimal(txtCoupon.Text) + Convert.ToDecimal(txtBank.Text) + Convert.ToDecimal(txtGua.Text) + Convert.ToDecimal(txtSy.Text) - Convert.ToDecimal(txtPriceY.Text)).ToString("0.0");
         }
