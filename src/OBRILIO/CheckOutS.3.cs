@@ -24,7 +24,7 @@ namespace TortaVo.OBRILIO
             decimal Z = 0;
             if (txtPriceF.Text.Trim() != "")
             {
-                Z = Convert.ToDecimal(txtPriceF.Text);
+                decimal.TryParse(txtPriceF.Text, out Z);
             }
             return Convert.ToDecimal(Convert.ToDecimal(txtPriceY.Text) - (Z + Convert.ToDecimal(txtCard.Text) + Convert.ToDecimal(txtCoupon.Text) + Convert.ToDecimal(txtBank.Text) + Convert.ToDecimal(txtGua.Text) + Convert.ToDecimal(txtSy.Text))).ToString("0.0");
         }
@@ -361,7 +361,7 @@ namespace TortaVo.OBRILIO
                 }
                 else if (ParamInfo.ISROUNDING == "3")
                 {
-                    txtPriceY.Text = Math.Round(Convert.ToDecimal(txtPriceY.Text), 0).ToString("0.0");
+                    txtPriceY.Text = Math.Round(Convert.ToDecimal(txtPriceY.Text), 0, MidpointRounding.AwayFromZero).ToString("0.0");
                 }
                 ZhaoLing();
                 txtPriceF.Focus();
@@ -680,7 +680,7 @@ namespace TortaVo.OBRILIO
                     txtCardCC.Focus();
                     return;
                 }
-                if (txtZFCC.Text.Trim() == "" || Convert.ToDecimal(txtZFCC.Text.Trim()) == 0)
+                if (txtZFCC.Text.Trim() == "" || Convert.ToDecimal(txtZFCC.Text.Trim()) <= 0)
                 {
                     ShowMessge(1, "请正确输入支付金额！");
                     lbMsgCC.Text = "请正确输入支付金额！";
@@ -736,7 +736,7 @@ namespace TortaVo.OBRILIO
             }
             catch (Exception ex)
             {
-                throw ex;
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
@@ -771,7 +771,8 @@ namespace TortaVo.OBRILIO
         {
             try
             {
-                if (txtZFDJJ.Text.Trim() == "" || txtZFDJJ.Text.Trim() == "0")
+                decimal zfDJJ;
+                if (txtZFDJJ.Text.Trim() == "" || txtZFDJJ.Text.Trim() == "0" || !decimal.TryParse(txtZFDJJ.Text.Trim(), out zfDJJ) || zfDJJ < 0)
                 {
                     ShowMessge(1, "请正确输入支付金额！");
                     lbMsgDJJ.Text = "请正确输入支付金额！";
@@ -845,7 +846,8 @@ namespace TortaVo.OBRILIO
         {
             try
             {
-                if (txtZFYH.Text.Trim() == "" || txtZFYH.Text.Trim() == "0")
+                decimal zfYH;
+                if (txtZFYH.Text.Trim() == "" || txtZFYH.Text.Trim() == "0" || !decimal.TryParse(txtZFYH.Text.Trim(), out zfYH) || zfYH < 0)
                 {
                     ShowMessge(1, "请正确输入支付金额！");
                     lbMsgYH.Text = "请正确输入支付金额！";
