@@ -17,6 +17,7 @@ namespace TortaVo.OBRILIO
                 {
                     return;
                 }
+                txtCompanyGZ.Tag = "";
                 if (txtCompanyGZ.Text.Trim() == "")
                 {
                     listGZ.DataSource = null;
@@ -67,6 +68,8 @@ namespace TortaVo.OBRILIO
                     {
                         return;
                     }
+                    try
+                    {
                     strGZ = 1;
                     txtCompanyGZ.Text = listGZ.GetItemText(listGZ.SelectedItem);
                     txtCompanyGZ.Tag = listGZ.SelectedValue.ToString();
@@ -94,6 +97,11 @@ namespace TortaVo.OBRILIO
                     listGZ.DataSource = null;
                     listGZ.Visible = false;
                     strGZ = 0;
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                 }
             }
         }
@@ -166,7 +174,7 @@ namespace TortaVo.OBRILIO
                     return;
                 }
 
-                if (txtZFGZ.Text.Trim() == "" || txtZFGZ.Text.Trim() == "0")
+                if (txtZFGZ.Text.Trim() == "" || txtZFGZ.Text.Trim() == "0" || Convert.ToDecimal(txtZFGZ.Text.Trim()) < 0)
                 {
                     ShowMessge(1, "请正确输入支付金额！");
                     lbMsgGZ.Text = "请正确输入支付金额！";
