@@ -405,6 +405,8 @@ namespace TortaVo.OBRILIO {
                                      "" ||
                                      txtDisCount.Tag.ToString().Trim() ==
                                      "0")) {
+                                    parSel[7] = new SQLiteParameter(
+                                        "@DisCountCard", "");
                                 }
                                 else {
                                     parSel[7] = new SQLiteParameter(
@@ -1056,6 +1058,13 @@ namespace TortaVo.OBRILIO {
                             }
                         }
 
+                        if (parSel[31] == null) {
+                            parSel[31] =
+                                new SQLiteParameter("@EndOrderID",
+                                                    dtxfmx.Rows[dtxfmx.Rows.Count - 1][
+                                                        "OrderID"].ToString());
+                        }
+
                         if (txtInvoice.Text.Trim() == "") {
                             parSel[32] =
                                 new SQLiteParameter("Invoice", "0");
@@ -1290,6 +1299,13 @@ namespace TortaVo.OBRILIO {
                             }
                         }
 
+                        if (parSel[31] == null) {
+                            parSel[31] =
+                                new SQLiteParameter("@EndOrderID",
+                                                    dtxfmx.Rows[dtxfmx.Rows.Count - 1][
+                                                        "OrderID"].ToString());
+                        }
+
                         if (txtInvoice.Text.Trim() == "") {
                             parSel[32] =
                                 new SQLiteParameter("Invoice", "0");
@@ -1419,7 +1435,7 @@ namespace TortaVo.OBRILIO {
                               Decimal.Round(
                                   Convert.ToDecimal(txtDeposit.Text) +
                                   Convert.ToDecimal(txtPriceY.Text) +
-                                  Convert.ToDecimal(txtSale.Text)).
+                                  Convert.ToDecimal(txtSale.Text), MidpointRounding.AwayFromZero).
                                   ToString("0.0") +
                               "\r\n";
                 }
