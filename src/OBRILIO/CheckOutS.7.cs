@@ -199,7 +199,8 @@ namespace TortaVo.OBRILIO {
                             for (int i = 0; i < dt.Rows.Count; i++) {
                                 if (i == dt.Rows.Count - 1) {
                                     if (Convert.ToDateTime(time.ToString("yyyy-MM-dd ") + dt.Rows[i]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[i]["StartTime"].ToString().Substring(2, 2) + ":00") <= time
-                                        && time < Convert.ToDateTime(time.AddDays(1).ToString("yyyy-MM-dd ") + dt.Rows[0]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[0]["StartTime"].ToString().Substring(2, 2) + ":00")) {
+                                        && time < Convert.ToDateTime(time.AddDays(1).ToString("yyyy-MM-dd ") + dt.Rows[0]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[0]["StartTime"].ToString().Substring(2, 2) + ":00")
+                                        || time < Convert.ToDateTime(time.ToString("yyyy-MM-dd ") + dt.Rows[0]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[0]["StartTime"].ToString().Substring(2, 2) + ":00")) {
                                         paras[31] = new SQLiteParameter("@EndOrderID", dt.Rows[i]["OrderID"].ToString());
                                     }
                                 } else {
@@ -287,7 +288,8 @@ namespace TortaVo.OBRILIO {
                             for (int i = 0; i < dt.Rows.Count; i++) {
                                 if (i == dt.Rows.Count - 1) {
                                     if (Convert.ToDateTime(time.ToString("yyyy-MM-dd ") + dt.Rows[i]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[i]["StartTime"].ToString().Substring(2, 2) + ":00") <= time
-                                        && time < Convert.ToDateTime(time.AddDays(1).ToString("yyyy-MM-dd ") + dt.Rows[0]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[0]["StartTime"].ToString().Substring(2, 2) + ":00")) {
+                                        && time < Convert.ToDateTime(time.AddDays(1).ToString("yyyy-MM-dd ") + dt.Rows[0]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[0]["StartTime"].ToString().Substring(2, 2) + ":00")
+                                        || time < Convert.ToDateTime(time.ToString("yyyy-MM-dd ") + dt.Rows[0]["StartTime"].ToString().Substring(0, 2) + ":" + dt.Rows[0]["StartTime"].ToString().Substring(2, 2) + ":00")) {
                                         paras[31] = new SQLiteParameter("@EndOrderID", dt.Rows[i]["OrderID"].ToString());
                                     }
                                 } else {
@@ -355,10 +357,18 @@ namespace TortaVo.OBRILIO {
                 } else if (ParamInfo.ISROUNDING == "2") {
                     tag1 = tag1 + "应付 金 额：" + Decimal.Floor(Convert.ToDecimal(txtDeposit.Text) + Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtSale.Text)).ToString("0.0") + "\r\n";
                 } else if (ParamInfo.ISROUNDING == "3") {
-                    tag1 = tag1 + "应付 金 额：" + Decimal.Round(Convert.ToDecimal(txtDeposit.Text) + Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtSale.Text)).ToString("0.0") + "\r\n";
+                    tag1 = tag1 + "应付 金 额：" + Decimal.Round(Convert.ToDecimal(txtDeposit.Text) + Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtSale.Text), MidpointRounding.AwayFromZero).ToString("0.0") + "\r\n";
                 }
 
-                tag1 = tag1 + "免单 金 额：" + Decimal.Round(Convert.ToDecimal(txtDeposit.Text) + Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtSale.Text)).ToString("0.0");
+                decimal mianPrice = Convert.ToDecimal(txtDeposit.Text) + Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtSale.Text);
+                if (ParamInfo.ISROUNDING == "1") {
+                    mianPrice = Decimal.Ceiling(mianPrice);
+                } else if (ParamInfo.ISROUNDING == "2") {
+                    mianPrice = Decimal.Floor(mianPrice);
+                } else if (ParamInfo.ISROUNDING != "0") {
+                    mianPrice = Decimal.Round(mianPrice, MidpointRounding.AwayFromZero);
+                }
+                tag1 = tag1 + "免单 金 额：" + mianPrice.ToString("0.0");
                 reportParams[3] = new ReportParameter("InType", tag1);
 
                 reportParams[4] = new ReportParameter("InUser", "收银员：" + ParamInfo.USER_NAME);
