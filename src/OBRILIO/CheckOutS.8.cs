@@ -284,6 +284,10 @@ namespace TortaVo.OBRILIO
                                 }
                             }
                         }
+                        if (sqlParam[31] == null)
+                        {
+                            sqlParam[31] = new SQLiteParameter("@EndOrderID", sourceTables.Rows[sourceTables.Rows.Count - 1]["OrderID"].ToString());
+                        }
                         sqlParam[32] = new SQLiteParameter("Invoice", "0");
                     }
                     else
@@ -382,6 +386,10 @@ namespace TortaVo.OBRILIO
                                 }
                             }
                         }
+                        if (sqlParam[31] == null)
+                        {
+                            sqlParam[31] = new SQLiteParameter("@EndOrderID", sourceTables.Rows[sourceTables.Rows.Count - 1]["OrderID"].ToString());
+                        }
                         sqlParam[32] = new SQLiteParameter("Invoice", "0");
                     }
 
@@ -433,9 +441,22 @@ namespace TortaVo.OBRILIO
                 }
                 else if (ParamInfo.ISROUNDING == "3")
                 {
-                    strInTypeSVC = strInTypeSVC + "应付 金 额：" + Math.Round(Convert.ToDecimal(txtDeposit.Text) + Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtSale.Text)).ToString("0.0") + "\r\n";
+                    strInTypeSVC = strInTypeSVC + "应付 金 额：" + Math.Round(Convert.ToDecimal(txtDeposit.Text) + Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtSale.Text), MidpointRounding.AwayFromZero).ToString("0.0") + "\r\n";
                 }
-                strInTypeSVC = strInTypeSVC + "退单 金 额：" + Math.Round(Convert.ToDecimal(txtDeposit.Text) + Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtSale.Text)).ToString("0.0");
+                decimal tuiPrice = Convert.ToDecimal(txtDeposit.Text) + Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtSale.Text);
+                if (ParamInfo.ISROUNDING == "1")
+                {
+                    tuiPrice = Math.Ceiling(tuiPrice);
+                }
+                else if (ParamInfo.ISROUNDING == "2")
+                {
+                    tuiPrice = Math.Floor(tuiPrice);
+                }
+                else if (ParamInfo.ISROUNDING != "0")
+                {
+                    tuiPrice = Math.Round(tuiPrice, MidpointRounding.AwayFromZero);
+                }
+                strInTypeSVC = strInTypeSVC + "退单 金 额：" + tuiPrice.ToString("0.0");
                 rptParms[3] = new ReportParameter("InType", strInTypeSVC);
                 rptParms[4] = new ReportParameter("InUser", "收银员：" + ParamInfo.USER_NAME);
                 rptParms[5] = new ReportParameter("InTime", "收银时间：" + dtmServer.ToString());
