@@ -105,7 +105,7 @@ namespace TortaVo.OBRILIO
                 }
                 else if (ParamInfo.ISROUNDING == "3")
                 {
-                    tag += "应付 金 额：" + Math.Round(Convert.ToDecimal(this.txtDeposit.Text) + Convert.ToDecimal(this.txtPriceY.Text) + Convert.ToDecimal(this.txtSale.Text)).ToString("0.0") + "\r\n";
+                    tag += "应付 金 额：" + Math.Round(Convert.ToDecimal(this.txtDeposit.Text) + Convert.ToDecimal(this.txtPriceY.Text) + Convert.ToDecimal(this.txtSale.Text), MidpointRounding.AwayFromZero).ToString("0.0") + "\r\n";
                 }
                 param[3] = new ReportParameter("InType", tag);
                 DsReport.CheckOutDataTable dt = new DsReport.CheckOutDataTable();
