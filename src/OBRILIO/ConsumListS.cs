@@ -1067,7 +1067,7 @@ namespace TortaVo.OBRILIO
                             strSumShould += "服  务  费：" + Convert.ToDecimal(checkTable.Rows[0]["Service"].ToString().Trim()).ToString("0.0") + "\r\n";
                         }
                         strSumShould += "应付 金 额：" + Convert.ToDecimal(checkTable.Rows[0]["SumShould"].ToString().Trim()).ToString("0.0") + "\r\n";
-                        strSumShould += "免单 金 额：" + Convert.ToDecimal(checkTable.Rows[0]["ReceivedCash"].ToString().Trim()).ToString("0.0");
+                        strSumShould += "实收 现 金：" + Convert.ToDecimal(checkTable.Rows[0]["ReceivedCash"].ToString().Trim()).ToString("0.0");
                     }
                     else if (checkTable.Rows[0]["SettleType"].ToString().Trim() == "2")
                     {
@@ -1184,7 +1184,7 @@ namespace TortaVo.OBRILIO
                 {
                     // Group print: the OR chain is built from every bill in the group, as in
                     // btnback_Click.
-                    SQL = "SELECT InputID,TableID,ConsumPrice,StrTime FROM TBCheckIn WHERE GroupID=" +
+                    SQL = "SELECT InputID,TableID,ConsumPrice,StrTime,GuestCount FROM TBCheckIn WHERE GroupID=" +
                        SqlText(gvManifest.CurrentRow.Cells["GroupID"].Value.ToString().Trim());
                     DataTable checkInTable = SqlHelper.ExecuteTables(CommandType.Text, SQL);
 
@@ -1211,13 +1211,13 @@ namespace TortaVo.OBRILIO
                     // The table list starts with the main bill's table and appends each other
                     // group table, giving for example "A01,A02,A03".
                     string tableID = checkTable.Rows[0]["TableID"].ToString().Trim();
-                    int guestCount = 0;
+                    int guestCount = Convert.ToInt32(checkTable.Rows[0]["GuestCount"].ToString().Trim());
                     for (int i = 0; i < checkInTable.Rows.Count; i++)
                     {
                         if (checkTable.Rows[0]["TableID"].ToString().Trim() != checkInTable.Rows[i]["TableID"].ToString().Trim())
                         {
                             tableID += "," + checkInTable.Rows[i]["TableID"].ToString().Trim();
-                            guestCount += Convert.ToInt32(checkTable.Rows[0]["GuestCount"].ToString().Trim());
+                            guestCount += Convert.ToInt32(checkInTable.Rows[i]["GuestCount"].ToString().Trim());
                         }
                     }
                     reportParam[1] = new ReportParameter("TableID", "餐台号：" + tableID + "   [" + guestCount.ToString() + "位]");
@@ -1294,7 +1294,7 @@ namespace TortaVo.OBRILIO
                             strSumShould += "服  务  费：" + Convert.ToDecimal(checkTable.Rows[0]["Service"].ToString().Trim()).ToString("0.0") + "\r\n";
                         }
                         strSumShould += "应付 金 额：" + Convert.ToDecimal(checkTable.Rows[0]["SumShould"].ToString().Trim()).ToString("0.0") + "\r\n";
-                        strSumShould += "免单 金 额：" + Convert.ToDecimal(checkTable.Rows[0]["ReceivedCash"].ToString().Trim()).ToString("0.0");
+                        strSumShould += "实收 现 金：" + Convert.ToDecimal(checkTable.Rows[0]["ReceivedCash"].ToString().Trim()).ToString("0.0");
                     }
                     else if (checkTable.Rows[0]["SettleType"].ToString().Trim() == "2")
                     {
