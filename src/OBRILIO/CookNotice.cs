@@ -114,6 +114,7 @@ namespace TortaVo.OBRILIO
         }
         private void btnOK_Click(object sender, EventArgs e)
         {
+            DataTable dtGrid = null;
             try
             {
                 string ss;
@@ -131,15 +132,14 @@ namespace TortaVo.OBRILIO
                 DataTable dtPlaces;
                 dtPlaces = SqlHelper.ExecuteTables(CommandType.Text, mSql);
 
-                DataTable dtGrid;
                 dtGrid = (DataTable)gvConsum.DataSource;
 
                 DsReport.AddConsumDataTable tbConsumAdd = new DsReport.AddConsumDataTable();
                 DataRow dr;
                 DataRow[] drSel;
                 DataRow[] drSubSel;
-                // Every set-meal row (ClassID 2) is expanded, whether or not it is ticked.
-                drSubSel = dtGrid.Select("ClassID=2");
+                // Only ticked set-meal rows (ClassID 2) are expanded.
+                drSubSel = dtGrid.Select("ClassID=2 AND States=1");
 
                 DataTable dtSub = new DataTable();
                 if (drSubSel.Length > 0)
@@ -219,22 +219,28 @@ namespace TortaVo.OBRILIO
                     }
                 }
 
-                // Removes the temporary component rows so the grid holds only the ordered dishes
-                // again. After RemoveAt the next row shifts down into index i, so i-- keeps it
-                // from being skipped.
-                for (int i = 0; i < dtGrid.Rows.Count; i++)
-                {
-                    if (dtGrid.Rows[i]["States"].ToString() == "9")
-                    {
-                        dtGrid.Rows.RemoveAt(i);
-                        i--;
-                    }
-                }
                 MessageBox.Show("厨房通知成功！");
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                // Removes the temporary component rows so the grid holds only the ordered dishes
+                // again. After RemoveAt the next row shifts down into index i, so i-- keeps it
+                // from being skipped.
+                if (dtGrid != null)
+                {
+                    for (int i = 0; i < dtGrid.Rows.Count; i++)
+                    {
+                        if (dtGrid.Rows[i]["States"].ToString() == "9")
+                        {
+                            dtGrid.Rows.RemoveAt(i);
+                            i--;
+                        }
+                    }
+                }
             }
         }
 
