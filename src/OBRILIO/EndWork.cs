@@ -173,9 +173,10 @@ namespace TortaVo.OBRILIO
         /// <param name="e"></param>
         private void txtMoneyD_TextChanged(object sender, EventArgs e)
         {
-            // An empty box counts as zero left behind, so the hand-in figure falls back to
-            // received cash plus carried-over balance.
-            if (txtMoneyD.Text.Trim() == "")
+            // An empty or not yet readable box counts as zero left behind, so the hand-in figure
+            // falls back to received cash plus carried-over balance.
+            decimal moneyD;
+            if (txtMoneyD.Text.Trim() == "" || !decimal.TryParse(this.txtMoneyD.Text, out moneyD))
             {
                 this.txtMoneyU.Text = (Convert.ToDecimal(this.txtReceivedCash.Text) +
                                        Convert.ToDecimal(this.txtMoneyB.Text)).ToString("0.0");
@@ -186,7 +187,7 @@ namespace TortaVo.OBRILIO
                 // + 50.0 − 20 gives "150.0". A value larger than the sum makes it negative.
                 this.txtMoneyU.Text = (Convert.ToDecimal(this.txtReceivedCash.Text) +
                                        Convert.ToDecimal(this.txtMoneyB.Text) -
-                                       Convert.ToDecimal(this.txtMoneyD.Text)).ToString("0.0");
+                                       moneyD).ToString("0.0");
             }
         }
 
