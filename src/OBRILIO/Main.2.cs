@@ -75,6 +75,10 @@ namespace TortaVo.OBRILIO
             this.lpTable.Visible = true;
             // Clearing removes the previous area's buttons, so GetTableInfo's lookups by TableID
             // cannot find a stale one.
+            for (int k = this.lpTable.Controls.Count - 1; k >= 0; k--)
+            {
+                this.lpTable.Controls[k].Dispose();
+            }
             this.lpTable.Controls.Clear();
             for (int i = 0; i < table.Rows.Count; i++)
             {
@@ -304,10 +308,9 @@ namespace TortaVo.OBRILIO
                             num3++;
                             btn.BackColor = Color.PeachPuff;
                             // A booked table gets red text once its booking time is earlier than
-                            // now, and black text otherwise. Booking must parse as a date: a
-                            // booked row with no linked booking yields an empty string, which
-                            // Convert.ToDateTime rejects with an exception.
-                            if (Convert.ToDateTime(table.Rows[i]["Booking"].ToString()) < DateTime.Now)
+                            // now, and black text otherwise. A booked row with no linked booking
+                            // yields an empty string and is shown with black text and no time.
+                            if (table.Rows[i]["Booking"].ToString().Trim() != "" && Convert.ToDateTime(table.Rows[i]["Booking"].ToString()) < DateTime.Now)
                             {
                                 btn.ForeColor = Color.Red;
                             }
@@ -320,7 +323,7 @@ namespace TortaVo.OBRILIO
                                 // Format d日 h:mm gives the day of month, the day character and a
                                 // 12-hour time without AM or PM. For example, 19:30 on the 8th
                                 // shows as 8日 7:30.
-                                btn.Text = table.Rows[i]["TableID"].ToString() + "\n\n" + Convert.ToDateTime(table.Rows[i]["Booking"].ToString()).ToString("d日 h:mm");
+                                btn.Text = table.Rows[i]["TableID"].ToString() + (table.Rows[i]["Booking"].ToString().Trim() == "" ? "" : "\n\n" + Convert.ToDateTime(table.Rows[i]["Booking"].ToString()).ToString("d日 h:mm"));
                             }
                             else
                             {
@@ -385,7 +388,7 @@ namespace TortaVo.OBRILIO
                             // This white is always replaced by the red or black chosen from the
                             // booking time just below.
                             btn.ForeColor = Color.White;
-                            if (Convert.ToDateTime(table.Rows[i]["Booking"].ToString()) < DateTime.Now)
+                            if (table.Rows[i]["Booking"].ToString().Trim() != "" && Convert.ToDateTime(table.Rows[i]["Booking"].ToString()) < DateTime.Now)
                             {
                                 btn.ForeColor = Color.Red;
                             }
@@ -503,7 +506,7 @@ namespace TortaVo.OBRILIO
             }
             catch (Exception)
             {
-                throw new Exception();
+                throw;
             }
 
         }
@@ -575,6 +578,7 @@ namespace TortaVo.OBRILIO
             }
             catch (Exception ex)
             {
+                this.strIdx = 0;
                 MessageBox.Show(ex.Message);
             }
         }
@@ -600,6 +604,7 @@ namespace TortaVo.OBRILIO
             }
             catch (Exception ex)
             {
+                this.strIdx = 0;
                 MessageBox.Show(ex.Message);
             }
         }
@@ -625,6 +630,7 @@ namespace TortaVo.OBRILIO
             }
             catch (Exception ex)
             {
+                this.strIdx = 0;
                 MessageBox.Show(ex.Message);
             }
         }
@@ -649,6 +655,7 @@ namespace TortaVo.OBRILIO
             }
             catch (Exception ex)
             {
+                this.strIdx = 0;
                 MessageBox.Show(ex.Message);
             }
         }
@@ -665,7 +672,14 @@ namespace TortaVo.OBRILIO
                 this.touchInfo.CheckState();
 
                
-                this.GetTableInfo();
+                try
+                {
+                    this.GetTableInfo();
+                }
+                catch (Exception)
+                {
+                    // A failed periodic refresh is skipped; a later tick tries again.
+                }
                 this.m = 0;
             }
             else
