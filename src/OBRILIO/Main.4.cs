@@ -149,6 +149,11 @@ namespace TortaVo.OBRILIO
                     }
                     // The CookNotice result is not checked, and the table list is not reloaded
                     // here.
+                    HotKey.UnregisterHotKey(this.Handle, 200);
+                    HotKey.UnregisterHotKey(this.Handle, 300);
+                    HotKey.UnregisterHotKey(this.Handle, 400);
+                    HotKey.UnregisterHotKey(this.Handle, 500);
+                    HotKey.UnregisterHotKey(this.Handle, 600);
                     new CookNotice(txtTable.Text.Trim()).ShowDialog();
                     pnlTable.Visible = false;
                 }
