@@ -271,13 +271,14 @@ namespace TortaVo.OBRILIO
                     strCom = "SELECT * FROM TBConsumList WHERE ";
                     string strCom1 = "DELETE FROM TBConsumList WHERE ";
                     // One pass builds both the SELECT and the DELETE as OR chains over the same
-                    // InputIDs. Each check-in is set to IsSettle=1 at once, so a later run does
-                    // not pick it up again.
+                    // InputIDs. Lines an earlier failed run already archived are removed first, and
+                    // each check-in is set to IsSettle=1 after the delete, so a later run does not
+                    // pick it up again.
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         strCom = strCom + " InputID='" + dt.Rows[i]["InputID"].ToString().Replace("'", "''") + "' OR ";
                         strCom1 = strCom1 + " InputID='" + dt.Rows[i]["InputID"].ToString().Replace("'", "''") + "' OR ";
-                        SqlHelper.ExecuteNonQuery(CommandType.Text, "UPDATE TBCheckIn SET IsSettle=1 WHERE InputID='" + dt.Rows[i]["InputID"].ToString().Replace("'", "''") + "'");
+                        SqlHelper.ExecuteNonQuery(CommandType.Text, "DELETE FROM TBEndConsumList WHERE InputID=@InputID", new SQLiteParameter("@InputID", dt.Rows[i]["InputID"].ToString()));
                     }
                     // Each term ends in " OR ", so cutting three characters leaves one trailing
                     // space; for ids A and B the text becomes "... InputID='A' OR  InputID='B' ".
@@ -343,6 +344,10 @@ namespace TortaVo.OBRILIO
                     // The delete runs only after every line has been inserted, so lines leave
                     // TBConsumList only once each has been copied.
                     SqlHelper.ExecuteNonQuery(CommandType.Text, strCom1);//删除TBConsumList 已结帐的数据
+                    for (int i = 0; i < dt.Rows.Count; i++)
+                    {
+                        SqlHelper.ExecuteNonQuery(CommandType.Text, "UPDATE TBCheckIn SET IsSettle=1 WHERE InputID='" + dt.Rows[i]["InputID"].ToString().Replace("'", "''") + "'");
+                    }
                 }
 
                 // The table goes back to state 1 with an empty InputID, zero amount and deposit,
@@ -654,7 +659,7 @@ namespace TortaVo.OBRILIO
             {
                 // Children are closed before the Tag check, so even an item with an empty Tag
                 // closes them.
-                for (int i = 0; i < this.MdiChildren.Length; i++)
+                for (int i = this.MdiChildren.Length - 1; i >= 0; i--)
                 {
                     MdiChildren[i].Close();
                 }
