@@ -399,7 +399,7 @@ namespace TortaVo.OBRILIO
             }
             catch
             {
-                throw new Exception();
+                throw;
             }
         }
 
