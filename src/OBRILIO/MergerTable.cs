@@ -387,8 +387,9 @@ namespace TortaVo.OBRILIO
                     tmpWhere += "TableID='" + QuoteSql(tvTable2.Nodes[k].Text) + "' OR ";
                 }
                 tmpWhere = tmpWhere.Substring(0, tmpWhere.Length - 3);
-                sqlText = "SELECT  InputID,TableID FROM TBTableList WHERE " + tmpWhere;
-                DataTable dtTableInputID = SqlHelper.ExecuteTables(CommandType.Text, sqlText);
+                sqlText = "SELECT  InputID,TableID FROM TBTableList WHERE " + tmpWhere
+                    + " ORDER BY CASE WHEN TableID=@FirstTable THEN 0 ELSE 1 END";
+                DataTable dtTableInputID = SqlHelper.ExecuteTables(CommandType.Text, sqlText, new SQLiteParameter("@FirstTable", tvTable2.Nodes[0].Text));
                 if (dtTableInputID.Rows.Count == 0)
                 {
                     ShowMessge(1, "合并餐台的开单信息发生错误！");
