@@ -31,6 +31,10 @@ namespace TortaVo.OBRILIO
         public TakeAway(string tel)
         {
             InitializeComponent();
+            foreach (DataGridViewColumn column in gvConsum.Columns)
+            {
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
             tel_ = tel;
         }
 
@@ -764,7 +768,8 @@ namespace TortaVo.OBRILIO
         private void gvList_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             pnlNum.Visible = false;
-            txtMenu.Text = gvList.CurrentRow.Cells["MenuName0"].Value.ToString();
+            if (gvList.CurrentRow != null)
+                txtMenu.Text = gvList.CurrentRow.Cells["MenuName0"].Value.ToString();
             txtID.Focus();
             txtID.Select(0, txtNum.Text.Length);
 
@@ -806,7 +811,7 @@ namespace TortaVo.OBRILIO
                 else if (e.KeyValue == 40)
                 {
 
-                    if (gvList.Rows.Count > gvList.SelectedRows[0].Index + 1)
+                    if (gvList.SelectedRows.Count > 0 && gvList.Rows.Count > gvList.SelectedRows[0].Index + 1)
                     {
                         gvList.Rows[gvList.SelectedRows[0].Index + 1].Selected = true;
                         txtMenu.Text = gvList.SelectedRows[0].Cells["MenuName0"].Value.ToString();
@@ -1177,7 +1182,7 @@ namespace TortaVo.OBRILIO
                     dr = dtConsum.NewRow();
 
 
-                    dr["States"] = "1";
+                    dr["States"] = "已点";
                     dr["MenuID"] = menuSend[0];
                     dr["MenuName"] = menuSend[1];
                     dr["SPrice"] = menuSend[3];
@@ -1392,7 +1397,7 @@ namespace TortaVo.OBRILIO
             {
                 return;
             }
-            if (tvClass.SelectedNode.Nodes.Count > 0)
+            if (tvClass.SelectedNode.Nodes.Count > 0 || tvClass.SelectedNode.Tag.ToString().Trim() == "")
             {
                 return;
             }
@@ -1418,12 +1423,12 @@ namespace TortaVo.OBRILIO
             {
                 tvClass.SelectedNode = tvClass.SelectedNode.Nodes[0];
             }
-            else
+            else if (tvClass.SelectedNode.Tag.ToString().Trim() != "")
             {
                 pnlNum.Visible = false;
                 txtMenu.Text = tvClass.SelectedNode.Tag.ToString().Split(new char[] { '|' })[1];
                 txtNum.Focus();
-                txtNum.Select(0, txtID.Text.Length);
+                txtNum.Select(0, txtNum.Text.Length);
             }
         }
 
@@ -1821,7 +1826,7 @@ namespace TortaVo.OBRILIO
                             dr = dtConsum.NewRow();
                             dr["MenuID"] = dtBuCai.Rows[m]["SubMenuID"].ToString();
                             dr["MenuName"] = dtBuCai.Rows[m]["MenuName"].ToString();
-                            dr["PlaceID"] = dtBuCai.Rows[m]["PlaceID"].ToString();
+                            dr["PlaceID"] = dtBuCai.Rows[m]["PlaceID"].ToString().IndexOf(',') > -1 ? ParamInfo.PLACE_ID : dtBuCai.Rows[m]["PlaceID"].ToString();
                             dr["IsStock"] = dtBuCai.Rows[m]["IsStock"].ToString();
                             dr["BuyFlagName"] = cBuCai[n]["BuyFlagName"].ToString();
                             dr["BuyFlag"] = cBuCai[n]["BuyFlag"].ToString();
@@ -1851,7 +1856,6 @@ namespace TortaVo.OBRILIO
 
                     for (int j = 0; j < drTemp.Length; j++)
                     {
-                        orderNum = orderNum + 1;
                         if (drTemp[j]["MenuType"].ToString().Trim() == "False")
                         {
                             orderNum = orderNum + 1;
@@ -2476,6 +2480,7 @@ namespace TortaVo.OBRILIO
                             }
                             else
                             {
+                                dtConsum.Rows[i]["ZPrice"] = dtConsum.Rows[i]["SPrice"].ToString();
                                 if (dtConsum.Rows[i]["IsDiscount"].ToString() == "1")
                                 {
                                     drTemp = dtValue.Select("ClassID=" + dtConsum.Rows[i]["ClassID"].ToString());
@@ -2483,19 +2488,19 @@ namespace TortaVo.OBRILIO
                                     {
 
                                         dtConsum.Rows[i]["ZPrice"] = Convert.ToDecimal(Convert.ToDecimal(dtConsum.Rows[i]["SPrice"].ToString()) * Convert.ToDecimal(drTemp[0]["DiscountValue"].ToString())).ToString("0");
-                                        dtConsum.Rows[i]["Price"] = Convert.ToDecimal(Convert.ToDecimal(dtConsum.Rows[i]["ZPrice"].ToString()) * Convert.ToDecimal(dtConsum.Rows[i]["Counts"].ToString())).ToString("0");
-                                        txtPrice.Text = Convert.ToDecimal(Convert.ToDecimal(txtPrice.Text) + Convert.ToDecimal(dtConsum.Rows[i]["SPrice"]) * Convert.ToDecimal(dtConsum.Rows[i]["Counts"])).ToString("0.0");
-                                        txtPriceY.Text = Convert.ToDecimal(Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(dtConsum.Rows[i]["Price"])).ToString("0.0");
-
-                                        if (txtPriceS.Text.Trim() != "")
-                                        {
-                                            txtPriceF.Text = Convert.ToDecimal(Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtPriceS.Text)).ToString("0.0");
-                                        }
-                                        else
-                                        {
-                                            txtPriceF.Text = txtPriceY.Text;
-                                        }
                                     }
+                                }
+                                dtConsum.Rows[i]["Price"] = Convert.ToDecimal(Convert.ToDecimal(dtConsum.Rows[i]["ZPrice"].ToString()) * Convert.ToDecimal(dtConsum.Rows[i]["Counts"].ToString())).ToString("0");
+                                txtPrice.Text = Convert.ToDecimal(Convert.ToDecimal(txtPrice.Text) + Convert.ToDecimal(dtConsum.Rows[i]["SPrice"]) * Convert.ToDecimal(dtConsum.Rows[i]["Counts"])).ToString("0.0");
+                                txtPriceY.Text = Convert.ToDecimal(Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(dtConsum.Rows[i]["Price"])).ToString("0.0");
+
+                                if (txtPriceS.Text.Trim() != "")
+                                {
+                                    txtPriceF.Text = Convert.ToDecimal(Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtPriceS.Text)).ToString("0.0");
+                                }
+                                else
+                                {
+                                    txtPriceF.Text = txtPriceY.Text;
                                 }
                             }
                         }
@@ -2646,6 +2651,10 @@ namespace TortaVo.OBRILIO
                                 parameters[10] = new SQLiteParameter("@StrOrderID", dtOrder.Rows[i]["OrderID"].ToString());
                             }
                         }
+                    }
+                    if (parameters[10] == null)
+                    {
+                        parameters[10] = new SQLiteParameter("@StrOrderID", dtOrder.Rows[dtOrder.Rows.Count - 1]["OrderID"].ToString());
                     }
                 }
                 parameters[11] = new SQLiteParameter("@GroupID", "");
@@ -2895,9 +2904,10 @@ namespace TortaVo.OBRILIO
         {
             if (strFlag == 0)
             {
-                if (txtPriceS.Text.Trim() != "")
+                decimal fee;
+                if (decimal.TryParse(txtPriceS.Text, out fee))
                 {
-                    txtPriceF.Text = Convert.ToDecimal(Convert.ToDecimal(txtPriceY.Text) + Convert.ToDecimal(txtPriceS.Text)).ToString("0.0");
+                    txtPriceF.Text = Convert.ToDecimal(Convert.ToDecimal(txtPriceY.Text) + fee).ToString("0.0");
                 }
                 else
                 {
