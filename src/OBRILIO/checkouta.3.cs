@@ -160,7 +160,7 @@ namespace TortaVo.OBRILIO
                     return;
                 }
 
-                if (txtZFCC.Text.Trim() == "" || Convert.ToDecimal(txtZFCC.Text.Trim()) == 0)
+                if (txtZFCC.Text.Trim() == "" || Convert.ToDecimal(txtZFCC.Text.Trim()) <= 0)
                 {
                     ShowMessge(1, "请正确输入支付金额！");
                     lbMsgCC.Text = "请正确输入支付金额！";
@@ -222,7 +222,7 @@ namespace TortaVo.OBRILIO
             }
             catch (Exception ex)
             {
-                throw ex;
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
@@ -272,7 +272,8 @@ namespace TortaVo.OBRILIO
         {
             try
             {
-                if (txtZFDJJ.Text.Trim() == "" || txtZFDJJ.Text.Trim() == "0")
+                decimal zfDJJ;
+                if (txtZFDJJ.Text.Trim() == "" || txtZFDJJ.Text.Trim() == "0" || !decimal.TryParse(txtZFDJJ.Text.Trim(), out zfDJJ) || zfDJJ < 0)
                 {
                     ShowMessge(1, "请正确输入支付金额！");
                     lbMsgDJJ.Text = "请正确输入支付金额！";
@@ -382,7 +383,8 @@ namespace TortaVo.OBRILIO
         {
             try
             {
-                if (txtZFYH.Text.Trim() == "" || txtZFYH.Text.Trim() == "0")
+                decimal zfYH;
+                if (txtZFYH.Text.Trim() == "" || txtZFYH.Text.Trim() == "0" || !decimal.TryParse(txtZFYH.Text.Trim(), out zfYH) || zfYH < 0)
                 {
                     ShowMessge(1, "请正确输入支付金额！");
                     lbMsgYH.Text = "请正确输入支付金额！";
@@ -464,6 +466,7 @@ namespace TortaVo.OBRILIO
                 {
                     return;
                 }
+                txtCompanyGZ.Tag = "";
 
                 if (txtCompanyGZ.Text.Trim() == "")
                 {
@@ -528,6 +531,8 @@ namespace TortaVo.OBRILIO
                     {
                         return;
                     }
+                    try
+                    {
                     strGZ = 1;
                     txtCompanyGZ.Text = listGZ.GetItemText(listGZ.SelectedItem);
                     txtCompanyGZ.Tag = listGZ.SelectedValue.ToString();
@@ -557,6 +562,11 @@ namespace TortaVo.OBRILIO
                     listGZ.DataSource = null;
                     listGZ.Visible = false;
                     strGZ = 0;
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                 }
             }
         }
@@ -649,7 +659,7 @@ namespace TortaVo.OBRILIO
                     return;
                 }
 
-                if (txtZFGZ.Text.Trim() == "" || txtZFGZ.Text.Trim() == "0")
+                if (txtZFGZ.Text.Trim() == "" || txtZFGZ.Text.Trim() == "0" || Convert.ToDecimal(txtZFGZ.Text.Trim()) < 0)
                 {
                     ShowMessge(1, "请正确输入支付金额！");
                     lbMsgGZ.Text = "请正确输入支付金额！";
