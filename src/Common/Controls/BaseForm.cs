@@ -45,7 +45,7 @@ namespace TortaVo.Common.Controls
             try
             {
                 Control[] c;
-                string sql = @"SELECT * FROM TBLanguage WHERE FormID='" + frm.Name.Replace("'", "''") + "'";
+                string sql = @"SELECT * FROM TBLanguage WHERE FormID='" + frm.Name.Replace("'", "''") + "' ORDER BY ControlType, ControlName";
                 DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, sql);
 
                 #region "语言"
