@@ -242,9 +242,12 @@ namespace TortaVo.IXVELIN.BaseInfo
             }
         }
 
+        private string lastName0_ = "";
+
         private void txtClassName0_TextChanged(object sender, EventArgs e)
         {
-            txtClassName1.Text = txtClassName0.Text;
+            if (txtClassName1.Text == lastName0_) txtClassName1.Text = txtClassName0.Text;
+            lastName0_ = txtClassName0.Text;
         }
     }
 }
