@@ -256,6 +256,7 @@ namespace TortaVo.IXVELIN.Menbers
                 {
                     GetDiscountInfo();
                 }
+                wndDiscount.Dispose();
             }
             catch (Exception exp)
             {
