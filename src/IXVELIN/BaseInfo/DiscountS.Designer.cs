@@ -429,6 +429,7 @@ namespace TortaVo.IXVELIN.BaseInfo
             this.txtDiscount.Name = "txtDiscount";
             this.txtDiscount.Size = new System.Drawing.Size(211, 21);
             this.txtDiscount.TabIndex = 83;
+            this.txtDiscount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDiscount_KeyPress);
             // 
             // DiscountS
             // 
