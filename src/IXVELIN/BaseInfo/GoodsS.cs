@@ -290,7 +290,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         /// </summary>
         private void btnClass1_Click(object sender, EventArgs e)
         {
-            ClassM cmS = new ClassM("");
+            using (ClassM cmS = new ClassM(""))
             if (cmS.ShowDialog() != DialogResult.No)
             {
                 GetClassInfo();
@@ -307,7 +307,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         /// </summary>
         private void btnClass2_Click(object sender, EventArgs e)
         {
-            ClassM cmS = new ClassM(cmbClass1.SelectedValue.ToString());
+            using (ClassM cmS = new ClassM(cmbClass1.SelectedValue.ToString()))
             if (cmS.ShowDialog() != DialogResult.No)
             {
                 if (isFist == 1)
@@ -337,7 +337,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                AddMoreS am_s = new AddMoreS();
+                using (AddMoreS am_s = new AddMoreS())
                 am_s.ShowDialog(this);
             }
             catch (Exception ex)
@@ -1177,12 +1177,15 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
         }
 
+        private string lastName0_ = "";
+
         /// <summary>
         /// 商品名称输入拼音码
         /// </summary>
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
             txtQueryID.Text = GetPYString(txtName0.Text);
         }
 
