@@ -192,9 +192,12 @@ namespace TortaVo.IXVELIN.BaseInfo
                 System.Windows.Forms.MessageBox.Show(ex.Message, "系统错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
         }
         public string GetPYString(string str)
         {
