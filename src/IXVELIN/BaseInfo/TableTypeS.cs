@@ -221,9 +221,12 @@ namespace TortaVo.IXVELIN.BaseInfo
             }
         }
 
+        private string lastName0_ = "";
+
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            this.txtName1.Text = this.txtName0.Text;
+            if (this.txtName1.Text == lastName0_) this.txtName1.Text = this.txtName0.Text;
+            lastName0_ = this.txtName0.Text;
         }
     }
 }
