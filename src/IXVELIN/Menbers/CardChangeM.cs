@@ -75,7 +75,9 @@ namespace TortaVo.IXVELIN.Menbers
                 }
                 else
                 {
-                    string item = new CardChangeS(this.gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString(), "").ShowDialog().ToString();
+                    CardChangeS frm = new CardChangeS(this.gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString(), "");
+                    string item = frm.ShowDialog().ToString();
+                    frm.Dispose();
                     if (item.Trim() != "")
                     {
                         this.GetCardChange(this.gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString());
@@ -153,6 +155,7 @@ namespace TortaVo.IXVELIN.Menbers
         {
             try
             {
+                if (this.gvMenberInfo.CurrentRow == null) return;
                 this.GetCardChange(this.gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString());
             }
             catch (Exception exception)
