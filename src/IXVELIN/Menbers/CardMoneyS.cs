@@ -162,6 +162,7 @@ namespace TortaVo.IXVELIN.Menbers
 
             this.txtPassWord.Location = new Point(152, 189);
             this.txtPassWord.Name = "txtPassWord";
+            this.txtPassWord.PasswordChar = '*';
             this.txtPassWord.Size = new Size(171, 21);
             this.txtPassWord.TabIndex = 0x90;
             this.txtPassWord.KeyPress += new KeyPressEventHandler(this.txtPassWord_KeyPress);
