@@ -60,6 +60,7 @@ namespace TortaVo.IXVELIN.Menbers
             // 
             this.txtPassWord.Location = new System.Drawing.Point(152, 99);
             this.txtPassWord.Name = "txtPassWord";
+            this.txtPassWord.PasswordChar = '*';
             this.txtPassWord.Size = new System.Drawing.Size(115, 21);
             this.txtPassWord.TabIndex = 144;
             this.txtPassWord.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPassWord_KeyPress);
