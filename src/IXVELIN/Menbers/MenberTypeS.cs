@@ -438,13 +438,16 @@ namespace TortaVo.IXVELIN.Menbers
             }
         }
 
+        private string lastName0_ = "";
+
         /// <summary>
-        /// Every change to the first name copies it into the second name. The second name can only
-        /// differ if it is typed after the first name is finished.
+        /// The second name follows the first name while the two are the same, so a second name that
+        /// was typed or stored separately is kept.
         /// </summary>
         private void txtName0_TextChanged(object sender, EventArgs e)
         {
-            txtName1.Text = txtName0.Text;
+            if (txtName1.Text == lastName0_) txtName1.Text = txtName0.Text;
+            lastName0_ = txtName0.Text;
         }
 
         private void txtName0_KeyPress(object sender, KeyPressEventArgs e)
