@@ -519,6 +519,7 @@ namespace TortaVo.IXVELIN.StockInfo
                     GetPurchase(txtSupplier.Text);
                     GetManifestList();
                 }
+                pStock.Dispose();
             }
             catch (Exception ex)
             {
@@ -545,6 +546,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 PurchaseS pStock = new PurchaseS(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
 
                 string back=((DialogResult)pStock.ShowDialog()).ToString();
+                pStock.Dispose();
                 if(back.Trim() != "")
                 {
                     GetPurchase(txtSupplier.Text);
@@ -593,6 +595,7 @@ namespace TortaVo.IXVELIN.StockInfo
                     // that PlaceID. This happens only when the item's IsSale is true. For example,
                     // a line with Amount 5 lowers Stock by 5. SQLite converts the quoted amount to
                     // a number in the subtraction.
+                    GetManifestList();
                     for (int i = 0; i < gvList.Rows.Count; i++)
                     {
                         //修改库存
@@ -606,7 +609,7 @@ namespace TortaVo.IXVELIN.StockInfo
                         }
                         else
                         {
-                            sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteText(gvList.Rows[i].Cells["MenuID"].Value.ToString());
+                            sql = "SELECT IsSale FROM TBPlaceGoods WHERE MenuID=" + QuoteText(gvList.Rows[i].Cells["MenuID"].Value.ToString()) + " AND PlaceID=" + QuoteText(dt.Rows[0]["InDepot"].ToString());
                             bool isSale = Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, sql));
                             if (isSale)
                                 sql = "UPDATE TBPlaceGoods SET Stock=Stock-" + QuoteText(gvList.Rows[i].Cells["Amount"].Value.ToString()) +
@@ -653,6 +656,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 PurchaseS pStock = new PurchaseS(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
 
                 string back = ((DialogResult)pStock.ShowDialog()).ToString();
+                pStock.Dispose();
                 if (back.Trim() != "")
                 {
                     GetPurchase(txtSupplier.Text);
@@ -763,6 +767,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 // The report is shown modally with the dataset and the parameters.
                 PrintView pView = new PrintView("Purchase", ds1, sParam);//主单据名称
                 pView.ShowDialog();
+                pView.Dispose();
 
             }
             catch (Exception ex)
