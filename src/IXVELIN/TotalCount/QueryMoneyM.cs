@@ -226,7 +226,7 @@ namespace TortaVo.IXVELIN.TotalCount
                     break;
                 case "lbMonth2":
 
-                    dtDate1.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 01:00:00"));
+                    dtDate1.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 00:00:00"));
                     dtDate2.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd 23:00:00"));
 
                     this.GetConsumMain();
@@ -234,7 +234,7 @@ namespace TortaVo.IXVELIN.TotalCount
                     break;
                 case "lbMonth3":
 
-                    dtDate1.Value = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01 01:00:00"));
+                    dtDate1.Value = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01 00:00:00"));
                     dtDate2.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 23:00:00")).AddDays(-1);
 
                     this.GetConsumMain();
