@@ -278,7 +278,7 @@ namespace TortaVo.OBRILIO
         private void tvClass_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             if (tvClass.SelectedNode == null) return;
-            if (tvClass.SelectedNode.Nodes.Count > 0) return;
+            if (tvClass.SelectedNode.Nodes.Count > 0 || tvClass.SelectedNode.Tag.ToString().Trim() == "") return;
             txtMenu.Text = tvClass.SelectedNode.Tag.ToString().Split('|')[1];
             pnlNum.Visible = true;
             btnAdd.Text = "增加";
@@ -293,7 +293,7 @@ namespace TortaVo.OBRILIO
         {
             if (tvClass.SelectedNode.Nodes.Count > 0)
                 tvClass.SelectedNode = tvClass.SelectedNode.Nodes[0];
-            else
+            else if (tvClass.SelectedNode.Tag.ToString().Trim() != "")
             {
                 pnlNum.Visible = false;
                 txtMenu.Text = tvClass.SelectedNode.Tag.ToString().Split('|')[1];
