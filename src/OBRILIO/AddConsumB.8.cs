@@ -315,7 +315,8 @@ namespace TortaVo.OBRILIO
         private void gvList_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             pnlNum.Visible = false;
-            txtMenu.Text = gvList.CurrentRow.Cells["MenuName0"].Value.ToString();
+            if (gvList.CurrentRow != null)
+                txtMenu.Text = gvList.CurrentRow.Cells["MenuName0"].Value.ToString();
             txtID.Focus();
             txtID.Select(0, txtNum.Text.Length);
         }
@@ -345,7 +346,7 @@ namespace TortaVo.OBRILIO
                 }
                 else if (e.KeyValue == 40)
                 {
-                    if (gvList.Rows.Count > gvList.SelectedRows[0].Index + 1)
+                    if (gvList.SelectedRows.Count > 0 && gvList.Rows.Count > gvList.SelectedRows[0].Index + 1)
                     {
                         gvList.Rows[gvList.SelectedRows[0].Index + 1].Selected = true;
                         txtMenu.Text = gvList.SelectedRows[0].Cells["MenuName0"].Value.ToString();
