@@ -215,6 +215,10 @@ namespace TortaVo.OBRILIO
 
                             }
                         }
+                        if (sqlParams[10] == null)
+                        {
+                            sqlParams[10] = new SQLiteParameter("@StrOrderID", dt.Rows[dt.Rows.Count - 1]["OrderID"].ToString());
+                        }
 
                         sqlParams[11] = new SQLiteParameter("@GroupID", inputID);
                         sqlParams[12] = new SQLiteParameter("@ConsumPrice", "0");
