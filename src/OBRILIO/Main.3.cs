@@ -924,6 +924,11 @@ namespace TortaVo.OBRILIO
 					return;
 				}
 				
+				HotKey.UnregisterHotKey(this.Handle, 200);
+				HotKey.UnregisterHotKey(this.Handle, 300);
+				HotKey.UnregisterHotKey(this.Handle, 400);
+				HotKey.UnregisterHotKey(this.Handle, 500);
+				HotKey.UnregisterHotKey(this.Handle, 600);
 				new CookNotice(lvTable.SelectedItems[0].Name).ShowDialog();
 				return;
 			}
@@ -957,6 +962,11 @@ namespace TortaVo.OBRILIO
 				return;
 			}
 			
+			HotKey.UnregisterHotKey(this.Handle, 200);
+			HotKey.UnregisterHotKey(this.Handle, 300);
+			HotKey.UnregisterHotKey(this.Handle, 400);
+			HotKey.UnregisterHotKey(this.Handle, 500);
+			HotKey.UnregisterHotKey(this.Handle, 600);
 			new CookNotice(selectButton.Name).ShowDialog();
 		}
 	}
