@@ -72,6 +72,7 @@ namespace TortaVo.OBRILIO
             base.SuspendLayout();
             this.txtPW1.Location = new Point(0x53, 12);
             this.txtPW1.Name = "txtPW1";
+            this.txtPW1.PasswordChar = '*';
             this.txtPW1.Size = new Size(0x9b, 0x15);
             this.txtPW1.TabIndex = 0x9a;
             this.txtPW1.KeyPress += new KeyPressEventHandler(this.txtPW1_KeyPress);
@@ -84,6 +85,7 @@ namespace TortaVo.OBRILIO
             this.lbPW1.TextAlign = ContentAlignment.MiddleRight;
             this.txtPW2.Location = new Point(0x53, 0x36);
             this.txtPW2.Name = "txtPW2";
+            this.txtPW2.PasswordChar = '*';
             this.txtPW2.Size = new Size(0x9b, 0x15);
             this.txtPW2.TabIndex = 0x9c;
             this.txtPW2.KeyPress += new KeyPressEventHandler(this.txtPW2_KeyPress);
