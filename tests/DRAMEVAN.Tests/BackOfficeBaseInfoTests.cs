@@ -48,6 +48,46 @@ namespace DRAMEVAN.Tests
             Assert.Equal("jin" + id, Data.Scalar("SELECT UnitName1 FROM TBUnit WHERE UnitID=@p0", id));
         }
 
+        /// <summary>A new user with every permission of a checked group but one is granted the others, not that one.</summary>
+        [Fact]
+        public void UserS_GrantsOnlyTheCheckedPermissions()
+        {
+            Data.Exec("DELETE FROM TBUserInfo WHERE UserID='9107'");
+            Data.Exec("DELETE FROM TBUserPower WHERE UserID='9107'");
+            string off = null, on = null;
+            try
+            {
+                Dialogs.NoError(Dialogs.Run(() =>
+                {
+                    using (UserS f = new UserS(""))
+                    {
+                        f.Show();
+                        Ui.Pump();
+                        Ui.Get<TextBox>(f, "txtUserID").Text = "9107";
+                        Ui.Get<TextBox>(f, "txtName0").Text = Data.Id("权限");
+                        Ui.Get<CheckBox>(f, "chkRange2").Checked = true;
+                        TreeNode group = Ui.Get<TreeView>(f, "tvPower").Nodes[0];
+                        group.Checked = true;
+                        foreach (TreeNode n in group.Nodes)
+                        {
+                            n.Checked = true;
+                        }
+                        group.Nodes[0].Checked = false;
+                        off = group.Nodes[0].Name;
+                        on = group.Nodes[1].Name;
+                        Ui.Click(f, "btnSave_Click");
+                    }
+                }));
+                Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBUserPower WHERE UserID='9107' AND MenuTire=@p0", off));
+                Assert.Equal("1", Data.Scalar("SELECT COUNT(*) FROM TBUserPower WHERE UserID='9107' AND MenuTire=@p0", on));
+            }
+            finally
+            {
+                Data.Exec("DELETE FROM TBUserInfo WHERE UserID='9107'");
+                Data.Exec("DELETE FROM TBUserPower WHERE UserID='9107'");
+            }
+        }
+
         [Fact]
         public void SubGoodsS_SavesADishsIngredients()
         {

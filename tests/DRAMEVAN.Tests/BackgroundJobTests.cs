@@ -126,6 +126,26 @@ namespace DRAMEVAN.Tests
             }
         }
 
+        /// <summary>A dish ordered with no remark (the column's default) is taken whole.</summary>
+        [Fact]
+        public void Touch_AddsADishWithNoRemark()
+        {
+            string input = "T" + DateTime.Now.ToString("HHmmssfff");
+            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,IsSettle) VALUES (@p0,'C307',0)", input);
+            Table("C307", 1, 2, input);
+            Dish("7308", "触屏菜2", 15);
+            Data.Exec("DELETE FROM TBTouchAddConsum WHERE MainID='9307'");
+            Data.Exec("INSERT INTO TBTouchAddConsum (MainID,MenuID,Counts) VALUES ('9307','7308',2)");
+            using (Main main = TableScreen.Open())
+            {
+                Touch("9307", 2, "C307", counts: 2);
+                string slips = Tick(main);
+                Assert.DoesNotContain("失败", slips);
+                Assert.Equal("2", Data.Scalar("SELECT SUM(Counts) FROM TBConsumList WHERE InputID=@p0 AND MenuID='7308'", input));
+                Assert.Contains("DsReport_AddConsum: 触屏菜2\t2/份", slips);
+            }
+        }
+
         [Fact]
         public void Touch_ServiceBellPrintsSlip()
         {
@@ -244,6 +264,12 @@ namespace DRAMEVAN.Tests
 
                     reply = Handheld(main, "ZDCX 007 103 \r\n");
                     Assert.StartsWith("ZDCX 007\r\n103餐台帐单：\r\n手持菜×2", reply);
+
+                    // A pre-ordered table (state 5) takes the dishes as a table in use does.
+                    Data.Exec("UPDATE TBTableList SET TableState=5 WHERE TableID='103'");
+                    reply = Handheld(main, "DC   007\r\n" + table + "\r\n" + dish + "\r\n");
+                    Assert.Equal("DC   007\r\n点菜成功！\r\n", reply);
+                    Assert.Equal("4", Data.Scalar("SELECT SUM(Counts) FROM TBConsumList WHERE InputID=@p0 AND MenuID='7306'", input));
                 }
                 finally
                 {

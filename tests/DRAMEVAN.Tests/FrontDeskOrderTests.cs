@@ -278,6 +278,8 @@ namespace DRAMEVAN.Tests
                 Assert.Contains("T1=点菜单 (" + id + ")", slip);
                 Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t2/份\t" + remark, slip);
                 Assert.Contains("DsReport_AddConsum: 鱼香肉丝<赠送>\t1/份\t", slip);
+                // The runner's slip of a save lists no new dish as returned.
+                Assert.DoesNotContain("<退单>", slip);
             }
             finally
             {
@@ -426,6 +428,47 @@ namespace DRAMEVAN.Tests
                 Data.Exec("DELETE FROM TBMenberType WHERE MenberTypeName0=@p0", scheme);
                 Data.Exec("DELETE FROM TBDiscountRange WHERE DiscountID=@p0", schemeID);
                 Data.Exec("DELETE FROM TBDiscountType WHERE DiscountID=@p0", schemeID);
+                Drop();
+            }
+        }
+
+        /// <summary>
+        /// Before the day's first shift starts (two shifts, both later today), a table opened and a bill checked
+        /// out fall in the last shift, which began the evening before.
+        /// </summary>
+        [Fact]
+        public void Shifts_BeforeTheFirstShiftOfTheDay_OpenAndCheckOutFallInTheLastShift()
+        {
+            DateTime now = DateTime.Now;
+            if (now.AddMinutes(5).Date != now.Date)
+            {
+                return;
+            }
+            string id = NewTable(1);
+            string other = NewTable(1);
+            string input = OpenBill(other, "1001", 28, 1);
+            System.Data.DataTable shifts = TortaVo.Common.Function.SqlHelper.ExecuteTables(System.Data.CommandType.Text, "SELECT OrderID,StartTime FROM TBOrderList");
+            Data.Exec("UPDATE TBOrderList SET StartTime=@p0", now.AddMinutes(3).ToString("HHmm"));
+            Data.Exec("INSERT INTO TBOrderList (OrderID,OrderName0,OrderName1,StartTime,EndTime) VALUES (901,'晚市','Dinner',@p0,'0000')", now.AddMinutes(4).ToString("HHmm"));
+            try
+            {
+                using (Main main = TableScreen.Open())
+                {
+                    Pick(main, id);
+                    Dialogs.Run(() => Ui.Click(main, "btnCheckIn_Click"), f => f is CheckInS ? CheckIn(f, "2") : Other(f));
+                    Pick(main, other);
+                    Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f => f is CheckOutS ? Pay(f) : Other(f));
+                }
+                Assert.Equal("901", Data.Scalar("SELECT StrOrderID FROM TBCheckIn WHERE TableID=@p0", id));
+                Assert.Equal("1:901", Data.Scalar("SELECT IsSettle||':'||EndOrderID FROM TBCheckIn WHERE InputID=@p0", input));
+            }
+            finally
+            {
+                Data.Exec("DELETE FROM TBOrderList WHERE OrderID=901");
+                foreach (System.Data.DataRow shift in shifts.Rows)
+                {
+                    Data.Exec("UPDATE TBOrderList SET StartTime=@p0 WHERE OrderID=@p1", shift["StartTime"], shift["OrderID"]);
+                }
                 Drop();
             }
         }

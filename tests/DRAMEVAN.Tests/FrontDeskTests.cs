@@ -153,6 +153,28 @@ namespace DRAMEVAN.Tests
             }
         }
     
+        /// <summary>A booked table whose booking is gone shows its number, with no error.</summary>
+        [Fact]
+        public void TableScreen_ShowsABookedTableWhoseBookingIsGone()
+        {
+            string id = NewTable(3);
+            string area = Data.Scalar("SELECT AreaID FROM TBTableList WHERE TableID=@p0", id);
+            try
+            {
+                using (Main main = TableScreen.Open())
+                {
+                    List<string> seen = Dialogs.Run(() => Ui.Call(main, "toolImage_Click", Ui.Get<ToolStrip>(main, "tsArea").Items[area], EventArgs.Empty));
+                    Assert.Equal("", string.Join("|", seen));
+                    Assert.Equal(id, Table(main, id).Text);
+                }
+            }
+            finally
+            {
+                Data.Exec("DELETE FROM TBTableList WHERE TableID=@p0", id);
+                Data.Exec("DELETE FROM TBTableArea WHERE AreaID=@p0", area);
+            }
+        }
+
         [Fact]
         public void Booking_NewBookingHoldsTheTableAndItsDishes()
         {

@@ -349,6 +349,17 @@ namespace DRAMEVAN.Tests
             Assert.Equal(new[] { "C93002" }, Column(Grid(m, "gvChange"), "CardIDMobile"));
             Assert.Equal(new[] { "M93002" }, Column(Grid(m, "gvChange"), "MenberIDMobile"));
             Assert.Equal(40m, Sum(Grid(m, "gvChange"), "AmountMobile"));
+            // The receiving card typed with a leading space keeps its balance.
+            NoError(Click(m, "btnNew_Click", s =>
+            {
+                Text(s, "txtPassWord", "111111");
+                Ui.Click(s, "btnPassWord_Click");
+                Text(s, "txtInCardID", " C93002");
+                Text(s, "txtInAmount", "10");
+                Ui.Click(s, "btnSave_Click");
+            }));
+            Assert.Equal(50m, Amount("M93001"));
+            Assert.Equal(55m, Amount("M93002"));
             m.Close();
         }
 
@@ -706,6 +717,22 @@ namespace DRAMEVAN.Tests
             Assert.Equal(10m, Stock("99001"));
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TBManifestList WHERE ManifestID=@p0", id));
             Assert.Equal(0, Grid(m, "gvManifest").Rows.Count);
+            m.Close();
+        }
+
+        /// <summary>
+        /// A line's amount keeps its cents: 3 at 2.5 is 7.5, and so is the slip's payable.
+        /// </summary>
+        [Fact]
+        public void Purchase_LineAmountKeepsItsCents()
+        {
+            AddSupplier("9902", "Sup98");
+            AddGoods("99004", 0, 2);
+            Exec("DELETE FROM TBManifest WHERE SupplierID=9902");
+            Form m = Open("StockInfo.PurchaseM");
+            NoError(Click(m, "btnAdd_Click", s => FillSlip(s, "9902", "99004", "3", "2.5")));
+            Assert.Equal(7.5m, Convert.ToDecimal(Scalar("SELECT Payables FROM TBManifest WHERE SupplierID=9902")));
+            Assert.Equal(7.5m, Convert.ToDecimal(Scalar("SELECT SUM(Price) FROM TBManifestList WHERE MenuID='99004'")));
             m.Close();
         }
 

@@ -46,8 +46,8 @@ namespace DRAMEVAN.Tests
             BackgroundJobTests.Dish(dish2, "先付菜" + dish2, 6);
         }
 
-        /// <summary>An order of the table (IsSettle 0 waiting, 2 settled) with one line of dish, count 2, price 10.</summary>
-        private static string Order(string table, string inputID, int isSettle, string dish)
+        /// <summary>An order of the table (IsSettle 0 waiting, 2 settled) with one line of dish, count 2, price 10 (and such a line of dish2).</summary>
+        private static string Order(string table, string inputID, int isSettle, string dish, string dish2 = null)
         {
             Data.Exec("DELETE FROM TBConsumList WHERE InputID=@p0", inputID);
             Data.Exec("DELETE FROM TBCheckIn WHERE InputID=@p0", inputID);
@@ -55,6 +55,11 @@ namespace DRAMEVAN.Tests
                 inputID, table, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), isSettle == 2 ? 20 : 0, isSettle);
             Data.Exec("INSERT INTO TBConsumList (InputID,OrderNo,MenuID,SPrice,CPrice,MPrice,Rate,BuyTime,BuyFlag,TargetID,BuyType,Counts,CountFlag,States,InUser,TerminalID,Memos,PlaceID,MenuType,UnitID,ClassID) VALUES (@p0,1,@p1,10,1,10,1,@p2,1,'',0,2,1,0,'0001','0','','02',0,'1',3)",
                 inputID, dish, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            if (dish2 != null)
+            {
+                Data.Exec("INSERT INTO TBConsumList (InputID,OrderNo,MenuID,SPrice,CPrice,MPrice,Rate,BuyTime,BuyFlag,TargetID,BuyType,Counts,CountFlag,States,InUser,TerminalID,Memos,PlaceID,MenuType,UnitID,ClassID) " +
+                    "SELECT InputID,2,@p1,SPrice,CPrice,MPrice,Rate,BuyTime,BuyFlag,TargetID,BuyType,Counts,CountFlag,States,InUser,TerminalID,Memos,PlaceID,MenuType,UnitID,ClassID FROM TBConsumList WHERE InputID=@p0", inputID, dish2);
+            }
             return inputID;
         }
 
@@ -121,13 +126,15 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>Shows the order's lines (a click on its row), then returns one of the dish's count through the line menu and AddMemoS.</summary>
-        private static List<string> ReturnOne(Form f, string inputID, string dish)
+        private static List<string> ReturnOne(Form f, string inputID, string dish, string current = null)
         {
             DataGridView orders = Ui.Get<DataGridView>(f, "gvMain");
             Ui.Call(f, "gvMain_CellMouseClick", orders, Cell(orders, "InputID", RowOf(orders, "InputID", inputID)));
             DataGridView lines = Ui.Get<DataGridView>(f, "gvConsum");
             int row = RowOf(lines, "MenuID", dish);
-            lines.CurrentCell = lines.Rows[row].Cells["MenuName"];
+            // The line right-clicked is selected; the grid's current line may be another.
+            lines.CurrentCell = lines.Rows[current == null ? row : RowOf(lines, "MenuID", current)].Cells["MenuName"];
+            lines.ClearSelection();
             lines.Rows[row].Selected = true;
             ToolStripMenuItem item = new ToolStripMenuItem("顾客退菜") { Tag = "1" };
             return Dialogs.Run(() => Ui.Call(f, "cMenu_ItemClicked", f, new ToolStripItemClickedEventArgs(item)), d =>
@@ -215,7 +222,7 @@ namespace DRAMEVAN.Tests
         public void A_ReturnsALineOfAnOrder()
         {
             Setup("P43", "7431", "7432");
-            Order("P43", "P4300000001", 0, "7431");
+            Order("P43", "P4300000001", 0, "7431", "7432");
             Data.Exec("UPDATE TBTableList SET TableState=2 WHERE TableID='P43'");
             OnTableScreen("1", main =>
             {
@@ -223,7 +230,7 @@ namespace DRAMEVAN.Tests
                 {
                     f.Show();
                     Ui.Pump();
-                    List<string> seen = ReturnOne(f, "P4300000001", "7431");
+                    List<string> seen = ReturnOne(f, "P4300000001", "7431", "7432");
                     Assert.Contains(seen, s => s.Contains("退"));
                     // One of the two is returned: the line is marked (12), a return line (2) takes it back and a new line keeps the one left.
                     Assert.Equal("12:2,2:-2,1:1", Data.Scalar("SELECT GROUP_CONCAT(BuyFlag||':'||CAST(Counts*CountFlag AS INTEGER)) FROM (SELECT * FROM TBConsumList WHERE InputID='P4300000001' AND MenuID='7431' ORDER BY OrderNo)"));
@@ -335,7 +342,7 @@ namespace DRAMEVAN.Tests
         public void B_ReturnsALineOfAnOrder()
         {
             Setup("P53", "7531", "7532");
-            Order("P53", "P5300000001", 2, "7531");
+            Order("P53", "P5300000001", 2, "7531", "7532");
             Data.Exec("UPDATE TBTableList SET TableState=2 WHERE TableID='P53'");
             OnTableScreen("0", main =>
             {
@@ -343,7 +350,7 @@ namespace DRAMEVAN.Tests
                 {
                     f.Show();
                     Ui.Pump();
-                    ReturnOne(f, "P5300000001", "7531");
+                    ReturnOne(f, "P5300000001", "7531", "7532");
                     Assert.Equal("12:2,2:-2,1:1", Data.Scalar("SELECT GROUP_CONCAT(BuyFlag||':'||CAST(Counts*CountFlag AS INTEGER)) FROM (SELECT * FROM TBConsumList WHERE InputID='P5300000001' AND MenuID='7531' ORDER BY OrderNo)"));
                 }
             });
