@@ -105,7 +105,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                AreaS frm = new AreaS("");
+                using (AreaS frm = new AreaS(""))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetInfo();
@@ -125,7 +125,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                 {
                     return;
                 }
-                AreaS frm = new AreaS(this.gvArea.CurrentRow.Cells["AreaID"].Value.ToString());
+                using (AreaS frm = new AreaS(this.gvArea.CurrentRow.Cells["AreaID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetInfo();
@@ -151,7 +151,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.ShowMessge(4, "请选择要进行修改的区域信息！");
                     return;
                 }
-                AreaS frm = new AreaS(this.gvArea.CurrentRow.Cells["AreaID"].Value.ToString());
+                using (AreaS frm = new AreaS(this.gvArea.CurrentRow.Cells["AreaID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetInfo();

@@ -105,7 +105,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                ClientS frm = new ClientS("");
+                using (ClientS frm = new ClientS(""))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetClientInfo();
@@ -125,7 +125,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                 {
                     return;
                 }
-                ClientS frm = new ClientS(this.gvClient.CurrentRow.Cells["TableID"].Value.ToString());
+                using (ClientS frm = new ClientS(this.gvClient.CurrentRow.Cells["TableID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetClientInfo();
@@ -151,7 +151,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.ShowMessge(4, "请选择要进行修改的终端信息！");
                     return;
                 }
-                ClientS frm = new ClientS(this.gvClient.CurrentRow.Cells["TableID"].Value.ToString());
+                using (ClientS frm = new ClientS(this.gvClient.CurrentRow.Cells["TableID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetClientInfo();

@@ -107,7 +107,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                ConsumablesS frm = new ConsumablesS("");
+                using (ConsumablesS frm = new ConsumablesS(""))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetConsumablesInfo();
@@ -127,7 +127,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                 {
                     return;
                 }
-                ConsumablesS frm = new ConsumablesS(this.gvConsumables.CurrentRow.Cells["MenuID"].Value.ToString());
+                using (ConsumablesS frm = new ConsumablesS(this.gvConsumables.CurrentRow.Cells["MenuID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetConsumablesInfo();
@@ -153,7 +153,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.ShowMessge(4, "请选择要进行修改的消耗品信息！");
                     return;
                 }
-                ConsumablesS frm = new ConsumablesS(this.gvConsumables.CurrentRow.Cells["MenuID"].Value.ToString());
+                using (ConsumablesS frm = new ConsumablesS(this.gvConsumables.CurrentRow.Cells["MenuID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetConsumablesInfo();

@@ -105,7 +105,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                DeliveryS frm = new DeliveryS("");
+                using (DeliveryS frm = new DeliveryS(""))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetInfo();
@@ -125,7 +125,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                 {
                     return;
                 }
-                DeliveryS frm = new DeliveryS(this.gvDelivery.CurrentRow.Cells["DeliveryID"].Value.ToString());
+                using (DeliveryS frm = new DeliveryS(this.gvDelivery.CurrentRow.Cells["DeliveryID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetInfo();
@@ -151,7 +151,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.ShowMessge(4, "请选择要进行修改的传菜部信息！");
                     return;
                 }
-                DeliveryS frm = new DeliveryS(this.gvDelivery.CurrentRow.Cells["DeliveryID"].Value.ToString());
+                using (DeliveryS frm = new DeliveryS(this.gvDelivery.CurrentRow.Cells["DeliveryID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetInfo();

@@ -181,7 +181,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                DiscountS frm = new DiscountS("");
+                using (DiscountS frm = new DiscountS(""))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetInfo();
@@ -201,7 +201,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                 {
                     return;
                 }
-                DiscountS frm = new DiscountS(this.gvDiscount.CurrentRow.Cells["DiscountID"].Value.ToString());
+                using (DiscountS frm = new DiscountS(this.gvDiscount.CurrentRow.Cells["DiscountID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetInfo();
@@ -227,7 +227,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.ShowMessge(4, "请选择要进行修改的打折方案信息！");
                     return;
                 }
-                DiscountS frm = new DiscountS(this.gvDiscount.CurrentRow.Cells["DiscountID"].Value.ToString());
+                using (DiscountS frm = new DiscountS(this.gvDiscount.CurrentRow.Cells["DiscountID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetInfo();

@@ -288,7 +288,8 @@ namespace TortaVo.IXVELIN.BaseInfo {
         /// <param name="sender">object类型，表示事件源</param>
         /// <param name="e">EventArgs类型，标准事件类型</param>
         private void btnAdd_Click(object sender, EventArgs e) {
-            if ((new GoodsS("")).ShowDialog() != DialogResult.No) {
+            using (GoodsS frm = new GoodsS(""))
+            if (frm.ShowDialog() != DialogResult.No) {
                 this.GetMenuInfo();
                 this.GetSubMenuInfo();
             }
@@ -305,7 +306,8 @@ namespace TortaVo.IXVELIN.BaseInfo {
                     return;
                 }
 
-                if ((new GoodsS(this.gvMenu.CurrentRow.Cells["MenuID"].Value.ToString())).ShowDialog() != DialogResult.No) {
+                using (GoodsS frm = new GoodsS(this.gvMenu.CurrentRow.Cells["MenuID"].Value.ToString()))
+                if (frm.ShowDialog() != DialogResult.No) {
                     this.GetMenuInfo();
                     this.GetSubMenuInfo();
                 }
@@ -326,7 +328,8 @@ namespace TortaVo.IXVELIN.BaseInfo {
                     return;
                 }
 
-                if ((new SubGoodsS(this.gvMenu.CurrentRow.Cells["MenuID"].Value.ToString())).ShowDialog() != DialogResult.No) {
+                using (SubGoodsS frm = new SubGoodsS(this.gvMenu.CurrentRow.Cells["MenuID"].Value.ToString()))
+                if (frm.ShowDialog() != DialogResult.No) {
                     this.GetSubMenuInfo();
                 }
             }
@@ -346,7 +349,8 @@ namespace TortaVo.IXVELIN.BaseInfo {
                     return;
                 }
 
-                if ((new GoodsS(this.gvMenu.CurrentRow.Cells["MenuID"].Value.ToString())).ShowDialog() != DialogResult.No) {
+                using (GoodsS frm = new GoodsS(this.gvMenu.CurrentRow.Cells["MenuID"].Value.ToString()))
+                if (frm.ShowDialog() != DialogResult.No) {
                     this.GetMenuInfo();
                     this.GetSubMenuInfo();
                 }

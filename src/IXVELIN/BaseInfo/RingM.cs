@@ -105,7 +105,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                RingS frm = new RingS("");
+                using (RingS frm = new RingS(""))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetRingInfo();
@@ -125,7 +125,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                 {
                     return;
                 }
-                RingS frm = new RingS(this.gvRing.CurrentRow.Cells["RingID"].Value.ToString());
+                using (RingS frm = new RingS(this.gvRing.CurrentRow.Cells["RingID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetRingInfo();
@@ -151,7 +151,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.ShowMessge(4, "请选择要进行修改的服务铃信息！");
                     return;
                 }
-                RingS frm = new RingS(this.gvRing.CurrentRow.Cells["RingID"].Value.ToString());
+                using (RingS frm = new RingS(this.gvRing.CurrentRow.Cells["RingID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetRingInfo();

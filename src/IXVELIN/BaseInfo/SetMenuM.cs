@@ -107,7 +107,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                SetMenuS frm = new SetMenuS("0");
+                using (SetMenuS frm = new SetMenuS("0"))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetSetMenuInfo();
@@ -127,7 +127,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                 {
                     return;
                 }
-                SetMenuS frm = new SetMenuS(this.gvSetMenu.CurrentRow.Cells["MenuID"].Value.ToString());
+                using (SetMenuS frm = new SetMenuS(this.gvSetMenu.CurrentRow.Cells["MenuID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetSetMenuInfo();
@@ -153,7 +153,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.ShowMessge(4, "请选择要进行修改的套餐信息！");
                     return;
                 }
-                SetMenuS frm = new SetMenuS(this.gvSetMenu.CurrentRow.Cells["MenuID"].Value.ToString());
+                using (SetMenuS frm = new SetMenuS(this.gvSetMenu.CurrentRow.Cells["MenuID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetSetMenuInfo();

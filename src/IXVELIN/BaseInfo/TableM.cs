@@ -106,7 +106,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                TableS frm = new TableS("");
+                using (TableS frm = new TableS(""))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetTableInfo();
@@ -126,7 +126,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                 {
                     return;
                 }
-                TableS frm = new TableS(this.gvTable.CurrentRow.Cells["TableID"].Value.ToString());
+                using (TableS frm = new TableS(this.gvTable.CurrentRow.Cells["TableID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetTableInfo();
@@ -152,7 +152,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.ShowMessge(4, "请选择要进行修改的餐台信息！");
                     return;
                 }
-                TableS frm = new TableS(this.gvTable.CurrentRow.Cells["TableID"].Value.ToString());
+                using (TableS frm = new TableS(this.gvTable.CurrentRow.Cells["TableID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetTableInfo();

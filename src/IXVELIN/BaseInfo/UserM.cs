@@ -109,7 +109,7 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                UserS frm = new UserS("");
+                using (UserS frm = new UserS(""))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetUserInfo();
@@ -129,7 +129,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                 {
                     return;
                 }
-                UserS frm = new UserS(this.gvUser.CurrentRow.Cells["UserID"].Value.ToString());
+                using (UserS frm = new UserS(this.gvUser.CurrentRow.Cells["UserID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetUserInfo();
@@ -155,7 +155,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.ShowMessge(4, "请选择要进行修改的员工信息！");
                     return;
                 }
-                UserS frm = new UserS(this.gvUser.CurrentRow.Cells["UserID"].Value.ToString());
+                using (UserS frm = new UserS(this.gvUser.CurrentRow.Cells["UserID"].Value.ToString()))
                 if (frm.ShowDialog() != DialogResult.No)
                 {
                     this.GetUserInfo();

@@ -122,6 +122,7 @@ namespace TortaVo.IXVELIN.Menbers
                 {
                     this.GetCompanyInfo();
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -142,6 +143,7 @@ namespace TortaVo.IXVELIN.Menbers
                 {
                     this.GetCompanyInfo();
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -168,6 +170,7 @@ namespace TortaVo.IXVELIN.Menbers
                 {
                     this.GetCompanyInfo();
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {

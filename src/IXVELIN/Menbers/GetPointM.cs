@@ -138,6 +138,7 @@ namespace TortaVo.IXVELIN.Menbers
                 {
 
                 }
+                fm.Dispose();
             }
             catch (Exception ex)
             {

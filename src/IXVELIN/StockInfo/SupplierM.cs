@@ -110,6 +110,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 {
                     this.GetSupplierInfo();
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -130,6 +131,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 {
                     this.GetSupplierInfo();
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -156,6 +158,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 {
                     this.GetSupplierInfo();
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
