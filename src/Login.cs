@@ -17,7 +17,6 @@ namespace TortaVo
     public partial class Login : TortaVo.Common.Controls.BaseForm
     {
         private string STR_COM = "";
-        private GlovalFunction lang = new GlovalFunction();
 
         // ==========================================================================
         // 基本操作部分
@@ -190,7 +189,7 @@ namespace TortaVo
                     this.btnOK.Text = "登  陆";
                 }
                 else
-                    lang.GetLanguage(this);
+                    gf.GetLanguage(this);
 
                 GetUserInfo();
             }

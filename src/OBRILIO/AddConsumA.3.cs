@@ -10,7 +10,6 @@ namespace TortaVo.OBRILIO
     public partial class AddConsumA : TortaVo.Common.Controls.BaseForm
     {
         private string strSql = "";
-        private GlovalFunction helper = new GlovalFunction();
         //---------------------------------------------------------------
         // 根据鼠标选中的记录增加点菜信息或修改数量
 
@@ -350,7 +349,7 @@ namespace TortaVo.OBRILIO
                     dr["BuyFlagName"] = "点单";
                     dr["UnitName"] = gvList.SelectedRows[0].Cells["UnitName0"].Value.ToString();
                     dr["ClassName"] = gvList.SelectedRows[0].Cells["ClassName0"].Value.ToString();
-                    dr["InDate"] = helper.GetServerTime();
+                    dr["InDate"] = gf.GetServerTime();
                     dr["InUser"] = ParamInfo.USER_NAME;
                     dr["UnitID"] = gvList.SelectedRows[0].Cells["UnitID0"].Value.ToString();
                     dr["ClassID"] = gvList.SelectedRows[0].Cells["ClassID0"].Value.ToString();
@@ -407,7 +406,7 @@ namespace TortaVo.OBRILIO
                     dr["BuyFlagName"] = "点单";
                     dr["UnitName"] = strArr[2];
                     dr["ClassName"] = strArr[12];
-                    dr["InDate"] = helper.GetServerTime();
+                    dr["InDate"] = gf.GetServerTime();
                     dr["InUser"] = ParamInfo.USER_NAME;
                     dr["UnitID"] = strArr[13];
                     dr["ClassID"] = strArr[11];

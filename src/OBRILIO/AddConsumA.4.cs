@@ -25,14 +25,14 @@ namespace TortaVo.OBRILIO
                 {
                     if (TortaVo.Common.Function.ParamInfo.PRINTNUMTYPE == "0" || gvMain.CurrentRow.Cells["IsSettle"].Value.ToString() == "已结账")
                     {
-                        decimal d = this.d.GetMenuPrice(this.gvConsum.CurrentRow.Cells["MenuID"].Value.ToString());
+                        decimal d = this.gf.GetMenuPrice(this.gvConsum.CurrentRow.Cells["MenuID"].Value.ToString());
                         this.b = "UPDATE TBCheckIn SET CardDisCount=CardDisCount-" + Convert.ToDecimal((d - Convert.ToDecimal(this.gvConsum.CurrentRow.Cells["SPrice"].Value.ToString())) * Convert.ToDecimal(ParamInfo.BACK_NUM)).ToString() + ",SumShould=SumShould-" + Convert.ToDecimal(d * Convert.ToDecimal(ParamInfo.BACK_NUM)).ToString() + ", ConsumPrice=ConsumPrice-" + Convert.ToDecimal(d * Convert.ToDecimal(ParamInfo.BACK_NUM)).ToString() + ", ReceivedCash=ReceivedCash-" + Convert.ToDecimal(Convert.ToDecimal(this.gvConsum.CurrentRow.Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(ParamInfo.BACK_NUM)).ToString() + " WHERE InputID='" + this.gvMain.CurrentRow.Cells["InputID"].Value.ToString() + "'";
                         SqlHelper.ExecuteNonQuery(CommandType.Text, this.b);
                         this.b = "UPDATE TBTableList SET Amount=Amount-" + Convert.ToDecimal(d * Convert.ToDecimal(ParamInfo.BACK_NUM)).ToString() + ",Deposit=Deposit+" + Convert.ToDecimal(Convert.ToDecimal(this.gvConsum.CurrentRow.Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(ParamInfo.BACK_NUM)).ToString() + " WHERE TableID='" + QuoteSqlText(this.txtTable.Text) + "'";
                         SqlHelper.ExecuteNonQuery(CommandType.Text, this.b);
                         
-                        int num2 = this.d.GetMaxOrderNum(this.gvMain.CurrentRow.Cells["InputID"].Value.ToString());
-                        DateTime time = this.d.GetServerTime();
+                        int num2 = this.gf.GetMaxOrderNum(this.gvMain.CurrentRow.Cells["InputID"].Value.ToString());
+                        DateTime time = this.gf.GetServerTime();
                         DataTable table = this.dtConsum.Clone();
                         DataRow row = table.NewRow();
                         for (int i = 0; i < this.dtConsum.Columns.Count; i++)

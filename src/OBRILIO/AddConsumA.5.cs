@@ -35,7 +35,7 @@ namespace TortaVo.OBRILIO
             DataRow[] drS;
             try
             {
-                dt = d.GetServerTime();
+                dt = gf.GetServerTime();
 
                 InputID = "";
                 Deposit = 0;

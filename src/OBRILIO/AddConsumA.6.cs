@@ -92,7 +92,7 @@ namespace TortaVo.OBRILIO
                         SQLiteParameter[] pm ={new SQLiteParameter("@InputID",tSettle.Rows[i]["InputID"].ToString()), 
                                                      new SQLiteParameter("@OrderNo",tSettle.Rows[i]["OrderNo"].ToString()),
                                                        new SQLiteParameter("@MenuID",tSettle.Rows[i]["MenuID"].ToString()),
-                                                       new SQLiteParameter("@SPrice",d.GetMenuPrice(tSettle.Rows[i]["MenuID"].ToString())),
+                                                       new SQLiteParameter("@SPrice",gf.GetMenuPrice(tSettle.Rows[i]["MenuID"].ToString())),
                                                        new SQLiteParameter("@ZPrice",tSettle.Rows[i]["SPrice"].ToString()),
                                                        new SQLiteParameter("@CPrice",tSettle.Rows[i]["CPrice"].ToString()),
                                                        new SQLiteParameter("@MPrice",tSettle.Rows[i]["MPrice"].ToString()),

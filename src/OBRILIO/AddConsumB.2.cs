@@ -11,7 +11,6 @@ namespace TortaVo.OBRILIO
     public partial class AddConsumB : BaseForm
     {
         private string sql = "";
-        private GlovalFunction ss = new GlovalFunction();
         #region 销售处理
         /// <summary>
         /// 增加销售菜品
@@ -55,7 +54,7 @@ namespace TortaVo.OBRILIO
                     dr["BuyFlagName"] = "点单";
                     dr["UnitName"] = gvList.SelectedRows[0].Cells["UnitName0"].Value.ToString();
                     dr["ClassName"] = gvList.SelectedRows[0].Cells["ClassName0"].Value.ToString();
-                    dr["InDate"] = ss.GetServerTime();
+                    dr["InDate"] = gf.GetServerTime();
                     dr["InUser"] = ParamInfo.USER_NAME;
                     dr["UnitID"] = gvList.SelectedRows[0].Cells["UnitID0"].Value.ToString();
                     dr["ClassID"] = gvList.SelectedRows[0].Cells["ClassID0"].Value.ToString();
@@ -113,7 +112,7 @@ namespace TortaVo.OBRILIO
                     dr["BuyFlagName"] = "点单";
                     dr["UnitName"] = strs[2];
                     dr["ClassName"] = strs[12];
-                    dr["InDate"] = ss.GetServerTime();
+                    dr["InDate"] = gf.GetServerTime();
                     dr["InUser"] = ParamInfo.USER_NAME;
                     dr["UnitID"] = strs[13];
                     dr["ClassID"] = strs[11];

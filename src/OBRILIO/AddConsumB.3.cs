@@ -38,7 +38,7 @@ namespace TortaVo.OBRILIO
 
                     if (ParamInfo.PRINTNUMTYPE == "0" || gvMain.CurrentRow.Cells["IsSettle"].Value.ToString() == "已结账")
                     {
-                        decimal Price = d.GetMenuPrice(gvConsum.CurrentRow.Cells["MenuID"].Value.ToString());
+                        decimal Price = gf.GetMenuPrice(gvConsum.CurrentRow.Cells["MenuID"].Value.ToString());
                         sSql = "UPDATE TBCheckIn SET CardDisCount=CardDisCount-" + Convert.ToDecimal((Price - Convert.ToDecimal(gvConsum.CurrentRow.Cells["SPrice"].Value.ToString())) * Convert.ToDecimal(ParamInfo.BACK_NUM)).ToString() +
                             ",SumShould=SumShould-" + Convert.ToDecimal(Price * Convert.ToDecimal(ParamInfo.BACK_NUM)).ToString() + ", ConsumPrice=ConsumPrice-" + Convert.ToDecimal(Price * Convert.ToDecimal(ParamInfo.BACK_NUM)).ToString() +
                             ", ReceivedCash=ReceivedCash-" + Convert.ToDecimal(Convert.ToDecimal(gvConsum.CurrentRow.Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(ParamInfo.BACK_NUM)).ToString() +
@@ -49,8 +49,8 @@ namespace TortaVo.OBRILIO
                             " WHERE TableID='" + txtTable.Text.Replace("'", "''") + "'";
                         SqlHelper.ExecuteNonQuery(CommandType.Text, sSql);
 
-                        int MaxNo = d.GetMaxOrderNum(gvMain.CurrentRow.Cells["InputID"].Value.ToString());
-                        DateTime dt = d.GetServerTime();
+                        int MaxNo = gf.GetMaxOrderNum(gvMain.CurrentRow.Cells["InputID"].Value.ToString());
+                        DateTime dt = gf.GetServerTime();
                         DataTable dtPrint = dtConsum.Clone();
                         DataRow drPrint = dtPrint.NewRow();
                         for (int i = 0; i < dtConsum.Columns.Count; i++)

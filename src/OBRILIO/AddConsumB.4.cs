@@ -11,7 +11,6 @@ namespace TortaVo.OBRILIO
     public partial class AddConsumB : BaseForm
     {
         private string sql_ = "";
-        private GlovalFunction func_ = new GlovalFunction();
         /// <summary>
         /// 加菜
         /// </summary>
@@ -22,7 +21,7 @@ namespace TortaVo.OBRILIO
             try
             {
                 // 服务器时间
-                DateTime OPENTIME = func_.GetServerTime();
+                DateTime OPENTIME = gf.GetServerTime();
                 /*********************主菜单新增Start*********************/
                 SQLiteParameter[] parms = new SQLiteParameter[45];
                 string strInputID = "";

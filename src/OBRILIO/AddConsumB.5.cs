@@ -111,7 +111,7 @@ namespace TortaVo.OBRILIO
                         param[0] = new SQLiteParameter("@InputID", dt0.Rows[i]["InputID"].ToString());
                         param[1] = new SQLiteParameter("@OrderNo", dt0.Rows[i]["OrderNo"].ToString());
                         param[2] = new SQLiteParameter("@MenuID", dt0.Rows[i]["MenuID"].ToString());
-                        param[3] = new SQLiteParameter("@SPrice", d.GetMenuPrice(dt0.Rows[i]["MenuID"].ToString()));
+                        param[3] = new SQLiteParameter("@SPrice", gf.GetMenuPrice(dt0.Rows[i]["MenuID"].ToString()));
                         param[4] = new SQLiteParameter("@ZPrice", dt0.Rows[i]["SPrice"].ToString());
                         param[5] = new SQLiteParameter("@CPrice", dt0.Rows[i]["CPrice"].ToString());
                         param[6] = new SQLiteParameter("@MPrice", dt0.Rows[i]["MPrice"].ToString());

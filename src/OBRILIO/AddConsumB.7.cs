@@ -10,13 +10,12 @@ namespace TortaVo.OBRILIO
     public partial class AddConsumB : BaseForm
     {
         private string strSql = "";
-        private GlovalFunction DBService = new GlovalFunction();
         private void btnCardAdd_Click(object sender, EventArgs e)
         {
             try
             {
                 SQLiteParameter[] spParm = new SQLiteParameter[45];
-                DateTime Date = DBService.GetServerTime();
+                DateTime Date = gf.GetServerTime();
                 string checkId = "";
                 int index = 0;
                 decimal decMoney = 0;

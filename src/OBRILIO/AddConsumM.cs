@@ -15,7 +15,6 @@ namespace TortaVo.OBRILIO
     public class AddConsumM : TortaVo.Common.Controls.BaseForm
     {
         private string sqlStr = "";
-        private GlovalFunction dtu = new GlovalFunction();
         #region 窗体变量
 
         /// <summary>
@@ -138,7 +137,7 @@ namespace TortaVo.OBRILIO
                     dr["BuyFlagName"] = "点单";
                     dr["UnitName"] = dt.Rows[i]["UnitName"].ToString();
                     dr["ClassName"] = dt.Rows[i]["ClassName"].ToString();
-                    dr["InDate"] = dtu.GetServerTime();
+                    dr["InDate"] = gf.GetServerTime();
                     dr["InUser"] = ParamInfo.USER_NAME;
                     dr["UnitID"] = dt.Rows[i]["UnitID"].ToString();
                     dr["ClassID"] = dt.Rows[i]["ClassID"].ToString();
@@ -1043,7 +1042,7 @@ namespace TortaVo.OBRILIO
                     dr["BuyFlagName"] = "点单";
                     dr["UnitName"] = gvList.SelectedRows[0].Cells["UnitName0"].Value.ToString();
                     dr["ClassName"] = gvList.SelectedRows[0].Cells["ClassName0"].Value.ToString();
-                    dr["InDate"] = dtu.GetServerTime();
+                    dr["InDate"] = gf.GetServerTime();
                     dr["InUser"] = ParamInfo.USER_NAME;
                     dr["UnitID"] = gvList.SelectedRows[0].Cells["UnitID0"].Value.ToString();
                     dr["ClassID"] = gvList.SelectedRows[0].Cells["ClassID0"].Value.ToString();
@@ -1115,7 +1114,7 @@ namespace TortaVo.OBRILIO
                     dr["BuyFlagName"] = "点单";
                     dr["UnitName"] = strArray[2];
                     dr["ClassName"] = strArray[12];
-                    dr["InDate"] = dtu.GetServerTime();
+                    dr["InDate"] = gf.GetServerTime();
                     dr["InUser"] = ParamInfo.USER_NAME;
                     dr["UnitID"] = strArray[13];
                     dr["ClassID"] = strArray[11];
@@ -2246,7 +2245,7 @@ namespace TortaVo.OBRILIO
         {
             try
             {
-                DateTime strTime = dtu.GetServerTime();
+                DateTime strTime = gf.GetServerTime();
                 String strKey = "";
                 int strOrder = 0;
                 sqlStr = "SELECT PlaceID,Print0,CASE DeliveryID WHEN 0 THEN '不打印' ELSE (SELECT Prints FROM TBDelivery WHERE DeliveryID=TBPlace.DeliveryID) END Print1 FROM TBPlace WHERE IsConsume=1";

@@ -420,7 +420,7 @@ namespace TortaVo.OBRILIO
                 row["BuyFlagName"] = "点单";
                 row["UnitName"] = menuRow.Cells["UnitName0"].Value.ToString();
                 row["ClassName"] = menuRow.Cells["ClassName0"].Value.ToString();
-                row["InDate"] = this.d.GetServerTime();
+                row["InDate"] = this.gf.GetServerTime();
                 // InUser shows the user name in the grid. InsertConsum saves
                 // Function.ParamInfo.USER_ID instead, so this column is display-only.
                 row["InUser"] = Function.ParamInfo.USER_NAME;
@@ -482,7 +482,7 @@ namespace TortaVo.OBRILIO
                 row["BuyFlagName"] = "点单";
                 row["UnitName"] = fields[2];
                 row["ClassName"] = fields[12];
-                row["InDate"] = this.d.GetServerTime();
+                row["InDate"] = this.gf.GetServerTime();
                 row["InUser"] = Function.ParamInfo.USER_NAME;
                 row["UnitID"] = fields[13];
                 row["ClassID"] = fields[11];
@@ -523,7 +523,7 @@ namespace TortaVo.OBRILIO
         {
             try
             {
-                DateTime serverTime = this.d.GetServerTime();
+                DateTime serverTime = this.gf.GetServerTime();
                 string inputID = "";
                 int orderNum = 0;
                 // Only lines added this session are saved. Numbering starts at 1 because orderNum

@@ -24,7 +24,6 @@ namespace TortaVo.OBRILIO
     public partial class BookingS : BaseForm
     {
         private string s = "";
-        private GlovalFunction db = new GlovalFunction();
         #region TextBox数值设置
 
         /// <summary>
@@ -862,7 +861,7 @@ namespace TortaVo.OBRILIO
                 string bookingID = "";
                 // The time read here dates the new booking ID and stamps InDate; the past-time
                 // check below uses the local clock instead.
-                DateTime servertime = db.GetServerTime();
+                DateTime servertime = gf.GetServerTime();
                 //验证预定信息
                 if (this.txtName.Text.Trim() == "")
                 {

@@ -109,7 +109,7 @@ namespace TortaVo.OBRILIO
                 DataTable dtPlace = SqlHelper.ExecuteTables(CommandType.Text, sqlText);
 
                 // 帐单金额
-                DateTime dtNow = d.GetServerTime();
+                DateTime dtNow = gf.GetServerTime();
                 decimal dAmount = 0;
 
                 // 账单ID

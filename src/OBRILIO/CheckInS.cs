@@ -15,7 +15,6 @@ namespace TortaVo.OBRILIO
     public partial class CheckInS : TortaVo.Common.Controls.BaseForm
     {
         private string sqlQuery = "";
-        private GlovalFunction method_ = new GlovalFunction();
         #region Function
         //顾客开单；
         //功能描述：用于完成客人的开单程序；
@@ -150,7 +149,7 @@ namespace TortaVo.OBRILIO
             DataTable dtbExec;
 
             //获取服务器的时间；
-            DateTime dtTemp = method_.GetServerTime();
+            DateTime dtTemp = gf.GetServerTime();
 
             try
             {
@@ -321,7 +320,7 @@ namespace TortaVo.OBRILIO
 
                     DataTable dtbTemp3 = SqlHelper.ExecuteTables( CommandType.Text, sqlQuery );
 
-                    InsertNewMenu( dtbTemp3, strTemp, method_.GetServerTime() );
+                    InsertNewMenu( dtbTemp3, strTemp, gf.GetServerTime() );
 
                     for( int i = 0; i < dtbTemp3.Rows.Count; i++ )
                     {

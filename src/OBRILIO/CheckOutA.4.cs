@@ -17,7 +17,6 @@ namespace TortaVo.OBRILIO
     public partial class CheckOutA : BaseForm
     {
         private string strSql = "";
-        private GlovalFunction dbHelper = new GlovalFunction();
         #region 结帐付款
         private void GetCheckOut(string type, decimal moneyDJ)
         {
@@ -29,7 +28,7 @@ namespace TortaVo.OBRILIO
             try
             {
 
-                DateTime dtime = dbHelper.GetServerTime();
+                DateTime dtime = gf.GetServerTime();
 
                 //宾客支付金额不足，不能结账
                 if (Convert.ToDecimal(this.txtPriceL.Text) < 0 && type=="0")

@@ -78,7 +78,7 @@ namespace TortaVo.OBRILIO
                     this.txtMemo.Focus();
                     return;
                 }
-                DateTime endTime = d.GetServerTime();
+                DateTime endTime = gf.GetServerTime();
                 SQLiteParameter[] insertParam = new SQLiteParameter[33];
                 insertParam[0] = new SQLiteParameter("InputID", this.txtInputID.Text);
                 insertParam[1] = new SQLiteParameter("@ConsumPrice", this.txtPrice.Text);

@@ -18,14 +18,13 @@ namespace TortaVo.OBRILIO
     public partial class CheckOutA : BaseForm
     {
         private string strCommand = "";
-        private GlovalFunction gpshare = new GlovalFunction();
         /// <summary>
         /// Reads txtInputID, txtTable and the ParamInfo print settings. Any exception is rethrown
         /// to the caller, and tickets sent before the failure stay sent.
         /// </summary>
         private void PrintCookTag()
         {
-            DateTime datetime = gpshare.GetServerTime();
+            DateTime datetime = gf.GetServerTime();
 
             // dtOrder is rebuilt for each place or printer group. dsRt holds a one-dish copy when
             // dishes print separately.

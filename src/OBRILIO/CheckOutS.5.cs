@@ -26,7 +26,7 @@ namespace TortaVo.OBRILIO {
 
                 string strIDOridOutconsum = "";
                 string strIDOrid = "";
-                DateTime dtMac = d.GetServerTime();
+                DateTime dtMac = gf.GetServerTime();
                 if ((Convert.ToDecimal(txtPriceL.Text) < 0) && (type == "0")) {
                     ShowMessge(1, "付款金额不足，不能结帐！");
                     txtPriceF.Focus();

@@ -31,7 +31,7 @@ namespace TortaVo.OBRILIO {
                     txtMemo.Focus();
                     return;
                 }
-                DateTime time = d.GetServerTime();
+                DateTime time = gf.GetServerTime();
 
                 #endregion
 

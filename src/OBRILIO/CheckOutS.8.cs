@@ -28,7 +28,7 @@ namespace TortaVo.OBRILIO
                     txtMemo.Focus();
                     return;
                 }
-                DateTime dtmServer = d.GetServerTime();
+                DateTime dtmServer = gf.GetServerTime();
                 SQLiteParameter[] sqlParam;
                 DataTable sourceTables; 
                 string deleteSql="";

@@ -22,7 +22,6 @@ namespace TortaVo.OBRILIO
     public partial class TakeAway : Common.Controls.BaseForm
     {
         private string strValue = "";
-        private GlovalFunction cSocket = new GlovalFunction();
         /// <summary>
         /// The caller's number is only stored here. GetAddConsumType reads tel_ during Load to fill
         /// txtTel and look up the saved address, so the lookup runs once the controls and discount
@@ -1116,7 +1115,7 @@ namespace TortaVo.OBRILIO
                     dr["ClassName"] = gvList.SelectedRows[0].Cells["ClassName0"].Value.ToString();
                     // The line time comes from cSocket.GetServerTime rather than the local clock,
                     // and the operator name from ParamInfo.USER_NAME.
-                    dr["InDate"] = cSocket.GetServerTime();
+                    dr["InDate"] = gf.GetServerTime();
                     dr["InUser"] = ParamInfo.USER_NAME;
                     dr["UnitID"] = gvList.SelectedRows[0].Cells["UnitID0"].Value.ToString();
                     dr["ClassID"] = gvList.SelectedRows[0].Cells["ClassID0"].Value.ToString();
@@ -1200,7 +1199,7 @@ namespace TortaVo.OBRILIO
                     dr["BuyFlagName"] = "点单";
                     dr["UnitName"] = menuSend[2];
                     dr["ClassName"] = menuSend[12];
-                    dr["InDate"] = cSocket.GetServerTime();
+                    dr["InDate"] = gf.GetServerTime();
                     dr["InUser"] = ParamInfo.USER_NAME;
                     dr["UnitID"] = menuSend[13];
                     dr["ClassID"] = menuSend[11];
@@ -2560,7 +2559,7 @@ namespace TortaVo.OBRILIO
             {
                 // One server time is used for the bill id, business date, shift and every saved
                 // line, so all parts of the order share one timestamp.
-                DateTime inTime = cSocket.GetServerTime();
+                DateTime inTime = gf.GetServerTime();
                 string inputID = "";
                 int orderNum = 0;
 

@@ -19,7 +19,7 @@ namespace TortaVo.Common.Controls
         protected string b = "";
         private System.ComponentModel.IContainer components = null;
         #region "变量定义"
-        protected GlovalFunction d = new GlovalFunction();
+        protected GlovalFunction gf = new GlovalFunction();
         protected string SQL = "";
         protected string SQLText = "";
         #endregion
@@ -241,7 +241,7 @@ namespace TortaVo.Common.Controls
         {
             if (ParamInfo.LANGUAGE_FLAG == "1")
             {
-                return MessageBox.Show(d.GetMessageInfo(flag), "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return MessageBox.Show(gf.GetMessageInfo(flag), "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {
@@ -253,7 +253,7 @@ namespace TortaVo.Common.Controls
         {
             if (ParamInfo.LANGUAGE_FLAG == "1")
             {
-                return MessageBox.Show(d.GetMessageInfo(flag), "提示", btn, icon);
+                return MessageBox.Show(gf.GetMessageInfo(flag), "提示", btn, icon);
             }
             else
             {

@@ -16,7 +16,6 @@ namespace TortaVo.Common.Function
     public class TouchInfo : BaseForm
     {
         private string sql = "";
-        private GlovalFunction m_comREG = new GlovalFunction();
         public DataTable tbUser = new DataTable();
 
 
@@ -71,7 +70,7 @@ namespace TortaVo.Common.Function
         {
             try
             {
-                DateTime CheckInTime = m_comREG.GetServerTime();
+                DateTime CheckInTime = gf.GetServerTime();
                 sql = "SELECT OpenType FROM TBTableType WHERE TypeID IN (SELECT TableType FROM TBTableList WHERE TableID=" + SqlText(id) + ")";
                 String OpenType = SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
 
@@ -187,7 +186,7 @@ namespace TortaVo.Common.Function
                     arrParam1[42] = new SQLiteParameter("@EndCounterID", "0");
                     arrParam1[43] = new SQLiteParameter("@EndOrderID", "0");
                     arrParam1[44] = new SQLiteParameter("Invoice", "0");
-                    SqlHelper.ExecuteNonQuery(CommandType.Text, m_comREG.GetInserTBCheckInQuery(), arrParam1);
+                    SqlHelper.ExecuteNonQuery(CommandType.Text, gf.GetInserTBCheckInQuery(), arrParam1);
 
 
                     arrParam1 = new SQLiteParameter[6];
@@ -307,7 +306,7 @@ namespace TortaVo.Common.Function
         {
             try
             {
-                DateTime CheckInTime = m_comREG.GetServerTime();
+                DateTime CheckInTime = gf.GetServerTime();
                 String sqlStatus = "SELECT InputID,TableState,(SELECT OpenType FROM TBTableType WHERE TypeID=TableType) OpenType FROM TBTableList WHERE TableID=" + SqlText(TableID);
                 DataTable tbTable = SqlHelper.ExecuteTables(CommandType.Text, sqlStatus);
                 if (tbTable.Rows.Count == 0)

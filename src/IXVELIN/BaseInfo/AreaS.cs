@@ -11,7 +11,6 @@ namespace TortaVo.IXVELIN.BaseInfo
     public class AreaS : TortaVo.Common.Controls.BaseForm
     {
         private string strSql = "";
-        private GlovalFunction func = new GlovalFunction();
         private System.Windows.Forms.Label lbOrder;
         private System.Windows.Forms.TextBox txtName1;
         private System.Windows.Forms.TextBox txtName0;
@@ -155,7 +154,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.txtName1.Text = this.txtName0.Text;
                 }
 
-                if (!this.func.IsNnumeric(this.txtOrder.Text))
+                if (!this.gf.IsNnumeric(this.txtOrder.Text))
                 {
                     this.txtOrder.Text = "1";
                     MessageBox.Show("顺序号必须为数字！", "提示",

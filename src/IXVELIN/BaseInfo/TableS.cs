@@ -10,7 +10,6 @@ namespace TortaVo.IXVELIN.BaseInfo
     public class TableS : BaseForm
     {
         private string sql = "";
-        private GlovalFunction fc = new GlovalFunction();
         #region ---- designer created code ----
 
         private System.Windows.Forms.Button btnArea;
@@ -207,7 +206,7 @@ namespace TortaVo.IXVELIN.BaseInfo
                     txtName1.Text =  txtName0.Text;
                 }
                 //判断流水号
-                if (fc.IsNnumeric(txtOrderID.Text) == false)
+                if (gf.IsNnumeric(txtOrderID.Text) == false)
                 {
                     txtOrderID.Text = "1";
                     MessageBox.Show("顺序号必须为数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

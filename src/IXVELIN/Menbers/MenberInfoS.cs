@@ -11,7 +11,6 @@ namespace TortaVo.IXVELIN.Menbers
     public partial class MenberInfoS : BaseForm
     {
         private string sql_ = "";
-        private GlovalFunction SysDateTime = new GlovalFunction();
         private string menberID_ = "";
 
         public MenberInfoS(string menberID)
@@ -341,7 +340,7 @@ namespace TortaVo.IXVELIN.Menbers
                         parm[12] = new SQLiteParameter("@EndDate", "00000000");
                     }
                     parm[13] = new SQLiteParameter("@States", "N");
-                    parm[14] = new SQLiteParameter("@InDate", SysDateTime.GetServerTime().ToString("yyyy-MM-dd HH:mm:ss"));
+                    parm[14] = new SQLiteParameter("@InDate", gf.GetServerTime().ToString("yyyy-MM-dd HH:mm:ss"));
                     parm[15] = new SQLiteParameter("@InUser", ParamInfo.USER_ID);
                     sql_ = "INSERT INTO TBMenberInfo (MenberID,MenberName0,MenberName1,CardID,MenberTypeID,PassWord,Sex,Birthday,phone,Point,Amount,IsUse,EndDate,States,InDate,InUser)";
                     sql_ += "VALUES(@MenberID,@MenberName0,@MenberName1,@CardID,@MenberTypeID,@PassWord,@Sex,@Birthday,@phone,@Point,@Amount,@IsUse,@EndDate,@States,@InDate,@InUser)";
@@ -369,7 +368,7 @@ namespace TortaVo.IXVELIN.Menbers
                         parm[8] = new SQLiteParameter("@EndDate", "00000000");
                     }
                     parm[9] = new SQLiteParameter("@States", "U");
-                    parm[10] = new SQLiteParameter("@InDate", SysDateTime.GetServerTime().ToString("yyyy-MM-dd HH:mm:ss"));
+                    parm[10] = new SQLiteParameter("@InDate", gf.GetServerTime().ToString("yyyy-MM-dd HH:mm:ss"));
                     parm[11] = new SQLiteParameter("@InUser", ParamInfo.USER_ID);
                     sql_ = "UPDATE TBMenberInfo SET MenberName0=@MenberName0,MenberName1=@MenberName1,MenberTypeID=@MenberTypeID,Sex=@Sex,Birthday=@Birthday,phone=@phone,IsUse=@IsUse,EndDate=@EndDate,States=@States WHERE MenberID=@MenberID";
                     SqlHelper.ExecuteNonQuery(CommandType.Text, sql_, parm);
