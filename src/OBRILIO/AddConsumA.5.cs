@@ -13,7 +13,6 @@ namespace TortaVo.OBRILIO
 {
     public partial class AddConsumA : BaseForm
     {
-        private string SELECT_CAU = "";
         #region 结账按钮及相关函数
 
         private void btnAddConsum_Click(object sender, EventArgs e)
@@ -69,8 +68,8 @@ namespace TortaVo.OBRILIO
                 }
 
                 values = new SQLiteParameter[45];
-                SELECT_CAU = "SELECT MAX(InputID) FROM TBCheckIn WHERE SUBSTR(InputID,1,8)='" + dt.ToString("yyyyMMdd") + "'";
-                InputID = TortaVo.Common.Function.SqlHelper.ExecuteScalar(CommandType.Text, SELECT_CAU).ToString();
+                sql = "SELECT MAX(InputID) FROM TBCheckIn WHERE SUBSTR(InputID,1,8)='" + dt.ToString("yyyyMMdd") + "'";
+                InputID = TortaVo.Common.Function.SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
 
                 decimal disCount;
                 int h;
@@ -112,8 +111,8 @@ namespace TortaVo.OBRILIO
                     values[5] = new SQLiteParameter("@StrTime", dt.ToString("yyyy-MM-dd HH:mm:ss"));
 
                     //StrWorkTime
-                    SELECT_CAU = "SELECT MIN(StartTime) FROM TBOrderList";
-                    txtNeed = TortaVo.Common.Function.SqlHelper.ExecuteScalar(CommandType.Text, SELECT_CAU).ToString();
+                    sql = "SELECT MIN(StartTime) FROM TBOrderList";
+                    txtNeed = TortaVo.Common.Function.SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
                     if (txtNeed.Trim() == "")
                     {
                         values[6] = new SQLiteParameter("@StrWorkTime", dt.ToString("yyyyMMdd"));
@@ -140,8 +139,8 @@ namespace TortaVo.OBRILIO
                     values[9] = new SQLiteParameter("@StrCounterID", ParamInfo.COUNTER_ID);
 
                     //StrOrderID
-                    SELECT_CAU = "SELECT OrderID,StartTime,EndTime FROM TBOrderList ORDER BY StartTime";
-                    dtType = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, SELECT_CAU);
+                    sql = "SELECT OrderID,StartTime,EndTime FROM TBOrderList ORDER BY StartTime";
+                    dtType = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sql);
 
                     if (dtType.Rows.Count == 0)
                     {
@@ -197,8 +196,8 @@ namespace TortaVo.OBRILIO
 
                     //方案打折
                     //优惠方案
-                    SELECT_CAU = "SELECT * FROM TBDiscountType WHERE UseYn=0 AND IsDefault='1'";
-                    dtType = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, SELECT_CAU);
+                    sql = "SELECT * FROM TBDiscountType WHERE UseYn=0 AND IsDefault='1'";
+                    dtType = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sql);
                     disCount = 0;
                     if (dtType.Rows.Count > 0)
                     {
@@ -206,8 +205,8 @@ namespace TortaVo.OBRILIO
                         if (dtType.Rows[0]["DiscountFlag"].ToString() == "0")
                         {
                             //根据优惠分类的打折比例进行打折
-                            SELECT_CAU = "SELECT ClassID,DiscountValue FROM TBDiscountRange WHERE DiscountID=" + dtType.Rows[0]["DiscountID"].ToString();
-                            dtType1 = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, SELECT_CAU);
+                            sql = "SELECT ClassID,DiscountValue FROM TBDiscountRange WHERE DiscountID=" + dtType.Rows[0]["DiscountID"].ToString();
+                            dtType1 = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sql);
                             for (i = 0; i < dtType1.Rows.Count; i++)
                             {
                                 drS = dtConsum.Select("BuyFlag<>3 AND ClassID=" + dtType1.Rows[i]["ClassID"].ToString());
@@ -224,8 +223,8 @@ namespace TortaVo.OBRILIO
                             if (dtType.Rows[0][dt.DayOfWeek.ToString()].ToString() == "1")
                             {
                                 //根据优惠分类的打折比例进行打折
-                                SELECT_CAU = "SELECT ClassID,DiscountValue FROM TBDiscountRange WHERE DiscountID=" + dtType.Rows[0]["DiscountID"].ToString();
-                                dtType1 = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, SELECT_CAU);
+                                sql = "SELECT ClassID,DiscountValue FROM TBDiscountRange WHERE DiscountID=" + dtType.Rows[0]["DiscountID"].ToString();
+                                dtType1 = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sql);
                                 for (i = 0; i < dtType1.Rows.Count; i++)
                                 {
                                     drS = dtConsum.Select("BuyFlag<>3 AND ClassID=" + dtType1.Rows[i]["ClassID"].ToString());
@@ -246,8 +245,8 @@ namespace TortaVo.OBRILIO
                                 )
                             {
                                 //根据优惠分类的打折比例进行打折
-                                SELECT_CAU = "SELECT ClassID,DiscountValue FROM TBDiscountRange WHERE DiscountID=" + dtType.Rows[0]["DiscountID"].ToString();
-                                dtType1 = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, SELECT_CAU);
+                                sql = "SELECT ClassID,DiscountValue FROM TBDiscountRange WHERE DiscountID=" + dtType.Rows[0]["DiscountID"].ToString();
+                                dtType1 = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sql);
                                 for (i = 0; i < dtType1.Rows.Count; i++)
                                 {
                                     drS = dtConsum.Select("BuyFlag<>3 AND ClassID=" + dtType1.Rows[i]["ClassID"].ToString());
@@ -355,8 +354,8 @@ namespace TortaVo.OBRILIO
                     Deposit = Convert.ToDecimal(Convert.ToDecimal(txtYajin.Text) - Convert.ToDecimal(values[34].Value.ToString()));
                     txtYajin.Text = Deposit.ToString();
                     //修改押金
-                    SELECT_CAU = "UPDATE TBTableList SET Deposit=Deposit-" + values[34].Value.ToString() + " WHERE TableID=@TableID";
-                    SqlHelper.ExecuteNonQuery(CommandType.Text, SELECT_CAU, new SQLiteParameter[] { new SQLiteParameter("@TableID", txtTable.Text) });
+                    sql = "UPDATE TBTableList SET Deposit=Deposit-" + values[34].Value.ToString() + " WHERE TableID=@TableID";
+                    SqlHelper.ExecuteNonQuery(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@TableID", txtTable.Text) });
 
 
                     //新增菜单
@@ -455,8 +454,8 @@ namespace TortaVo.OBRILIO
                         }
                     }
 
-                    SELECT_CAU = "UPDATE TBTableList SET TableState=2,Amount=Amount+" + ConsumPrice + ",CheckInTime='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE TableID=@TableID";
-                    SqlHelper.ExecuteNonQuery(CommandType.Text, SELECT_CAU, values);
+                    sql = "UPDATE TBTableList SET TableState=2,Amount=Amount+" + ConsumPrice + ",CheckInTime='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE TableID=@TableID";
+                    SqlHelper.ExecuteNonQuery(CommandType.Text, sql, values);
                 }
                 else
                 {
@@ -492,8 +491,8 @@ namespace TortaVo.OBRILIO
                     values[5] = new SQLiteParameter("@StrTime", dt.ToString("yyyy-MM-dd HH:mm:ss"));
 
                     //StrWorkTime
-                    SELECT_CAU = "SELECT MIN(StartTime) FROM TBOrderList";
-                    txtNeed = TortaVo.Common.Function.SqlHelper.ExecuteScalar(CommandType.Text, SELECT_CAU).ToString();
+                    sql = "SELECT MIN(StartTime) FROM TBOrderList";
+                    txtNeed = TortaVo.Common.Function.SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
                     if (txtNeed.Trim() == "")
                     {
                         values[6] = new SQLiteParameter("@StrWorkTime", dt.ToString("yyyyMMdd"));
@@ -518,8 +517,8 @@ namespace TortaVo.OBRILIO
                     values[9] = new SQLiteParameter("@StrCounterID", ParamInfo.COUNTER_ID);
 
                     //StrOrderID
-                    SELECT_CAU = "SELECT OrderID,StartTime,EndTime FROM TBOrderList ORDER BY StartTime";
-                    dtType = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, SELECT_CAU);
+                    sql = "SELECT OrderID,StartTime,EndTime FROM TBOrderList ORDER BY StartTime";
+                    dtType = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sql);
 
                     if (dtType.Rows.Count == 0)
                     {
@@ -631,9 +630,9 @@ namespace TortaVo.OBRILIO
                     //新增菜单
                     InsertNewMenu1(InputID, 0, dt, ConsumPrice);
 
-                    SELECT_CAU = "UPDATE TBTableList SET TableState=2,CheckInTime='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE TableID=@TableID";
+                    sql = "UPDATE TBTableList SET TableState=2,CheckInTime='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE TableID=@TableID";
 
-                    SqlHelper.ExecuteNonQuery(CommandType.Text, SELECT_CAU, values);
+                    SqlHelper.ExecuteNonQuery(CommandType.Text, sql, values);
                 }
                 GetConsumMain();
 

@@ -23,7 +23,7 @@ namespace TortaVo.OBRILIO
     /// </summary>
     public partial class BookingS : BaseForm
     {
-        private string s = "";
+        private string sql = "";
         #region TextBox数值设置
 
         /// <summary>
@@ -83,8 +83,8 @@ namespace TortaVo.OBRILIO
                 // The column name gets the ParamInfo.LANGUAGE_FLAG suffix and is aliased back to
                 // RemarkName, so the code below reads one fixed column name whichever suffixed
                 // column was queried.
-                s = "SELECT RemarkName" + ParamInfo.LANGUAGE_FLAG + " RemarkName,RemarkID FROM TBRemark WHERE RemarkType=0";
-                DataTable tb2 = SqlHelper.ExecuteTables(CommandType.Text, s);
+                sql = "SELECT RemarkName" + ParamInfo.LANGUAGE_FLAG + " RemarkName,RemarkID FROM TBRemark WHERE RemarkType=0";
+                DataTable tb2 = SqlHelper.ExecuteTables(CommandType.Text, sql);
                 DataTable tb3 = new DataTable();
                 DataColumn drc3 = new DataColumn("RemarkName");
                 tb3.Columns.Add(drc3);
@@ -127,8 +127,8 @@ namespace TortaVo.OBRILIO
                     // Edit mode fills the fields from the stored booking. StrTime goes into both
                     // pickers: dates shows only its date part and Times only its hour and minute,
                     // and btnOK_Click joins the two again.
-                    s = "SELECT * FROM TBBookingMain WHERE BookingID='" + id_ + "'";
-                    tb2 = SqlHelper.ExecuteTables(CommandType.Text, s);
+                    sql = "SELECT * FROM TBBookingMain WHERE BookingID='" + id_ + "'";
+                    tb2 = SqlHelper.ExecuteTables(CommandType.Text, sql);
 
                     // With no matching booking, saving is disabled and the method returns before
                     // the table and dish trees are built, so both stay empty.
@@ -172,9 +172,9 @@ namespace TortaVo.OBRILIO
                 {
                     // The booking's tables are kept as one comma-joined string of table IDs. For
                     // example, "5,12" is split below into two nodes.
-                    s = "SELECT Tables FROM TBBookingMain WHERE BookingID='" + id_ + "'";
+                    sql = "SELECT Tables FROM TBBookingMain WHERE BookingID='" + id_ + "'";
 
-                    object OBJ = SqlHelper.ExecuteScalar(System.Data.CommandType.Text, s);
+                    object OBJ = SqlHelper.ExecuteScalar(System.Data.CommandType.Text, sql);
                     // If no table list is stored, saving is disabled and the method returns before
                     // the free-table tree is built; GetMenuInfo still runs afterwards.
                     if (OBJ is DBNull)
@@ -191,8 +191,8 @@ namespace TortaVo.OBRILIO
                         // Each booked table is looked up only to get its AreaID for the node Tag.
                         // tvTable2_MouseDoubleClick and btnTable2_Click need that Tag to put the
                         // table back under its area.
-                        s = "SELECT TableID,AreaID FROM TBTableList WHERE TableID=" + str[i];
-                        DataTable tb2 = SqlHelper.ExecuteTables(CommandType.Text, s);
+                        sql = "SELECT TableID,AreaID FROM TBTableList WHERE TableID=" + str[i];
+                        DataTable tb2 = SqlHelper.ExecuteTables(CommandType.Text, sql);
                         // Image index 1 is the table icon in imageList1; area roots use index 0.
                         TreeNode nd2 = new TreeNode(str[i], 1, 1);
                         nd2.Tag = tb2.Rows[0]["AreaID"].ToString();
@@ -207,14 +207,14 @@ namespace TortaVo.OBRILIO
                 }
 
                 //餐台信息
-                s = "SELECT AreaName" + ParamInfo.LANGUAGE_FLAG + " AreaName,AreaID FROM TBTableArea ORDER BY OrderID";
-                DataTable tbC = SqlHelper.ExecuteTables(CommandType.Text, s);
+                sql = "SELECT AreaName" + ParamInfo.LANGUAGE_FLAG + " AreaName,AreaID FROM TBTableArea ORDER BY OrderID";
+                DataTable tbC = SqlHelper.ExecuteTables(CommandType.Text, sql);
 
                 // Only tables with an empty BookingID are listed as free. This also keeps this
                 // booking's own tables out of tvTable1, so no table shows in both trees. The
                 // subquery further limits them to table types whose OpenType is 0.
-                s = "SELECT TableID,AreaID FROM TBTableList WHERE BookingID='' AND TableType IN (SELECT TypeID FROM TBTableType WHERE OpenType=0) ORDER BY OrderID";
-                DataTable tbM = SqlHelper.ExecuteTables(CommandType.Text, s);
+                sql = "SELECT TableID,AreaID FROM TBTableList WHERE BookingID='' AND TableType IN (SELECT TypeID FROM TBTableType WHERE OpenType=0) ORDER BY OrderID";
+                DataTable tbM = SqlHelper.ExecuteTables(CommandType.Text, sql);
 
                 for (int i = 0; i < tbC.Rows.Count; i++)
                 {
@@ -494,8 +494,8 @@ namespace TortaVo.OBRILIO
                 {
                     // Dish name, price and class are pulled from TBMenuList by MenuID through
                     // subqueries, while the count and note come from the stored booking row.
-                    s = "SELECT MenuID,(SELECT MenuName" + ParamInfo.LANGUAGE_FLAG + " FROM TBMenuList WHERE MenuID=TBBookingList.MenuID) MenuName,Counts,(SELECT SPrice FROM TBMenuList WHERE MenuID=TBBookingList.MenuID) Price,Remark,(SELECT ClassID FROM TBMenuList WHERE MenuID=TBBookingList.MenuID) ClassID FROM TBBookingList WHERE BookingID='" + id_ + "'";
-                    DataTable tb2 = SqlHelper.ExecuteTables(CommandType.Text, s);
+                    sql = "SELECT MenuID,(SELECT MenuName" + ParamInfo.LANGUAGE_FLAG + " FROM TBMenuList WHERE MenuID=TBBookingList.MenuID) MenuName,Counts,(SELECT SPrice FROM TBMenuList WHERE MenuID=TBBookingList.MenuID) Price,Remark,(SELECT ClassID FROM TBMenuList WHERE MenuID=TBBookingList.MenuID) ClassID FROM TBBookingList WHERE BookingID='" + id_ + "'";
+                    DataTable tb2 = SqlHelper.ExecuteTables(CommandType.Text, sql);
                     for (int i = 0; i < tb2.Rows.Count; i++)
                     {
                         DataRow drow = TB_MENU.NewRow();
@@ -517,12 +517,12 @@ namespace TortaVo.OBRILIO
                 TreeNode nd3 = new TreeNode();
 
                 this.tvMenu.Nodes.Clear();
-                s = "SELECT MenuID ,MenuName" + ParamInfo.LANGUAGE_FLAG + " MenuName,SPrice ,ClassID FROM TBMenuList WHERE IsSale=1 AND IsStop=0 AND UseYn=0  ORDER BY OrderID";
+                sql = "SELECT MenuID ,MenuName" + ParamInfo.LANGUAGE_FLAG + " MenuName,SPrice ,ClassID FROM TBMenuList WHERE IsSale=1 AND IsStop=0 AND UseYn=0  ORDER BY OrderID";
                 // tbM and tbC are each read once, then filtered in memory with DataTable.Select
                 // for every class.
-                DataTable tbM = SqlHelper.ExecuteTables(CommandType.Text, s);
-                s = "SELECT ClassID,ClassName" + ParamInfo.LANGUAGE_FLAG + " ClassName,ParentID,OrderID FROM TBMenuClass WHERE ClassID<>1 AND UseYn=0";
-                DataTable tbC = SqlHelper.ExecuteTables(CommandType.Text, s);
+                DataTable tbM = SqlHelper.ExecuteTables(CommandType.Text, sql);
+                sql = "SELECT ClassID,ClassName" + ParamInfo.LANGUAGE_FLAG + " ClassName,ParentID,OrderID FROM TBMenuClass WHERE ClassID<>1 AND UseYn=0";
+                DataTable tbC = SqlHelper.ExecuteTables(CommandType.Text, sql);
                 //获取第一级
                 DataRow[] drc = tbC.Select("ClassID=ParentID");
                 for (int i = 0; i < drc.Length; i++)
@@ -908,8 +908,8 @@ namespace TortaVo.OBRILIO
                     // ends in 0042. With no ID for the day, MAX yields DBNull, whose ToString is
                     // empty, so the counter starts at 0001. After 9999 the next counter formats as
                     // 10000.
-                    s = "SELECT MAX(BookingID) FROM TBBookingMain WHERE SUBSTR(BookingID,1,8)='" + servertime.ToString("yyyyMMdd") + "'";
-                    bookingID = SqlHelper.ExecuteScalar(CommandType.Text, s).ToString();
+                    sql = "SELECT MAX(BookingID) FROM TBBookingMain WHERE SUBSTR(BookingID,1,8)='" + servertime.ToString("yyyyMMdd") + "'";
+                    bookingID = SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
                     if (bookingID == "")
                     {
                         NamPar[0] = new SQLiteParameter("@BookingID", servertime.ToString("yyyyMMdd") + "0001");
@@ -948,8 +948,8 @@ namespace TortaVo.OBRILIO
                     NamPar[13] = new SQLiteParameter("@InDate", servertime.ToString("yyyy-MM-dd HH:mm:ss"));
                     NamPar[14] = new SQLiteParameter("@InUser", ParamInfo.USER_ID);
 
-                    s = "INSERT INTO TBBookingMain (BookingID,CheckInFlag,GuestName,GuestCount,Tel,StrTime,OrderID,EndTime,BookingFlag,Deposit,Tables,Adds,Remark,InDate,InUser)VALUES(@BookingID,@CheckInFlag,@GuestName,@GuestCount,@Tel,@StrTime,@OrderID,@EndTime,@BookingFlag,@Deposit,@Tables,@Adds,@Remark,@InDate,@InUser)";
-                    SqlHelper.ExecuteNonQuery(CommandType.Text, s, NamPar);
+                    sql = "INSERT INTO TBBookingMain (BookingID,CheckInFlag,GuestName,GuestCount,Tel,StrTime,OrderID,EndTime,BookingFlag,Deposit,Tables,Adds,Remark,InDate,InUser)VALUES(@BookingID,@CheckInFlag,@GuestName,@GuestCount,@Tel,@StrTime,@OrderID,@EndTime,@BookingFlag,@Deposit,@Tables,@Adds,@Remark,@InDate,@InUser)";
+                    SqlHelper.ExecuteNonQuery(CommandType.Text, sql, NamPar);
 
                     //保存菜单信息
                     for (int i = 0; i < this.TB_MENU.Rows.Count; i++)
@@ -965,8 +965,8 @@ namespace TortaVo.OBRILIO
                         NamPar[4] = new SQLiteParameter("@InDate", servertime.ToString("yyyy-MM-dd HH:mm:ss"));
                         NamPar[5] = new SQLiteParameter("@InUser", ParamInfo.USER_ID);
 
-                        s = "INSERT INTO TBBookingList (BookingID,MenuID,Counts,Remark,InDate,InUser)VALUES(@BookingID,@MenuID,@Counts,@Remark,@InDate,@InUser)";
-                        SqlHelper.ExecuteNonQuery(CommandType.Text, s, NamPar);
+                        sql = "INSERT INTO TBBookingList (BookingID,MenuID,Counts,Remark,InDate,InUser)VALUES(@BookingID,@MenuID,@Counts,@Remark,@InDate,@InUser)";
+                        SqlHelper.ExecuteNonQuery(CommandType.Text, sql, NamPar);
                     }
                     //保存餐台状态
                     for (int i = 0; i < this.tvTable2.Nodes.Count; i++)
@@ -974,22 +974,22 @@ namespace TortaVo.OBRILIO
                         // Each chosen table's TableState decides the update. State 1 becomes 3 and
                         // gets this BookingID; any other state is kept and only BookingID is set.
                         // A DBNull state skips the table.
-                        s = "SELECT TableState FROM TBTableList WHERE TableID='" + this.tvTable2.Nodes[i].Text + "'";
+                        sql = "SELECT TableState FROM TBTableList WHERE TableID='" + this.tvTable2.Nodes[i].Text + "'";
 
-                        object OBJ = SqlHelper.ExecuteScalar(CommandType.Text, s);
+                        object OBJ = SqlHelper.ExecuteScalar(CommandType.Text, sql);
                         if (OBJ is DBNull)
                         {
                             continue;
                         }
                         else if (OBJ.ToString() == "1")
                         {
-                            s = "UPDATE TBTableList SET TableState=3,BookingID=@BookingID WHERE TableID=@TableID";
-                            SqlHelper.ExecuteNonQuery(CommandType.Text, s, new SQLiteParameter[] { new SQLiteParameter("@BookingID", bookingID), new SQLiteParameter("@TableID", tvTable2.Nodes[i].Text) });
+                            sql = "UPDATE TBTableList SET TableState=3,BookingID=@BookingID WHERE TableID=@TableID";
+                            SqlHelper.ExecuteNonQuery(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@BookingID", bookingID), new SQLiteParameter("@TableID", tvTable2.Nodes[i].Text) });
                         }
                         else
                         {
-                            s = "UPDATE TBTableList SET BookingID=@BookingID WHERE TableID=@TableID";
-                            SqlHelper.ExecuteNonQuery(CommandType.Text, s, new SQLiteParameter[] { new SQLiteParameter("@BookingID", bookingID), new SQLiteParameter("@TableID", tvTable2.Nodes[i].Text) });
+                            sql = "UPDATE TBTableList SET BookingID=@BookingID WHERE TableID=@TableID";
+                            SqlHelper.ExecuteNonQuery(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@BookingID", bookingID), new SQLiteParameter("@TableID", tvTable2.Nodes[i].Text) });
                         }
                     }
 
@@ -1024,14 +1024,14 @@ namespace TortaVo.OBRILIO
                     NamPar[8] = new SQLiteParameter("@InDate", servertime.ToString("yyyy-MM-dd HH:mm:ss"));
                     NamPar[9] = new SQLiteParameter("@InUser", ParamInfo.USER_ID);
 
-                    s = "UPDATE TBBookingMain SET GuestName=@GuestName,GuestCount=@GuestCount,Tel=@Tel,StrTime=@StrTime,Deposit=@Deposit,Tables=@Tables,Remark=@Remark,InDate=@InDate,InUser=@InUser WHERE BookingID=@BookingID";
-                    SqlHelper.ExecuteNonQuery(CommandType.Text, s, NamPar);
+                    sql = "UPDATE TBBookingMain SET GuestName=@GuestName,GuestCount=@GuestCount,Tel=@Tel,StrTime=@StrTime,Deposit=@Deposit,Tables=@Tables,Remark=@Remark,InDate=@InDate,InUser=@InUser WHERE BookingID=@BookingID";
+                    SqlHelper.ExecuteNonQuery(CommandType.Text, sql, NamPar);
 
                     //菜单
-                    s = "DELETE FROM TBBookingList WHERE BookingID=@BookingID";
+                    sql = "DELETE FROM TBBookingList WHERE BookingID=@BookingID";
                     // The dish list is replaced as a whole: all rows for this booking are deleted,
                     // then every row now in TB_MENU is inserted again.
-                    SqlHelper.ExecuteNonQuery(CommandType.Text, s, new SQLiteParameter[] { new SQLiteParameter("@BookingID", bookingID) });
+                    SqlHelper.ExecuteNonQuery(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@BookingID", bookingID) });
                     for (int i = 0; i < this.TB_MENU.Rows.Count; i++)
                     {
                         NamPar = new SQLiteParameter[6];
@@ -1041,8 +1041,8 @@ namespace TortaVo.OBRILIO
                         NamPar[3] = new SQLiteParameter("Remark", TB_MENU.Rows[i]["Remark"].ToString());
                         NamPar[4] = new SQLiteParameter("InDate", servertime);
                         NamPar[5] = new SQLiteParameter("InUser", ParamInfo.USER_ID);
-                        s = "INSERT INTO TBBookingList (BookingID,MenuID,Counts,Remark,InDate,InUser)VALUES(@BookingID,@MenuID,@Counts,@Remark,@InDate,@InUser)";
-                        SqlHelper.ExecuteNonQuery(CommandType.Text, s, NamPar);
+                        sql = "INSERT INTO TBBookingList (BookingID,MenuID,Counts,Remark,InDate,InUser)VALUES(@BookingID,@MenuID,@Counts,@Remark,@InDate,@InUser)";
+                        SqlHelper.ExecuteNonQuery(CommandType.Text, sql, NamPar);
                     }
                     //体台
                     //有改变的台位 修改餐台状态
@@ -1051,21 +1051,21 @@ namespace TortaVo.OBRILIO
                         // First, every table this booking held when the form opened, taken from
                         // arrTable, is released. State 3 goes back to 1 and BookingID is cleared;
                         // a table in any other state only loses its BookingID.
-                        s = "SELECT TableState FROM TBTableList WHERE TableID='" + arrTable[i].ToString() + "'";
-                        object OBJ = SqlHelper.ExecuteScalar(CommandType.Text, s);
+                        sql = "SELECT TableState FROM TBTableList WHERE TableID='" + arrTable[i].ToString() + "'";
+                        object OBJ = SqlHelper.ExecuteScalar(CommandType.Text, sql);
                         if (OBJ is DBNull)
                         {
                             continue;
                         }
                         else if (OBJ.ToString() == "3")
                         {
-                            s = "UPDATE TBTableList SET TableState=1,BookingID='' WHERE TableID=@TableID";
-                            SqlHelper.ExecuteNonQuery(CommandType.Text, s, new SQLiteParameter[] { new SQLiteParameter("@TableID", arrTable[i].ToString()) });
+                            sql = "UPDATE TBTableList SET TableState=1,BookingID='' WHERE TableID=@TableID";
+                            SqlHelper.ExecuteNonQuery(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@TableID", arrTable[i].ToString()) });
                         }
                         else
                         {
-                            s = "UPDATE TBTableList SET BookingID='' WHERE TableID=@TableID";
-                            SqlHelper.ExecuteNonQuery(CommandType.Text, s, new SQLiteParameter[] { new SQLiteParameter("@TableID", arrTable[i].ToString()) });
+                            sql = "UPDATE TBTableList SET BookingID='' WHERE TableID=@TableID";
+                            SqlHelper.ExecuteNonQuery(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@TableID", arrTable[i].ToString()) });
                         }
                     }
                     // Then the tables now in tvTable2 are claimed as on insert. Release runs first
@@ -1074,22 +1074,22 @@ namespace TortaVo.OBRILIO
                     // with this booking's ID again.
                     for (int i = 0; i < this.tvTable2.Nodes.Count; i++)
                     {
-                        s = "SELECT TableState FROM TBTableList WHERE TableID='" + this.tvTable2.Nodes[i].Text + "'";
+                        sql = "SELECT TableState FROM TBTableList WHERE TableID='" + this.tvTable2.Nodes[i].Text + "'";
 
-                        object OBJ = SqlHelper.ExecuteScalar(CommandType.Text, s);
+                        object OBJ = SqlHelper.ExecuteScalar(CommandType.Text, sql);
                         if (OBJ is DBNull)
                         {
                             continue;
                         }
                         else if (OBJ.ToString() == "1")
                         {
-                            s = "UPDATE TBTableList SET TableState=3,BookingID=@BookingID WHERE TableID=@TableID";
-                            SqlHelper.ExecuteNonQuery(CommandType.Text, s, new SQLiteParameter[] { new SQLiteParameter("@BookingID", bookingID), new SQLiteParameter("@TableID", tvTable2.Nodes[i].Text) });
+                            sql = "UPDATE TBTableList SET TableState=3,BookingID=@BookingID WHERE TableID=@TableID";
+                            SqlHelper.ExecuteNonQuery(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@BookingID", bookingID), new SQLiteParameter("@TableID", tvTable2.Nodes[i].Text) });
                         }
                         else
                         {
-                            s = "UPDATE TBTableList SET BookingID=@BookingID WHERE TableID=@TableID";
-                            SqlHelper.ExecuteNonQuery(CommandType.Text, s, new SQLiteParameter[] { new SQLiteParameter("@BookingID", bookingID), new SQLiteParameter("@TableID", tvTable2.Nodes[i].Text) });
+                            sql = "UPDATE TBTableList SET BookingID=@BookingID WHERE TableID=@TableID";
+                            SqlHelper.ExecuteNonQuery(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@BookingID", bookingID), new SQLiteParameter("@TableID", tvTable2.Nodes[i].Text) });
                         }
                     }
                     ShowMessge(1, "预订成功！");

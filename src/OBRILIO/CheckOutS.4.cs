@@ -8,7 +8,6 @@ namespace TortaVo.OBRILIO
 {
     public partial class CheckOutS : TortaVo.Common.Controls.BaseForm
     {
-        private string sq = "";
         private void txtCompanyGZ_TextChanged(object sender, EventArgs e)
         {
             try
@@ -25,10 +24,10 @@ namespace TortaVo.OBRILIO
                     return;
                 }
                 string key = txtCompanyGZ.Text.Replace("'", "''");
-                sq = "SELECT CompanyName" + TortaVo.Common.Function.ParamInfo.LANGUAGE_FLAG + " CompanyName,CompanyID FROM TBCreditCompany WHERE UseYn=0 AND States<>'D' AND (CompanyID LIKE '%" + key + "%' OR " +
+                sql = "SELECT CompanyName" + TortaVo.Common.Function.ParamInfo.LANGUAGE_FLAG + " CompanyName,CompanyID FROM TBCreditCompany WHERE UseYn=0 AND States<>'D' AND (CompanyID LIKE '%" + key + "%' OR " +
                     " QueryID LIKE '%" + key + "%' OR " +
                      " CompanyName" + TortaVo.Common.Function.ParamInfo.LANGUAGE_FLAG + " LIKE '%" + key + "%')";
-                DataTable tlist = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sq);
+                DataTable tlist = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sql);
                 if (tlist.Rows.Count > 0)
                 {
                     listGZ.DataSource = tlist;
@@ -75,8 +74,8 @@ namespace TortaVo.OBRILIO
                     txtCompanyGZ.Tag = listGZ.SelectedValue.ToString();
                     strGZ = 0;
 
-                    sq = "SELECT Tel,Contact" + TortaVo.Common.Function.ParamInfo.LANGUAGE_FLAG + " Contact,MaxMoney,CreditAmount FROM TBCreditCompany WHERE CompanyID='" + txtCompanyGZ.Tag.ToString().Replace("'", "''") + "'";
-                    DataTable tlist = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sq);
+                    sql = "SELECT Tel,Contact" + TortaVo.Common.Function.ParamInfo.LANGUAGE_FLAG + " Contact,MaxMoney,CreditAmount FROM TBCreditCompany WHERE CompanyID='" + txtCompanyGZ.Tag.ToString().Replace("'", "''") + "'";
+                    DataTable tlist = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sql);
                     if (tlist.Rows.Count > 0)
                     {
                         txtNameGZ.Text = tlist.Rows[0]["Contact"].ToString();
@@ -121,8 +120,8 @@ namespace TortaVo.OBRILIO
                     txtCompanyGZ.Tag = listGZ.SelectedValue.ToString();
                     strGZ = 0;
 
-                    sq = "SELECT Tel,Contact" + TortaVo.Common.Function.ParamInfo.LANGUAGE_FLAG + " Contact,MaxMoney,CreditAmount FROM TBCreditCompany WHERE CompanyID='" + txtCompanyGZ.Tag.ToString().Replace("'", "''") + "'";
-                    DataTable tlist = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sq);
+                    sql = "SELECT Tel,Contact" + TortaVo.Common.Function.ParamInfo.LANGUAGE_FLAG + " Contact,MaxMoney,CreditAmount FROM TBCreditCompany WHERE CompanyID='" + txtCompanyGZ.Tag.ToString().Replace("'", "''") + "'";
+                    DataTable tlist = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sql);
                     if (tlist.Rows.Count > 0)
                     {
                         txtNameGZ.Text = tlist.Rows[0]["Contact"].ToString();
@@ -216,8 +215,8 @@ namespace TortaVo.OBRILIO
                 txtCompanyGZ.Tag = listGZ.SelectedValue.ToString();
                 strGZ = 0;
 
-                sq = "SELECT Tel,Contact" + TortaVo.Common.Function.ParamInfo.LANGUAGE_FLAG + " Contact,MaxMoney,CreditAmount FROM TBCreditCompany WHERE CompanyID='" + txtCompanyGZ.Tag.ToString().Replace("'", "''") + "'";
-                DataTable tlist = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sq);
+                sql = "SELECT Tel,Contact" + TortaVo.Common.Function.ParamInfo.LANGUAGE_FLAG + " Contact,MaxMoney,CreditAmount FROM TBCreditCompany WHERE CompanyID='" + txtCompanyGZ.Tag.ToString().Replace("'", "''") + "'";
+                DataTable tlist = TortaVo.Common.Function.SqlHelper.ExecuteTables(CommandType.Text, sql);
                 if (tlist.Rows.Count > 0)
                 {
                     txtNameGZ.Text = tlist.Rows[0]["Contact"].ToString();

@@ -21,7 +21,7 @@ namespace TortaVo.OBRILIO
 {
     public partial class TakeAway : Common.Controls.BaseForm
     {
-        private string strValue = "";
+        private string sql = "";
         /// <summary>
         /// The caller's number is only stored here. GetAddConsumType reads tel_ during Load to fill
         /// txtTel and look up the saved address, so the lookup runs once the controls and discount
@@ -101,9 +101,9 @@ namespace TortaVo.OBRILIO
                 // columns and aliases it back to ItemText, so the loop always reads the same name.
                 // The ItemSort order fixes the item positions that cMenu_Opening addresses by
                 // index 0 to 4.
-                strValue = "SELECT ItemText" + ParamInfo.LANGUAGE_FLAG + " ItemText,ItemValue FROM TBComboList WHERE ListName='AddConSumCMenu' ORDER BY ItemSort";
+                sql = "SELECT ItemText" + ParamInfo.LANGUAGE_FLAG + " ItemText,ItemValue FROM TBComboList WHERE ListName='AddConSumCMenu' ORDER BY ItemSort";
 
-                System.Data.DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                System.Data.DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, sql);
 
                 // Each menu entry keeps its ItemValue in Tag. cMenu_ItemClicked dispatches on the
                 // Tag values "1", "3" and "4", so those values in TBComboList decide which entry
@@ -120,8 +120,8 @@ namespace TortaVo.OBRILIO
                 // position 0 as the no-discount choice. GetZPrice and btnAddConsum_Click treat
                 // SelectedIndex 0 as no discount, and cmbDisCount_SelectedIndexChanged does the
                 // same for value "0", so this row has to stay first.
-                strValue = "SELECT DiscountID,DiscountName" + ParamInfo.LANGUAGE_FLAG + " DiscountName,IsDefault FROM TBDiscountType WHERE UseYn=0";
-                DataTable dtDiscount = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                sql = "SELECT DiscountID,DiscountName" + ParamInfo.LANGUAGE_FLAG + " DiscountName,IsDefault FROM TBDiscountType WHERE UseYn=0";
+                DataTable dtDiscount = SqlHelper.ExecuteTables(CommandType.Text, sql);
                 DataRow drDiscount = dtDiscount.NewRow();
                 drDiscount["DiscountID"] = "0";
                 drDiscount["DiscountName"] = "普通消费";
@@ -156,8 +156,8 @@ namespace TortaVo.OBRILIO
                     // literal. If no TBTakeAway row matches, the address is left empty; otherwise
                     // the stored Adds text is shown. Staff can edit it before confirming, because
                     // btnAddConsum_Click writes txtAdd back to the history.
-                    strValue = "SELECT Adds FROM TBTakeAway WHERE Tel='" + tel_.Replace("'", "''") + "'";
-                    object ob = SqlHelper.ExecuteScalar(CommandType.Text, strValue);
+                    sql = "SELECT Adds FROM TBTakeAway WHERE Tel='" + tel_.Replace("'", "''") + "'";
+                    object ob = SqlHelper.ExecuteScalar(CommandType.Text, sql);
                     if (ob == null)
                     {
                         txtAdd.Text = "";
@@ -359,12 +359,12 @@ namespace TortaVo.OBRILIO
                     // used. Example: PlaceID "3" reads place 3, while "3,5" reads PLACE_ID. The
                     // filter matches menuId anywhere in MenuID or QueryID, so "12" matches both
                     // "123" and "512".
-                    strValue = "SELECT MenuID MenuID0,MenuName" + ParamInfo.LANGUAGE_FLAG + " MenuName0,(SELECT UnitName" + ParamInfo.LANGUAGE_FLAG + " FROM TBUnit WHERE UnitID=TBMenuList.UnitID) UnitName0,SPrice SPrice0" +
+                    sql = "SELECT MenuID MenuID0,MenuName" + ParamInfo.LANGUAGE_FLAG + " MenuName0,(SELECT UnitName" + ParamInfo.LANGUAGE_FLAG + " FROM TBUnit WHERE UnitID=TBMenuList.UnitID) UnitName0,SPrice SPrice0" +
                     ",CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT Stock FROM TBPlaceGoods WHERE PlaceID='" + ParamInfo.PLACE_ID + "' AND MenuID=TBMenuList.MenuID) END " +
                     "Stock0,CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID='" + ParamInfo.PLACE_ID + "' AND MenuID=TBMenuList.MenuID) END IsGuqing0" +
                     ",IsStock IsStock0,CPrice CPrice0,MPrice MPrice0,Rate Rate0,PlaceID PlaceID0,UnitID UnitID0,ClassID ClassID0,(SELECT ClassName" + ParamInfo.LANGUAGE_FLAG + " FROM TBMenuClass WHERE ClassID=TBMenuList.ClassID) ClassName0,IsCompo IsCompo0,IsDiscount IsDiscount0 FROM TBMenuList WHERE IsSale=1 AND IsStop=0 AND UseYn=0 AND (MenuID LIKE '%" + menuId.Replace("'", "''") + "%' OR QueryID  LIKE '%" + menuId.Replace("'", "''") + "%') ORDER BY OrderID";
 
-                    gvList.DataSource = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                    gvList.DataSource = SqlHelper.ExecuteTables(CommandType.Text, sql);
 
                     if (gvList.Rows.Count > 0)
                     {
@@ -397,17 +397,17 @@ namespace TortaVo.OBRILIO
 
                     tvClass.Nodes.Clear();
 
-                    strValue = "SELECT MenuID ,QueryID,MenuName" + ParamInfo.LANGUAGE_FLAG + " MenuName,(SELECT UnitName" + ParamInfo.LANGUAGE_FLAG + " FROM TBUnit WHERE UnitID=TBMenuList.UnitID) UnitName,SPrice " +
+                    sql = "SELECT MenuID ,QueryID,MenuName" + ParamInfo.LANGUAGE_FLAG + " MenuName,(SELECT UnitName" + ParamInfo.LANGUAGE_FLAG + " FROM TBUnit WHERE UnitID=TBMenuList.UnitID) UnitName,SPrice " +
                     ",CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT Stock FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT Stock FROM TBPlaceGoods WHERE PlaceID='" + ParamInfo.PLACE_ID + "' AND MenuID=TBMenuList.MenuID) END Stock" +
                     ",CASE CHARINDEX(',',PlaceID) WHEN 0 THEN (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID=TBMenuList.PlaceID AND MenuID=TBMenuList.MenuID) ELSE (SELECT IsSale FROM TBPlaceGoods WHERE PlaceID='" + ParamInfo.PLACE_ID + "' AND MenuID=TBMenuList.MenuID) END IsGuqing" +
                     ",IsStock,CPrice,MPrice,Rate,PlaceID,UnitID,ClassID,(SELECT ClassName" + ParamInfo.LANGUAGE_FLAG + " FROM TBMenuClass WHERE ClassID=TBMenuList.ClassID) ClassName,IsCompo,IsHotMenu,IsDiscount FROM TBMenuList WHERE IsSale=1 AND IsStop=0 AND UseYn=0  ORDER BY OrderID";
 
 
-                    System.Data.DataTable dtMenu = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                    System.Data.DataTable dtMenu = SqlHelper.ExecuteTables(CommandType.Text, sql);
 
-                    strValue = "SELECT ClassID,ClassName" + ParamInfo.LANGUAGE_FLAG + " ClassName,ParentID,OrderID FROM TBMenuClass WHERE ClassID<>1 AND ClassID<>2 AND UseYn=0";
+                    sql = "SELECT ClassID,ClassName" + ParamInfo.LANGUAGE_FLAG + " ClassName,ParentID,OrderID FROM TBMenuClass WHERE ClassID<>1 AND ClassID<>2 AND UseYn=0";
 
-                    System.Data.DataTable dtClass = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                    System.Data.DataTable dtClass = SqlHelper.ExecuteTables(CommandType.Text, sql);
 
 
                     // Items with IsHotMenu=1 are listed under this first group and again under
@@ -1263,8 +1263,8 @@ namespace TortaVo.OBRILIO
 
                     if (IsDiscount == "1")
                     {
-                        strValue = "SELECT DiscountID,DiscountFlag,Monday,Tuesday,Wednesday,Thursday,Friday,Saturday,Sunday,StrDate,EndDate,IsDefault FROM TBDiscountType WHERE UseYn=0 AND DiscountID=" + cmbDisCount.SelectedValue.ToString();
-                        DataTable dtDiscount = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                        sql = "SELECT DiscountID,DiscountFlag,Monday,Tuesday,Wednesday,Thursday,Friday,Saturday,Sunday,StrDate,EndDate,IsDefault FROM TBDiscountType WHERE UseYn=0 AND DiscountID=" + cmbDisCount.SelectedValue.ToString();
+                        DataTable dtDiscount = SqlHelper.ExecuteTables(CommandType.Text, sql);
                         if (dtDiscount.Rows.Count > 0)
                         {
                             // DiscountFlag 0 applies every day, 1 applies by weekday and 2 applies
@@ -1304,8 +1304,8 @@ namespace TortaVo.OBRILIO
                             // Looks up the scheme's multiplier for the item's class. If no row
                             // exists, the list price is kept; if several exist, only the first is
                             // used.
-                            strValue = "SELECT DiscountValue FROM TBDiscountRange WHERE ClassID=" + classID + " AND DiscountID=" + cmbDisCount.SelectedValue.ToString();
-                            DataTable dtValue = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                            sql = "SELECT DiscountValue FROM TBDiscountRange WHERE ClassID=" + classID + " AND DiscountID=" + cmbDisCount.SelectedValue.ToString();
+                            DataTable dtValue = SqlHelper.ExecuteTables(CommandType.Text, sql);
                             if (dtValue.Rows.Count > 0)
                             {
 
@@ -1818,8 +1818,8 @@ namespace TortaVo.OBRILIO
                         {
                             InsertEndConsum(cBuCai[n], inputID, orderNum, inTime, 1);
                         }
-                        strValue = "SELECT A.SubMenuID SubMenuID,A.Nums Nums,B.MenuName0 MenuName,B.PlaceID PlaceID,B.IsStock IsStock,C.UnitName0 UnitName FROM TBMenuCompose A INNER JOIN TBMenuList AS B ON A.SubMenuID = B.MenuID INNER JOIN TBUnit AS C ON B.UnitID = C.UnitID  WHERE A.MenuID=" + cBuCai[n]["MenuID"].ToString();
-                        dtBuCai = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                        sql = "SELECT A.SubMenuID SubMenuID,A.Nums Nums,B.MenuName0 MenuName,B.PlaceID PlaceID,B.IsStock IsStock,C.UnitName0 UnitName FROM TBMenuCompose A INNER JOIN TBMenuList AS B ON A.SubMenuID = B.MenuID INNER JOIN TBUnit AS C ON B.UnitID = C.UnitID  WHERE A.MenuID=" + cBuCai[n]["MenuID"].ToString();
+                        dtBuCai = SqlHelper.ExecuteTables(CommandType.Text, sql);
                         for (int m = 0; m < dtBuCai.Rows.Count; m++)
                         {
                             dr = dtConsum.NewRow();
@@ -1990,8 +1990,8 @@ namespace TortaVo.OBRILIO
                 // printer are adjacent. strTemp holds the current printer. Rows are collected
                 // while the printer stays the same and printed when it changes. Example: places A
                 // and B on P1 and C on P2 give one slip for A and B on P1, then one for C on P2.
-                strValue = "SELECT A.PlaceID PlaceID,B.Prints Print0 FROM TBPlace A INNER JOIN TBDelivery B ON A.DeliveryID=B.DeliveryID WHERE A.IsConsume=1 AND A.DeliveryID<>0 ORDER BY B.Prints";
-                dtPlace = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                sql = "SELECT A.PlaceID PlaceID,B.Prints Print0 FROM TBPlace A INNER JOIN TBDelivery B ON A.DeliveryID=B.DeliveryID WHERE A.IsConsume=1 AND A.DeliveryID<>0 ORDER BY B.Prints";
+                dtPlace = SqlHelper.ExecuteTables(CommandType.Text, sql);
                 string strTemp = "";
                 dt = new DsReport.AddConsumDataTable();
                 for (int i = 0; i < dtPlace.Rows.Count; i++)
@@ -2171,12 +2171,12 @@ namespace TortaVo.OBRILIO
                     // The amount is formatted to two decimals and subtracted inside the UPDATE, so
                     // the current stock is never read first.
                     parameters[2] = new SQLiteParameter("@Stock", Convert.ToDecimal(count * flag).ToString("0.00"));
-                    strValue = "UPDATE TBPlaceGoods SET Stock=Stock-@Stock WHERE PlaceID=@PlaceID AND MenuID=@MenuID";
-                    SqlHelper.ExecuteNonQuery(CommandType.Text, strValue, parameters);
+                    sql = "UPDATE TBPlaceGoods SET Stock=Stock-@Stock WHERE PlaceID=@PlaceID AND MenuID=@MenuID";
+                    SqlHelper.ExecuteNonQuery(CommandType.Text, sql, parameters);
                 }
 
-                strValue = "SELECT GoodsID,Nums,(SELECT IsStock FROM TBMenuList WHERE MenuID=GoodsID) IsStock,(SELECT PlaceID FROM TBMenuList WHERE MenuID=GoodsID) PlaceID FROM TBMenuGoods WHERE MenuID=" + menuID;
-                DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                sql = "SELECT GoodsID,Nums,(SELECT IsStock FROM TBMenuList WHERE MenuID=GoodsID) IsStock,(SELECT PlaceID FROM TBMenuList WHERE MenuID=GoodsID) PlaceID FROM TBMenuGoods WHERE MenuID=" + menuID;
+                DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, sql);
 
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
@@ -2200,8 +2200,8 @@ namespace TortaVo.OBRILIO
                         // item's own place is not reused. Example: 2 portions of an item that uses
                         // 0.25 of an ingredient subtract 0.50 from that ingredient's stock.
                         parameters[2] = new SQLiteParameter("@Stock", Convert.ToDecimal(Convert.ToDecimal(dt.Rows[i]["Nums"].ToString()) * count * flag).ToString("0.00"));
-                        strValue = "UPDATE TBPlaceGoods SET Stock=Stock-@Stock WHERE PlaceID=@PlaceID AND MenuID=@MenuID";
-                        SqlHelper.ExecuteNonQuery(CommandType.Text, strValue, parameters);
+                        sql = "UPDATE TBPlaceGoods SET Stock=Stock-@Stock WHERE PlaceID=@PlaceID AND MenuID=@MenuID";
+                        SqlHelper.ExecuteNonQuery(CommandType.Text, sql, parameters);
                     }
                 }
             }
@@ -2340,8 +2340,8 @@ namespace TortaVo.OBRILIO
                 }
                 else
                 {
-                    strValue = "SELECT DiscountID,DiscountFlag,Monday,Tuesday,Wednesday,Thursday,Friday,Saturday,Sunday,StrDate,EndDate,IsDefault FROM TBDiscountType WHERE UseYn=0 AND DiscountID=" + cmbDisCount.SelectedValue.ToString();
-                    DataTable dtDiscount = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                    sql = "SELECT DiscountID,DiscountFlag,Monday,Tuesday,Wednesday,Thursday,Friday,Saturday,Sunday,StrDate,EndDate,IsDefault FROM TBDiscountType WHERE UseYn=0 AND DiscountID=" + cmbDisCount.SelectedValue.ToString();
+                    DataTable dtDiscount = SqlHelper.ExecuteTables(CommandType.Text, sql);
                     if (dtDiscount.Rows.Count > 0)
                     {
                         // Same schedule rules as GetZPrice: flag 0 applies every day, 1 by weekday
@@ -2463,8 +2463,8 @@ namespace TortaVo.OBRILIO
                         // match, ZPrice is SPrice times DiscountValue rounded to a whole number,
                         // and Price is ZPrice times Counts. Example: SPrice 23 and value 0.85 give
                         // 19.55, stored as 20, and with Counts 2 the Price is 40.
-                        strValue = "SELECT ClassID,DiscountValue FROM TBDiscountRange WHERE DiscountID=" + cmbDisCount.SelectedValue.ToString();
-                        DataTable dtValue = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                        sql = "SELECT ClassID,DiscountValue FROM TBDiscountRange WHERE DiscountID=" + cmbDisCount.SelectedValue.ToString();
+                        DataTable dtValue = SqlHelper.ExecuteTables(CommandType.Text, sql);
                         txtPriceY.Text = "0.0";
 
 
@@ -2565,8 +2565,8 @@ namespace TortaVo.OBRILIO
 
                 // dt1 lists the consuming places with their kitchen printer in Print0.
                 // InsertEndMenu reads PlaceID and Print0 from it.
-                strValue = "SELECT PlaceID,Print0,CASE DeliveryID WHEN 0 THEN '不打印' ELSE (SELECT Prints FROM TBDelivery WHERE DeliveryID=TBPlace.DeliveryID) END Print1 FROM TBPlace WHERE IsConsume=1";
-                DataTable dt1 = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                sql = "SELECT PlaceID,Print0,CASE DeliveryID WHEN 0 THEN '不打印' ELSE (SELECT Prints FROM TBDelivery WHERE DeliveryID=TBPlace.DeliveryID) END Print1 FROM TBPlace WHERE IsConsume=1";
+                DataTable dt1 = SqlHelper.ExecuteTables(CommandType.Text, sql);
                 SQLiteParameter[] parameters = new SQLiteParameter[45];
 
                 // A bill id is the calendar date as yyyyMMdd followed by a four-digit daily
@@ -2574,8 +2574,8 @@ namespace TortaVo.OBRILIO
                 // 0001. Example: a highest sequence of 0041 gives 0042 after the same date prefix.
                 // The prefix is the calendar date even when the business date below is the
                 // previous day.
-                strValue = "SELECT MAX(InputID) FROM TBCheckIn WHERE SUBSTR(InputID,1,8)='" + inTime.ToString("yyyyMMdd") + "'";
-                inputID = SqlHelper.ExecuteScalar(CommandType.Text, strValue).ToString();
+                sql = "SELECT MAX(InputID) FROM TBCheckIn WHERE SUBSTR(InputID,1,8)='" + inTime.ToString("yyyyMMdd") + "'";
+                inputID = SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
                 if (inputID == "")
                 {
                     parameters[0] = new SQLiteParameter("@InputID", inTime.ToString("yyyyMMdd") + "0001");
@@ -2596,8 +2596,8 @@ namespace TortaVo.OBRILIO
                 // before it belongs to the previous day. Example: earliest 0600 and a time of
                 // 02:30 give 230 < 600, so StrWorkTime is the previous day's yyyyMMdd. With no
                 // shifts defined, today's date is used.
-                strValue = "SELECT MIN(StartTime) FROM TBOrderList";
-                string strVavlue = SqlHelper.ExecuteScalar(CommandType.Text, strValue).ToString();
+                sql = "SELECT MIN(StartTime) FROM TBOrderList";
+                string strVavlue = SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
                 if (strVavlue.Trim() == "")
                 {
                     parameters[6] = new SQLiteParameter("@StrWorkTime", inTime.ToString("yyyyMMdd"));
@@ -2622,8 +2622,8 @@ namespace TortaVo.OBRILIO
                 // bill time. Every upper bound is taken on the next day, so a shift matches once
                 // its start today has passed, and later matches overwrite earlier ones. Example:
                 // with shifts at 0600 and 1600, at 17:00 both match and the 1600 shift is stored.
-                strValue = "SELECT OrderID,StartTime,EndTime FROM TBOrderList ORDER BY StartTime";
-                DataTable dtOrder = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                sql = "SELECT OrderID,StartTime,EndTime FROM TBOrderList ORDER BY StartTime";
+                DataTable dtOrder = SqlHelper.ExecuteTables(CommandType.Text, sql);
                 if (dtOrder.Rows.Count == 0)
                 {
                     parameters[10] = new SQLiteParameter("@StrOrderID", "1");
@@ -2740,7 +2740,7 @@ namespace TortaVo.OBRILIO
                 // address.
                 if (ParamInfo.PRINTTAG == "1")
                 {
-                    strValue = "欢迎光临" + ParamInfo.SHOP_NM + "(Tel:" + ParamInfo.PHONE + ")";
+                    sql = "欢迎光临" + ParamInfo.SHOP_NM + "(Tel:" + ParamInfo.PHONE + ")";
 
                     DsReport.CheckOutDataTable dt2 = new DsReport.CheckOutDataTable();
                     for (int i = 0; i < dtConsum.Rows.Count; i++)
@@ -2766,7 +2766,7 @@ namespace TortaVo.OBRILIO
                     paraheader[3] = new ReportParameter("InType", "应付金额：" + txtPriceF.Text + "\r\n送餐地址：" + txtAdd.Text);
                     paraheader[4] = new ReportParameter("InUser", "收银员：" + ParamInfo.USER_NAME);
                     paraheader[5] = new ReportParameter("InTime", "收银时间：" + inTime.ToString());
-                    paraheader[6] = new ReportParameter("Msg", strValue);
+                    paraheader[6] = new ReportParameter("Msg", sql);
                     for (int i = 0; i < Convert.ToInt32(ParamInfo.PRINTPAGE0); i++)
                     {
                         PrintCheckOutTag(dt2, paraheader);
@@ -2784,8 +2784,8 @@ namespace TortaVo.OBRILIO
                 // included.
                 if (txtTel.Text.Trim() != "")
                 {
-                    strValue = "SELECT Price,Counts FROM TBTakeAway WHERE Tel='" + txtTel.Text.Trim().Replace("'", "''") + "'";
-                    DataTable dt3 = SqlHelper.ExecuteTables(CommandType.Text, strValue);
+                    sql = "SELECT Price,Counts FROM TBTakeAway WHERE Tel='" + txtTel.Text.Trim().Replace("'", "''") + "'";
+                    DataTable dt3 = SqlHelper.ExecuteTables(CommandType.Text, sql);
                     if (dt3.Rows.Count == 0)
                     {
                         parameters = new SQLiteParameter[4];
@@ -2793,8 +2793,8 @@ namespace TortaVo.OBRILIO
                         parameters[1] = new SQLiteParameter("@Adds", txtAdd.Text);
                         parameters[2] = new SQLiteParameter("@Price", txtPrice.Text);
                         parameters[3] = new SQLiteParameter("@Counts", "1");
-                        strValue = "INSERT INTO TBTakeAway (Tel,Adds,Price,Counts)VALUES(@Tel,@Adds,@Price,@Counts)";
-                        SqlHelper.ExecuteNonQuery(CommandType.Text, strValue, parameters);
+                        sql = "INSERT INTO TBTakeAway (Tel,Adds,Price,Counts)VALUES(@Tel,@Adds,@Price,@Counts)";
+                        SqlHelper.ExecuteNonQuery(CommandType.Text, sql, parameters);
                     }
                     else
                     {
@@ -2803,8 +2803,8 @@ namespace TortaVo.OBRILIO
                         parameters[1] = new SQLiteParameter("@Adds", txtAdd.Text);
                         parameters[2] = new SQLiteParameter("@Price", Convert.ToDecimal(dt3.Rows[0]["Price"].ToString()) + Convert.ToDecimal(txtPrice.Text));
                         parameters[3] = new SQLiteParameter("@Counts", Convert.ToInt32(dt3.Rows[0]["Counts"].ToString()) + 1);
-                        strValue = "UPDATE TBTakeAway SET Adds=@Adds,Price=@Price,Counts=@Counts WHERE Tel=@Tel";
-                        SqlHelper.ExecuteNonQuery(CommandType.Text, strValue, parameters);
+                        sql = "UPDATE TBTakeAway SET Adds=@Adds,Price=@Price,Counts=@Counts WHERE Tel=@Tel";
+                        SqlHelper.ExecuteNonQuery(CommandType.Text, sql, parameters);
                     }
                 }
                 // Reached only when every step above succeeded; the form closes without setting a
@@ -2881,8 +2881,8 @@ namespace TortaVo.OBRILIO
             }
             else
             {
-                strValue = "SELECT Adds FROM TBTakeAway WHERE Tel='" + txtTel.Text.Trim().Replace("'", "''") + "'";
-                object ob = SqlHelper.ExecuteScalar(CommandType.Text, strValue);
+                sql = "SELECT Adds FROM TBTakeAway WHERE Tel='" + txtTel.Text.Trim().Replace("'", "''") + "'";
+                object ob = SqlHelper.ExecuteScalar(CommandType.Text, sql);
                 if (ob == null)
                 {
                     txtAdd.Text = "";

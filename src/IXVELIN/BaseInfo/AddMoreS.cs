@@ -7,7 +7,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public partial class AddMoreS : TortaVo.Common.Controls.BaseForm
     {
-        private string SourceStr = "";
+        private string sql = "";
 
         public AddMoreS()
         {
@@ -22,8 +22,8 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                SourceStr = "SELECT * FROM TBRemark WHERE RemarkType=0 ORDER BY RemarkID";
-                chkMore.DataSource = SqlHelper.ExecuteTables(CommandType.Text, SourceStr);
+                sql = "SELECT * FROM TBRemark WHERE RemarkType=0 ORDER BY RemarkID";
+                chkMore.DataSource = SqlHelper.ExecuteTables(CommandType.Text, sql);
                 chkMore.DisplayMember = "RemarkName" + ParamInfo.LANGUAGE_FLAG;
                 chkMore.ValueMember = "RemarkID";
             }

@@ -9,7 +9,7 @@ namespace TortaVo.IXVELIN.BaseInfo
 {
     public partial class DeliveryS : TortaVo.Common.Controls.BaseForm
     {
-        private string SourceStr = "";
+        private string sql = "";
 
         private string id_ = "";
 
@@ -52,8 +52,8 @@ namespace TortaVo.IXVELIN.BaseInfo
                 }
                 else
                 {
-                    SourceStr = "SELECT * FROM TBDelivery WHERE DeliveryID='" + id_.Replace("'", "''") + "'";
-                    DataTable DT = SqlHelper.ExecuteTables(CommandType.Text, SourceStr);
+                    sql = "SELECT * FROM TBDelivery WHERE DeliveryID='" + id_.Replace("'", "''") + "'";
+                    DataTable DT = SqlHelper.ExecuteTables(CommandType.Text, sql);
                     if (DT.Rows.Count > 0)
                     {
                         txtName0.Text = DT.Rows[0]["Name0"].ToString();
@@ -86,8 +86,8 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                SourceStr = "SELECT PrintID,PrintName FROM TBPrint";
-                DataTable DT = SqlHelper.ExecuteTables(CommandType.Text, SourceStr);
+                sql = "SELECT PrintID,PrintName FROM TBPrint";
+                DataTable DT = SqlHelper.ExecuteTables(CommandType.Text, sql);
                 DataRow DR = DT.NewRow();
                 DR[0] = "0";
                 DR[1] = "不打印";
@@ -127,8 +127,8 @@ namespace TortaVo.IXVELIN.BaseInfo
 
                 if (id_.Trim() == "")
                 {
-                    SourceStr = "SELECT COUNT(*) FROM TBDelivery WHERE DeliveryID='" + txtID.Text.Trim().Replace("'", "''") + "'";
-                    if (Convert.ToInt32(SqlHelper.ExecuteScalar(CommandType.Text, SourceStr).ToString()) > 0)
+                    sql = "SELECT COUNT(*) FROM TBDelivery WHERE DeliveryID='" + txtID.Text.Trim().Replace("'", "''") + "'";
+                    if (Convert.ToInt32(SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString()) > 0)
                     {
                         ShowMessge(9, "此编号已经使用，请设定其它编号！");
                         return;
@@ -137,11 +137,11 @@ namespace TortaVo.IXVELIN.BaseInfo
                     parameters[1] = new SQLiteParameter("Name0", txtName0.Text);
                     parameters[2] = new SQLiteParameter("Name1", txtName1.Text);
                     parameters[3] = new SQLiteParameter("Prints", cmbPrint0.Text);
-                    SourceStr = "INSERT INTO TBDelivery " +
+                    sql = "INSERT INTO TBDelivery " +
                                 "(DeliveryID,Name0,Name1,Prints)" +
                                 "VALUES" +
                                 "(@DeliveryID,@Name0,@Name1,@Prints)";
-                    SqlHelper.ExecuteNonQuery(CommandType.Text, SourceStr, parameters);
+                    SqlHelper.ExecuteNonQuery(CommandType.Text, sql, parameters);
                     ShowMessge(6, "传菜部信息新建成功！");
                     GetPlaceInfo();
                 }
@@ -151,10 +151,10 @@ namespace TortaVo.IXVELIN.BaseInfo
                     parameters[1] = new SQLiteParameter("Name0", txtName0.Text);
                     parameters[2] = new SQLiteParameter("Name1", txtName1.Text);
                     parameters[3] = new SQLiteParameter("Prints", cmbPrint0.Text);
-                    SourceStr = "UPDATE TBDelivery SET " +
+                    sql = "UPDATE TBDelivery SET " +
                                 "Name0=@Name0,Name1=@Name1,Prints=@Prints " +
                                 "WHERE DeliveryID=@DeliveryID";
-                    SqlHelper.ExecuteNonQuery(CommandType.Text, SourceStr, parameters);
+                    SqlHelper.ExecuteNonQuery(CommandType.Text, sql, parameters);
                     ShowMessge(6, "传菜部信息修改成功！");
                     Close();
                 }
