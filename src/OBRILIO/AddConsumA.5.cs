@@ -73,7 +73,7 @@ namespace TortaVo.OBRILIO
 
                 decimal disCount;
                 int h;
-                string txtNeed;
+                string startTime;
                 decimal RealPrice;
                 //直接结账
                 if (ParamInfo.ISDIRECTLY == "0")
@@ -112,14 +112,14 @@ namespace TortaVo.OBRILIO
 
                     //StrWorkTime
                     sql = "SELECT MIN(StartTime) FROM TBOrderList";
-                    txtNeed = TortaVo.Common.Function.SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
-                    if (txtNeed.Trim() == "")
+                    startTime = TortaVo.Common.Function.SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
+                    if (startTime.Trim() == "")
                     {
                         values[6] = new SQLiteParameter("@StrWorkTime", dt.ToString("yyyyMMdd"));
                     }
                     else
                     {
-                        if (Convert.ToInt32(dt.ToString("HHmm")) < Convert.ToInt32(txtNeed))
+                        if (Convert.ToInt32(dt.ToString("HHmm")) < Convert.ToInt32(startTime))
                         {
                             values[6] = new SQLiteParameter("@StrWorkTime", dt.AddDays(-1).ToString("yyyyMMdd"));
                         }
@@ -436,10 +436,10 @@ namespace TortaVo.OBRILIO
                         paras[2] = new Microsoft.Reporting.WinForms.ReportParameter("PriceA", "消费总额：" + DisPrice.ToString("0.0"));
                         if (DisPrice != RealPrice)
                         {
-                            txtNeed = "方案打折：" + Convert.ToDecimal(DisPrice - RealPrice).ToString("0.0") + "\r\n";
-                            txtNeed += "应付金额：" + RealPrice.ToString("0.0");
+                            startTime = "方案打折：" + Convert.ToDecimal(DisPrice - RealPrice).ToString("0.0") + "\r\n";
+                            startTime += "应付金额：" + RealPrice.ToString("0.0");
 
-                            paras[3] = new Microsoft.Reporting.WinForms.ReportParameter("InType", txtNeed);
+                            paras[3] = new Microsoft.Reporting.WinForms.ReportParameter("InType", startTime);
                         }
                         else
                         {
@@ -492,14 +492,14 @@ namespace TortaVo.OBRILIO
 
                     //StrWorkTime
                     sql = "SELECT MIN(StartTime) FROM TBOrderList";
-                    txtNeed = TortaVo.Common.Function.SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
-                    if (txtNeed.Trim() == "")
+                    startTime = TortaVo.Common.Function.SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
+                    if (startTime.Trim() == "")
                     {
                         values[6] = new SQLiteParameter("@StrWorkTime", dt.ToString("yyyyMMdd"));
                     }
                     else
                     {
-                        if (Convert.ToInt32(dt.ToString("HHmm")) < Convert.ToInt32(txtNeed))
+                        if (Convert.ToInt32(dt.ToString("HHmm")) < Convert.ToInt32(startTime))
                         {
                             values[6] = new SQLiteParameter("@StrWorkTime", dt.AddDays(-1).ToString("yyyyMMdd"));
                         }

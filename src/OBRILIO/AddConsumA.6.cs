@@ -128,7 +128,7 @@ namespace TortaVo.OBRILIO
                         new SQLiteParameter("@ReceivedCash", gvMain.CurrentRow.Cells["ReceivedCash"].Value.ToString()),
                         new SQLiteParameter("@TableID", txtTable.Text));
 
-                    DsReport.AddConsumDataTable arts = new DsReport.AddConsumDataTable();
+                    DsReport.AddConsumDataTable dtSlip = new DsReport.AddConsumDataTable();
 
                     DsReport.AddConsumDataTable ds = new DsReport.AddConsumDataTable();
 
@@ -145,15 +145,15 @@ namespace TortaVo.OBRILIO
                     //分解菜单单据
                     for (int i = 0; i < dtP.Rows.Count; i++)
                     {
-                        arts = new DsReport.AddConsumDataTable();
+                        dtSlip = new DsReport.AddConsumDataTable();
                         drX = tableNew.Select("PlaceID='" + dtP.Rows[i]["PlaceID"].ToString() + "'");
                         for (int j = 0; j < drX.Length; j++)
                         {
-                            drNew = arts.NewRow();
+                            drNew = dtSlip.NewRow();
                             drNew["NM"] = drX[j]["MenuName"].ToString() + "<退单>";
                             drNew["NUM"] = Convert.ToDecimal(drX[j]["Counts"].ToString()).ToString("0") + "/" + drX[j]["UnitName"].ToString();
                             drNew["MSG"] = "";
-                            arts.Rows.Add(drNew);
+                            dtSlip.Rows.Add(drNew);
                         }
                         if (drX.Length > 0)
                         {
@@ -188,23 +188,23 @@ namespace TortaVo.OBRILIO
                                     {
                                         if (ParamInfo.PRINTNUMTYPE == "0")
                                         {
-                                            PrintAddConsmumTag("退菜单 (" + txtTable.Text.Trim() + ")", "", btnMemo.Tag.ToString(), sPrint0, arts);
+                                            PrintAddConsmumTag("退菜单 (" + txtTable.Text.Trim() + ")", "", btnMemo.Tag.ToString(), sPrint0, dtSlip);
                                         }
                                         else
                                         {
-                                            PrintAddConsmumTag("退菜单 (" + gvMain.CurrentRow.Cells["InputID"].Value.ToString().Substring(8) + ")", "", btnMemo.Tag.ToString(), sPrint0, arts);
+                                            PrintAddConsmumTag("退菜单 (" + gvMain.CurrentRow.Cells["InputID"].Value.ToString().Substring(8) + ")", "", btnMemo.Tag.ToString(), sPrint0, dtSlip);
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    for (int j = 0; j < arts.Rows.Count; j++)
+                                    for (int j = 0; j < dtSlip.Rows.Count; j++)
                                     {
                                         ds = new DsReport.AddConsumDataTable();
                                         drNew = ds.NewRow();
-                                        for (int k = 0; k < arts.Columns.Count; k++)
+                                        for (int k = 0; k < dtSlip.Columns.Count; k++)
                                         {
-                                            drNew[k] = arts.Rows[j][k];
+                                            drNew[k] = dtSlip.Rows[j][k];
                                         }
                                         ds.Rows.Add(drNew);
                                         for (int k = 0; k < Convert.ToInt32(ParamInfo.PRINTPAGE1); k++)
@@ -229,7 +229,7 @@ namespace TortaVo.OBRILIO
                     sql = "SELECT A.PlaceID PlaceID,B.Prints Print0 FROM TBPlace A INNER JOIN TBDelivery B ON A.DeliveryID=B.DeliveryID WHERE A.IsConsume=1 AND A.DeliveryID<>0 ORDER BY B.Prints";
                     dtP = SqlHelper.ExecuteTables(CommandType.Text, sql);
                     string Print0 = "";
-                    arts = new DsReport.AddConsumDataTable();
+                    dtSlip = new DsReport.AddConsumDataTable();
                     for (int i = 0; i < dtP.Rows.Count; i++)
                     {
                         if (Print0 == dtP.Rows[i]["Print0"].ToString().Trim() || Print0 == "")
@@ -238,48 +238,48 @@ namespace TortaVo.OBRILIO
                             drX = tableNew.Select("PlaceID='" + dtP.Rows[i]["PlaceID"].ToString() + "'");
                             for (int j = 0; j < drX.Length; j++)
                             {
-                                drNew = arts.NewRow();
+                                drNew = dtSlip.NewRow();
                                 drNew["NM"] = drX[j]["MenuName"].ToString() + "<退单>";
                                 drNew["NUM"] = Convert.ToDecimal(drX[j]["Counts"].ToString()).ToString("0") + "/" + drX[j]["UnitName"].ToString();
                                 drNew["MSG"] ="";
-                                arts.Rows.Add(drNew);
+                                dtSlip.Rows.Add(drNew);
                             }
                         }
                         else
                         {
-                            if (arts.Rows.Count > 0)
+                            if (dtSlip.Rows.Count > 0)
                             {
                                 if (ParamInfo.PRINTNUMTYPE == "0")
                                 {
-                                    PrintAddConsmumTag("传菜单 (" + txtTable.Text.Trim() + ")", "", btnMemo.Tag.ToString(), Print0, arts);
+                                    PrintAddConsmumTag("传菜单 (" + txtTable.Text.Trim() + ")", "", btnMemo.Tag.ToString(), Print0, dtSlip);
                                 }
                                 else
                                 {
-                                    PrintAddConsmumTag("传菜单 (" + gvMain.CurrentRow.Cells["InputID"].Value.ToString().Substring(8) + ")", "", btnMemo.Tag.ToString(), Print0, arts);
+                                    PrintAddConsmumTag("传菜单 (" + gvMain.CurrentRow.Cells["InputID"].Value.ToString().Substring(8) + ")", "", btnMemo.Tag.ToString(), Print0, dtSlip);
                                 }
                             }
-                            arts = new DsReport.AddConsumDataTable();
+                            dtSlip = new DsReport.AddConsumDataTable();
                             Print0 = dtP.Rows[i]["Print0"].ToString().Trim();
                             drX = tableNew.Select("PlaceID='" + dtP.Rows[i]["PlaceID"].ToString() + "'");
                             for (int j = 0; j < drX.Length; j++)
                             {
-                                drNew = arts.NewRow();
+                                drNew = dtSlip.NewRow();
                                 drNew["NM"] = drX[j]["MenuName"].ToString() + "<退单>";
                                 drNew["NUM"] = Convert.ToDecimal(drX[j]["Counts"].ToString()).ToString("0") + "/" + drX[j]["UnitName"].ToString();
                                 drNew["MSG"] = "";
-                                arts.Rows.Add(drNew);
+                                dtSlip.Rows.Add(drNew);
                             }
                         }
                     }
-                    if (arts.Rows.Count > 0)
+                    if (dtSlip.Rows.Count > 0)
                     {
                             if (ParamInfo.PRINTNUMTYPE == "0")
                             {
-                                PrintAddConsmumTag("传菜单 (" + txtTable.Text.Trim() + ")", "", btnMemo.Tag.ToString(), Print0, arts);
+                                PrintAddConsmumTag("传菜单 (" + txtTable.Text.Trim() + ")", "", btnMemo.Tag.ToString(), Print0, dtSlip);
                             }
                             else
                             {
-                                PrintAddConsmumTag("传菜单 (" + gvMain.CurrentRow.Cells["InputID"].Value.ToString().Substring(8) + ")", "", btnMemo.Tag.ToString(), Print0, arts);
+                                PrintAddConsmumTag("传菜单 (" + gvMain.CurrentRow.Cells["InputID"].Value.ToString().Substring(8) + ")", "", btnMemo.Tag.ToString(), Print0, dtSlip);
                             }
                     }
                 }
@@ -307,7 +307,7 @@ namespace TortaVo.OBRILIO
 
          private int InsertNewMenu(string inputID, int orderNum, DateTime inTime)
          {
-             DsReport.AddConsumDataTable rsA = new DsReport.AddConsumDataTable();
+             DsReport.AddConsumDataTable dtOrderSlip = new DsReport.AddConsumDataTable();
              DsReport.AddConsumDataTable dsA = new DsReport.AddConsumDataTable();
              DataRow[] dsP2;
              DataRow drNew;
@@ -364,7 +364,7 @@ namespace TortaVo.OBRILIO
                  DataTable dtP = SqlHelper.ExecuteTables(CommandType.Text, sql);
                  for (int i = 0; i < dtP.Rows.Count; i++)
                  {
-                     rsA = new DsReport.AddConsumDataTable();
+                     dtOrderSlip = new DsReport.AddConsumDataTable();
                      dsP2 = tableNew.Select("PlaceID='" + dtP.Rows[i]["PlaceID"].ToString() + "' AND InFlag=1");
                      for (int j = 0; j < dsP2.Length; j++)
                      {
@@ -399,7 +399,7 @@ namespace TortaVo.OBRILIO
                          {
                              SetStockInfo(dsP2[j]["MenuID"].ToString(), Convert.ToDecimal(dsP2[j]["Counts"].ToString()), 1, 0, PrintType);
                          }
-                         drNew = rsA.NewRow();
+                         drNew = dtOrderSlip.NewRow();
                          if (dsP2[j]["BuyFlagName"].ToString().Trim() == "点单")
                          {
                              drNew["NM"] = dsP2[j]["MenuName"].ToString();
@@ -410,7 +410,7 @@ namespace TortaVo.OBRILIO
                          }
                          drNew["NUM"] = Convert.ToDecimal(dsP2[j]["Counts"].ToString()).ToString("0") + "/" + dsP2[j]["UnitName"].ToString();
                          drNew["MSG"] = dsP2[j]["Memos"].ToString();
-                         rsA.Rows.Add(drNew);
+                         dtOrderSlip.Rows.Add(drNew);
 
                      }
                      if (dsP2.Length > 0)
@@ -446,23 +446,23 @@ namespace TortaVo.OBRILIO
                                  {
                                      if (ParamInfo.PRINTNUMTYPE == "0")
                                      {
-                                         PrintAddConsmumTag("点菜单 (" + txtTable.Text.Trim() + ")", cmbType.Text, btnMemo.Tag.ToString(), PrintType, rsA);
+                                         PrintAddConsmumTag("点菜单 (" + txtTable.Text.Trim() + ")", cmbType.Text, btnMemo.Tag.ToString(), PrintType, dtOrderSlip);
                                      }
                                      else
                                      {
-                                         PrintAddConsmumTag("点菜单 (" + inputID.Substring(8) + ")", cmbType.Text, btnMemo.Tag.ToString(), PrintType, rsA);
+                                         PrintAddConsmumTag("点菜单 (" + inputID.Substring(8) + ")", cmbType.Text, btnMemo.Tag.ToString(), PrintType, dtOrderSlip);
                                      }
                                  }
                              }
                              else
                              {
-                                 for (int j = 0; j < rsA.Rows.Count; j++)
+                                 for (int j = 0; j < dtOrderSlip.Rows.Count; j++)
                                  {
                                      dsA = new DsReport.AddConsumDataTable();
                                      drNew = dsA.NewRow();
-                                     for (int k = 0; k < rsA.Columns.Count; k++)
+                                     for (int k = 0; k < dtOrderSlip.Columns.Count; k++)
                                      {
-                                         drNew[k] = rsA.Rows[j][k];
+                                         drNew[k] = dtOrderSlip.Rows[j][k];
                                      }
                                      dsA.Rows.Add(drNew);
                                      for (int k = 0; k < Convert.ToInt32(ParamInfo.PRINTPAGE1); k++)
@@ -487,7 +487,7 @@ namespace TortaVo.OBRILIO
                  sql = "SELECT A.PlaceID PlaceID,B.Prints Print0 FROM TBPlace A INNER JOIN TBDelivery B ON A.DeliveryID=B.DeliveryID WHERE A.IsConsume=1 AND A.DeliveryID<>0 ORDER BY B.Prints";
                  dtP = SqlHelper.ExecuteTables(CommandType.Text, sql);
                  string Print0 = "";
-                 rsA = new DsReport.AddConsumDataTable();
+                 dtOrderSlip = new DsReport.AddConsumDataTable();
                  for (int i = 0; i < dtP.Rows.Count;i++ )
                  {
                      if (Print0 == dtP.Rows[i]["Print0"].ToString().Trim() || Print0 == "")
@@ -496,7 +496,7 @@ namespace TortaVo.OBRILIO
                          dsP2 = tableNew.Select("PlaceID='" + dtP.Rows[i]["PlaceID"].ToString() + "'");
                          for (int j = 0; j < dsP2.Length ; j++)
                          {
-                             drNew = rsA.NewRow();
+                             drNew = dtOrderSlip.NewRow();
                              if (dsP2[j]["BuyFlag"].ToString().Trim() == "1")
                              {
                                  drNew["NM"] = dsP2[j]["MenuName"].ToString();
@@ -511,28 +511,28 @@ namespace TortaVo.OBRILIO
                              }
                              drNew["NUM"] = Convert.ToDecimal(dsP2[j]["Counts"].ToString()).ToString("0") + "/" + dsP2[j]["UnitName"].ToString();
                              drNew["MSG"] = dsP2[j]["Memos"].ToString();
-                             rsA.Rows.Add(drNew);
+                             dtOrderSlip.Rows.Add(drNew);
                          }
                      }
                      else
                      {
-                         if (rsA.Rows.Count > 0)
+                         if (dtOrderSlip.Rows.Count > 0)
                          {
                              if (ParamInfo.PRINTNUMTYPE == "0")
                              {
-                                 PrintAddConsmumTag("传菜单 (" + txtTable.Text.Trim() + ")", "即起", btnMemo.Tag.ToString(), Print0, rsA);
+                                 PrintAddConsmumTag("传菜单 (" + txtTable.Text.Trim() + ")", "即起", btnMemo.Tag.ToString(), Print0, dtOrderSlip);
                              }
                              else
                              {
-                                 PrintAddConsmumTag("传菜单 (" + inputID.Substring(8) + ")", "即起", btnMemo.Tag.ToString(), Print0, rsA);
+                                 PrintAddConsmumTag("传菜单 (" + inputID.Substring(8) + ")", "即起", btnMemo.Tag.ToString(), Print0, dtOrderSlip);
                              }
                          }
-                         rsA = new DsReport.AddConsumDataTable();
+                         dtOrderSlip = new DsReport.AddConsumDataTable();
                          Print0 = dtP.Rows[i]["Print0"].ToString().Trim();
                          dsP2 = tableNew.Select("PlaceID='" + dtP.Rows[i]["PlaceID"].ToString() + "'");
                          for (int j = 0; j < dsP2.Length; j++)
                          {
-                             drNew = rsA.NewRow();
+                             drNew = dtOrderSlip.NewRow();
                              if (dsP2[j]["BuyFlag"].ToString().Trim() == "1")
                              {
                                  drNew["NM"] = dsP2[j]["MenuName"].ToString();
@@ -547,19 +547,19 @@ namespace TortaVo.OBRILIO
                              }
                              drNew["NUM"] = Convert.ToDecimal(dsP2[j]["Counts"].ToString()).ToString("0") + "/" + dsP2[j]["UnitName"].ToString();
                              drNew["MSG"] = dsP2[j]["Memos"].ToString();
-                             rsA.Rows.Add(drNew);
+                             dtOrderSlip.Rows.Add(drNew);
                          }
                      }
                  }
-                 if (rsA.Rows.Count > 0)
+                 if (dtOrderSlip.Rows.Count > 0)
                  {
                      if (ParamInfo.PRINTNUMTYPE == "0")
                      {
-                         PrintAddConsmumTag("传菜单 (" + txtTable.Text.Trim() + ")", "即起", btnMemo.Tag.ToString(), Print0, rsA);
+                         PrintAddConsmumTag("传菜单 (" + txtTable.Text.Trim() + ")", "即起", btnMemo.Tag.ToString(), Print0, dtOrderSlip);
                      }
                      else
                      {
-                         PrintAddConsmumTag("传菜单 (" + inputID.Substring(8) + ")", "即起", btnMemo.Tag.ToString(), Print0, rsA);
+                         PrintAddConsmumTag("传菜单 (" + inputID.Substring(8) + ")", "即起", btnMemo.Tag.ToString(), Print0, dtOrderSlip);
                      }
                  }
                  return orderNum;

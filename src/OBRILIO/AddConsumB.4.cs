@@ -71,14 +71,14 @@ namespace TortaVo.OBRILIO
                 parms[4] = new SQLiteParameter("@GuestName", "");
                 parms[5] = new SQLiteParameter("@StrTime", OPENTIME.ToString("yyyy-MM-dd HH:mm:ss"));
                 sql_ = "SELECT MIN(StartTime) FROM TBOrderList";
-                string iBeginTime = SqlHelper.ExecuteScalar(CommandType.Text, sql_).ToString();
-                if (iBeginTime.Trim() == "")
+                string startTime = SqlHelper.ExecuteScalar(CommandType.Text, sql_).ToString();
+                if (startTime.Trim() == "")
                 {
                     parms[6] = new SQLiteParameter("@StrWorkTime", OPENTIME.ToString("yyyyMMdd"));
                 }
                 else
                 {
-                    if (Convert.ToInt32(OPENTIME.ToString("HHmm")) < Convert.ToInt32(iBeginTime))
+                    if (Convert.ToInt32(OPENTIME.ToString("HHmm")) < Convert.ToInt32(startTime))
                     {
                         parms[6] = new SQLiteParameter("@StrWorkTime", OPENTIME.AddDays(-1).ToString("yyyyMMdd"));
                     }

@@ -314,11 +314,11 @@ namespace TortaVo.OBRILIO
         protected override void WndProc(ref Message m)
         {
 
-            int mag = m.Msg;
-            if (mag == 786)
+            int msg = m.Msg;
+            if (msg == 786)
             {
-                mag = m.WParam.ToInt32();
-                switch (mag)
+                msg = m.WParam.ToInt32();
+                switch (msg)
                 {
                     case 200:
                         txtID.Focus();

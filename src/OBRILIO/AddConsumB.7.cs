@@ -168,19 +168,19 @@ namespace TortaVo.OBRILIO
                         dtTemC = SqlHelper.ExecuteTables(CommandType.Text, strSql);
                         for (int j = 0; j < dtTemC.Rows.Count; j++)
                         {
-                            DataRow drew = dtCons.NewRow();
-                            drew["MenuID"] = dtTemC.Rows[j]["SubMenuID"].ToString();
-                            drew["MenuName"] = dtTemC.Rows[j]["MenuName"].ToString();
-                            drew["PlaceID"] = dtTemC.Rows[j]["PlaceID"].ToString();
-                            drew["IsStock"] = dtTemC.Rows[j]["IsStock"].ToString();
-                            drew["BuyFlagName"] = drCons[i]["BuyFlagName"].ToString();
-                            drew["BuyFlag"] = drCons[i]["BuyFlag"].ToString();
-                            drew["Memos"] = drCons[i]["Memos"].ToString();
-                            drew["UnitName"] = dtTemC.Rows[j]["UnitName"].ToString();
-                            drew["MenuType"] = "True";
-                            drew["InFlag"] = drCons[i]["InFlag"].ToString();
-                            drew["Counts"] = Convert.ToDecimal(dtTemC.Rows[j]["Nums"].ToString()) * Convert.ToDecimal(drCons[i]["Counts"].ToString());
-                            dtCons.Rows.Add(drew);
+                            DataRow drNew = dtCons.NewRow();
+                            drNew["MenuID"] = dtTemC.Rows[j]["SubMenuID"].ToString();
+                            drNew["MenuName"] = dtTemC.Rows[j]["MenuName"].ToString();
+                            drNew["PlaceID"] = dtTemC.Rows[j]["PlaceID"].ToString();
+                            drNew["IsStock"] = dtTemC.Rows[j]["IsStock"].ToString();
+                            drNew["BuyFlagName"] = drCons[i]["BuyFlagName"].ToString();
+                            drNew["BuyFlag"] = drCons[i]["BuyFlag"].ToString();
+                            drNew["Memos"] = drCons[i]["Memos"].ToString();
+                            drNew["UnitName"] = dtTemC.Rows[j]["UnitName"].ToString();
+                            drNew["MenuType"] = "True";
+                            drNew["InFlag"] = drCons[i]["InFlag"].ToString();
+                            drNew["Counts"] = Convert.ToDecimal(dtTemC.Rows[j]["Nums"].ToString()) * Convert.ToDecimal(drCons[i]["Counts"].ToString());
+                            dtCons.Rows.Add(drNew);
                         }
                         dtCons.Rows.Remove(drCons[i]);
                     }

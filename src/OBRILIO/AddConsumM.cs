@@ -2269,14 +2269,14 @@ namespace TortaVo.OBRILIO
                 sParm[4] = new SQLiteParameter("@GuestName", "外卖");
                 sParm[5] = new SQLiteParameter("@StrTime", strTime.ToString("yyyy-MM-dd HH:mm:ss"));
                 sqlStr = "SELECT MIN(StartTime) FROM TBOrderList";
-                String strOrderM = SqlHelper.ExecuteScalar(CommandType.Text, sqlStr).ToString();
-                if (strOrderM.Trim() == "")
+                String startTime = SqlHelper.ExecuteScalar(CommandType.Text, sqlStr).ToString();
+                if (startTime.Trim() == "")
                 {
                     sParm[6] = new SQLiteParameter("@StrWorkTime", strTime.ToString("yyyyMMdd"));
                 }
                 else
                 {
-                    if (Convert.ToInt32(strTime.ToString("HHmm")) < Convert.ToInt32(strOrderM))
+                    if (Convert.ToInt32(strTime.ToString("HHmm")) < Convert.ToInt32(startTime))
                     {
                         sParm[6] = new SQLiteParameter("@StrWorkTime", strTime.AddDays(-1).ToString("yyyyMMdd"));
                     }

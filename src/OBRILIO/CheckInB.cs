@@ -642,19 +642,19 @@ namespace TortaVo.OBRILIO
                 // 修改原料库存
                 sqlText = "SELECT GoodsID,Nums,(SELECT IsStock FROM TBMenuList WHERE MenuID=GoodsID) IsStock,(SELECT PlaceID FROM TBMenuList WHERE MenuID=GoodsID) PlaceID FROM TBMenuGoods WHERE MenuID=" + Convert.ToInt64(menuID).ToString();
                 DataTable dt = SqlHelper.ExecuteTables(CommandType.Text, sqlText);
-                string[] menuKnowHowPlaces;
+                string[] placeIds;
                 for (int j = 0; j < dt.Rows.Count; j++)
                 {
                     if (dt.Rows[j]["IsStock"].ToString() == "1")
                     {
-                        menuKnowHowPlaces = dt.Rows[j]["PlaceID"].ToString().Split(',');
-                        if (menuKnowHowPlaces.Length > 1)
+                        placeIds = dt.Rows[j]["PlaceID"].ToString().Split(',');
+                        if (placeIds.Length > 1)
                         {
                             placeId = ParamInfo.PLACE_ID;
                         }
                         else
                         {
-                            placeId = menuKnowHowPlaces[0];
+                            placeId = placeIds[0];
                         }
                         sqlParams = new SQLiteParameter[3];
                         sqlParams[0] = new SQLiteParameter("@PlaceID", placeId);

@@ -560,8 +560,8 @@ namespace TortaVo.OBRILIO
         {
             // The TCP client's event is handed to the UI thread with BeginInvoke, which returns at
             // once. PacketReceived then runs in turn with other UI messages.
-            PacketReceivedDelegate crm2 = new PacketReceivedDelegate(PacketReceived);
-            this.BeginInvoke(crm2, e.Data);
+            PacketReceivedDelegate handler = new PacketReceivedDelegate(PacketReceived);
+            this.BeginInvoke(handler, e.Data);
         }
 
         private void PacketReceived(string data)
@@ -773,8 +773,8 @@ namespace TortaVo.OBRILIO
         private void tcpClient_Disonnected(object sender, EventArgs e)
         {
             // Disconnect notices are marshalled to the UI thread the same way as packets.
-            DisonnectedDelegate crm2 = new DisonnectedDelegate(Disonnected);
-            this.BeginInvoke(crm2);
+            DisonnectedDelegate handler = new DisonnectedDelegate(Disonnected);
+            this.BeginInvoke(handler);
         }
 
         private void Disonnected()

@@ -2597,14 +2597,14 @@ namespace TortaVo.OBRILIO
                 // 02:30 give 230 < 600, so StrWorkTime is the previous day's yyyyMMdd. With no
                 // shifts defined, today's date is used.
                 sql = "SELECT MIN(StartTime) FROM TBOrderList";
-                string strVavlue = SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
-                if (strVavlue.Trim() == "")
+                string startTime = SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
+                if (startTime.Trim() == "")
                 {
                     parameters[6] = new SQLiteParameter("@StrWorkTime", inTime.ToString("yyyyMMdd"));
                 }
                 else
                 {
-                    if (Convert.ToInt32(inTime.ToString("HHmm")) < Convert.ToInt32(strVavlue))
+                    if (Convert.ToInt32(inTime.ToString("HHmm")) < Convert.ToInt32(startTime))
                     {
                         parameters[6] = new SQLiteParameter("@StrWorkTime", inTime.AddDays(-1).ToString("yyyyMMdd"));
                     }

@@ -104,9 +104,9 @@ namespace TortaVo.IXVELIN.BaseInfo
         {
             try
             {
-                using (TableTypeS ass = new TableTypeS(""))
+                using (TableTypeS typeForm = new TableTypeS(""))
                 {
-                    if (ass.ShowDialog() != DialogResult.No)
+                    if (typeForm.ShowDialog() != DialogResult.No)
                     {
                         this.GetTableTypeInfo();
                     }
@@ -126,9 +126,9 @@ namespace TortaVo.IXVELIN.BaseInfo
                 {
                     return;
                 }
-                using (TableTypeS ass = new TableTypeS(this.gvType.CurrentRow.Cells["TypeID"].Value.ToString()))
+                using (TableTypeS typeForm = new TableTypeS(this.gvType.CurrentRow.Cells["TypeID"].Value.ToString()))
                 {
-                    if (ass.ShowDialog() != DialogResult.No)
+                    if (typeForm.ShowDialog() != DialogResult.No)
                     {
                         this.GetTableTypeInfo();
                     }
@@ -154,9 +154,9 @@ namespace TortaVo.IXVELIN.BaseInfo
                     this.ShowMessge(4, "请选择要进行修改的房台类型信息！");
                     return;
                 }
-                using (TableTypeS ass = new TableTypeS(this.gvType.CurrentRow.Cells["TypeID"].Value.ToString()))
+                using (TableTypeS typeForm = new TableTypeS(this.gvType.CurrentRow.Cells["TypeID"].Value.ToString()))
                 {
-                    if (ass.ShowDialog() != DialogResult.No)
+                    if (typeForm.ShowDialog() != DialogResult.No)
                     {
                         this.GetTableTypeInfo();
                     }

@@ -44,15 +44,15 @@ namespace TortaVo.IXVELIN.Menbers {
 
                 if (id_.Trim() == "") {
                     sql = "SELECT ShopID FROM TBSystemConfig";
-                    string CompanyID = SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
+                    string shopId = SqlHelper.ExecuteScalar(CommandType.Text, sql).ToString();
 
                     sql = "SELECT MAX(CompanyID) FROM TBCreditCompany WHERE SUBSTR(CompanyID,1,3)=@ShopID";
-                    string WorkshopID = SqlHelper.ExecuteScalar(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@ShopID", CompanyID) }).ToString();
+                    string companyId = SqlHelper.ExecuteScalar(CommandType.Text, sql, new SQLiteParameter[] { new SQLiteParameter("@ShopID", shopId) }).ToString();
 
-                    if (WorkshopID.Trim() == "") { WorkshopID = CompanyID + "0000001"; }
-                    else { WorkshopID = CompanyID + Convert.ToInt32(Convert.ToInt32(WorkshopID.Substring(3)) + 1).ToString("0000000"); }
+                    if (companyId.Trim() == "") { companyId = shopId + "0000001"; }
+                    else { companyId = shopId + Convert.ToInt32(Convert.ToInt32(companyId.Substring(3)) + 1).ToString("0000000"); }
 
-                    txtCompanyID.Text = WorkshopID;
+                    txtCompanyID.Text = companyId;
                     txtName0.Text = "";
                     txtName1.Text = "";
                     txtQueryID.Text = "";

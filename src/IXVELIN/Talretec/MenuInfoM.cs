@@ -80,12 +80,12 @@ namespace TortaVo.IXVELIN.Talretec
                 {
                     str = "select (select MenuName0 from TBMenuList where MenuID=SubMenuID) SubMenuNM,Nums from TBMenuCompose where MenuID=" + dt.Rows[i]["MenuID"].ToString().Trim();
                     dtc = SqlHelper.ExecuteTables(CommandType.Text, str);
-                    string postComy = "";
+                    string composeText = "";
                     for (int j = 0; j < dtc.Rows.Count; j++)
                     {
-                        postComy += dtc.Rows[j]["SubMenuNM"].ToString().Trim() + "=" + dtc.Rows[j]["Nums"].ToString().Trim() + ", ";
+                        composeText += dtc.Rows[j]["SubMenuNM"].ToString().Trim() + "=" + dtc.Rows[j]["Nums"].ToString().Trim() + ", ";
                     }
-                    dataMenu += postComy + "⊥";
+                    dataMenu += composeText + "⊥";
                 }
                 else
                 {
