@@ -661,13 +661,13 @@ namespace TortaVo.OBRILIO
         }
 
         /// <summary>
-        /// Every 22nd tick does a refresh: m counts up, and the tick that finds it at 21 refreshes
+        /// Every 22nd tick does a refresh: refreshTicks counts up, and the tick that finds it at 21 refreshes
         /// and resets it to 0. The refresh reruns GetTableInfo only, restyling the existing buttons
         /// or refilling the list without rebuilding.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (this.m > 20)
+            if (this.refreshTicks > 20)
             {
                 this.touchInfo.CheckState();
 
@@ -680,21 +680,21 @@ namespace TortaVo.OBRILIO
                 {
                     // A failed periodic refresh is skipped; a later tick tries again.
                 }
-                this.m = 0;
+                this.refreshTicks = 0;
             }
             else
             {
-                this.m++;
+                this.refreshTicks++;
             }
 
-            // AD counts ticks and wraps to 0 on the tick after it reaches 6001.
-            if (AD > 6000)
+            // adTicks counts ticks and wraps to 0 on the tick after it reaches 6001.
+            if (adTicks > 6000)
             {
-                AD = 0;
+                adTicks = 0;
             }
             else
             {
-                AD++;
+                adTicks++;
             }
             // Every tick writes the current date and time into btnTime; its Tag, the area id, is
             // unaffected.

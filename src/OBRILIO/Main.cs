@@ -233,8 +233,8 @@ namespace TortaVo.OBRILIO
         /// to detect a double click.
         /// </summary>
         private DateTime btnClick = DateTime.Now;
-        private int m = 0;
-        private int AD = 0;
+        private int refreshTicks = 0;
+        private int adTicks = 0;
         private IContainer components = null;
         public Main()
         {
@@ -245,7 +245,7 @@ namespace TortaVo.OBRILIO
             strCom = "";
             strIdx = 0;
             touchInfo = new TouchInfo(); // 触摸屏接口初始化
-            m = 0;
+            refreshTicks = 0;
             components = null;
 
             // In POS mode the helper program must be running before the form initialises. The

@@ -54,10 +54,10 @@ namespace DRAMEVAN.Tests
         {
             string slips = Ui.Printed(() =>
             {
-                Ui.Set(main, "m", 21);
+                Ui.Set(main, "refreshTicks", 21);
                 Ui.Click(main, "timer1_Tick");
             });
-            Assert.Equal(0, Ui.Get<int>(main, "m"));
+            Assert.Equal(0, Ui.Get<int>(main, "refreshTicks"));
             return slips;
         }
 
