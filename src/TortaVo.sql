@@ -959,7 +959,7 @@ INSERT INTO TBLanguage (FormID,ControlType,ControlName,ControlText,ControlText1,
 ('Returns','PrintParam','JinbanRen','Handled by','经办人',13),
 ('Returns','PrintParam','MenuName','Goods','商品名称',14);
 
--- Captions of the dialogs and list forms (issue 22): BaseForm.GetLanguage (also the Form title) and GlovalFunction.GetLanguage.
+-- Captions of the dialogs and list forms: BaseForm.GetLanguage (also the Form title) and GlovalFunction.GetLanguage.
 INSERT INTO TBLanguage (FormID,ControlType,ControlName,ControlText,ControlText1) VALUES
 ('AddMoreS','Form','AddMoreS','Remarks','设定备注信息'),
 ('AddMoreS','Button','btnSave','Save','保  存'),

@@ -41,7 +41,7 @@ namespace DRAMEVAN.Tests
             List<string> seen = SignIn(TableScreen.Password, out result);
             Assert.Empty(seen);
             Assert.Equal(DialogResult.OK, result);
-            Assert.Equal("0001", ParamInfo.USER_ID);
+            Assert.Equal(TableScreen.UserID, ParamInfo.USER_ID);
             Assert.Equal("管理员", ParamInfo.USER_NAME);
             Assert.Equal("01", ParamInfo.PLACE_ID);
             Assert.Equal("01", ParamInfo.COUNTER_ID);

@@ -18,7 +18,7 @@ namespace DRAMEVAN.Tests
         public MembersStockReportsTests()
         {
             ParamInfo.LANGUAGE_FLAG = "0";
-            ParamInfo.USER_ID = "0001";
+            ParamInfo.USER_ID = TableScreen.UserID;
             ParamInfo.PLACE_ID = "01";
         }
 
