@@ -2529,7 +2529,7 @@ namespace TortaVo.OBRILIO
                 decimal fee;
                 if (decimal.TryParse(txtPriceS.Text, out fee))
                 {
-                    txtPriceF.Text = Convert.ToDecimal(Convert.ToDecimal(txtPriceX.Text) + fee).ToString("0.0");
+                    txtPriceF.Text = (Convert.ToDecimal(txtPriceX.Text) + fee).ToString("0.0");
                 }
                 else
                 {

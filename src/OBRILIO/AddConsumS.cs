@@ -257,7 +257,7 @@ namespace TortaVo.OBRILIO
                 // The line's full value leaves the displayed total at once, e.g. a total of 85.0
                 // minus SPrice 12 × Counts 2 gives 61.0. The value is read from the selected grid
                 // row, so a row must be selected.
-                this.txtPrice.Text = Convert.ToDecimal((decimal)(Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString())))).ToString("0.0");
+                this.txtPrice.Text = (Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()))).ToString("0.0");
                 // Only plain ordered lines (1) and lines moved in from another table (5) are
                 // flagged. The new two-digit code keeps the original flag as its first digit and 4
                 // as the pending action. InFlag 3 queues the line for InsertChangeMenu, and Price
@@ -816,7 +816,7 @@ namespace TortaVo.OBRILIO
                             this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["Price"] = "0";
                             // The total drops only by the refunded portions, e.g. SPrice 12 ×
                             // BACK_NUM 1 = 12, taken from a line of 2 portions.
-                            this.txtPrice.Text = Convert.ToDecimal((decimal)(Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(Function.ParamInfo.BACK_NUM)))).ToString("0.0");
+                            this.txtPrice.Text = (Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(Function.ParamInfo.BACK_NUM))).ToString("0.0");
                         }
                     }
                     else if (itemTag == "2")
@@ -848,7 +848,7 @@ namespace TortaVo.OBRILIO
                             this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["InFlag"] = "4";
                             this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["BuyFlagName"] = "赠送";
                             this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["Price"] = "0";
-                            this.txtPrice.Text = Convert.ToDecimal((decimal)(Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString())))).ToString("0.0");
+                            this.txtPrice.Text = (Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()))).ToString("0.0");
                         }
                     }
                     else if (itemTag == "4")
@@ -916,7 +916,7 @@ namespace TortaVo.OBRILIO
                             // subtracted before removal.
                             if (this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["BuyFlagName"].ToString() != "赠送")
                             {
-                                this.txtPrice.Text = Convert.ToDecimal((decimal)(Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString())))).ToString("0.0");
+                                this.txtPrice.Text = (Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()))).ToString("0.0");
                             }
                             // RemoveAt shifts the later rows up in both dtConsum and the bound
                             // grid, so their indexes stay matched.
@@ -933,7 +933,7 @@ namespace TortaVo.OBRILIO
                         {
                             // The total is reduced before the flags change. InFlag stays 1, so
                             // InsertNewMenu writes this BuyFlag 3 line with CountFlag 0.
-                            this.txtPrice.Text = Convert.ToDecimal((decimal)(Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString())))).ToString("0.0");
+                            this.txtPrice.Text = (Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()))).ToString("0.0");
                             this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["BuyFlag"] = "3";
                             this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["BuyFlagName"] = "赠送";
                             this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["Price"] = "0";
@@ -3025,7 +3025,7 @@ namespace TortaVo.OBRILIO
                 {
                     // The amount is formatted with two decimals, so 1.005 portions become "1.00"
                     // (decimal formatting rounds half away from zero at the third digit).
-                    SQLiteParameter[] cmdParms = new SQLiteParameter[] { new SQLiteParameter("@PlaceID", placeId), new SQLiteParameter("@MenuID", menuID), new SQLiteParameter("@Stock", Convert.ToDecimal((decimal)(count * flag)).ToString("0.00")) };
+                    SQLiteParameter[] cmdParms = new SQLiteParameter[] { new SQLiteParameter("@PlaceID", placeId), new SQLiteParameter("@MenuID", menuID), new SQLiteParameter("@Stock", (count * flag).ToString("0.00")) };
                     this.b = "UPDATE TBPlaceGoods SET Stock=Stock-@Stock WHERE PlaceID=@PlaceID AND MenuID=@MenuID";
                     Function.SqlHelper.ExecuteNonQuery(CommandType.Text, this.b, cmdParms);
                 }
@@ -3046,7 +3046,7 @@ namespace TortaVo.OBRILIO
                         {
                             placeId = placeIds[0];
                         }
-                        SQLiteParameter[] goodsParms = new SQLiteParameter[] { new SQLiteParameter("@PlaceID", placeId), new SQLiteParameter("@MenuID", table.Rows[i]["GoodsID"].ToString()), new SQLiteParameter("@Stock", Convert.ToDecimal((decimal)((Convert.ToDecimal(table.Rows[i]["Nums"].ToString()) * count) * flag)).ToString("0.00")) };
+                        SQLiteParameter[] goodsParms = new SQLiteParameter[] { new SQLiteParameter("@PlaceID", placeId), new SQLiteParameter("@MenuID", table.Rows[i]["GoodsID"].ToString()), new SQLiteParameter("@Stock", ((Convert.ToDecimal(table.Rows[i]["Nums"].ToString()) * count) * flag).ToString("0.00")) };
                         this.b = "UPDATE TBPlaceGoods SET Stock=Stock-@Stock WHERE PlaceID=@PlaceID AND MenuID=@MenuID";
                         Function.SqlHelper.ExecuteNonQuery(CommandType.Text, this.b, goodsParms);
                     }
@@ -3174,7 +3174,7 @@ namespace TortaVo.OBRILIO
                         this.txtNoP.Select(0, this.txtNoP.Text.Length);
                         return;
                     }
-                    this.txtPrice.Text = Convert.ToDecimal((decimal)(Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString())))).ToString("0.0");
+                    this.txtPrice.Text = (Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()))).ToString("0.0");
                     if (this.gvConsum.SelectedRows[0].Cells["BuyFlag"].Value.ToString() == "1")
                     {
                         this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["BuyFlag"] = "14";
@@ -3364,7 +3364,7 @@ namespace TortaVo.OBRILIO
                             this.txtNoP.Select(0, this.txtNoP.Text.Length);
                             return;
                         }
-                        this.txtPrice.Text = Convert.ToDecimal((decimal)(Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString())))).ToString("0.0");
+                        this.txtPrice.Text = (Convert.ToDecimal(this.txtPrice.Text) - (Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["SPrice"].Value.ToString()) * Convert.ToDecimal(this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()))).ToString("0.0");
                         if (this.gvConsum.SelectedRows[0].Cells["BuyFlag"].Value.ToString() == "1")
                         {
                             this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["BuyFlag"] = "14";

@@ -169,9 +169,9 @@ namespace TortaVo.OBRILIO
                 strDate.Value = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01 00:00:00"));
                 // First day of this month at 23:59:59 minus one day gives the last day of the
                 // previous month, e.g. in March it yields the last day of February at 23:59:59.
-                endDate.Value = Convert.ToDateTime(Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 23:59:59")).AddDays(-1));
+                endDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 23:59:59")).AddDays(-1);
                 strTime1.Value = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01 00:00:00"));
-                endTime.Value = Convert.ToDateTime(Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 23:59:59")).AddDays(-1));
+                endTime.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 23:59:59")).AddDays(-1);
                 GetBooking();
             }
             // Runs for every clicked label, so the panel closes and the list refreshes again after

@@ -892,7 +892,7 @@ namespace TortaVo.OBRILIO
                 // Date and time come from two pickers: dates gives the "yyyy-MM-dd " part and
                 // Times the "HH:mm:00" part. Seconds are therefore always zero, so a picked time
                 // of 18:30:45 counts as 18:30:00.
-                if (Convert.ToDateTime(Convert.ToDateTime(this.dates.Value.ToString("yyyy-MM-dd ") + this.Times.Value.ToString("HH:mm:00"))) < DateTime.Now)
+                if (Convert.ToDateTime(this.dates.Value.ToString("yyyy-MM-dd ") + this.Times.Value.ToString("HH:mm:00")) < DateTime.Now)
                 {
                     ShowMessge(1, "预定时间不能小于当前时间！");
                     return;

@@ -146,7 +146,7 @@ namespace TortaVo.OBRILIO
                 // one day, which is the last day of the previous month whatever its length, 28 to
                 // 31 days.
                 strDate.Value = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
-                endDate.Value = Convert.ToDateTime(Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01"))).AddDays(-1);
+                endDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01")).AddDays(-1);
                 GetConsumMain();
             }
             // This runs after any label. A name that matches no branch leaves the dates and the

@@ -185,7 +185,7 @@ namespace TortaVo.OBRILIO
                     }
                     // The selected item's Name is the table ID, with quotes doubled like the typed
                     // path.
-                    strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + ((ListViewItem)lvTable.SelectedItems[0]).Name.Replace("'", "''") + "'";
+                    strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + lvTable.SelectedItems[0].Name.Replace("'", "''") + "'";
                     obj = SqlHelper.ExecuteScalar(CommandType.Text, strCom);
                     if (obj == null || obj is DBNull)
                     {
@@ -208,7 +208,7 @@ namespace TortaVo.OBRILIO
                     HotKey.UnregisterHotKey(this.Handle, 500);
                     HotKey.UnregisterHotKey(this.Handle, 600);
                     // CheckOutS receives the same item Name that the state query used.
-                    if (new CheckOutS(((ListViewItem)lvTable.SelectedItems[0]).Name).ShowDialog() != DialogResult.No)
+                    if (new CheckOutS(lvTable.SelectedItems[0].Name).ShowDialog() != DialogResult.No)
                     {
                         GetTableInfo();
                     }
@@ -295,7 +295,7 @@ namespace TortaVo.OBRILIO
                                 }
                                 // The same quote doubling and state lookup as the button handlers,
                                 // applied to the selected list item.
-                                strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + ((ListViewItem)lvTable.SelectedItems[0]).Name.Replace("'", "''") + "'";
+                                strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + lvTable.SelectedItems[0].Name.Replace("'", "''") + "'";
                                 object obj = SqlHelper.ExecuteScalar(CommandType.Text, strCom);
                                 if (obj == null || obj is DBNull)
                                 {
@@ -358,7 +358,7 @@ namespace TortaVo.OBRILIO
                                     txtTable.Focus();
                                     return;
                                 }
-                                strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + ((ListViewItem)lvTable.SelectedItems[0]).Name.Replace("'", "''") + "'";
+                                strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + lvTable.SelectedItems[0].Name.Replace("'", "''") + "'";
                                 object obj = SqlHelper.ExecuteScalar(CommandType.Text, strCom);
                                 if (obj == null || obj is DBNull)
                                 {
@@ -375,7 +375,7 @@ namespace TortaVo.OBRILIO
                                 }
                                 // After the state check passes, SelectTable receives the selected
                                 // item's Name.
-                                SelectTable(((ListViewItem)lvTable.SelectedItems[0]).Name.ToString());
+                                SelectTable(lvTable.SelectedItems[0].Name.ToString());
                             }
                             else
                             {
@@ -420,7 +420,7 @@ namespace TortaVo.OBRILIO
                                     txtTable.Focus();
                                     return;
                                 }
-                                strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + ((ListViewItem)lvTable.SelectedItems[0]).Name.Replace("'", "''") + "'";
+                                strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + lvTable.SelectedItems[0].Name.Replace("'", "''") + "'";
                                 object obj = SqlHelper.ExecuteScalar(CommandType.Text, strCom);
                                 if (obj == null || obj is DBNull)
                                 {
@@ -548,7 +548,7 @@ namespace TortaVo.OBRILIO
                         // pnlTable.
                         return;
                     }
-                    strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + ((ListViewItem)lvTable.SelectedItems[0]).Name.Replace("'", "''") + "'";
+                    strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + lvTable.SelectedItems[0].Name.Replace("'", "''") + "'";
                     obj = SqlHelper.ExecuteScalar(CommandType.Text, strCom);
                     if (obj == null || obj is DBNull)
                     {
@@ -568,7 +568,7 @@ namespace TortaVo.OBRILIO
                     HotKey.UnregisterHotKey(this.Handle, 400);//注销顾客结算快捷键盘
                     HotKey.UnregisterHotKey(this.Handle, 500);
                     HotKey.UnregisterHotKey(this.Handle, 600);
-                    if (new CheckOutS(((ListViewItem)lvTable.SelectedItems[0]).Name).ShowDialog() != DialogResult.No)
+                    if (new CheckOutS(lvTable.SelectedItems[0].Name).ShowDialog() != DialogResult.No)
                     {
                         GetTableInfo();
                     }
@@ -626,7 +626,7 @@ namespace TortaVo.OBRILIO
                     {
                         return;
                     }
-                    strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + ((ListViewItem)lvTable.SelectedItems[0]).Name.Replace("'", "''") + "'";
+                    strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + lvTable.SelectedItems[0].Name.Replace("'", "''") + "'";
                     obj = SqlHelper.ExecuteScalar(CommandType.Text, strCom);
                     if (obj == null || obj is DBNull)
                     {
@@ -641,7 +641,7 @@ namespace TortaVo.OBRILIO
                             return;
                         }
                     }
-                    SelectTable(((ListViewItem)lvTable.SelectedItems[0]).Name.ToString());
+                    SelectTable(lvTable.SelectedItems[0].Name.ToString());
                 }
                 else
                 {
@@ -688,7 +688,7 @@ namespace TortaVo.OBRILIO
                     {
                         return;
                     }
-                    strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + ((ListViewItem)lvTable.SelectedItems[0]).Name.Replace("'", "''") + "'";
+                    strCom = "SELECT TableState FROM TBTableList WHERE TableID='" + lvTable.SelectedItems[0].Name.Replace("'", "''") + "'";
                     obj = SqlHelper.ExecuteScalar(CommandType.Text, strCom);
                     if (obj == null || obj is DBNull)
                     {
@@ -703,7 +703,7 @@ namespace TortaVo.OBRILIO
                             return;
                         }
                     }
-                    SelectTable(((ListViewItem)lvTable.SelectedItems[0]).Name.ToString());
+                    SelectTable(lvTable.SelectedItems[0].Name.ToString());
                 }
                 else
                 {
@@ -837,12 +837,12 @@ namespace TortaVo.OBRILIO
                 // Field 5 equal to "0" applies the full state-based set, including btnBooking. Any
                 // other value turns off open, checkout, add, sum and booking, and only cook and
                 // table follow the state.
-                if ((((string[])(lvTable.SelectedItems[0].Tag.ToString().Split(',')))[5]) == "0")
+                if ((lvTable.SelectedItems[0].Tag.ToString().Split(',')[5]) == "0")
                 {
                     // States "1" and "3" give the same set (only open enabled), "2" gives the
                     // in-use set, and "4" turns all six off. An unknown code leaves these six
                     // buttons as they were.
-                    if ((((string[])(lvTable.SelectedItems[0].Tag.ToString().Split(',')))[1]).Trim() == "1")
+                    if ((lvTable.SelectedItems[0].Tag.ToString().Split(',')[1]).Trim() == "1")
                     {
                         btnCheckIn.Enabled = true;
                         btnCheckOut.Enabled = false;
@@ -851,7 +851,7 @@ namespace TortaVo.OBRILIO
                         btnCook.Enabled = false;
                         btnTable.Enabled = false;
                     }
-                    else if ((((string[])(lvTable.SelectedItems[0].Tag.ToString().Split(',')))[1]).Trim() == "2")
+                    else if ((lvTable.SelectedItems[0].Tag.ToString().Split(',')[1]).Trim() == "2")
                     {
                         btnCheckIn.Enabled = false;
                         btnCheckOut.Enabled = true;
@@ -860,7 +860,7 @@ namespace TortaVo.OBRILIO
                         btnCook.Enabled = true;
                         btnTable.Enabled = true;
                     }
-                    else if ((((string[])(lvTable.SelectedItems[0].Tag.ToString().Split(',')))[1]).Trim() == "3")
+                    else if ((lvTable.SelectedItems[0].Tag.ToString().Split(',')[1]).Trim() == "3")
                     {
                         btnCheckIn.Enabled = true;
                         btnCheckOut.Enabled = false;
@@ -869,7 +869,7 @@ namespace TortaVo.OBRILIO
                         btnCook.Enabled = false;
                         btnTable.Enabled = false;
                     }
-                    else if ((((string[])(lvTable.SelectedItems[0].Tag.ToString().Split(',')))[1]).Trim() == "4")
+                    else if ((lvTable.SelectedItems[0].Tag.ToString().Split(',')[1]).Trim() == "4")
                     {
                         btnCheckIn.Enabled = false;
                         btnCheckOut.Enabled = false;
@@ -885,22 +885,22 @@ namespace TortaVo.OBRILIO
                 {
                     // Only state "2" enables cook and table here; "1", "3" and "4" all disable
                     // them.
-                    if ((((string[])(lvTable.SelectedItems[0].Tag.ToString().Split(',')))[1]).Trim() == "1")
+                    if ((lvTable.SelectedItems[0].Tag.ToString().Split(',')[1]).Trim() == "1")
                     {
                         btnCook.Enabled = false;
                         btnTable.Enabled = false;
                     }
-                    else if ((((string[])(lvTable.SelectedItems[0].Tag.ToString().Split(',')))[1]).Trim() == "2")
+                    else if ((lvTable.SelectedItems[0].Tag.ToString().Split(',')[1]).Trim() == "2")
                     {
                         btnCook.Enabled = true;
                         btnTable.Enabled = true;
                     }
-                    else if ((((string[])(lvTable.SelectedItems[0].Tag.ToString().Split(',')))[1]).Trim() == "3")
+                    else if ((lvTable.SelectedItems[0].Tag.ToString().Split(',')[1]).Trim() == "3")
                     {
                         btnCook.Enabled = false;
                         btnTable.Enabled = false;
                     }
-                    else if ((((string[])(lvTable.SelectedItems[0].Tag.ToString().Split(',')))[1]).Trim() == "4")
+                    else if ((lvTable.SelectedItems[0].Tag.ToString().Split(',')[1]).Trim() == "4")
                     {
                         btnCook.Enabled = false;
                         btnTable.Enabled = false;

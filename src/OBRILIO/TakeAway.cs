@@ -2906,7 +2906,7 @@ namespace TortaVo.OBRILIO
                 decimal fee;
                 if (decimal.TryParse(txtPriceS.Text, out fee))
                 {
-                    txtPriceF.Text = Convert.ToDecimal(Convert.ToDecimal(txtPriceY.Text) + fee).ToString("0.0");
+                    txtPriceF.Text = (Convert.ToDecimal(txtPriceY.Text) + fee).ToString("0.0");
                 }
                 else
                 {

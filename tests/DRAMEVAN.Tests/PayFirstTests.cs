@@ -95,8 +95,7 @@ namespace DRAMEVAN.Tests
             Ui.Get<TabControl>(f, "tabMenu").SelectedIndex = 1;
             TreeView tree = Ui.Get<TreeView>(f, "tvClass");
             TreeNode hot = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "热菜");
-            TreeNode node = All(hot).First(n => Convert.ToString(n.Tag).StartsWith(dish2 + "|"));
-            tree.SelectedNode = node;
+            tree.SelectedNode = All(hot).First(n => Convert.ToString(n.Tag).StartsWith(dish2 + "|"));
             Ui.Get<TextBox>(f, "txtNum").Text = count2.ToString();
             Ui.Click(f, "btnOK_Click");
             Ui.Get<TabControl>(f, "tabMenu").SelectedIndex = 0;

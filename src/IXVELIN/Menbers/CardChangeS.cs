@@ -162,7 +162,7 @@ namespace TortaVo.IXVELIN.Menbers
                     }
                     else
                     {
-                        newOrderID = yid + DateTime.Now.ToString("yyyyMM") + Convert.ToInt32(Convert.ToInt32(newOrderID.Substring(9)) + 1).ToString("0000");
+                        newOrderID = yid + DateTime.Now.ToString("yyyyMM") + (Convert.ToInt32(newOrderID.Substring(9)) + 1).ToString("0000");
                     }
 
                     //基本信息取得

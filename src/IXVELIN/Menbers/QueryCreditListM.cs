@@ -120,7 +120,7 @@ namespace TortaVo.IXVELIN.Menbers
                 WHERE CompanyID IN (SELECT CompanyID FROM TBCreditCompany WHERE QueryID LIKE '%" + key + @"%' OR CompanyName0 LIKE '%" + key + @"%' OR CompanyName1 LIKE '%" + key + @"%' )
                 AND REPLACE(REPLACE(SUBSTR(InDate, 1, 13), '-', ''), ' ', '')>='" + dtDate1.Value.ToString("yyyyMMddHH") + @"' AND 
                 REPLACE(REPLACE(SUBSTR(InDate, 1, 13), '-', ''), ' ', '')<='" + dtDate2.Value.ToString("yyyyMMddHH") + @"' ORDER BY InDate DESC";
-                gvMain.DataSource = (DataTable)SqlHelper.ExecuteTables(CommandType.Text, this.SqlStr);
+                gvMain.DataSource = SqlHelper.ExecuteTables(CommandType.Text, this.SqlStr);
             }
             catch (Exception ex)
             {
@@ -152,7 +152,7 @@ namespace TortaVo.IXVELIN.Menbers
                 (SELECT ClassName" + TortaVo.Common.Function.ParamInfo.LANGUAGE_FLAG + @" FROM TBMenuClass WHERE ClassID=TBEndConsumList.ClassID) ClassName,
                 BuyTime InDate,(SELECT UserName" + TortaVo.Common.Function.ParamInfo.LANGUAGE_FLAG + @" FROM TBUserInfo WHERE UserID=TBEndConsumList.InUser) InUser
                 FROM TBEndConsumList WHERE InputID='" + gvMain.CurrentRow.Cells["InputID"].Value.ToString().Replace("'", "''") + "' ORDER BY OrderNo";
-                gvConsum.DataSource = (DataTable)SqlHelper.ExecuteTables(CommandType.Text, this.SqlStr);
+                gvConsum.DataSource = SqlHelper.ExecuteTables(CommandType.Text, this.SqlStr);
             }
             catch (Exception ex)
             {

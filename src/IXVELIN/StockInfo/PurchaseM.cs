@@ -545,7 +545,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 // the changes show.
                 PurchaseS pStock = new PurchaseS(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
 
-                string back=((DialogResult)pStock.ShowDialog()).ToString();
+                string back=pStock.ShowDialog().ToString();
                 pStock.Dispose();
                 if(back.Trim() != "")
                 {
@@ -655,7 +655,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 // followed by the same reload.
                 PurchaseS pStock = new PurchaseS(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
 
-                string back = ((DialogResult)pStock.ShowDialog()).ToString();
+                string back = pStock.ShowDialog().ToString();
                 pStock.Dispose();
                 if (back.Trim() != "")
                 {

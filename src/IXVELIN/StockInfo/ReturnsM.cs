@@ -392,7 +392,7 @@ namespace TortaVo.IXVELIN.StockInfo
                 // first day, which is the last day of the previous month; any day in March gives
                 // the first through the last day of February.
                 strDate.Value = Convert.ToDateTime((DateTime.Now.AddMonths(-1)).ToString("yyyy-MM-01"));
-                endDate.Value = Convert.ToDateTime(Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01")).AddDays(-1));
+                endDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01")).AddDays(-1);
                 GetReturns(txtSupplier.Text);//显示退货单
             }
             // Runs after every click; a label that matches no branch only closes the panel.

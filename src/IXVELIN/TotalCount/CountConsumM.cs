@@ -359,7 +359,7 @@ namespace TortaVo.IXVELIN.TotalCount
                 // End of last month: now is formatted as the first of the current month at 23:00,
                 // and one day is subtracted. That lands on the last day of the previous month
                 // whatever its length. The start is the first of the previous month.
-                dtDate2.Value = Convert.ToDateTime(Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 23:00:00")).AddDays(-1));
+                dtDate2.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01 23:00:00")).AddDays(-1);
                 GetConsumList();
             }
             // Runs on every click, so the panel closes even when the label's name matches no
