@@ -13,7 +13,7 @@ namespace TortaVo
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new OBRILIO.Main());
+            Application.Run(new FrontDesk.Main());
         }
     }
 }

@@ -954,7 +954,7 @@ namespace DRAMEVAN.Tests
             TcpListener server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
             TCPClient link = new TCPClient();
-            TortaVo.OBRILIO.Main main = null;
+            TortaVo.FrontDesk.Main main = null;
             try
             {
                 main = TableScreen.Open();
@@ -1049,7 +1049,7 @@ namespace DRAMEVAN.Tests
         [Fact]
         public void ForeignLanguage_TheMenuOpensAFormWithItsForeignCaptions()
         {
-            TortaVo.OBRILIO.Main main = TableScreen.Open();
+            TortaVo.FrontDesk.Main main = TableScreen.Open();
             string texts = "";
             try
             {

@@ -3,7 +3,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using TortaVo.Common.Function;
-using TortaVo.OBRILIO;
+using TortaVo.FrontDesk;
 using Xunit;
 
 namespace DRAMEVAN.Tests

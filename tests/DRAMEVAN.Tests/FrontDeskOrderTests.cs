@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using TortaVo.IXVELIN.BaseInfo;
-using TortaVo.OBRILIO;
+using TortaVo.FrontDesk;
 using Xunit;
 using static DRAMEVAN.Tests.Dialogs;
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using TortaVo.Common.Function;
-using TortaVo.OBRILIO;
+using TortaVo.FrontDesk;
 using Xunit;
 
 namespace DRAMEVAN.Tests
@@ -366,7 +366,7 @@ namespace DRAMEVAN.Tests
                 Assert.Contains(seen, s => s.Contains("您确定要进行交班吗？"));
                 Assert.Equal(before + 1, Convert.ToInt32(Data.Scalar("SELECT COUNT(*) FROM TBEndWork WHERE UserID='0001'")));
                 Assert.Equal("100", Data.Scalar("SELECT MoneyD FROM TBEndWork WHERE UserID='0001' ORDER BY rowid DESC LIMIT 1"));
-                Assert.Contains("report TortaVo.OBRILIO.EndWork78.rdlc", printed);
+                Assert.Contains("report TortaVo.FrontDesk.EndWork78.rdlc", printed);
                 Assert.Contains("CounterID=吧台号：01", printed);
                 Assert.Equal("0001|管理员|0", ParamInfo.USER_ID + "|" + ParamInfo.USER_NAME + "|" + ParamInfo.LANGUAGE_FLAG);
                 Assert.True(main.Visible);

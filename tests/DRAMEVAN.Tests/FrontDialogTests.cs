@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using TortaVo.Common.Function;
-using TortaVo.OBRILIO;
+using TortaVo.FrontDesk;
 using Xunit;
 
 namespace DRAMEVAN.Tests

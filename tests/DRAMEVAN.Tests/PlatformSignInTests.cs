@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Chart_Library.Net.TCP;
 using Chart_Library.Protocol;
 using TortaVo.Common.Function;
-using TortaVo.OBRILIO;
+using TortaVo.FrontDesk;
 using Xunit;
 
 namespace DRAMEVAN.Tests

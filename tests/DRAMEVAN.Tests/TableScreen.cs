@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using Chart_Library.Protocol;
-using TortaVo.OBRILIO;
+using TortaVo.FrontDesk;
 
 namespace DRAMEVAN.Tests
 {

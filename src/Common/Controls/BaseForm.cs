@@ -640,11 +640,11 @@ namespace TortaVo.Common.Controls
                 LocalReport lr = new LocalReport();
                 if (ParamInfo.COOKPRINTWIDTH == "0")
                 {
-                    lr.ReportEmbeddedResource = "TortaVo.OBRILIO.AddConsum58.rdlc";
+                    lr.ReportEmbeddedResource = "TortaVo.FrontDesk.AddConsum58.rdlc";
                 }
                 else
                 {
-                    lr.ReportEmbeddedResource = "TortaVo.OBRILIO.AddConsum78.rdlc";
+                    lr.ReportEmbeddedResource = "TortaVo.FrontDesk.AddConsum78.rdlc";
                 }
                 lr.DataSources.Add(new ReportDataSource("DsReport_AddConsum", dt));
                 ReportParameter[] rp = new ReportParameter[2];
@@ -694,11 +694,11 @@ namespace TortaVo.Common.Controls
                 LocalReport lr = new LocalReport();
                 if (ParamInfo.COUNTERPRINTWIDTH == "0")
                 {
-                    lr.ReportEmbeddedResource = "TortaVo.OBRILIO.EndWork58.rdlc";
+                    lr.ReportEmbeddedResource = "TortaVo.FrontDesk.EndWork58.rdlc";
                 }
                 else
                 {
-                    lr.ReportEmbeddedResource = "TortaVo.OBRILIO.EndWork78.rdlc";
+                    lr.ReportEmbeddedResource = "TortaVo.FrontDesk.EndWork78.rdlc";
                 }
                 ReportParameter[] rp = new ReportParameter[17];
                 rp[0] = new ReportParameter("CounterID", arr[0]);
@@ -754,11 +754,11 @@ namespace TortaVo.Common.Controls
             LocalReport lr = new LocalReport();
             if (ParamInfo.COUNTERPRINTWIDTH == "0")
             {
-                lr.ReportEmbeddedResource = "TortaVo.OBRILIO.CheckOut58.rdlc";
+                lr.ReportEmbeddedResource = "TortaVo.FrontDesk.CheckOut58.rdlc";
             }
             else
             {
-                lr.ReportEmbeddedResource = "TortaVo.OBRILIO.CheckOut78.rdlc";
+                lr.ReportEmbeddedResource = "TortaVo.FrontDesk.CheckOut78.rdlc";
             }
             lr.DataSources.Add(new ReportDataSource("DsReport_CheckOut", dtChk));
             lr.SetParameters(rp);
@@ -796,11 +796,11 @@ namespace TortaVo.Common.Controls
             LocalReport lr = new LocalReport();
             if (ParamInfo.COUNTERPRINTWIDTH == "0")
             {
-                lr.ReportEmbeddedResource = "TortaVo.OBRILIO.ConsumList58.rdlc";
+                lr.ReportEmbeddedResource = "TortaVo.FrontDesk.ConsumList58.rdlc";
             }
             else
             {
-                lr.ReportEmbeddedResource = "TortaVo.OBRILIO.ConsumList78.rdlc";
+                lr.ReportEmbeddedResource = "TortaVo.FrontDesk.ConsumList78.rdlc";
             }
             lr.DataSources.Add(new ReportDataSource("DsReport_CheckOut", dtChk));
             lr.SetParameters(rp);
@@ -843,22 +843,22 @@ namespace TortaVo.Common.Controls
             {
                 if (ParamInfo.COUNTERPRINTWIDTH == "0")
                 {
-                    lr.ReportEmbeddedResource = "TortaVo.OBRILIO.Message58.rdlc";
+                    lr.ReportEmbeddedResource = "TortaVo.FrontDesk.Message58.rdlc";
                 }
                 else
                 {
-                    lr.ReportEmbeddedResource = "TortaVo.OBRILIO.Message78.rdlc";
+                    lr.ReportEmbeddedResource = "TortaVo.FrontDesk.Message78.rdlc";
                 }
             }
             else
             {
                 if (ParamInfo.COOKPRINTWIDTH == "0")
                 {
-                    lr.ReportEmbeddedResource = "TortaVo.OBRILIO.Message58.rdlc";
+                    lr.ReportEmbeddedResource = "TortaVo.FrontDesk.Message58.rdlc";
                 }
                 else
                 {
-                    lr.ReportEmbeddedResource = "TortaVo.OBRILIO.Message78.rdlc";
+                    lr.ReportEmbeddedResource = "TortaVo.FrontDesk.Message78.rdlc";
                 }
             }
            
@@ -914,11 +914,11 @@ namespace TortaVo.Common.Controls
           
             if (ParamInfo.COUNTERPRINTWIDTH == "0")
             {
-                lr.ReportEmbeddedResource = "TortaVo.OBRILIO.EndWork58.rdlc";
+                lr.ReportEmbeddedResource = "TortaVo.FrontDesk.EndWork58.rdlc";
             }
             else
             {
-                lr.ReportEmbeddedResource = "TortaVo.OBRILIO.EndWork78.rdlc";
+                lr.ReportEmbeddedResource = "TortaVo.FrontDesk.EndWork78.rdlc";
             }
             lr.SetParameters(rp);
             if (ParamInfo.COUNTERPRINTWIDTH == "0")
