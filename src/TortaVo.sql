@@ -619,7 +619,7 @@ INSERT INTO TBComboList (ListName,ItemValue,ItemText0,ItemText1,ItemSort) VALUES
 ('MBPWCG','0','会员密码修改成功后请妥善保管','Keep the new member password safe',1),
 ('JZFS','0','消费金额|现金|票券|会员卡|银行卡|挂账|折扣|免单|发票','Amount|Cash|Ticket|Member card|Bank card|Credit|Discount|Free|Invoice',1);
 
--- Back-office menu: MenuTire xx0000 top, xxyy00 second level; MenuPath Folder.Class under TortaVo.IXVELIN.
+-- Back-office menu: MenuTire xx0000 top, xxyy00 second level; MenuPath Folder.Class under TortaVo.BackOffice.
 INSERT INTO TBProgram (MenuTire,MenuTitle0,MenuTitle1,MenuPath,Keys,SystemFlag,UseYn) VALUES
 ('010000','基础资料','Basic data','','(&B)',0,0),
 ('010100','商品信息','Dishes','BaseInfo.GoodsM','(&A)',0,0),

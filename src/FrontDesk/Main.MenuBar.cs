@@ -472,7 +472,7 @@ namespace TortaVo.FrontDesk
                             Level1MenuItem = new ToolStripMenuItem();
                             Level1MenuItem.Name = dvPowerMenu.Table.Rows[i]["MenuTire"].ToString().Trim();
                             Level1MenuItem.Text = dvPowerMenu.Table.Rows[i]["MenuTitle" + ParamInfo.LANGUAGE_FLAG].ToString().Trim() + dvPowerMenu.Table.Rows[i]["Keys"].ToString().Trim();
-                            Level1MenuItem.Tag = "TortaVo.IXVELIN." + dvPowerMenu.Table.Rows[i]["MenuPath"].ToString().Trim(); //--Level form tage is
+                            Level1MenuItem.Tag = "TortaVo.BackOffice." + dvPowerMenu.Table.Rows[i]["MenuPath"].ToString().Trim(); //--Level form tage is
                             Level1MenuItem.ForeColor = Color.Teal;
                             MainMenu.Items.Add(Level1MenuItem);
                         }
@@ -491,7 +491,7 @@ namespace TortaVo.FrontDesk
                             Level2MenuItem = new ToolStripMenuItem();
                             Level2MenuItem.Name = dvPowerMenu.Table.Rows[i]["MenuTire"].ToString().Trim();
                             Level2MenuItem.Text = dvPowerMenu.Table.Rows[i]["MenuTitle" + ParamInfo.LANGUAGE_FLAG].ToString().Trim() + dvPowerMenu.Table.Rows[i]["Keys"].ToString().Trim();
-                            Level2MenuItem.Tag = "TortaVo.IXVELIN." + dvPowerMenu.Table.Rows[i]["MenuPath"].ToString().Trim(); //--Level form tage is
+                            Level2MenuItem.Tag = "TortaVo.BackOffice." + dvPowerMenu.Table.Rows[i]["MenuPath"].ToString().Trim(); //--Level form tage is
                             Level2MenuItem.ForeColor = Color.Teal;
                             // The Keys change above was written into tbPowerMenu itself; item Text
                             // reads it back, so the replaced form is what is shown.
@@ -516,7 +516,7 @@ namespace TortaVo.FrontDesk
                             Level3MenuItem = new ToolStripMenuItem();
                             Level3MenuItem.Name = dvPowerMenu.Table.Rows[i]["MenuTire"].ToString().Trim();
                             Level3MenuItem.Text = dvPowerMenu.Table.Rows[i]["MenuTitle" + ParamInfo.LANGUAGE_FLAG].ToString().Trim() + dvPowerMenu.Table.Rows[i]["Keys"].ToString().Trim();
-                            Level3MenuItem.Tag = "TortaVo.IXVELIN." + dvPowerMenu.Table.Rows[i]["MenuPath"].ToString().Trim(); //--Level form tage is
+                            Level3MenuItem.Tag = "TortaVo.BackOffice." + dvPowerMenu.Table.Rows[i]["MenuPath"].ToString().Trim(); //--Level form tage is
                             Level3MenuItem.ForeColor = Color.Teal;
                             Level2MenuItem.DropDownItems.Add(Level3MenuItem);
                             if (dvPowerMenu.Table.Rows[i]["MenuPath"].ToString().Trim() != "")
@@ -650,7 +650,7 @@ namespace TortaVo.FrontDesk
         }
         /// <summary>
         /// Click handler for menu items whose Tag holds a full type name, e.g.
-        /// "TortaVo.IXVELIN.Talretec.MenuInfoM". It closes all MDI children, creates the form,
+        /// "TortaVo.BackOffice.Talretec.MenuInfoM". It closes all MDI children, creates the form,
         /// gives it the item's caption, and shows it modally.
         /// </summary>
         private void ShowSubForm(Object sender, EventArgs e)
@@ -674,8 +674,8 @@ namespace TortaVo.FrontDesk
                 if (mi.Tag.ToString().Trim().Substring(mi.Tag.ToString().Trim().LastIndexOf(".") + 1) == "MenuInfoM")
                 {
                     //菜品的时候先理解菜品点菜界面
-                    frmDetail = new TortaVo.IXVELIN.Talretec.MenuInfoM();
-                    TortaVo.IXVELIN.Talretec.MenuInfoM menuInfoM = (TortaVo.IXVELIN.Talretec.MenuInfoM)frmDetail;
+                    frmDetail = new TortaVo.BackOffice.Talretec.MenuInfoM();
+                    TortaVo.BackOffice.Talretec.MenuInfoM menuInfoM = (TortaVo.BackOffice.Talretec.MenuInfoM)frmDetail;
                     // This form's SendMenuInfo events are passed on to SendMessageToServer.
                     menuInfoM.SendMenuInfo += (Element e1) => { SendMessageToServer(e1); };  //Menu的相关资料发送到server
                 }

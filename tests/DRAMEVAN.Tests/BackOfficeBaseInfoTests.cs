@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TortaVo.IXVELIN.BaseInfo;
+using TortaVo.BackOffice.BaseInfo;
 using Xunit;
 
 namespace DRAMEVAN.Tests

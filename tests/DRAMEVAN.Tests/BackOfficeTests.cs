@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Chart_Library.Net.TCP;
 using TortaVo.Common.Function;
-using TortaVo.IXVELIN.BaseInfo;
+using TortaVo.BackOffice.BaseInfo;
 using Xunit;
 using static DRAMEVAN.Tests.Data;
 using static DRAMEVAN.Tests.Dialogs;
@@ -544,7 +544,7 @@ namespace DRAMEVAN.Tests
             List<string> seen = new List<string>();
             Run(seen, () =>
             {
-                using (TortaVo.IXVELIN.Talretec.MenuInfoM mf = (TortaVo.IXVELIN.Talretec.MenuInfoM)Open("Talretec.MenuInfoM"))
+                using (TortaVo.BackOffice.Talretec.MenuInfoM mf = (TortaVo.BackOffice.Talretec.MenuInfoM)Open("Talretec.MenuInfoM"))
                 {
                     // Main hands each Element on to SendMessageToServer.
                     mf.SendMenuInfo += e => sent = (Chart_Library.Protocol.Message)e;
@@ -923,7 +923,7 @@ namespace DRAMEVAN.Tests
             {
                 Run(seen, () =>
                 {
-                    using (TortaVo.IXVELIN.Talretec.MenuInfoM mf = (TortaVo.IXVELIN.Talretec.MenuInfoM)Open("Talretec.MenuInfoM"))
+                    using (TortaVo.BackOffice.Talretec.MenuInfoM mf = (TortaVo.BackOffice.Talretec.MenuInfoM)Open("Talretec.MenuInfoM"))
                     {
                         mf.SendMenuInfo += e => sent = (Chart_Library.Protocol.Message)e;
                         Ui.Click(mf, "btnOK_Click");
@@ -965,11 +965,11 @@ namespace DRAMEVAN.Tests
                 peer.ReceiveTimeout = 5000;
                 Ui.Set(main, "tcpClient", link);
 
-                ToolStripMenuItem item = new ToolStripMenuItem("与美食网同步菜单(&M)") { Tag = "TortaVo.IXVELIN.Talretec.MenuInfoM" };
+                ToolStripMenuItem item = new ToolStripMenuItem("与美食网同步菜单(&M)") { Tag = "TortaVo.BackOffice.Talretec.MenuInfoM" };
                 List<string> seen = new List<string>();
                 seen.AddRange(Dialogs.Run(() => Ui.Call(main, "ShowSubForm", item, EventArgs.Empty), f =>
                 {
-                    if (f is TortaVo.IXVELIN.Talretec.MenuInfoM)
+                    if (f is TortaVo.BackOffice.Talretec.MenuInfoM)
                     {
                         seen.AddRange(Click(f, "btnOK_Click"));
                     }
@@ -1058,7 +1058,7 @@ namespace DRAMEVAN.Tests
                 foreach (string tag in new[] { "Menbers.GetPointM", "BaseInfo.UnitM" })
                 {
                     ToolStripMenuItem item = Ui.Get<MenuStrip>(main, "MainMenu").Items.OfType<ToolStripMenuItem>()
-                        .SelectMany(i => i.DropDownItems.OfType<ToolStripMenuItem>()).First(i => (string)i.Tag == "TortaVo.IXVELIN." + tag);
+                        .SelectMany(i => i.DropDownItems.OfType<ToolStripMenuItem>()).First(i => (string)i.Tag == "TortaVo.BackOffice." + tag);
                     Dialogs.Run(() => item.PerformClick(), f =>
                     {
                         if (f.Name == "GetPointM")

@@ -48,12 +48,12 @@ namespace DRAMEVAN.Tests
         }
 
         /// <summary>
-        /// Opens a back-office form as the menu does (Main.ShowSubForm: the type "TortaVo.IXVELIN." + MenuPath made by
+        /// Opens a back-office form as the menu does (Main.ShowSubForm: the type "TortaVo.BackOffice." + MenuPath made by
         /// Activator.CreateInstance, then shown) and lets its Load run; no error box may appear.
         /// </summary>
         public static Form Open(string menuPath)
         {
-            Form form = (Form)Activator.CreateInstance(typeof(TortaVo.Login).Assembly.GetType("TortaVo.IXVELIN." + menuPath, true));
+            Form form = (Form)Activator.CreateInstance(typeof(TortaVo.Login).Assembly.GetType("TortaVo.BackOffice." + menuPath, true));
             NoError(Run(() =>
             {
                 form.Show();

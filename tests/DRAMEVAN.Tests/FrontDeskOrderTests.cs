@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using TortaVo.IXVELIN.BaseInfo;
+using TortaVo.BackOffice.BaseInfo;
 using TortaVo.FrontDesk;
 using Xunit;
 using static DRAMEVAN.Tests.Dialogs;

@@ -145,10 +145,10 @@ namespace DRAMEVAN.Tests
                 ToolStripMenuItem basic = (ToolStripMenuItem)Ui.Get<MenuStrip>(main, "MainMenu").Items["010000"];
                 Assert.Equal("基础资料(&B)", basic.Text);
                 ToolStripItem units = basic.DropDownItems["010400"];
-                Assert.Equal("TortaVo.IXVELIN.BaseInfo.UnitM", units.Tag);
+                Assert.Equal("TortaVo.BackOffice.BaseInfo.UnitM", units.Tag);
                 string opened = null;
                 seen = Dialogs.Run(() => units.PerformClick(), f => { opened = f.GetType().FullName; return DialogResult.Cancel; });
-                Assert.Equal("TortaVo.IXVELIN.BaseInfo.UnitM", opened);
+                Assert.Equal("TortaVo.BackOffice.BaseInfo.UnitM", opened);
                 Assert.StartsWith("计量单位", seen[0]);
             }
         }

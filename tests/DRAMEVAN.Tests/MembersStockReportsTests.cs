@@ -27,7 +27,7 @@ namespace DRAMEVAN.Tests
         /// </summary>
         public void Dispose()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => (f.GetType().Namespace ?? "").StartsWith("TortaVo.IXVELIN")).ToList())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => (f.GetType().Namespace ?? "").StartsWith("TortaVo.BackOffice")).ToList())
             {
                 f.Dispose();
             }

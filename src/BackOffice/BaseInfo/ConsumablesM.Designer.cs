@@ -1,0 +1,217 @@
+namespace TortaVo.BackOffice.BaseInfo
+{
+    partial class ConsumablesM
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.tsBtn0 = new System.Windows.Forms.ToolStrip();
+            this.btnAdd = new System.Windows.Forms.ToolStripButton();
+            this.btnEdit = new System.Windows.Forms.ToolStripButton();
+            this.btnDel = new System.Windows.Forms.ToolStripButton();
+            this.gvConsumables = new System.Windows.Forms.DataGridView();
+            this.MenuID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.MenuName0 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.MenuName1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colAuto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tsBtn0.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gvConsumables)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // tsBtn0
+            // 
+            this.tsBtn0.AutoSize = false;
+            this.tsBtn0.BackColor = System.Drawing.Color.Transparent;
+            this.tsBtn0.Dock = System.Windows.Forms.DockStyle.None;
+            this.tsBtn0.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+            this.tsBtn0.ImageScalingSize = new System.Drawing.Size(50, 45);
+            this.tsBtn0.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.btnAdd,
+            this.btnEdit,
+            this.btnDel});
+            this.tsBtn0.Location = new System.Drawing.Point(1, 1);
+            this.tsBtn0.Name = "tsBtn0";
+            this.tsBtn0.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
+            this.tsBtn0.Size = new System.Drawing.Size(200, 70);
+            this.tsBtn0.TabIndex = 14;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnAdd.Font = new System.Drawing.Font("宋体", 1F);
+            this.btnAdd.Image = TortaVo.Properties.Resources.btnNew00;
+            this.btnAdd.ImageTransparentColor = System.Drawing.Color.Yellow;
+            this.btnAdd.Margin = new System.Windows.Forms.Padding(0, 1, 0, 20);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(54, 49);
+            this.btnAdd.Text = "新建消耗品";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnEdit.Image = TortaVo.Properties.Resources.btnEdit00;
+            this.btnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnEdit.Margin = new System.Windows.Forms.Padding(5, 1, 0, 20);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new System.Drawing.Size(54, 49);
+            this.btnEdit.Text = "修改消耗品";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // btnDel
+            // 
+            this.btnDel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnDel.Image = TortaVo.Properties.Resources.btnDel00;
+            this.btnDel.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnDel.Margin = new System.Windows.Forms.Padding(5, 1, 0, 20);
+            this.btnDel.Name = "btnDel";
+            this.btnDel.Size = new System.Drawing.Size(54, 49);
+            this.btnDel.Text = "删除消耗品";
+            this.btnDel.Click += new System.EventHandler(this.btnDel_Click);
+            // 
+            // gvConsumables
+            // 
+            this.gvConsumables.AllowUserToAddRows = false;
+            this.gvConsumables.AllowUserToDeleteRows = false;
+            this.gvConsumables.AllowUserToOrderColumns = true;
+            this.gvConsumables.BackgroundColor = System.Drawing.Color.AliceBlue;
+            this.gvConsumables.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.WhiteSmoke;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.gvConsumables.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.gvConsumables.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.gvConsumables.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.MenuID,
+            this.MenuName0,
+            this.MenuName1,
+            this.UnitName,
+            this.CPrice,
+            this.colAuto});
+            this.gvConsumables.EnableHeadersVisualStyles = false;
+            this.gvConsumables.Location = new System.Drawing.Point(5, 60);
+            this.gvConsumables.MultiSelect = false;
+            this.gvConsumables.Name = "gvConsumables";
+            this.gvConsumables.ReadOnly = true;
+            this.gvConsumables.RowHeadersVisible = false;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.Honeydew;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.Black;
+            this.gvConsumables.RowsDefaultCellStyle = dataGridViewCellStyle2;
+            this.gvConsumables.RowTemplate.Height = 23;
+            this.gvConsumables.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.gvConsumables.Size = new System.Drawing.Size(779, 373);
+            this.gvConsumables.TabIndex = 15;
+            this.gvConsumables.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.gvConsumables_CellMouseDoubleClick);
+            // 
+            // MenuID
+            // 
+            this.MenuID.DataPropertyName = "MenuID";
+            this.MenuID.HeaderText = "消耗品代码";
+            this.MenuID.Name = "MenuID";
+            this.MenuID.ReadOnly = true;
+            // 
+            // MenuName0
+            // 
+            this.MenuName0.DataPropertyName = "MenuName0";
+            this.MenuName0.HeaderText = "消耗品名称(中)";
+            this.MenuName0.Name = "MenuName0";
+            this.MenuName0.ReadOnly = true;
+            this.MenuName0.Width = 180;
+            // 
+            // MenuName1
+            // 
+            this.MenuName1.DataPropertyName = "MenuName1";
+            this.MenuName1.HeaderText = "消耗品名称(外)";
+            this.MenuName1.Name = "MenuName1";
+            this.MenuName1.ReadOnly = true;
+            this.MenuName1.Width = 180;
+            // 
+            // UnitName
+            // 
+            this.UnitName.DataPropertyName = "UnitName";
+            this.UnitName.HeaderText = "计量单位";
+            this.UnitName.Name = "UnitName";
+            this.UnitName.ReadOnly = true;
+            this.UnitName.Width = 80;
+            // 
+            // CPrice
+            // 
+            this.CPrice.DataPropertyName = "CPrice";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.CPrice.DefaultCellStyle = dataGridViewCellStyle3;
+            this.CPrice.HeaderText = "成本价";
+            this.CPrice.Name = "CPrice";
+            this.CPrice.ReadOnly = true;
+            this.CPrice.Width = 80;
+            // 
+            // colAuto
+            // 
+            this.colAuto.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colAuto.HeaderText = "";
+            this.colAuto.Name = "colAuto";
+            this.colAuto.ReadOnly = true;
+            // 
+            // ConsumablesM
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(787, 437);
+            this.Controls.Add(this.gvConsumables);
+            this.Controls.Add(this.tsBtn0);
+            this.Name = "ConsumablesM";
+            this.Text = "消耗品管理";
+            this.Load += new System.EventHandler(this.ConsumablesM_Load);
+            this.tsBtn0.ResumeLayout(false);
+            this.tsBtn0.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gvConsumables)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ToolStrip tsBtn0;
+        private System.Windows.Forms.ToolStripButton btnAdd;
+        private System.Windows.Forms.ToolStripButton btnEdit;
+        private System.Windows.Forms.ToolStripButton btnDel;
+        private System.Windows.Forms.DataGridView gvConsumables;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MenuID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MenuName0;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MenuName1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn UnitName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colAuto;
+    }
+}
