@@ -21,7 +21,8 @@ namespace TortaVo.FrontDesk
             if (this.gvConsum.SelectedRows[0].Cells["InFlag"].Value.ToString() == "0")
             {
                 this.gvConsum.CurrentCell = this.gvConsum.SelectedRows[0].Cells["MenuName"];
-                if (new AddMemoS("1", this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()).ShowDialog() == DialogResult.OK)
+                using (AddMemoS frm = new AddMemoS("1", this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()))
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     if (TortaVo.Common.Function.ParamInfo.PRINTNUMTYPE == "0" || gvMain.CurrentRow.Cells["IsSettle"].Value.ToString() == "已结账")
                     {
@@ -421,7 +422,8 @@ namespace TortaVo.FrontDesk
         {
             try
             {
-                if (new AddMemoS("0", "0").ShowDialog() == DialogResult.OK)
+                using (AddMemoS frm = new AddMemoS("0", "0"))
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     this.btnMemo.Tag = TortaVo.Common.Function.ParamInfo.ADD_MEMO;
                 }

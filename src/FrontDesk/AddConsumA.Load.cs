@@ -106,7 +106,7 @@ namespace TortaVo.FrontDesk
                     return;
                 }
 
-                CheckOutA checkOutForm = new CheckOutA(gvMain.Rows[e.RowIndex].Cells["InputID"].Value.ToString());
+                using (CheckOutA checkOutForm = new CheckOutA(gvMain.Rows[e.RowIndex].Cells["InputID"].Value.ToString()))
                 if (checkOutForm.ShowDialog() == DialogResult.OK)//收银成功
                 {
                     sqlStr = "SELECT CASE IsSettle WHEN 0 THEN '进行收银' ELSE '已结账' END IsSettle ,InputID,StrTime,'删除' DelMenu,GuestCount,ConsumPrice,ReceivedCash FROM TBCheckIn  WHERE TableID='" + txtTable.Text.Replace("'", "''") + "' AND IsSettle<>1 ORDER BY InputID DESC";

@@ -32,7 +32,7 @@ namespace TortaVo.FrontDesk
                         break;
                     }
                 }
-                AddMemoS ms = new AddMemoS("1", gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString());
+                using (AddMemoS ms = new AddMemoS("1", gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()))
                 if (ms.ShowDialog() == DialogResult.OK)
                 {
 
@@ -465,7 +465,7 @@ namespace TortaVo.FrontDesk
         {
             try
             {
-                AddMemoS ms = new AddMemoS("0", "0");
+                using (AddMemoS ms = new AddMemoS("0", "0"))
                 if (ms.ShowDialog() == DialogResult.OK)
                 {
                     btnMemo.Tag = ParamInfo.ADD_MEMO;

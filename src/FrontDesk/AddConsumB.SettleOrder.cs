@@ -210,7 +210,8 @@ namespace TortaVo.FrontDesk
                 }
                 strSql = "UPDATE TBTableList SET TableState=2,CheckInTime='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE TableID=@TableID";
                 SqlHelper.ExecuteNonQuery(CommandType.Text, strSql, spParm);
-                if (new CheckOutA(checkId).ShowDialog() == DialogResult.OK)
+                using (CheckOutA frm = new CheckOutA(checkId))
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     string tableText = txtTable.Text.Replace("'", "''");
                     strSql = "SELECT CASE IsSettle WHEN 0 THEN '进行收银' ELSE '已结账' END IsSettle ,InputID,StrTime,'删除' DelMenu,GuestCount,ConsumPrice,ReceivedCash FROM TBCheckIn  WHERE TableID='" + tableText + "' AND IsSettle<>1 ORDER BY InputID DESC";

@@ -1446,7 +1446,8 @@ namespace TortaVo.FrontDesk
             else if (e.ClickedItem.Tag.ToString() == "4")
             {
                 //做法
-                if (new AddMemoS("0", "0").ShowDialog() == DialogResult.OK)
+                using (AddMemoS frm = new AddMemoS("0", "0"))
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     selRow["Memos"] = ParamInfo.ADD_MEMO;
                 }
@@ -1572,7 +1573,8 @@ namespace TortaVo.FrontDesk
         {
             try
             {
-                if (new AddMemoS("0", "0").ShowDialog() == DialogResult.OK)
+                using (AddMemoS frm = new AddMemoS("0", "0"))
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     for (int i = 0; i < dtConsum.Rows.Count; i++)
                     {

@@ -683,7 +683,8 @@ namespace TortaVo.FrontDesk
         {
             try
             {
-                if (new AddMemoS("0", "0").ShowDialog() == DialogResult.OK)
+                using (AddMemoS frm = new AddMemoS("0", "0"))
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     this.btnMemo.Tag = Function.ParamInfo.ADD_MEMO;
                 }
@@ -791,7 +792,8 @@ namespace TortaVo.FrontDesk
                     {
                         // AddMemoS receives the line's quantity. On OK, the refunded quantity is
                         // read from Function.ParamInfo.BACK_NUM and the note from ADD_MEMO.
-                        if (new AddMemoS("1", this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()).ShowDialog() == DialogResult.OK)
+                        using (AddMemoS frm = new AddMemoS("1", this.gvConsum.SelectedRows[0].Cells["Counts"].Value.ToString()))
+                        if (frm.ShowDialog() == DialogResult.OK)
                         {
                             if (this.gvConsum.SelectedRows[0].Cells["BuyFlag"].Value.ToString() == "1")
                             {
@@ -855,7 +857,8 @@ namespace TortaVo.FrontDesk
                     {
                         // InFlag 4 also covers notes. InsertMemoMenu tells the two apart by
                         // BuyFlag and writes only Memos when the flag is not 3.
-                        if (new AddMemoS("0", "0").ShowDialog() == DialogResult.OK)
+                        using (AddMemoS frm = new AddMemoS("0", "0"))
+                        if (frm.ShowDialog() == DialogResult.OK)
                         {
                             this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["Memos"] = Function.ParamInfo.ADD_MEMO;
                             this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["InFlag"] = "4";
@@ -939,7 +942,9 @@ namespace TortaVo.FrontDesk
                             this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["Price"] = "0";
                         }
                     }
-                    else if ((itemTag == "4") && (new AddMemoS("0", "0").ShowDialog() == DialogResult.OK))
+                    else if (itemTag == "4")
+                    using (AddMemoS frm = new AddMemoS("0", "0"))
+                    if (frm.ShowDialog() == DialogResult.OK)
                     {
                         this.dtConsum.Rows[this.gvConsum.SelectedRows[0].Index]["Memos"] = Function.ParamInfo.ADD_MEMO;
                     }

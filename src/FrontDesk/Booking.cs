@@ -55,7 +55,7 @@ namespace TortaVo.FrontDesk
             {
                 // Opens the dialog with an empty ID, unlike the double-click path, which passes
                 // the selected row's BookingID.
-                BookingS frm = new BookingS("");
+                using (BookingS frm = new BookingS(""))
                 // Any result other than No refreshes the list, including a dialog closed with
                 // Cancel.
                 if (frm.ShowDialog() != DialogResult.No)
@@ -309,7 +309,7 @@ namespace TortaVo.FrontDesk
             {
                 return;
             }
-            BookingS frm = new BookingS(gvManifest.CurrentRow.Cells["BookingID"].Value.ToString());
+            using (BookingS frm = new BookingS(gvManifest.CurrentRow.Cells["BookingID"].Value.ToString()))
             if (frm.ShowDialog() != DialogResult.No)
             {
                 GetBooking();

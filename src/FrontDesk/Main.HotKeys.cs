@@ -121,7 +121,8 @@ namespace TortaVo.FrontDesk
                     // GetTableInfo reloads the tables for every dialog result except No, so OK and
                     // Cancel both cause a reload. pnlTable is hidden afterwards whatever the
                     // result.
-                    if (new CheckOutS(txtTable.Text.Trim()).ShowDialog() != DialogResult.No)
+                    using (CheckOutS frm = new CheckOutS(txtTable.Text.Trim()))
+                    if (frm.ShowDialog() != DialogResult.No)
                     {
                         GetTableInfo();
                     }
@@ -154,7 +155,8 @@ namespace TortaVo.FrontDesk
                     HotKey.UnregisterHotKey(this.Handle, 400);
                     HotKey.UnregisterHotKey(this.Handle, 500);
                     HotKey.UnregisterHotKey(this.Handle, 600);
-                    new CookNotice(txtTable.Text.Trim()).ShowDialog();
+                    using (CookNotice frm = new CookNotice(txtTable.Text.Trim()))
+                    frm.ShowDialog();
                     pnlTable.Visible = false;
                 }
             }
@@ -208,7 +210,8 @@ namespace TortaVo.FrontDesk
                     HotKey.UnregisterHotKey(this.Handle, 500);
                     HotKey.UnregisterHotKey(this.Handle, 600);
                     // CheckOutS receives the same item Name that the state query used.
-                    if (new CheckOutS(lvTable.SelectedItems[0].Name).ShowDialog() != DialogResult.No)
+                    using (CheckOutS frm = new CheckOutS(lvTable.SelectedItems[0].Name))
+                    if (frm.ShowDialog() != DialogResult.No)
                     {
                         GetTableInfo();
                     }
@@ -247,7 +250,8 @@ namespace TortaVo.FrontDesk
                     HotKey.UnregisterHotKey(this.Handle, 400);//注销顾客结算快捷键盘
                     HotKey.UnregisterHotKey(this.Handle, 500);
                     HotKey.UnregisterHotKey(this.Handle, 600);
-                    if (new CheckOutS(selectButton.Name).ShowDialog() != DialogResult.No)
+                    using (CheckOutS frm = new CheckOutS(selectButton.Name))
+                    if (frm.ShowDialog() != DialogResult.No)
                     {
                         GetTableInfo();
                     }
@@ -442,7 +446,8 @@ namespace TortaVo.FrontDesk
                                 HotKey.UnregisterHotKey(this.Handle, 600);
                                 // As in the button handler, any dialog result except No reloads
                                 // the tables.
-                                if (new CheckOutS(lvTable.SelectedItems[0].Name.ToString()).ShowDialog() != DialogResult.No)
+                                using (CheckOutS frm = new CheckOutS(lvTable.SelectedItems[0].Name.ToString()))
+                                if (frm.ShowDialog() != DialogResult.No)
                                 {
                                     GetTableInfo();
                                 }
@@ -477,7 +482,8 @@ namespace TortaVo.FrontDesk
                                 HotKey.UnregisterHotKey(this.Handle, 400);//注销顾客结算快捷键盘
                                 HotKey.UnregisterHotKey(this.Handle, 500);
                                 HotKey.UnregisterHotKey(this.Handle, 600);
-                                if (new CheckOutS(selectButton.Name).ShowDialog() != DialogResult.No)
+                                using (CheckOutS frm = new CheckOutS(selectButton.Name))
+                                if (frm.ShowDialog() != DialogResult.No)
                                 {
                                     GetTableInfo();
                                 }
@@ -568,7 +574,8 @@ namespace TortaVo.FrontDesk
                     HotKey.UnregisterHotKey(this.Handle, 400);//注销顾客结算快捷键盘
                     HotKey.UnregisterHotKey(this.Handle, 500);
                     HotKey.UnregisterHotKey(this.Handle, 600);
-                    if (new CheckOutS(lvTable.SelectedItems[0].Name).ShowDialog() != DialogResult.No)
+                    using (CheckOutS frm = new CheckOutS(lvTable.SelectedItems[0].Name))
+                    if (frm.ShowDialog() != DialogResult.No)
                     {
                         GetTableInfo();
                     }
@@ -599,7 +606,8 @@ namespace TortaVo.FrontDesk
                     HotKey.UnregisterHotKey(this.Handle, 400);//注销顾客结算快捷键盘
                     HotKey.UnregisterHotKey(this.Handle, 500);
                     HotKey.UnregisterHotKey(this.Handle, 600);
-                    if (new CheckOutS(selectButton.Name).ShowDialog() != DialogResult.No)
+                    using (CheckOutS frm = new CheckOutS(selectButton.Name))
+                    if (frm.ShowDialog() != DialogResult.No)
                     {
                         GetTableInfo();
                     }
@@ -742,7 +750,8 @@ namespace TortaVo.FrontDesk
         {
             // Guqing is shown modally; the main form waits until it closes and reloads nothing
             // afterwards.
-            new Guqing().ShowDialog();
+            using (Guqing frm = new Guqing())
+            frm.ShowDialog();
         }
 
         /// <summary>

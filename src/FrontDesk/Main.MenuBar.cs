@@ -704,6 +704,7 @@ namespace TortaVo.FrontDesk
                 }
                 // ShowDialog blocks until the sub-form closes, with the main form as its owner.
                 frmDetail.ShowDialog(this);
+                frmDetail.Dispose();
             }
             catch (Exception ex)
             {

@@ -96,7 +96,7 @@ namespace TortaVo.FrontDesk
 					HotKey.UnregisterHotKey(this.Handle, 500);
 					HotKey.UnregisterHotKey(this.Handle, 600);
 					
-					ChangeStateS f = new ChangeStateS(tableID);
+					using (ChangeStateS f = new ChangeStateS(tableID))
 					if (f.ShowDialog() != DialogResult.No)
 						GetTableInfo();
 					
@@ -119,7 +119,8 @@ namespace TortaVo.FrontDesk
 						// State "1": if CheckInS returns No, the screen only refreshes. If it
 						// returns OK, AddConsumS opens with "0". Any other result ends without a
 						// refresh.
-						result = new CheckInS(tableID, "1").ShowDialog();
+						using (CheckInS frm = new CheckInS(tableID, "1"))
+						result = frm.ShowDialog();
 				        if (result == DialogResult.No)
 							GetTableInfo();
 				        else
@@ -135,7 +136,8 @@ namespace TortaVo.FrontDesk
 				        		// In every chain, No from AddConsumS leads on to CheckOutS; any
 				        		// other result just refreshes. CheckOutS refreshes the screen
 				        		// unless it also returns No.
-				        		if (new AddConsumS(tableID, "0").ShowDialog() == DialogResult.No)
+				        		using (AddConsumS frm = new AddConsumS(tableID, "0"))
+				        		if (frm.ShowDialog() == DialogResult.No)
 				        		{
 				        			HotKey.UnregisterHotKey(this.Handle, 200);
 									HotKey.UnregisterHotKey(this.Handle, 300);
@@ -145,7 +147,8 @@ namespace TortaVo.FrontDesk
 									
 				        			// This check-out step ends the state-1 chain; a No from
 				        			// CheckOutS leaves the screen unrefreshed.
-				        			if (new CheckOutS(tableID).ShowDialog() != DialogResult.No)
+				        			using (CheckOutS frmCheckOut = new CheckOutS(tableID))
+				        			if (frmCheckOut.ShowDialog() != DialogResult.No)
 					        			GetTableInfo();
 				        		}
 				        		else
@@ -163,7 +166,8 @@ namespace TortaVo.FrontDesk
 						HotKey.UnregisterHotKey(this.Handle, 500);
 						HotKey.UnregisterHotKey(this.Handle, 600);
 						
-				    	if (new AddConsumS(tableID, "1").ShowDialog() == DialogResult.No)
+				    	using (AddConsumS frm = new AddConsumS(tableID, "1"))
+				    	if (frm.ShowDialog() == DialogResult.No)
 				        {
 				    		HotKey.UnregisterHotKey(this.Handle, 200);
 							HotKey.UnregisterHotKey(this.Handle, 300);
@@ -171,7 +175,8 @@ namespace TortaVo.FrontDesk
 							HotKey.UnregisterHotKey(this.Handle, 500);
 							HotKey.UnregisterHotKey(this.Handle, 600);
 							
-	        				if (new CheckOutS(tableID).ShowDialog() != DialogResult.No)
+	        				using (CheckOutS frmCheckOut = new CheckOutS(tableID))
+	        				if (frmCheckOut.ShowDialog() != DialogResult.No)
 		        				GetTableInfo();
 				        }
 				        else
@@ -188,7 +193,8 @@ namespace TortaVo.FrontDesk
 						HotKey.UnregisterHotKey(this.Handle, 500);
 						HotKey.UnregisterHotKey(this.Handle, 600);
 						
-				    	result = new CheckInB(tableID).ShowDialog();
+				    	using (CheckInB frm = new CheckInB(tableID))
+				    	result = frm.ShowDialog();
 				        if (result == DialogResult.OK)
 			    		{
 				    		HotKey.UnregisterHotKey(this.Handle, 200);
@@ -197,7 +203,8 @@ namespace TortaVo.FrontDesk
 							HotKey.UnregisterHotKey(this.Handle, 500);
 							HotKey.UnregisterHotKey(this.Handle, 600);
 							
-				    		if (new AddConsumS(tableID, "1").ShowDialog() == DialogResult.No)
+				    		using (AddConsumS frm = new AddConsumS(tableID, "1"))
+				    		if (frm.ShowDialog() == DialogResult.No)
 					        {
 				    			HotKey.UnregisterHotKey(this.Handle, 200);
 								HotKey.UnregisterHotKey(this.Handle, 300);
@@ -205,7 +212,8 @@ namespace TortaVo.FrontDesk
 								HotKey.UnregisterHotKey(this.Handle, 500);
 								HotKey.UnregisterHotKey(this.Handle, 600);
 								
-		        				if (new CheckOutS(tableID).ShowDialog() != DialogResult.No)
+		        				using (CheckOutS frmCheckOut = new CheckOutS(tableID))
+		        				if (frmCheckOut.ShowDialog() != DialogResult.No)
 			        				GetTableInfo();
 					        }
 					        else
@@ -222,7 +230,8 @@ namespace TortaVo.FrontDesk
 							HotKey.UnregisterHotKey(this.Handle, 500);
 							HotKey.UnregisterHotKey(this.Handle, 600);
 							
-				        	result = new CheckInS(tableID, "1").ShowDialog();
+				        	using (CheckInS frm = new CheckInS(tableID, "1"))
+				        	result = frm.ShowDialog();
 					        if (result != DialogResult.No)
 					        {
 					        	if (result == DialogResult.OK)
@@ -233,7 +242,8 @@ namespace TortaVo.FrontDesk
 									HotKey.UnregisterHotKey(this.Handle, 500);
 									HotKey.UnregisterHotKey(this.Handle, 600);
 									
-				        			if (new AddConsumS(tableID, "0").ShowDialog() == DialogResult.No)
+				        			using (AddConsumS frm = new AddConsumS(tableID, "0"))
+				        			if (frm.ShowDialog() == DialogResult.No)
 					        		{
 				        				HotKey.UnregisterHotKey(this.Handle, 200);
 										HotKey.UnregisterHotKey(this.Handle, 300);
@@ -241,7 +251,8 @@ namespace TortaVo.FrontDesk
 										HotKey.UnregisterHotKey(this.Handle, 500);
 										HotKey.UnregisterHotKey(this.Handle, 600);
 										
-					        			if (new CheckOutS(tableID).ShowDialog() != DialogResult.No)
+					        			using (CheckOutS frmCheckOut = new CheckOutS(tableID))
+					        			if (frmCheckOut.ShowDialog() != DialogResult.No)
 						        			GetTableInfo();
 					        		}
 					        		else
@@ -266,7 +277,8 @@ namespace TortaVo.FrontDesk
 						HotKey.UnregisterHotKey(this.Handle, 500);
 						HotKey.UnregisterHotKey(this.Handle, 600);
 						
-				    	if (new AddConsumB(tableID).ShowDialog() == DialogResult.No) 
+				    	using (AddConsumB frm = new AddConsumB(tableID))
+				    	if (frm.ShowDialog() == DialogResult.No) 
 				            GetTableInfo();
 					    else 
 					        GetTableInfo();
@@ -279,7 +291,8 @@ namespace TortaVo.FrontDesk
 						HotKey.UnregisterHotKey(this.Handle, 500);
 						HotKey.UnregisterHotKey(this.Handle, 600);
 						
-				    	if (new AddConsumA(tableID).ShowDialog() == DialogResult.No)
+				    	using (AddConsumA frm = new AddConsumA(tableID))
+				    	if (frm.ShowDialog() == DialogResult.No)
 				            GetTableInfo();
 					    else 
 					        GetTableInfo();
@@ -691,7 +704,7 @@ namespace TortaVo.FrontDesk
 		/// </summary>
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
-			ConsumListS f = new ConsumListS();
+			using (ConsumListS f = new ConsumListS())
 			f.ShowDialog();
 		}
         
@@ -699,7 +712,7 @@ namespace TortaVo.FrontDesk
 		{
 			try
 			{
-				PassWord f = new PassWord();
+				using (PassWord f = new PassWord())
 				f.ShowDialog();
 			}
 			catch (Exception ex)
@@ -721,7 +734,8 @@ namespace TortaVo.FrontDesk
 					if (lvTable.SelectedItems.Count == 0)
 						return;
 
-					if (new ChangeStateS(lvTable.SelectedItems[0].Name).ShowDialog().ToString() != "ABC")
+					using (ChangeStateS frm = new ChangeStateS(lvTable.SelectedItems[0].Name))
+					if (frm.ShowDialog().ToString() != "ABC")
 						GetTableInfo();
 					
 					return;
@@ -730,7 +744,8 @@ namespace TortaVo.FrontDesk
 				if (lpTable.Controls.Count == 0)
 					return;
 
-				if (new ChangeStateS(selectButton.Name).ShowDialog().ToString() != "ABC")
+				using (ChangeStateS frm = new ChangeStateS(selectButton.Name))
+				if (frm.ShowDialog().ToString() != "ABC")
 					GetTableInfo();
 			}
 			catch (Exception ex)
@@ -760,7 +775,7 @@ namespace TortaVo.FrontDesk
 		{
 			try
 			{
-				Booking f = new Booking();
+				using (Booking f = new Booking())
 				if (f.ShowDialog().ToString() != "ABC")
 					GetTableInfo();
 			}
@@ -778,7 +793,7 @@ namespace TortaVo.FrontDesk
 		{
 			try
 			{
-				ChangeTable f = new ChangeTable("");
+				using (ChangeTable f = new ChangeTable(""))
 				if (f.ShowDialog().ToString()!="ABC")
 					GetTableInfo();
 			}
@@ -797,7 +812,7 @@ namespace TortaVo.FrontDesk
 					if (lvTable.SelectedItems.Count == 0)
 						return;
 
-					ChangeTable f = new ChangeTable(lvTable.SelectedItems[0].Name);
+					using (ChangeTable f = new ChangeTable(lvTable.SelectedItems[0].Name))
 					if (f.ShowDialog().ToString() != "ABC")
 						GetTableInfo();
 
@@ -807,7 +822,7 @@ namespace TortaVo.FrontDesk
 				if (lpTable.Controls.Count == 0)
 					return;
 
-				ChangeTable f1 = new ChangeTable(selectButton.Name);
+				using (ChangeTable f1 = new ChangeTable(selectButton.Name))
 				if (f1.ShowDialog().ToString() != "ABC")
 					GetTableInfo();
 			}
@@ -821,7 +836,7 @@ namespace TortaVo.FrontDesk
 		{
 			try
 			{
-				MergerTable f = new MergerTable("");
+				using (MergerTable f = new MergerTable(""))
 				if (f.ShowDialog().ToString()!="ABC")
 					GetTableInfo();
 			}
@@ -840,7 +855,7 @@ namespace TortaVo.FrontDesk
 					if (lvTable.SelectedItems.Count == 0)
 						return;
 
-					MergerTable f = new MergerTable(lvTable.SelectedItems[0].Name);
+					using (MergerTable f = new MergerTable(lvTable.SelectedItems[0].Name))
 					if (f.ShowDialog().ToString() != "ABC")
 						GetTableInfo();
 
@@ -850,7 +865,7 @@ namespace TortaVo.FrontDesk
 				if (lpTable.Controls.Count == 0)
 					return;
 
-				MergerTable f1 = new MergerTable(selectButton.Name);
+				using (MergerTable f1 = new MergerTable(selectButton.Name))
 				if (f1.ShowDialog().ToString() != "ABC")
 					GetTableInfo();
 			}
@@ -929,7 +944,8 @@ namespace TortaVo.FrontDesk
 				HotKey.UnregisterHotKey(this.Handle, 400);
 				HotKey.UnregisterHotKey(this.Handle, 500);
 				HotKey.UnregisterHotKey(this.Handle, 600);
-				new CookNotice(lvTable.SelectedItems[0].Name).ShowDialog();
+				using (CookNotice frm = new CookNotice(lvTable.SelectedItems[0].Name))
+				frm.ShowDialog();
 				return;
 			}
 
@@ -967,7 +983,8 @@ namespace TortaVo.FrontDesk
 			HotKey.UnregisterHotKey(this.Handle, 400);
 			HotKey.UnregisterHotKey(this.Handle, 500);
 			HotKey.UnregisterHotKey(this.Handle, 600);
-			new CookNotice(selectButton.Name).ShowDialog();
+			using (CookNotice frm = new CookNotice(selectButton.Name))
+			frm.ShowDialog();
 		}
 	}
 }

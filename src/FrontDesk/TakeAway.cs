@@ -1609,7 +1609,7 @@ namespace TortaVo.FrontDesk
             {
                 // AddMemoS returns its text through ParamInfo.ADD_MEMO, which is copied into the
                 // line's Memos. The kitchen and runner slips print it in the MSG column.
-                AddMemoS form = new AddMemoS("0", "0");
+                using (AddMemoS form = new AddMemoS("0", "0"))
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     dtConsum.Rows[gvConsum.SelectedRows[0].Index]["Memos"] = ParamInfo.ADD_MEMO;
@@ -1725,7 +1725,7 @@ namespace TortaVo.FrontDesk
         {
             try
             {
-                AddMemoS form = new AddMemoS("0", "0");
+                using (AddMemoS form = new AddMemoS("0", "0"))
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     for (int i = 0; i < dtConsum.Rows.Count; i++)
