@@ -17,7 +17,6 @@ namespace TortaVo.Common.Function
     {
         private string strCom = "";
         public DataTable tbUser = new DataTable();
-        GlovalFunction gf = new GlovalFunction();
         public bool StartIntepath(string sFileName, IntPtr lParam)
         {
             try
