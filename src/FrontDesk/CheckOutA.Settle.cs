@@ -53,6 +53,8 @@ namespace TortaVo.FrontDesk
                 }
 
 
+                //结账的各步在同一事务中
+                SqlHelper.BeginTransaction();
                 #region 更新消费账单主档（开单）
                 SQLiteParameter[] parmM = new SQLiteParameter[33];
                 parmM[0] = new SQLiteParameter("InputID",this.txtInputID.Text);
@@ -392,6 +394,7 @@ namespace TortaVo.FrontDesk
                 this.strSql = "UPDATE TBTableList SET Amount=Amount+@Amount, Deposit=Deposit-@Deposit WHERE TableID=@TableID";
                 SqlHelper.ExecuteNonQuery(CommandType.Text, this.strSql, parm);
                 #endregion
+                SqlHelper.CommitTransaction();
 
                 #region 打印结账小票
                 ReportParameter[] reportParameterCheckOut = new ReportParameter[7]; 
@@ -544,6 +547,7 @@ namespace TortaVo.FrontDesk
             }
             catch (Exception ex)
             {
+                SqlHelper.RollbackTransaction();
                 throw ex;
             }
             #endregion

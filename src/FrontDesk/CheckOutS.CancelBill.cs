@@ -97,6 +97,8 @@ namespace TortaVo.FrontDesk
                     EndInputID = btnOK.Tag.ToString().Trim();
                 }
 
+                //结账的各步在同一事务中
+                SqlHelper.BeginTransaction();
                 sourceTables = SqlHelper.ExecuteTables(CommandType.Text, strSQL);
                 for (i = 0; i < sourceTables.Rows.Count; ++i)
                 {
@@ -405,6 +407,7 @@ namespace TortaVo.FrontDesk
                     strSQL = "UPDATE TBTableList SET TableState=@TableState,InputID=@InputID,Amount=@Amount,CheckInTime=@CheckInTime,Deposit=@Deposit WHERE TableID=@TableID";
                     SqlHelper.ExecuteNonQuery(CommandType.Text, strSQL, sqlParam);
                 }
+                SqlHelper.CommitTransaction();
 
                 rptParms = new ReportParameter[7];
                 rptParms[0] = new ReportParameter("InputID", "账单号：" + txtInputID.Text.Trim());
@@ -511,6 +514,7 @@ namespace TortaVo.FrontDesk
             }
             catch (Exception ex)
             {
+                SqlHelper.RollbackTransaction();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }

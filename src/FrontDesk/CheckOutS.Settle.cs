@@ -49,6 +49,8 @@ namespace TortaVo.FrontDesk {
 
                 #region 前台消费
 
+                //结账的各步在同一事务中
+                SqlHelper.BeginTransaction();
                 SQLiteParameter[] parSel;
                 DataTable dtxfmx;
                 string BaseConsume = "";
@@ -1363,6 +1365,7 @@ namespace TortaVo.FrontDesk {
 
                     #endregion
                 }
+                SqlHelper.CommitTransaction();
 
                 #region 结帐
                 var parPrint = new ReportParameter[7];
@@ -1661,6 +1664,7 @@ namespace TortaVo.FrontDesk {
                 Close();
             }
             catch (Exception ex) {
+                SqlHelper.RollbackTransaction();
                 throw ex;
             }
         }

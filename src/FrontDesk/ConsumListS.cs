@@ -463,9 +463,9 @@ namespace TortaVo.FrontDesk
         /// <summary>
         /// Reopens the selected bill, or its whole group. The steps are: copy the closed dish lines
         /// back into the active list, delete the closed lines, remove bonus and card records,
-        /// reverse member and company amounts, clear IsSettle, and put each table back in use. No
-        /// transaction is opened in this method and each statement runs on its own, so an exception
-        /// part way leaves the earlier statements applied and only a message is shown.
+        /// reverse member and company amounts, clear IsSettle, and put each table back in use. The
+        /// steps run in one transaction, so an exception part way undoes the earlier statements and
+        /// a message is shown.
         /// </summary>
         private void btnback_Click(object sender, EventArgs e)
         {
@@ -494,6 +494,7 @@ namespace TortaVo.FrontDesk
                         return;
                     }
 
+                    SqlHelper.BeginTransaction();
                     delCmd = "";
 
                     // Each closed line is read together with its dish's IsStock flag from
@@ -710,6 +711,7 @@ namespace TortaVo.FrontDesk
                         return;
                     }
 
+                    SqlHelper.BeginTransaction();
                     delCmd = "";
 
                     // Reads the closed lines of every bill in the group, which are copied back
@@ -874,6 +876,8 @@ namespace TortaVo.FrontDesk
                     }
                 }
 
+                SqlHelper.CommitTransaction();
+
                 // Reloads so the reopened bills drop out of the list, then shows the success
                 // message.
                 GetConsumMain();
@@ -882,6 +886,7 @@ namespace TortaVo.FrontDesk
             }
             catch (Exception ex)
             {
+                SqlHelper.RollbackTransaction();
                 MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

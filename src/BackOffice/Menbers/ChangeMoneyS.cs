@@ -179,7 +179,8 @@ namespace TortaVo.BackOffice.Menbers
                     return;
                 }
 
-                //转出会员卡
+                //转出会员卡 (转出与转入在同一事务中)
+                SqlHelper.BeginTransaction();
                 sql = "SELECT MAX(OrderID) OrderID FROM TBCardBusiness" +
                     " WHERE MenberID='" + menberID_.Replace("'", "''") + "' AND SUBSTR(OrderID,1,3)='" + shopID.Replace("'", "''") + "'" +
                     " AND SUBSTR(OrderID,4,6)='" + System.DateTime.Now.ToString("yyyyMM") + "'";
@@ -334,6 +335,7 @@ namespace TortaVo.BackOffice.Menbers
                 //修改会员信息
                 sql = "UPDATE TBMenberInfo SET Amount=" + prams[17].Value.ToString() + ",States='U' WHERE MenberID='" + menberIDMobile.Replace("'", "''") + "'";
                 SqlHelper.ExecuteNonQuery(CommandType.Text, sql);
+                SqlHelper.CommitTransaction();
 
                 ShowMessge(38, "会员卡金额转帐成功！");
 
@@ -342,6 +344,7 @@ namespace TortaVo.BackOffice.Menbers
             }
             catch (Exception ex)
             {
+                SqlHelper.RollbackTransaction();
                 MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -445,6 +445,8 @@ namespace TortaVo.BackOffice.StockInfo
                     }
                     // The header row is removed first. The stock updates that follow use only the
                     // copy held in dt and the rows of the lower grid.
+                    //主单、库存与明细在同一事务中删除
+                    SqlHelper.BeginTransaction();
                     sqlText = "DELETE FROM TBManifest WHERE ManifestID='" + EscapeLiteral(gvManifest.CurrentRow.Cells["ManifestID"].Value) + "'";
                     SqlHelper.ExecuteNonQuery(CommandType.Text, sqlText);
 
@@ -482,6 +484,7 @@ namespace TortaVo.BackOffice.StockInfo
                     // The line rows are deleted only after every stock change has been applied.
                     sqlText = "DELETE FROM TBManifestList WHERE ManifestID='" + EscapeLiteral(gvManifest.CurrentRow.Cells["ManifestID"].Value) + "'";
                     SqlHelper.ExecuteNonQuery(CommandType.Text, sqlText);
+                    SqlHelper.CommitTransaction();
                     ShowMessge(3, "调拨单信息删除成功！");
                     
                     // Both grids are reloaded so the deleted order disappears and the button
@@ -492,6 +495,7 @@ namespace TortaVo.BackOffice.StockInfo
             }
             catch (Exception ex)
             {
+                SqlHelper.RollbackTransaction();
                 MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

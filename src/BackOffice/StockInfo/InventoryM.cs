@@ -460,6 +460,8 @@ namespace TortaVo.BackOffice.StockInfo
 
                     GetManifestList();
 
+                    //主单、库存与明细在同一事务中删除
+                    SqlHelper.BeginTransaction();
                      //删除盘点主单
                     sql = "DELETE FROM TBManifest WHERE ManifestID='" + gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString().Replace("'", "''") + "'";
                     SqlHelper.ExecuteNonQuery(CommandType.Text, sql);
@@ -492,6 +494,7 @@ namespace TortaVo.BackOffice.StockInfo
                     // their amounts from the grid.
                     sql = "DELETE FROM TBManifestList WHERE ManifestID='" + gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString().Replace("'", "''") + "'";
                     SqlHelper.ExecuteNonQuery(CommandType.Text, sql);
+                    SqlHelper.CommitTransaction();
 
                     ShowMessge(MessType.Info, "盘点信息删除成功！");
 
@@ -504,6 +507,7 @@ namespace TortaVo.BackOffice.StockInfo
             }
             catch (Exception error)
             {
+                SqlHelper.RollbackTransaction();
                 //丢出异常
                 MessageBox.Show(error.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

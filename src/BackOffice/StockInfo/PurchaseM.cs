@@ -586,6 +586,8 @@ namespace TortaVo.BackOffice.StockInfo
                     if (dt.Rows.Count == 0)
                         return;
 
+                    //主单、库存与明细在同一事务中删除
+                    SqlHelper.BeginTransaction();
                     sql = "DELETE FROM TBManifest WHERE ManifestID=" + QuoteText(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
                     SqlHelper.ExecuteNonQuery(CommandType.Text, sql);
 
@@ -623,6 +625,7 @@ namespace TortaVo.BackOffice.StockInfo
                     sql = "DELETE FROM TBManifestList WHERE ManifestID=" + QuoteText(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString());
 
                     SqlHelper.ExecuteNonQuery(CommandType.Text, sql);
+                    SqlHelper.CommitTransaction();
                     ShowMessge(3, "采购单信息删除成功！");
 
                     // The reload rebinds both grids and updates the button state when the last
@@ -633,6 +636,7 @@ namespace TortaVo.BackOffice.StockInfo
             }
             catch (Exception ex)
             {
+                SqlHelper.RollbackTransaction();
                 MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }

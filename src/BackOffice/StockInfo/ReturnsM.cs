@@ -794,6 +794,8 @@ namespace TortaVo.BackOffice.StockInfo
                     }
                     // The header row is deleted first; dt1 still holds its OutDepot, which the
                     // stock loop reads afterwards.
+                    //主单、库存与明细在同一事务中删除
+                    SqlHelper.BeginTransaction();
                     strSql = "DELETE FROM TBManifest WHERE ManifestID='" + EscapeSql(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString()) + "'";
                     SqlHelper.ExecuteNonQuery(CommandType.Text, strSql);
 
@@ -835,6 +837,7 @@ namespace TortaVo.BackOffice.StockInfo
                     // The goods lines are removed once stock has been restored from the grid copy.
                     strSql = "DELETE FROM TBManifestList WHERE ManifestID='" + EscapeSql(gvManifest.CurrentRow.Cells["ManifestID"].Value.ToString()) + "'";
                     SqlHelper.ExecuteNonQuery(CommandType.Text, strSql);
+                    SqlHelper.CommitTransaction();
                     // Confirms the delete, then reloads both grids so the slip and its lines
                     // disappear.
                     ShowMessge(MessageType.Information, "退货单信息删除成功！");
@@ -844,6 +847,7 @@ namespace TortaVo.BackOffice.StockInfo
             }
             catch (Exception err)
             {
+                SqlHelper.RollbackTransaction();
                 // 输出错误信息
                 MessageBox.Show(err.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }

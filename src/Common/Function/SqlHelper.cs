@@ -13,6 +13,10 @@ namespace TortaVo.Common.Function
     {
         private static readonly string connectionString;
 
+        //BeginTransaction 之后, 本线程的语句都走这一连接与事务, 直到 CommitTransaction 或 RollbackTransaction
+        [ThreadStatic]
+        private static SQLiteTransaction transaction;
+
         static SqlHelper()
         {
             SQLiteFunction.RegisterFunction(typeof(CharIndex));
@@ -39,7 +43,7 @@ namespace TortaVo.Common.Function
 
         private static SQLiteCommand PrepareCommand(SQLiteConnection conn, CommandType cmdType, string cmdText, SQLiteParameter[] parms)
         {
-            SQLiteCommand cmd = new SQLiteCommand(cmdText, conn);
+            SQLiteCommand cmd = new SQLiteCommand(cmdText, transaction == null ? conn : transaction.Connection);
             cmd.CommandType = cmdType;
             if (parms != null)
             {
@@ -48,9 +52,46 @@ namespace TortaVo.Common.Function
                     cmd.Parameters.Add(parm);
                 }
             }
+            if (transaction == null)
+            {
+                conn.Open();
+                conn.AddTypeMapping("REAL", DbType.Decimal, false);
+            }
+            return cmd;
+        }
+
+        /// <summary>
+        /// 开始事务: 其后的语句要么在 CommitTransaction 时一起生效, 要么在 RollbackTransaction 时一起撤销
+        /// </summary>
+        public static void BeginTransaction()
+        {
+            SQLiteConnection conn = new SQLiteConnection(connectionString);
             conn.Open();
             conn.AddTypeMapping("REAL", DbType.Decimal, false);
-            return cmd;
+            transaction = conn.BeginTransaction();
+        }
+
+        public static void CommitTransaction()
+        {
+            SQLiteConnection conn = transaction.Connection;
+            transaction.Commit();
+            transaction = null;
+            conn.Close();
+        }
+
+        /// <summary>
+        /// 撤销未提交的事务; 没有事务时什么也不做
+        /// </summary>
+        public static void RollbackTransaction()
+        {
+            if (transaction == null)
+            {
+                return;
+            }
+            SQLiteConnection conn = transaction.Connection;
+            transaction.Rollback();
+            transaction = null;
+            conn.Close();
         }
 
         public static int ExecuteNonQuery(CommandType cmdType, string cmdText, params SQLiteParameter[] parms)
@@ -89,7 +130,7 @@ namespace TortaVo.Common.Function
         }
 
         /// <summary>
-        /// 读取器关闭时连接一起关闭
+        /// 读取器关闭时连接一起关闭 (事务中的连接除外)
         /// </summary>
         public static SQLiteDataReader ExecuteReader(CommandType cmdType, string cmdText, params SQLiteParameter[] parms)
         {
@@ -97,7 +138,7 @@ namespace TortaVo.Common.Function
             try
             {
                 SQLiteCommand cmd = PrepareCommand(conn, cmdType, cmdText, parms);
-                return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                return cmd.ExecuteReader(transaction == null ? CommandBehavior.CloseConnection : CommandBehavior.Default);
             }
             catch
             {
