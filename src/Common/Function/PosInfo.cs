@@ -3369,9 +3369,11 @@ namespace TortaVo.Common.Function
                     strUserPwd = strRead.Substring(4);
 
 
-                    SQLiteParameter[] prm = new SQLiteParameter[0];
-                    strCom = "SELECT UserName0 FROM TBUserInfo WHERE UserID='" + strUserId.Trim().Replace("'", "''") + "'";
-                    using (DataTable tb_user = SqlHelper.ExecuteTables(CommandType.Text, strCom))
+                    SQLiteParameter[] prm = new SQLiteParameter[2];
+                    prm[0] = new SQLiteParameter("@UserID", strUserId.Trim());
+                    prm[1] = new SQLiteParameter("@PassWord", strUserPwd.Trim());
+                    strCom = "SELECT UserName0 FROM TBUserInfo WHERE UserID=@UserID AND PassWord=@PassWord";
+                    using (DataTable tb_user = SqlHelper.ExecuteTables(CommandType.Text, strCom, prm))
                     {
                         if (tb_user.Rows.Count > 0)
                         {
