@@ -62,7 +62,7 @@ namespace TortaVo.FrontDesk
                     return;
                 }
 
-                if (dt.Rows[0]["PassWord"].ToString().ToUpper() != txtPWCC.Text.Trim().ToUpper())
+                if (dt.Rows[0]["PassWord"].ToString() != txtPWCC.Text.Trim())
                 {
                     ShowMessge(1, "会员存储卡密码不正确！");
                     lbMsgCC.Text = "会员存储卡密码不正确！";
