@@ -478,8 +478,8 @@ namespace TortaVo.BackOffice.BaseInfo
                                 }
                             }
 
-                            _p[12] = new SQLiteParameter("@RemarkName0", r0.Substring(0, r0.Length - 1));
-                            _p[13] = new SQLiteParameter("@RemarkName1", r1.Substring(0, r1.Length - 1));
+                            _p[12] = new SQLiteParameter("@RemarkName0", r0.TrimEnd('/'));
+                            _p[13] = new SQLiteParameter("@RemarkName1", r1.TrimEnd('/'));
                         }
                         else
                         {
@@ -587,8 +587,8 @@ namespace TortaVo.BackOffice.BaseInfo
                                 }
                             }
 
-                            _p[12] = new SQLiteParameter("@RemarkName0", r0.Substring(0, r0.Length - 1));
-                            _p[13] = new SQLiteParameter("@RemarkName1", r1.Substring(0, r1.Length - 1));
+                            _p[12] = new SQLiteParameter("@RemarkName0", r0.TrimEnd('/'));
+                            _p[13] = new SQLiteParameter("@RemarkName1", r1.TrimEnd('/'));
                         }
                         else
                         {
@@ -912,7 +912,6 @@ namespace TortaVo.BackOffice.BaseInfo
             }
             finally
             {
-                oldImg.Dispose();
                 ftImage.Dispose();
             }
         }
