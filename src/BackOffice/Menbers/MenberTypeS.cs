@@ -142,6 +142,7 @@ namespace TortaVo.BackOffice.Menbers
                             cmbIsDiscount.Enabled = true;
                             chkIsDiscount.Checked = true;
                             btnIsDiscount.Enabled = true;
+                            cmbIsDiscount.SelectedValue = dtResult.Rows[0]["IsDiscount"];
                         }
                         // IsDeposit "1" maps to the first yes/no item (index 0) and anything else
                         // to index 1. btnSave_Click applies the same mapping in reverse.
