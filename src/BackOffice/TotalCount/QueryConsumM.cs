@@ -39,7 +39,7 @@ namespace TortaVo.BackOffice.TotalCount
                         + "(SELECT TableID FROM TBCheckIn WHERE InputID=TBEndConsumList.InputID) TableID,InputID,BuyTime,"
                         + "(SELECT UserName" + ParamInfo.LANGUAGE_FLAG + " FROM TBUserInfo WHERE UserID=TBEndConsumList.InUser) InUser,"
                         + "Memos FROM TBEndConsumList WHERE  REPLACE(REPLACE(SUBSTR(BuyTime,1, 13), '-', ''), ' ', '')>='" + dtDate1.Value.ToString("yyyyMMddHH")
-                        + "' AND  REPLACE(REPLACE(SUBSTR(BuyTime, 1, 13), '-', ''), ' ', '')<='" + dtDate2.Value.ToString("yyyyMMddHH") + "' AND (BuyFlag=1 OR BuyFlag=3 OR BuyFlag=5)";
+                        + "' AND  REPLACE(REPLACE(SUBSTR(BuyTime, 1, 13), '-', ''), ' ', '')<='" + dtDate2.Value.ToString("yyyyMMddHH") + "' AND (BuyFlag=1 OR BuyFlag=3 OR BuyFlag=5" + (cmbType.SelectedIndex == 3 ? " OR BuyFlag=2)" : ")");
 
                 if (cmbType.SelectedIndex == 1)
                 {
