@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
 using TortaVo.Common.Controls;
@@ -144,6 +145,8 @@ namespace TortaVo.BackOffice.Menbers
                     string result = frmList.ShowDialog().ToString();
                     if (result.Trim() != "")
                     {
+                        //存取款后的余额
+                        gvMenberInfo.CurrentRow.Cells["Amount"].Value = SqlHelper.ExecuteScalar(CommandType.Text, "SELECT Amount FROM TBMenberInfo WHERE MenberID=@MenberID", new SQLiteParameter("@MenberID", gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString()));
                         GetCardMoney(gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString());
                     }
                 }

@@ -3,11 +3,12 @@
  * member's transfer records. Load and Find both run GetMenberInfo, which binds matching members to
  * the left grid, selects the first row and passes its MenberID to GetCardMoney, which fills the
  * right grid. Clicking a member row or closing the ChangeMoneyS dialog calls GetCardMoney again
- * for the current row. Both query methods build their SQL in the base form's sql field and rethrow
+ * for the current row; closing the dialog also re-reads that row's balance. Both query methods build their SQL in the base form's sql field and rethrow
  * errors, and the event handlers show them in a message box.
  */
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -550,6 +551,8 @@ namespace TortaVo.BackOffice.Menbers
                 cmFrm.Dispose();
                 if (flag.Trim() != "")
                 {
+                    //转账后的余额
+                    gvMenberInfo.CurrentRow.Cells["Amount"].Value = SqlHelper.ExecuteScalar(CommandType.Text, "SELECT Amount FROM TBMenberInfo WHERE MenberID=@MenberID", new SQLiteParameter("@MenberID", gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString()));
                     GetCardMoney(gvMenberInfo.CurrentRow.Cells["MenberID"].Value.ToString());
                 }
             }
