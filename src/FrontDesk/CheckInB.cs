@@ -127,11 +127,11 @@ namespace TortaVo.FrontDesk
                 {
                     dAmount = 0;
 
-                    pPlaceIDs = pPlaceIDs + gvCheckIn.Rows[j].Cells["TableID"].Value.ToString()+",";
                     // 点击确定勾选项有效
                     if (gvCheckIn.Rows[j].Cells["CHK"].Value.ToString() == "1")
                     {
                         isCheckIn = 1;
+                        pPlaceIDs = pPlaceIDs + gvCheckIn.Rows[j].Cells["TableID"].Value.ToString()+",";
 
                         SQLiteParameter[] sqlParams = new SQLiteParameter[45];
                         sqlParams[0] = new SQLiteParameter("@InputID", dtNow.ToString("yyyyMMdd")
@@ -359,7 +359,7 @@ namespace TortaVo.FrontDesk
 
                             SqlHelper.ExecuteNonQuery(CommandType.Text, sqlText, sqlParams);
 
-                            if (j == 0)
+                            if (strID == inputID)
                             {
                                 DataRow dr1 = dtPrint.NewRow();
                                 dr1["PlaceID"] = pPlaceID;
@@ -380,7 +380,7 @@ namespace TortaVo.FrontDesk
                                 {
                                     //每张台的库存都按出品地点修改
                                     pPlace = dtMenu2.Rows[k]["PlaceID"].ToString().Split(',').Length > 1 ? ParamInfo.PLACE_ID : dtMenu2.Rows[k]["PlaceID"].ToString().Split(',')[0];
-                                    if (j == 0)
+                                    if (strID == inputID)
                                     {
                                         DataRow dr1 = dtPrint.NewRow();
                                         dr1["PlaceID"] = pPlace;
