@@ -89,6 +89,8 @@ namespace DRAMEVAN.Tests
                     Assert.Contains(id, Column(gvMenu, "MenuID"));
                     Assert.Equal(name, Data.Scalar("SELECT MenuName1 FROM TBMenuList WHERE MenuID=@p0", id));
                     Assert.Equal("1", Data.Scalar("SELECT COUNT(*) FROM TBPlaceGoods WHERE MenuID=@p0", id));
+                    // A remark that is no longer in the remark list does not stop the edit.
+                    Data.Exec("UPDATE TBMenuList SET RemarkName0=@p1,RemarkName1=@p1 WHERE MenuID=@p0", id, Data.Id("旧备注"));
 
                     Assert.True(Data.SelectRow(gvMenu, "MenuID", id));
                     Ui.Click(gm, "btnEdit_Click");

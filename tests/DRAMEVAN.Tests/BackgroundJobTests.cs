@@ -225,6 +225,10 @@ namespace DRAMEVAN.Tests
                     File.WriteAllText(Path.Combine(Folder(), "DL.TXT"), "0001123\r\n");
                     Post(main, 10);
                     Assert.Equal("1", File.ReadAllText(Path.Combine(Folder(), "DL.TXT")));
+                    // A wrong password is refused.
+                    File.WriteAllText(Path.Combine(Folder(), "DL.TXT"), "0001999\r\n");
+                    Post(main, 10);
+                    Assert.Equal("0", File.ReadAllText(Path.Combine(Folder(), "DL.TXT")));
 
                     string reply = Handheld(main, "DL   007            0001 123\r\n");
                     Assert.StartsWith("DL   007\r\n1 ", reply);

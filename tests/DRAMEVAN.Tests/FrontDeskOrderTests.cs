@@ -243,6 +243,45 @@ namespace DRAMEVAN.Tests
         }
 
         [Fact]
+        public void CheckInB_WithTheFirstTableUnchecked_OpensTheOtherAndPrintsItsDishes()
+        {
+            string id = NewTable(3), second = NewTable(3);
+            string booking = Data.Id("B");
+            Data.Exec("UPDATE TBTableList SET BookingID=@p0 WHERE TableID IN (@p1,@p2)", booking, id, second);
+            Data.Exec("INSERT INTO TBBookingMain (BookingID,GuestName,Tel,GuestCount,Deposit,BookingFlag,StrTime,Tables) VALUES (@p0,'王先生','13800000000',4,0,1,@p1,@p2)", booking, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), id + "," + second);
+            Data.Exec("INSERT INTO TBBookingList (BookingID,MenuID,Counts,Remark) VALUES (@p0,'1001',1,'')", booking);
+            try
+            {
+                string slip, skipped = null;
+                List<string> messages = null;
+                using (Main main = TableScreen.Open())
+                {
+                    slip = Ui.Printed(() => Dialogs.Run(() => Ui.Call(main, "btn1_Click", Pick(main, id), EventArgs.Empty), f =>
+                    {
+                        if (!(f is CheckInB))
+                        {
+                            return Other(f);
+                        }
+                        DataGridView grid = Ui.Get<DataGridView>(f, "gvCheckIn");
+                        skipped = grid.Rows[0].Cells["TableID"].Value.ToString();
+                        grid.Rows[0].Cells["CHK"].Value = 0L;
+                        messages = Click(f, "btnOK_Click");
+                        return f.DialogResult;
+                    }));
+                }
+                Assert.True(messages.Count == 0, string.Join("/", messages));
+                string opened = skipped == id ? second : id;
+                Assert.Equal("2", Data.Scalar("SELECT TableState FROM TBTableList WHERE TableID=@p0", opened));
+                Assert.Contains("T1=点菜单 (" + opened + ",)", slip);
+                Assert.Contains("DsReport_AddConsum: 宫保鸡丁\t1/份\t", slip);
+            }
+            finally
+            {
+                Drop();
+            }
+        }
+
+        [Fact]
         public void Toolbar_AddDishes_AddConsumS_SavesOrderedGiftAndRemarkLines_AndPrintsTheKitchenSlip()
         {
             string id = NewTable(1);
@@ -335,12 +374,12 @@ namespace DRAMEVAN.Tests
             Data.Exec("INSERT INTO TBMenberType (MenberTypeName0,MenberTypeName1,IsDeposit,IsPoint,IsDiscount,DefaultPoint) VALUES (@p0,@p0,1,1,@p1,0)", scheme, schemeID);
             Data.Exec("INSERT INTO TBMenberInfo (MenberID,MenberName0,MenberName1,CardID,MenberTypeID,PassWord,Point,Amount,EndDate,States) VALUES (@p0,@p0,@p0,@p0,(SELECT MenberTypeID FROM TBMenberType WHERE MenberTypeName0=@p1),'000000',10,30,'00000000','N')", card, scheme);
             Data.Exec("UPDATE TBMenberInfo SET Amount=Amount-@p1 WHERE CardID=@p0", card, "22.4");
-            // The card's stored value, looked up in checkout's 储值卡 panel (or the error of the lookup).
-            Func<Form, string> stored = f =>
+            // The card's stored value, looked up in checkout's 储值卡 panel with a password (or the error of the lookup).
+            Func<Form, string, string> stored = (f, password) =>
             {
                 Ui.Get<CheckBox>(f, "chkCard").Checked = true;
                 Ui.Get<Control>(f, "txtCardCC").Text = card;
-                Ui.Get<Control>(f, "txtPWCC").Text = "000000";
+                Ui.Get<Control>(f, "txtPWCC").Text = password;
                 try
                 {
                     Click(f, "btnCC_Click");
@@ -386,7 +425,7 @@ namespace DRAMEVAN.Tests
                         Click(f, "btnFind_Click");
                         member = Ui.Get<Control>(f, "txtName").Text;
                         // The card pays its 7.6 left, the rest is paid in cash.
-                        left = stored(f);
+                        left = stored(f, "000000");
                         Ui.Get<Control>(f, "txtZFCC").Text = "7.6";
                         Click(f, "btnOKCC_Click");
                         Ui.Get<TextBox>(f, "txtPriceF").Text = "37.2";
@@ -409,18 +448,45 @@ namespace DRAMEVAN.Tests
                 Assert.Contains("DsReport_CheckOut: 宫保鸡丁\t28×2\t56.0", slip);
                 Assert.Equal("54.8", Data.Scalar("SELECT Point FROM TBMenberInfo WHERE CardID=@p0", card));
                 Assert.Equal("7.6", left);
-                // On the table's next bill the card is looked up again: nothing is left on it.
-                OpenBill(id, "1001", 28, 1);
-                using (Main main = TableScreen.Open())
+                // On the table's next bill the card is looked up again: nothing is left on it. Its password is
+                // told apart by case.
+                string next = OpenBill(id, "1001", 28, 1);
+                Data.Exec("UPDATE TBMenberInfo SET PassWord='abc' WHERE CardID=@p0", card);
+                string refused = null;
+                List<string> said = new List<string>();
+                // A checkout, or a free bill, that fails at its last step leaves the bill as it was.
+                Data.Exec("CREATE TRIGGER T362 BEFORE UPDATE OF IsSettle ON TBCheckIn WHEN NEW.IsSettle=1 BEGIN SELECT RAISE(ABORT,'T362 refused'); END");
+                try
                 {
-                    Pick(main, id);
-                    Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f =>
+                    using (Main main = TableScreen.Open())
                     {
-                        left = f is CheckOutS ? stored(f) : left;
-                        return Other(f);
-                    });
+                        Pick(main, id);
+                        Dialogs.Run(() => Ui.Click(main, "btnCheckOut_Click"), f =>
+                        {
+                            if (!(f is CheckOutS))
+                            {
+                                return Other(f);
+                            }
+                            stored(f, "ABC");
+                            refused = Ui.Get<Control>(f, "lbMsgCC").Text;
+                            left = stored(f, "abc");
+                            Ui.Get<TextBox>(f, "txtPriceF").Text = "100";
+                            said.AddRange(Click(f, "btnOK_Click"));
+                            Ui.Get<TextBox>(f, "txtMemo").Text = "老板请客";
+                            said.AddRange(Click(f, "btnBack_Click"));
+                            return Other(f);
+                        });
+                    }
                 }
+                finally
+                {
+                    Data.Exec("DROP TRIGGER T362");
+                }
+                Assert.Equal("会员存储卡密码不正确！", refused);
                 Assert.Equal("0.0", left);
+                Assert.Equal(2, said.Count(t => t.Contains("T362 refused")));
+                Assert.Equal("1:1001:1:1:1:", Lines(next));
+                Assert.Equal("0", Data.Scalar("SELECT COUNT(*) FROM TBEndConsumList WHERE InputID=@p0", next));
             }
             finally
             {

@@ -198,8 +198,8 @@ namespace DRAMEVAN.Tests
                         Ui.Get<TextBox>(f, "txtName").Text = "李先生";
                         Ui.Get<TextBox>(f, "txtTel").Text = "13800000000";
                         Ui.Get<TextBox>(f, "txtCounts").Text = "6";
-                        Ui.Get<DateTimePicker>(f, "dates").Value = DateTime.Today;
-                        Ui.Get<DateTimePicker>(f, "Times").Value = DateTime.Now.AddMinutes(30);
+                        Ui.Get<DateTimePicker>(f, "dates").Value = DateTime.Now.AddMinutes(2).Date;
+                        Ui.Get<DateTimePicker>(f, "Times").Value = DateTime.Now.AddMinutes(2);
                         TreeView tables = Ui.Get<TreeView>(f, "tvTable1");
                         tables.SelectedNode = Node(tables.Nodes, n => n.Level == 1 && n.Text == table);
                         Ui.Click(f, "btnTable1_Click");
@@ -288,11 +288,11 @@ namespace DRAMEVAN.Tests
             string table = NewTable();
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             // Settled with member card VIP001's discount (CheckOutS: no scheme is a blank DisCountType).
-            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle,SettleType,CheckInFlag,ConsumPrice,SumShould,ReceivedCash,EndUserID,EndTime,GroupID,CardDisCount,DisCountCard,DisCountType) VALUES (@p0,@p2,3,1,0,0,56,56,60,'0001',@p1,'',5.6,'VIP001','')", input, now, table);
+            Data.Exec("INSERT INTO TBCheckIn (InputID,TableID,GuestCount,IsSettle,SettleType,CheckInFlag,ConsumPrice,SumShould,ReceivedCash,EndUserID,StrTime,EndTime,GroupID,CardDisCount,DisCountCard,DisCountType) VALUES (@p0,@p2,3,1,0,0,56,56,60,'0001',@p1,@p1,'',5.6,'VIP001','')", input, now, table);
             Data.Exec("INSERT INTO TBEndConsumList (InputID,MenuID,Counts,SPrice,ZPrice,CountFlag,BuyFlag,UnitID,ClassID,InUser,BuyTime) VALUES (@p0,'1001',2,28,28,1,1,'1',3,'0001',@p1)", input, now);
             using (Main main = TableScreen.Open())
             {
-                List<string> inner = new List<string>();
+                List<string> inner = new List<string>(), failed = new List<string>();
                 bool found = false, reopen = false;
                 string shown = null, total = null;
                 string printed = Ui.Printed(() => Dialogs.Run(() => Ui.Click(main, "btnQuery_Click"), f =>
@@ -307,8 +307,20 @@ namespace DRAMEVAN.Tests
                     DataGridView lines = Ui.Get<DataGridView>(f, "gvConsum");
                     shown = lines.Rows.Count + "|" + (lines.Rows.Count > 0 ? ((System.Data.DataTable)lines.DataSource).Rows[0]["MenuName"] : "");
                     inner.AddRange(Dialogs.Run(() => Ui.Click(f, "btnPrint_Click")));
+                    // A reopen that fails at its last step leaves the bill settled.
+                    Data.Exec("CREATE TRIGGER T285 BEFORE UPDATE ON TBTableList WHEN NEW.TableID='" + table + "' BEGIN SELECT RAISE(ABORT,'T285 refused'); END");
+                    try
+                    {
+                        failed.AddRange(Dialogs.Run(() => Ui.Click(f, "btnback_Click")));
+                    }
+                    finally
+                    {
+                        Data.Exec("DROP TRIGGER T285");
+                    }
                     return DialogResult.Cancel;
                 }));
+                Assert.Contains(failed, s => s.Contains("T285 refused"));
+                Assert.Equal("1|1|0", Data.Scalar("SELECT IsSettle||'|'||(SELECT COUNT(*) FROM TBEndConsumList WHERE InputID=@p0)||'|'||(SELECT COUNT(*) FROM TBConsumList WHERE InputID=@p0) FROM TBCheckIn WHERE InputID=@p0", input));
                 Assert.Equal("", string.Join("|", inner));
                 Assert.True(found);
                 Assert.Equal("1|宫保鸡丁", shown);

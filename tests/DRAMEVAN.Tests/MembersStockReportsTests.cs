@@ -200,8 +200,8 @@ namespace DRAMEVAN.Tests
         public void MenberType_AddEditRefuse()
         {
             Exec("DELETE FROM TBMenberType WHERE MenberTypeName0 LIKE 'T9X%'");
-            Exec("DELETE FROM TBDiscountType WHERE DiscountID=99");
-            Exec("INSERT INTO TBDiscountType (DiscountID,DiscountName0,DiscountName1,DiscountFlag,UseYn) VALUES (99,'Disc99','Disc99',0,0)");
+            Exec("DELETE FROM TBDiscountType WHERE DiscountID IN (98,99)");
+            Exec("INSERT INTO TBDiscountType (DiscountID,DiscountName0,DiscountName1,DiscountFlag,UseYn) VALUES (98,'Disc98','Disc98',0,0),(99,'Disc99','Disc99',0,0)");
             Form m = Open("Menbers.MenberTypeM");
             List<string> seen = Click(m, "btnAdd_Click", s =>
             {
@@ -227,6 +227,10 @@ namespace DRAMEVAN.Tests
             Assert.Equal("1", row["IsDeposit"].ToString());
             DataGridView g = Grid(m, "gvType");
             Assert.Equal("Disc99", Column(g, "IsDiscount")[Column(g, "MenberTypeName0").IndexOf("T9X1")]);
+            // Editing it keeps its scheme.
+            Pick(g, "MenberTypeName0", "T9X1");
+            NoError(Click(m, "btnEdit_Click", s => Ui.Click(s, "btnSave_Click")));
+            Assert.Equal("99", Scalar("SELECT IsDiscount FROM TBMenberType WHERE MenberTypeName0='T9X1'"));
 
             NoError(Click(m, "btnAdd_Click", s =>
             {
@@ -275,6 +279,7 @@ namespace DRAMEVAN.Tests
             NoError(seen);
             Assert.Contains(seen, t => t.Contains("存取款业务操作成功"));
             Assert.Equal(152.5m, Amount("M92001"));
+            Assert.Equal(152.5m, Sum(Grid(m, "gvMenberInfo"), "Amount"));
             seen = Click(m, "btnNew_Click", s =>
             {
                 Choose(s, "ddlFlag", "2");
@@ -344,6 +349,7 @@ namespace DRAMEVAN.Tests
             NoError(seen);
             Assert.Contains(seen, t => t.Contains("会员卡金额转帐成功"));
             Assert.Equal(60m, Amount("M93001"));
+            Assert.Equal(60m, Sum(Grid(m, "gvMenberInfo"), "Amount"));
             Assert.Equal(45m, Amount("M93002"));
             Assert.Equal("C93001", Scalar("SELECT CardIDMobile FROM TBCardBusiness WHERE MenberID='M93002' AND Flag=7"));
             Assert.Equal(new[] { "C93002" }, Column(Grid(m, "gvChange"), "CardIDMobile"));
@@ -360,6 +366,26 @@ namespace DRAMEVAN.Tests
             }));
             Assert.Equal(50m, Amount("M93001"));
             Assert.Equal(55m, Amount("M93002"));
+            // When the receiver's side fails, the sender's side is undone with it.
+            Exec("CREATE TRIGGER T93 BEFORE INSERT ON TBCardBusiness WHEN NEW.Flag=7 BEGIN SELECT RAISE(ABORT,'T93 refused'); END");
+            try
+            {
+                seen = Click(m, "btnNew_Click", s =>
+                {
+                    Text(s, "txtPassWord", "111111");
+                    Ui.Click(s, "btnPassWord_Click");
+                    Text(s, "txtInCardID", "C93002");
+                    Text(s, "txtInAmount", "10");
+                    Ui.Click(s, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                Exec("DROP TRIGGER T93");
+            }
+            Assert.Contains(seen, t => t.Contains("T93 refused"));
+            Assert.Equal(50m, Amount("M93001"));
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM TBCardBusiness WHERE MenberID='M93001'"));
             m.Close();
         }
 
@@ -924,6 +950,19 @@ namespace DRAMEVAN.Tests
             NoError(Click(m, "btnQuery_Click"));
             PickSlip(m, id);
             Assert.Equal(-2m, Sum(Grid(m, "gvList"), "Amount"));
+            // A delete that fails at its last step leaves the sheet and the stock as they were.
+            Exec("CREATE TRIGGER T927 BEFORE DELETE ON TBManifestList BEGIN SELECT RAISE(ABORT,'T927 refused'); END");
+            try
+            {
+                seen = Click(m, "btnDel_Click", null, DialogResult.Yes);
+            }
+            finally
+            {
+                Exec("DROP TRIGGER T927");
+            }
+            Assert.Contains(seen, t => t.Contains("T927 refused"));
+            Assert.Equal(8m, Stock("96101"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM TBManifest WHERE ManifestID=@p0", id).ToString());
             NoError(Click(m, "btnDel_Click", null, DialogResult.Yes));
             Assert.Equal(10m, Stock("96101"));
             m.Close();
@@ -1083,6 +1122,12 @@ namespace DRAMEVAN.Tests
             Ui.Get<ComboBox>(m, "cmbType").SelectedIndex = 2;
             NoError(Click(m, "btnFind_Click"));
             Assert.Equal(new[] { "G99302", "小计：", "合计：" }, Column(Grid(m, "gvList"), "GoodsName"));
+            // 退单 lists a returned line's refund record (BuyFlag 2, counted -1).
+            AddEndConsum("I99302", "99301", 10, 1, -1, "2001-03-03 11:00:00");
+            Exec("UPDATE TBEndConsumList SET BuyFlag=2 WHERE InputID='I99302' AND CountFlag=-1");
+            Ui.Get<ComboBox>(m, "cmbType").SelectedIndex = 3;
+            NoError(Click(m, "btnFind_Click"));
+            Assert.Equal(new[] { "G99301", "小计：", "合计：" }, Column(Grid(m, "gvList"), "GoodsName"));
             m.Close();
         }
 

@@ -250,6 +250,27 @@ namespace DRAMEVAN.Tests
                     f.Show();
                     Ui.Pump();
                     DataGridView orders = Ui.Get<DataGridView>(f, "gvMain");
+                    // A checkout that fails at its last step leaves the order unpaid.
+                    List<string> failed = new List<string>();
+                    Data.Exec("CREATE TRIGGER T241 BEFORE UPDATE OF Amount ON TBTableList WHEN NEW.TableID='P44' BEGIN SELECT RAISE(ABORT,'T241 refused'); END");
+                    try
+                    {
+                        Dialogs.Run(() => Ui.Call(f, "gvMain_CellMouseClick", orders, Cell(orders, "IsSettle", 0)), d =>
+                        {
+                            if (d is CheckOutA)
+                            {
+                                Ui.Get<Control>(d, "txtPriceF").Text = Ui.Get<Control>(d, "txtPriceY").Text;
+                                failed.AddRange(Dialogs.Run(() => Ui.Click(d, "btnOK_Click")));
+                            }
+                            return DialogResult.Cancel;
+                        });
+                    }
+                    finally
+                    {
+                        Data.Exec("DROP TRIGGER T241");
+                    }
+                    Assert.Contains(failed, s => s.Contains("T241 refused"));
+                    Assert.Equal("0", Data.Scalar("SELECT IsSettle FROM TBCheckIn WHERE InputID='P4400000001'"));
                     List<string> seen = null;
                     string slips = Ui.Printed(() => seen = Dialogs.Run(() => Ui.Call(f, "gvMain_CellMouseClick", orders, Cell(orders, "IsSettle", 0)), SettleCheckOutA));
                     Assert.Single(seen);
