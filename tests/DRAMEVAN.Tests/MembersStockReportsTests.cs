@@ -290,6 +290,23 @@ namespace DRAMEVAN.Tests
             NoError(seen);
             Assert.Equal(122.5m, Amount("M92001"));
             Assert.Equal(122.5m, Convert.ToDecimal(Scalar("SELECT AmountBalance FROM TBCardBusiness WHERE MenberID='M92001' AND Flag=2")));
+            // A deposit whose balance update fails is not logged either.
+            Exec("CREATE TRIGGER T264 BEFORE UPDATE OF Amount ON TBMenberInfo WHEN NEW.MenberID='M92001' BEGIN SELECT RAISE(ABORT,'T264 refused'); END");
+            try
+            {
+                seen = Click(m, "btnNew_Click", s =>
+                {
+                    Choose(s, "ddlFlag", "1");
+                    Text(s, "txtAmount", "5");
+                    Ui.Click(s, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                Exec("DROP TRIGGER T264");
+            }
+            Assert.Contains(seen, t => t.Contains("T264 refused"));
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM TBCardBusiness WHERE MenberID='M92001'"));
             string shop = Scalar("SELECT ShopID FROM TBSystemConfig").ToString() + DateTime.Now.ToString("yyyyMM");
             Assert.Equal(new[] { shop + "0001", shop + "0002" }, SqlHelper.ExecuteTables(CommandType.Text, "SELECT OrderID FROM TBCardBusiness WHERE MenberID='M92001' ORDER BY Flag").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal(80m, Sum(Grid(m, "gvChange"), "AmountInOut"));

@@ -410,6 +410,8 @@ namespace TortaVo.BackOffice.Menbers
                         commandParameters[0x17] = new SQLiteParameter("@UserName1", tables.Rows[0]["UserName1"].ToString());
                     }
                     commandParameters[0x18] = new SQLiteParameter("@DownDate", DateTime.Now.ToString("yyyyMMddHHmmss"));
+                    //存取款记录与余额在同一事务中
+                    SqlHelper.BeginTransaction();
                     this.SQL = "INSERT INTO TBCardBusiness ";
                     this.SQL = this.SQL + "(MenberID,OrderID,CardID,ShopName,Flag,AmountInOut,AmountService,InputID,AmountConsum,AmountMoney,AmountPoint,GoodsID,GoodsNum,MinusPoint,MenberIDMobile,CardIDMobile,AmountMobile,AmountBalance,PointBalance,NewCardID,InDate,InUser,UserName0,UserName1,DownDate)";
                     this.SQL = this.SQL + "VALUES";
@@ -417,12 +419,14 @@ namespace TortaVo.BackOffice.Menbers
                     SqlHelper.ExecuteNonQuery(CommandType.Text, this.SQL, commandParameters);
                     this.SQL = "UPDATE TBMenberInfo SET Amount=" + commandParameters[0x11].Value.ToString() + ",States='U' WHERE MenberID='" + Quote(this.menberID_) + "'";
                     SqlHelper.ExecuteNonQuery(CommandType.Text, this.SQL);
+                    SqlHelper.CommitTransaction();
                     ShowMessge(0x22, "存取款业务操作成功！");
                     base.Close();
                 }
             }
             catch (Exception exception)
             {
+                SqlHelper.RollbackTransaction();
                 MessageBox.Show(exception.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
