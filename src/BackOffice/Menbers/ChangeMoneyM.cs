@@ -3,8 +3,9 @@
  * member's transfer records. Load and Find both run GetMenberInfo, which binds matching members to
  * the left grid, selects the first row and passes its MenberID to GetCardMoney, which fills the
  * right grid. Clicking a member row or closing the ChangeMoneyS dialog calls GetCardMoney again
- * for the current row; closing the dialog also re-reads that row's balance. Both query methods build their SQL in the base form's sql field and rethrow
- * errors, and the event handlers show them in a message box.
+ * for the current row; closing the dialog also re-reads that row's balance. Both query methods
+ * build their SQL in the base form's sql field and rethrow errors, and the event handlers show
+ * them in a message box.
  */
 using System;
 using System.Data;
